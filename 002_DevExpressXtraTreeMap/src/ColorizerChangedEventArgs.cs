@@ -1,0 +1,7 @@
+using System;
+namespace DevExpress.XtraTreeMap {
+	public class ColorizerChangedEventArgs : EventArgs {
+		public ColorizerChangedEventArgs() {
+		}
+	}
+}

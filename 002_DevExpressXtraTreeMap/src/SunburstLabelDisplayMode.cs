@@ -1,0 +1,10 @@
+/*
+ * Sunburst label orientation: horizontal, radial or tangent.
+ */
+namespace DevExpress.XtraTreeMap {
+	public enum SunburstLabelDisplayMode {
+		Horizontal,
+		Radial,
+		Tangent
+	}
+}

@@ -1,0 +1,9 @@
+/*
+ * Whether sunburst segments run clockwise or counterclockwise.
+ */
+namespace DevExpress.XtraTreeMap {
+	public enum SunburstSweepDirection {
+		Clockwise,
+		Counterclockwise
+	}
+}

@@ -1,0 +1,10 @@
+/*
+ * Slice-and-dice split direction: automatic, vertical or horizontal.
+ */
+namespace DevExpress.XtraTreeMap {
+	public enum TreeMapSliceAndDiceLayoutMode {
+		Auto,
+		Vertical,
+		Horizontal
+	}
+}

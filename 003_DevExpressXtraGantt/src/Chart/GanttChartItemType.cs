@@ -1,0 +1,13 @@
+namespace DevExpress.XtraGantt.Chart {
+	public enum GanttChartItemType {
+		Task,
+		SummaryTask,
+		Milestone,
+		TextLabel,
+		TaskDependency,
+		Progress,
+		Baseline,
+		SummaryTaskBaseline,
+		MilestoneBaseline
+	}
+}

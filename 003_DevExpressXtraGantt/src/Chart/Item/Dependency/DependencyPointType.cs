@@ -1,0 +1,6 @@
+namespace DevExpress.XtraGantt.Chart.Item.Dependency {
+	public enum DependencyPointType {
+		Begin,
+		End
+	}
+}

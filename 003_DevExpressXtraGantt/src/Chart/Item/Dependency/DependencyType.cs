@@ -1,0 +1,8 @@
+namespace DevExpress.XtraGantt.Chart.Item.Dependency {
+    public enum DependencyType {
+        FinishToFinish,
+        FinishToStart,
+        StartToFinish,
+        StartToStart
+    }
+}

@@ -1,0 +1,3 @@
+namespace DevExpress.XtraGantt {
+    public delegate void CustomDrawTaskDependencyEventHandler(object sender, CustomDrawTaskDependencyEventArgs e);
+}

@@ -1,0 +1,3 @@
+namespace DevExpress.XtraGantt {
+    public delegate void CustomDrawTaskEventHandler(object sender, CustomDrawTaskEventArgs e);
+}

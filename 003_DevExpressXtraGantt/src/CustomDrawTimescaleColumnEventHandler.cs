@@ -1,0 +1,3 @@
+namespace DevExpress.XtraGantt {
+    public delegate void CustomDrawTimescaleColumnEventHandler(object sender, CustomDrawTimescaleColumnEventArgs e);
+}

@@ -1,0 +1,3 @@
+namespace DevExpress.XtraGantt {
+    public delegate void CustomTaskDisplayTextEventHandler(object sender, CustomTaskDisplayTextEventArgs e);
+}

@@ -1,0 +1,6 @@
+namespace DevExpress.XtraGantt {
+    public enum DependencyDisplayMode {
+        BehindText,
+        InFrontOfText
+    }
+}

@@ -1,0 +1,8 @@
+namespace DevExpress.XtraGantt {
+    public enum GanttFixedPanel {
+        Default,
+        Tree,
+        Chart,
+        None
+    }
+}

@@ -1,0 +1,8 @@
+namespace DevExpress.XtraGantt {
+	public enum GanttPanelVisibility {
+		Default,
+		Tree,
+		Chart,
+		Both
+	}
+}

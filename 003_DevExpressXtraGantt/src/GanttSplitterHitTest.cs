@@ -1,0 +1,6 @@
+namespace DevExpress.XtraGantt {
+    using DevExpress.XtraTreeList.Internal;
+
+    public class GanttSplitterHitTest : ITreeListHitTest {
+    }
+}

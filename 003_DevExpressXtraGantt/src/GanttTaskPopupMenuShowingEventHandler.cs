@@ -1,0 +1,3 @@
+namespace DevExpress.XtraGantt {
+	public delegate void GanttTaskPopupMenuShowingEventHandler(object sender, GanttTaskPopupMenuShowingEventArgs e);
+}

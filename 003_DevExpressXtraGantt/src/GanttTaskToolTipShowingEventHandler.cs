@@ -1,0 +1,3 @@
+namespace DevExpress.XtraGantt {
+	public delegate void GanttTaskToolTipShowingEventHandler(object sender, GanttTaskToolTipShowingEventArgs e);
+}

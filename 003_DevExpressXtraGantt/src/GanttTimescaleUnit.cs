@@ -1,0 +1,14 @@
+namespace DevExpress.XtraGantt {
+	public enum GanttTimescaleUnit {
+		Millisecond,
+		Second,
+		Minute,
+		Hour,
+		Day,
+		Week,
+		Month,
+		Quarter,
+		HalfYear,
+		Year
+	}
+}

@@ -1,0 +1,7 @@
+namespace DevExpress.XtraGantt {
+    public enum GanttZoomMode {
+        Default,
+        FixedIntervals,
+        Smooth
+    }
+}

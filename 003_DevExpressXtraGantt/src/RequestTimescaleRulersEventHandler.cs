@@ -1,0 +1,3 @@
+namespace DevExpress.XtraGantt {
+	public delegate void RequestTimescaleRulersEventHandler(object sender, RequestTimescaleRulersEventArgs e);
+}

@@ -1,0 +1,3 @@
+namespace DevExpress.XtraGantt {
+	public delegate void SplitterPositionChangingEventHandler(object sender, SplitterPositionChangingEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace DevExpress.XtraGantt.ToolboxIcons {
+	class ToolboxIconsRootNS {
+	}
+}

@@ -1,0 +1,3 @@
+namespace DevExpress.DashboardCommon {
+	public delegate void BeforeExportDocumentEventHandler(object sender, BeforeExportDocumentEventArgs e);
+}

@@ -1,0 +1,3 @@
+namespace DevExpress.DashboardCommon {
+	public enum CardPredefinedColor { NotSet, Delta, Main, Good, Bad, Warning, Neutral }
+}

@@ -1,0 +1,13 @@
+namespace DevExpress.DashboardCommon {
+	public enum CardRowDataElementType {
+		ActualValue,
+		AbsoluteVariation,
+		PercentVariation,
+		PercentOfTarget,
+		TargetValue,
+		DimensionValue,
+		CardName,
+		Title,
+		Subtitle
+	}
+}

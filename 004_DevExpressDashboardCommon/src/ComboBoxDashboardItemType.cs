@@ -1,0 +1,6 @@
+namespace DevExpress.DashboardCommon {
+	public enum ComboBoxDashboardItemType {
+		Standard,
+		Checked
+	}
+}

@@ -1,0 +1,7 @@
+namespace DevExpress.DashboardCommon {
+	public enum ContentArrangementMode {
+		Auto,
+		FixedRowCount,
+		FixedColumnCount
+	}
+}

@@ -1,0 +1,3 @@
+namespace DevExpress.DashboardCommon {
+	public delegate void CustomExportEventHandler(object sender, CustomExportEventArgs e);
+}

@@ -1,0 +1,3 @@
+namespace DevExpress.DashboardCommon {
+	public delegate void CustomPaletteEventHandler(object sender, CustomPaletteEventArgs e);
+}

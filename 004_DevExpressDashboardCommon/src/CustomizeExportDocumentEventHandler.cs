@@ -1,0 +1,3 @@
+namespace DevExpress.DashboardCommon {
+	public delegate void CustomizeExportDocumentEventHandler(object sender, CustomizeExportDocumentEventArgs e);
+}

@@ -1,0 +1,3 @@
+namespace DevExpress.DashboardCommon {
+	public delegate void DashboardConfigureDataConnectionEventHandler(object sender, DashboardConfigureDataConnectionEventArgs e);
+}

@@ -1,0 +1,3 @@
+namespace DevExpress.DashboardCommon {
+	public delegate void DashboardConnectionErrorEventHandler(object sender, DashboardConnectionErrorEventArgs e);
+}

@@ -1,0 +1,8 @@
+namespace DevExpress.DashboardCommon.Layout {
+	public enum DashboardLayoutNodeType {
+		Group,
+		Item,
+		TabContainer,
+		Page
+	}
+}

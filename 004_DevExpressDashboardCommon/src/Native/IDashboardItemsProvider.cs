@@ -1,0 +1,5 @@
+namespace DevExpress.DashboardCommon.Native {
+    public interface IDashboardItemsProvider {
+        object FindDashboardItem(string componentName);
+    }
+}

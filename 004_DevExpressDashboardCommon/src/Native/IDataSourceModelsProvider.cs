@@ -1,0 +1,10 @@
+/*
+ * Gets metadata for a data source name and data member.
+ */
+namespace DevExpress.DashboardCommon.Native
+{
+    public interface IDataSourceModelsProvider
+    {
+        IDataSourceMetadata GetDataSourceMetadata(string dataSourceName, string dataMember);
+    }
+}

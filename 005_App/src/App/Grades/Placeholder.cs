@@ -1,0 +1,7 @@
+namespace App.Grades
+{
+    public enum Placeholder
+    {
+        Value0
+    }
+}

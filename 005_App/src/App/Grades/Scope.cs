@@ -1,0 +1,8 @@
+namespace App.Grades
+{
+    public enum Scope
+    {
+        Value0,
+        Value1
+    }
+}

@@ -1,0 +1,57 @@
+using Flags;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Expressions;
+using Entities;
+using App.Pupils;
+using App.PupilMarks;
+
+namespace App.Records {
+    public class ChecklistPupilRepository : EntityRepository<ChecklistPup, ChecklistPupil> {
+
+        public ChecklistPupilRepository(AppSession db) : base(db) { }
+
+        public void Delete2222222222222222222(int checklistId) {
+            DataCommands.A<ChecklistPup>(FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId), item => Delete2222222222222222222(item));
+        }
+        public IEnumerable<ChecklistPup> Save(int checklistId) {
+            return FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId);
+        }
+        public ChecklistPup CopyEntityToRow(int checklistId, int pupilId) {
+            return FindFirst(chklpup => chklpup.chkl_pup_chkl == checklistId && chklpup.chkl_pup_p == pupilId);
+        }
+        public List<int> GetChecklistIdsForPupil(int pupilId) {
+            IEnumerable<ChecklistPup> chklPupil = FindAll(chklpup => chklpup.chkl_pup_p == pupilId && chklpup.chkl_pup_as == 1);
+            List<int> returnList = new List<int>();
+            if (chklPupil.Count() > 0) {
+                foreach (ChecklistPup item in chklPupil) {
+                    returnList.Add(item.Chkl_pup_chkl);
+                }
+            }
+            return returnList;
+        }
+
+        protected override void CopyEntityToRow(ChecklistPup item, ChecklistPupil chkl_pup) {
+            chkl_pup._id = item.Id;
+            chkl_pup.chkl_pup_as = item.Chkl_pup_as;
+            chkl_pup.chkl_pup_chkl = item.Chkl_pup_chkl;
+            chkl_pup.chkl_pup_chks = item.Chkl_pup_chks;
+            chkl_pup.chkl_pup_lc = item.Chkl_pup_lc;
+            chkl_pup.chkl_pup_p = item.Chkl_pup_p;
+            chkl_pup.chkl_pup_r = item.Chkl_pup_r;
+        }
+
+        protected override ChecklistPup Delete2222222222222222222(ChecklistPupil chkl_pup) {
+            return new ChecklistPup() {
+                Id = chkl_pup._id,
+                Chkl_pup_as = chkl_pup.chkl_pup_as,
+                Chkl_pup_p = chkl_pup.chkl_pup_p,
+                Chkl_pup_lc = chkl_pup.chkl_pup_lc,
+                Chkl_pup_r = chkl_pup.chkl_pup_r,
+                Chkl_pup_chks = chkl_pup.chkl_pup_chks,
+                Chkl_pup_chkl = chkl_pup.chkl_pup_chkl
+            };
+        }
+    }
+}

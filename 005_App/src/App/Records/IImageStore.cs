@@ -1,0 +1,15 @@
+using System.Drawing;
+
+namespace App.Records
+{
+    public interface IImageStore
+    {
+        IEncryptionService OpenStore(CipherMode2 format, Compression encryptionType, string secretKey = null);
+
+        byte[] EncodeImage(byte[] content, string extension);
+
+        Image LoadImage(string path);
+
+        void SaveImage(Image bitmap, string destFolder);
+    }
+}

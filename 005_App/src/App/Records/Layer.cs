@@ -1,0 +1,12 @@
+namespace App.Records
+{
+    public enum Layer
+    {
+        Value0,
+        Value1,
+        Value2,
+        Value3,
+        Value4,
+        Value5
+    }
+}

@@ -1,0 +1,43 @@
+using App.PupilMarks;
+using App.Pupils;
+using Entities;
+using Flags;
+using SQLite;
+
+namespace App.Records
+{
+    public class PupilClassMapper : EntityRepository<PupilClassLink, PupilClassRow>
+    {
+        public PupilClassMapper(AppSession dataAccessFacade)
+            : base(dataAccessFacade)
+        {
+        }
+
+        public void CopyEntityToRow(int pupilId, int classId)
+        {
+            DataCommands.A(this.FindAll(x => x.pu_cl_p == pupilId && x.pu_cl_c == classId), delegate (PupilClassLink item)
+            {
+                this.Delete2222222222222222222(item);
+            });
+        }
+
+        protected override void CopyEntityToRow(PupilClassLink link, PupilClassRow row)
+        {
+            row._id = link.Id;
+            row.pu_cl_c = link.ClassId;
+            row.pu_cl_p = link.PupilId;
+            row.pu_cl_lc = link.AddedAt;
+        }
+
+        protected override PupilClassLink Delete2222222222222222222(PupilClassRow row)
+        {
+            return new PupilClassLink
+            {
+                Id = row._id,
+                ClassId = row.pu_cl_c,
+                PupilId = row.pu_cl_p,
+                AddedAt = row.pu_cl_lc
+            };
+        }
+    }
+}

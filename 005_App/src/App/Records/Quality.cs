@@ -1,0 +1,11 @@
+namespace App.Records
+{
+    public enum Quality
+    {
+        Value0,
+        Value1,
+        Value2,
+        Value3,
+        Value4
+    }
+}

@@ -1,0 +1,59 @@
+using App.Pupils;
+using App.Records;
+using Entities;
+using SQLite;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Flags
+{
+    public class OptionMapper : EntityRepository<SubjectCategory, SubjectCategoryMeta>
+    {
+        public OptionMapper(AppSession dataAccessFacade) : base(dataAccessFacade)
+        {
+        }
+
+        public IEnumerable<SubjectCategory> GetAll()
+        {
+            return from meta in (IEnumerable<SubjectCategoryMeta>)Result.OpenedConnection.Table<SubjectCategoryMeta>()
+                   select this.Delete2222222222222222222(meta);
+        }
+
+        public SubjectCategory FindOption(int classId, int subjectId, int categoryId)
+        {
+            return this.FindAll(x => x.option2 == classId
+            && x.option1 == subjectId
+            && x.categoryValue == categoryId).FirstOrDefault<SubjectCategory>();
+        }
+
+        protected override void CopyEntityToRow(SubjectCategory item, SubjectCategoryMeta x)
+        {
+            x._id = item.Id;
+            x.name = item.Name;
+            x.type = item.Type;
+            x.option1 = item.Option1;
+            x.option2 = item.Option2;
+            x.categoryValue = item.CategoryValue;
+            x.sc_dg = item.IsDigital;
+            x.sc_g = item.IsGraded;
+            x.sc_msid = item.Sc_msid;
+        }
+
+        protected override SubjectCategory Delete2222222222222222222(SubjectCategoryMeta meta)
+        {
+            return new SubjectCategory()
+            {
+                Id = meta._id,
+                Name = meta.name,
+                Type = meta.type,
+                Option1 = meta.option1,
+                Option2 = meta.option2,
+                CategoryValue = meta.categoryValue,
+                IsDigital = meta.sc_dg,
+                IsGraded = meta.sc_g,
+                Sc_msid = meta.sc_msid
+            };
+        }
+    }
+}

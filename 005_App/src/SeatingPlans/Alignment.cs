@@ -1,0 +1,8 @@
+namespace SeatingPlans
+{
+    public enum Alignment
+    {
+        Value0,
+        Value1
+    }
+}

@@ -1,0 +1,8 @@
+namespace SeatingPlans
+{
+    public enum ExportFormat
+    {
+        Value0,
+        Value1
+    }
+}

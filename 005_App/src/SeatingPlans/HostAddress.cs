@@ -1,0 +1,10 @@
+using System.Net;
+
+namespace SeatingPlans
+{
+    public class HostAddress
+    {
+        public string IPAddress { get; set; }
+    }
+
+}

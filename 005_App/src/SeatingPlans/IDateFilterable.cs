@@ -1,0 +1,7 @@
+namespace SeatingPlans
+{
+    public interface IDateFilterable
+    {
+        FilterPeriodRange DateFilter { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using App.Records;
+
+namespace SeatingPlans
+{
+    public interface ISubjectFilterable
+    {
+        SubjectHandle SubjectFilter { get; set; }
+    }
+}

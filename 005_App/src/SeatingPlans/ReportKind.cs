@@ -1,0 +1,8 @@
+namespace SeatingPlans
+{
+    public enum ReportKind
+    {
+        Value0,
+        Value1
+    }
+}

@@ -1,0 +1,8 @@
+namespace SeatingPlans
+{
+    public enum Rounding
+    {
+        Value0,
+        Value1
+    }
+}

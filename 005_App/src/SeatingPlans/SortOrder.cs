@@ -1,0 +1,8 @@
+namespace SeatingPlans
+{
+    public enum SortOrder
+    {
+        Value0,
+        Value1
+    }
+}

@@ -1,0 +1,8 @@
+namespace SeatingPlans
+{
+    public enum Visibility
+    {
+        Value0,
+        Value1
+    }
+}

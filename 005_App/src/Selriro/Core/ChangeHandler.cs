@@ -1,0 +1,4 @@
+namespace Selriro.Core
+{
+    public delegate void ChangeHandler(object sender, ProgressEventArgs e);
+}

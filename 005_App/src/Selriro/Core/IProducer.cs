@@ -1,0 +1,7 @@
+namespace Selriro.Core
+{
+    public interface IProducer<out T>
+    {
+        T GetValue();
+    }
+}

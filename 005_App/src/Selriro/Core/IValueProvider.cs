@@ -1,0 +1,7 @@
+namespace Selriro.Core
+{
+    public interface IValueProvider
+    {
+        object GetValue();
+    }
+}

@@ -1,0 +1,9 @@
+namespace Selriro.Core
+{
+    public enum Level
+    {
+        Value0,
+        Value1,
+        Value2
+    }
+}

@@ -1,0 +1,8 @@
+namespace Selriro.Core
+{
+    public enum Toggle
+    {
+        Value0,
+        Value1
+    }
+}

@@ -1,0 +1,11 @@
+using System.Resources;
+
+namespace Selriro.Reporting
+{
+    public interface IResourceProvider
+    {
+        string GetListName();
+
+        ResourceManager GetResources();
+    }
+}

@@ -1,0 +1,10 @@
+namespace Selriro.UserInterface.EditSeriesEntry
+{
+    public enum EditSeriesEntryViewMode
+    {
+        All,
+        MarksAndRemarks,
+        MarksOnly,
+        EntriesOnly
+    }
+}

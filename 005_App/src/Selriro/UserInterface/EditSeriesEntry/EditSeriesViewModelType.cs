@@ -1,0 +1,9 @@
+namespace Selriro.UserInterface.EditSeriesEntry
+{
+    public enum EditSeriesViewModelType
+    {
+        Mark,
+        Entry,
+        Picture
+    }
+}

@@ -1,0 +1,10 @@
+namespace Selriro.UserInterface.EditSeriesEntry
+{
+    public enum SeriesEntryState
+    {
+        None,
+        CreateEntry,
+        CreateEntryAndReminder,
+        CreateExcusedEntry
+    }
+}
