@@ -1,0 +1,4 @@
+// Own type of DashboardCommon, missing from the fragment: enum.
+namespace DevExpress.DashboardCommon {
+	public enum DashboardStateExportPosition { Below, SeparatePage }
+}

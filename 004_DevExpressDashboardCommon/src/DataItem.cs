@@ -1,0 +1,24 @@
+// Own type of DashboardCommon, missing from the fragment: a field of a data source bound to a dashboard item.
+using System;
+namespace DevExpress.DashboardCommon {
+	public abstract class DataItem {
+		string dataMember;
+		string name;
+		protected DataItem() : this(null) { }
+		protected DataItem(string dataMember) {
+			this.dataMember = dataMember;
+			UniqueId = Guid.NewGuid().ToString("N");
+		}
+		public string DataMember { get { return dataMember; } set { dataMember = value; } }
+		public string Name { get { return name; } set { name = value; } }
+		public string UniqueId { get; internal set; }
+		public DataItemNumericFormat NumericFormat { get; } = new DataItemNumericFormat();
+		public virtual void Assign(DataItem dataItem) {
+			if(dataItem == null) return;
+			dataMember = dataItem.dataMember;
+			name = dataItem.name;
+			NumericFormat.Assign(dataItem.NumericFormat);
+		}
+		public override string ToString() { return name ?? dataMember; }
+	}
+}

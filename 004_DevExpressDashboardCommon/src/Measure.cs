@@ -1,0 +1,22 @@
+// Own type of DashboardCommon, missing from the fragment: a data item that is aggregated; may carry a calculation and its window.
+using DevExpress.DashboardCommon.Native;
+namespace DevExpress.DashboardCommon {
+	public class Measure : DataItem {
+		SummaryType summaryType = SummaryType.Sum;
+		public Measure() { }
+		public Measure(string dataMember) : base(dataMember) { }
+		public Measure(string dataMember, SummaryType summaryType) : base(dataMember) { this.summaryType = summaryType; }
+		public SummaryType SummaryType { get { return summaryType; } set { summaryType = value; } }
+		public MeasureCalculation Calculation { get; set; }
+		public MeasureCalculationWindowDefinition WindowDefinition { get; set; }
+		public override void Assign(DataItem dataItem) {
+			base.Assign(dataItem);
+			Measure measure = dataItem as Measure;
+			if(measure != null) {
+				summaryType = measure.summaryType;
+				Calculation = measure.Calculation != null ? measure.Calculation.Clone() : null;
+				WindowDefinition = measure.WindowDefinition != null ? measure.WindowDefinition.Clone() : null;
+			}
+		}
+	}
+}

@@ -1,0 +1,8 @@
+// Own type of DashboardCommon, missing from the fragment: shared helpers: the current culture and the default currency culture.
+using System.Globalization;
+namespace DevExpress.DashboardCommon.Native {
+	public static partial class Helper {
+		public const string DefaultCurrencyCultureName = "en-US";
+		public static CultureInfo CurrentCulture { get { return CultureInfo.CurrentCulture; } }
+	}
+}

@@ -1,0 +1,33 @@
+// Own type of DashboardCommon, missing from the fragment: maps summary types to data processor aggregates and difference targets to lookup shifts.
+using DevExpress.Data.Filtering;
+using DevExpress.DataProcessing;
+using DevExpress.DataProcessing.InMemoryDataProcessor;
+namespace DevExpress.DashboardCommon.Native {
+	public static class SummaryTypeExtensions {
+		public static AggregationType ToAggregationType(this SummaryType summaryType) {
+			switch(summaryType) {
+				case SummaryType.Count: return AggregationType.Count;
+				case SummaryType.Sum: return AggregationType.Sum;
+				case SummaryType.Min: return AggregationType.Min;
+				case SummaryType.Max: return AggregationType.Max;
+				case SummaryType.Average: return AggregationType.Avg;
+				case SummaryType.StdDev: return AggregationType.StdDev;
+				case SummaryType.StdDevp: return AggregationType.StdDevp;
+				case SummaryType.Var: return AggregationType.Var;
+				case SummaryType.Varp: return AggregationType.Varp;
+				case SummaryType.CountDistinct: return AggregationType.CountDistinct;
+				case SummaryType.Median: return AggregationType.Median;
+				case SummaryType.Mode: return AggregationType.Mode;
+				default: return AggregationType.None;
+			}
+		}
+		public static CriteriaOperator ToLookupShiftCriteria(this DifferenceTarget target) {
+			switch(target) {
+				case DifferenceTarget.Previous: return new OperandValue(-1);
+				case DifferenceTarget.Next: return new OperandValue(1);
+				case DifferenceTarget.First: return WindowFirstOperator.New();
+				default: return WindowLastOperator.New();
+			}
+		}
+	}
+}

@@ -1,0 +1,8 @@
+// Own type of DashboardCommon, missing from the fragment: a dimension of multidimensional data.
+namespace DevExpress.DashboardCommon.ViewerData {
+	public class DimensionDescriptor {
+		public DimensionDescriptor(string id, string name) { ID = id; Name = name; }
+		public string ID { get; }
+		public string Name { get; }
+	}
+}

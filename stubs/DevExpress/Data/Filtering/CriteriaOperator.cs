@@ -1,0 +1,16 @@
+// Stand-in for DevExpress.Data.Filtering.CriteriaOperator: an expression tree node that prints itself in the criteria language.
+namespace DevExpress.Data.Filtering {
+	public abstract class CriteriaOperator {
+		public static CriteriaOperator operator +(CriteriaOperator left, CriteriaOperator right) { return new BinaryOperator(left, right, BinaryOperatorType.Plus); }
+		public static CriteriaOperator operator -(CriteriaOperator left, CriteriaOperator right) { return new BinaryOperator(left, right, BinaryOperatorType.Minus); }
+		public static CriteriaOperator operator *(CriteriaOperator left, CriteriaOperator right) { return new BinaryOperator(left, right, BinaryOperatorType.Multiply); }
+		public static CriteriaOperator operator /(CriteriaOperator left, CriteriaOperator right) { return new BinaryOperator(left, right, BinaryOperatorType.Divide); }
+		public static bool ReferenceEquals(CriteriaOperator left, CriteriaOperator right) { return object.ReferenceEquals(left, right); }
+		public static string ToString(CriteriaOperator criteria) { return ReferenceEquals(criteria, null) ? string.Empty : criteria.ToString(); }
+		public override bool Equals(object obj) {
+			CriteriaOperator other = obj as CriteriaOperator;
+			return !object.ReferenceEquals(other, null) && other.GetType() == GetType() && other.ToString() == ToString();
+		}
+		public override int GetHashCode() { return ToString().GetHashCode(); }
+	}
+}

@@ -1,0 +1,27 @@
+// Stand-in for DevExpress.DataProcessing.EnumerableHelper: sequence helpers (non-null items, for-each, contains-any, index-of).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+namespace DevExpress.DataProcessing {
+	public static class EnumerableHelper {
+		public static IEnumerable<T> NotNull<T>(this IEnumerable<T> source) where T : class {
+			return source.Where(item => item != null);
+		}
+		public static void ForEach<T>(this IEnumerable<T> source, Action<T> action) {
+			foreach(T item in source)
+				action(item);
+		}
+		public static bool ContainsAny<T>(this IEnumerable<T> source, IEnumerable<T> items) {
+			HashSet<T> set = new HashSet<T>(source);
+			return items.Any(set.Contains);
+		}
+		public static int IndexOf<T>(IEnumerable<T> source, Func<T, bool> predicate) {
+			int index = 0;
+			foreach(T item in source) {
+				if(predicate(item)) return index;
+				index++;
+			}
+			return -1;
+		}
+	}
+}

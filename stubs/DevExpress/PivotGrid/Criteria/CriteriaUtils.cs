@@ -1,0 +1,11 @@
+// Stand-in for DevExpress.PivotGrid.Criteria.CriteriaUtils: criteria builders.
+using DevExpress.Data.Filtering;
+namespace DevExpress.PivotGrid.Criteria {
+	public static class CriteriaUtils {
+		public static CriteriaOperator ToDouble(CriteriaOperator operand) { return new FunctionOperator(FunctionOperatorType.ToDouble, operand); }
+		public static CriteriaOperator WindowTotal(CriteriaOperator operand) { return new FunctionOperator("Total", operand); }
+		public static CriteriaOperator Abs(CriteriaOperator operand) { return new FunctionOperator(FunctionOperatorType.Abs, operand); }
+		public static CriteriaOperator Iif(CriteriaOperator condition, CriteriaOperator trueValue, CriteriaOperator falseValue) { return new FunctionOperator(FunctionOperatorType.Iif, condition, trueValue, falseValue); }
+		public static OperandProperty Property(string name) { return new OperandProperty(name); }
+	}
+}

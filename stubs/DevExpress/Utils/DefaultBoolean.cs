@@ -1,0 +1,4 @@
+// Stand-in for DevExpress.Utils.DefaultBoolean: enum.
+namespace DevExpress.Utils {
+	public enum DefaultBoolean { True, False, Default }
+}
