@@ -18,3 +18,7 @@ namespace DevExpress.Utils.Design { }
 namespace DevExpress.XtraEditors.Filtering.Parsing { }
 namespace DevExpress.XtraPrinting { }
 namespace DevExpress.XtraPrinting.Native { }
+namespace DevExpress.Data.Utils { }
+namespace DevExpress.DataAccess.ObjectBinding { }
+namespace DevExpress.DataAccess.Web { }
+namespace DevExpress.Xpo { }

@@ -45,26 +45,35 @@ namespace DevExpress.DashboardCommon.Native {
 		public static T FromString<T>(string value) {
 			return (T)FromString(typeof(T), value);
 		}
-		public static T EnumFromString<T>(string value) {
+		public static T EnumFromString<T>(this string value) {
 			return (T)Enum.Parse(typeof(T), value);
 		}
-		public static void Save<T>(XElement element, string name, T value, T defaultValue) {
+		public static void Save<T>(this XElement element, string name, T value, T defaultValue) {
 			if(!Equals(value, defaultValue))
 				Save(element, name, value);
 		}
-		public static void Save<T>(XElement element, string name, T value) {
+		public static void Save<T>(this XElement element, string name, T value) {
 			if(value != null)
 				element.Add(new XAttribute(name, ToString(value)));
 		}
-		public static void Load<T>(XElement element, string name, Action<T> setValue) {
+		public static void Load<T>(this XElement element, string name, Action<T> setValue) {
 			string value = GetAttributeValue(element, name);
 			if(value != null)
 				setValue(FromString<T>(value));
 		}
-		public static void Load(XElement element, string name, Action<string> setValue) {
+		public static void Load(this XElement element, string name, Action<string> setValue) {
 			Load<string>(element, name, setValue);
 		}
-		public static void LoadEnum<T>(XElement element, string name, Action<T> setValue) where T : struct {
+		public static void Load(this XElement element, string name, Action<int> setValue) {
+			Load<int>(element, name, setValue);
+		}
+		public static void Load(this XElement element, string name, Action<bool> setValue) {
+			Load<bool>(element, name, setValue);
+		}
+		public static void Load(this XElement element, string name, Action<double> setValue) {
+			Load<double>(element, name, setValue);
+		}
+		public static void LoadEnum<T>(this XElement element, string name, Action<T> setValue) where T : struct {
 			string value = GetAttributeValue(element, name);
 			if(value != null)
 				setValue(EnumFromString<T>(value));

@@ -1,0 +1,11 @@
+// Own type of DashboardCommon, missing from the fragment: resource ids of property descriptions.
+namespace DevExpress.DashboardCommon.DesignUtils {
+	public static class DescriptionResId {
+		public const string DashboardItemGroup_InteractivityOptions = "DashboardItemGroup_InteractivityOptions";
+		public const string DashboardTabPage_ShowItemAsTabPage = "DashboardTabPage_ShowItemAsTabPage";
+		public const string GridHyperlinkColumn_DisplayValue = "GridHyperlinkColumn_DisplayValue";
+		public const string GridHyperlinkColumn_Uri = "GridHyperlinkColumn_Uri";
+		public const string GridHyperlinkColumn_UriDataMember = "GridHyperlinkColumn_UriDataMember";
+		public const string GridHyperlinkColumn_UriPattern = "GridHyperlinkColumn_UriPattern";
+	}
+}
