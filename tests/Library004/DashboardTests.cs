@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using DevExpress.DashboardCommon;
+using DevExpress.DashboardCommon.DataProcessing;
+using DevExpress.DashboardCommon.DataProcessing.DataClipping;
+using DevExpress.DashboardCommon.Native;
+using DevExpress.DashboardCommon.ViewModel;
+using DevExpress.Data.Filtering;
+using Xunit;
+
+namespace Tests.Library004 {
+    public class DashboardTests {
+        [Fact]
+        public void DashboardStateSurvivesXmlRoundTrip() {
+            DashboardState state = new DashboardState();
+            state.Parameters.Add(new DashboardParameterState("Year", 2024, typeof(int)));
+            DashboardItemState item = new DashboardItemState("chart1") { SelectedLayerIndex = 1 };
+            item.RangeFilterState = new RangeFilterState(new RangeFilterSelection(1.5, 7.25));
+            item.MasterFilterValues.Add(new object[] { "North", 3 });
+            state.Items.Add(item);
+            DashboardState loaded = new DashboardState();
+            loaded.LoadFromXml(state.SaveToXml());
+            Assert.Equal(2024, loaded.Parameters.Single().Value);
+            DashboardItemState loadedItem = loaded.Items.Single();
+            Assert.Equal("chart1", loadedItem.ItemName);
+            Assert.Equal(1, loadedItem.SelectedLayerIndex);
+            Assert.Equal(7.25, loadedItem.RangeFilterState.Selection.Maximum);
+            Assert.Equal(new object[] { "North", 3 }, loadedItem.MasterFilterValues.Single());
+        }
+
+        [Fact]
+        public void CalculationsBuildWindowExpressionsAndCaptions() {
+            CriteriaOperator sales = new OperandProperty("Sales");
+            IWindowCalculation moving = new MovingCalculation { PreviousValuesCount = 3, SummaryType = SummaryType.Max };
+            Assert.Equal("WindowMax([Sales], -3, 0)", moving.GetWindowCriteria(sales).ToString());
+            Assert.Equal("Running Total of Sales", ((IWindowCalculation)new RunningTotalCalculation()).ConstructName("Sales"));
+            Assert.Equal(new DifferenceCalculation { Target = DifferenceTarget.Next }, new DifferenceCalculation { Target = DifferenceTarget.Next });
+            Assert.NotEqual(new RankCalculation { RankType = RankType.Dense }, new RankCalculation());
+        }
+
+        [Fact]
+        public void NumberFormatterScalesByUnitAndKeepsPrecision() {
+            var thousands = new NumericFormatViewModel(NumericFormatType.Number, 1, DataUnit.Thousands, true, false, null);
+            NumericFormatter formatter = new NumericNumberFormatter(CultureInfo.InvariantCulture, thousands, true);
+            Assert.Equal("#,0,.0K;-#,0,.0K;#,0,.0K", formatter.FormatPattern);
+            Assert.Equal("1,234.6K", formatter.Format(1234567));
+        }
+
+        [Fact]
+        public void DataClipperKeepsNoMoreRowsThanTheLimit() {
+            DataStorage storage = DataStorage.CreateEmpty();
+            StorageColumn key = storage.CreateColumn("Key", true);
+            StorageColumn value = storage.CreateColumn("Value", false);
+            StorageSlice slice = storage.GetSlice(new[] { key });
+            var builder = new StorageSlice.RowBuilder(slice, new[] { key }, new[] { value }, 0);
+            for(int i = 0; i < 10; i++) {
+                builder.AddKeyValue("k" + i);
+                builder.AddMeasureValue(i);
+                builder.Push();
+            }
+            ClipResult result = DataClipper.ClipData(storage, new Dictionary<HashSet<string>, int> { { new HashSet<string> { "Key" }, 4 } });
+            Assert.True(result.Reduced);
+            Assert.Equal(4, result.Storage.Sum(s => s.Count));
+        }
+    }
+}
