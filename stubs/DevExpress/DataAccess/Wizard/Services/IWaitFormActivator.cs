@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.DataAccess.Wizard.Services.IWaitFormActivator: shows and closes a wait form.
+using System;
+using System.Collections.Generic;
+namespace DevExpress.DataAccess.Wizard.Services {
+	public interface IWaitFormActivator {
+	}
+}
