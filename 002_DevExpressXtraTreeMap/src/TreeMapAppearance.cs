@@ -33,9 +33,9 @@ namespace DevExpress.XtraTreeMap {
 			leafStyle = ElementHelper.CreateTreeMapElement<TreeMapItemLeafStyle>(owner);
 			groupStyle = ElementHelper.CreateTreeMapElement<TreeMapItemGroupStyle>(owner);
 			highlightedLeafStyle = ElementHelper.CreateTreeMapElement<TreeMapItemLeafStyle>(owner);
-			highlightedLeafStyle.FillStyle = new HatchFillStyle(owner, (provider) => provider.HighlightedItemHatch);
+			highlightedLeafStyle.FillStyle = new HatchFillStyle(owner as IAppearanceProvider, (provider) => provider.HighlightedItemHatch);
 			selectedLeafStyle = ElementHelper.CreateTreeMapElement<TreeMapItemLeafStyle>(owner);
-			selectedLeafStyle.FillStyle = new HatchFillStyle(owner, (provider) => provider.SelectedItemHatch);
+			selectedLeafStyle.FillStyle = new HatchFillStyle(owner as IAppearanceProvider, (provider) => provider.SelectedItemHatch);
 		}
 		protected override TreeMapElement CreateObjectForClone() {
 			return new TreeMapAppearance();

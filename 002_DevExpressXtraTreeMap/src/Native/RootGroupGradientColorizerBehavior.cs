@@ -15,7 +15,7 @@ namespace DevExpress.XtraTreeMap.Native {
 		}
 		public RootGroupGradientColorizerBehavior(ISupportPropertyChanged colorizer, double defaultMax) : base(colorizer, defaultMax) { }
 		protected override Color GetItemColorCore(DevExpress.TreeMap.IHierarchicalItem item, IItemGroupInfo group) {
-			if(mode == GradientColorizerMode.GroupLevel) {
+			if(mode == GradientColorizerMode.ByGroupLevel) {
 				if(group.GroupLevel == 0)
 					currentGroupIndex = group.ItemIndex;
 				return CalcGradientColor(group.GroupLevel, (int)(group.MaxGroupLevel - 1), 0, currentGroupIndex, Min, 1);

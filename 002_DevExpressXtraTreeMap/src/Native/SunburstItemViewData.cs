@@ -148,7 +148,7 @@ namespace DevExpress.XtraTreeMap.Native {
 			float labelAngleRad = (float)MathUtils.Degree2Radian(labelPointAngle);
 			float ringWidth = radius - holeRadius;
 			float labelCenterDist = holeRadius + ringWidth / 2f;
-			if(labelOptions.DisplayMode == SunburstLabelDisplayMode.Annular) {
+			if(labelOptions.DisplayMode == SunburstLabelDisplayMode.Horizontal) {
 				float labelCenterY = labelCenterDist * (float)Math.Sin(labelAngleRad);
 				float labelCenterX = labelCenterDist * (float)Math.Cos(labelAngleRad);
 				Tuple<double, double> upperValues = CalcIntersectWithSegment(labelCenterY - characterSize.Height / 2, labelCenterX);

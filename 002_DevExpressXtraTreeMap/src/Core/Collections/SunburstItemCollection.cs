@@ -1,0 +1,7 @@
+/*
+ * Collection of sunburst items.
+ */
+namespace DevExpress.XtraTreeMap {
+	public class SunburstItemCollection : HierarchicalItemCollectionBase<SunburstItem> {
+	}
+}

@@ -1,0 +1,7 @@
+/*
+ * Collection of treemap items.
+ */
+namespace DevExpress.XtraTreeMap {
+	public class TreeMapItemCollection : HierarchicalItemCollectionBase<TreeMapItem> {
+	}
+}

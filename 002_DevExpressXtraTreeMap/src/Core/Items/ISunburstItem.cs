@@ -1,0 +1,7 @@
+/*
+ * An item a sunburst shows.
+ */
+namespace DevExpress.TreeMap {
+	public interface ISunburstItem : IHierarchicalItem {
+	}
+}

@@ -1,0 +1,7 @@
+/*
+ * An item a treemap shows.
+ */
+namespace DevExpress.TreeMap {
+	public interface ITreeMapItem : IHierarchicalItem {
+	}
+}

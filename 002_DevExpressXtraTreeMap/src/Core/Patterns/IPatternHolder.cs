@@ -1,0 +1,8 @@
+/*
+ * Supplies the data provider for a pattern placeholder.
+ */
+namespace DevExpress.TreeMap.Native {
+	public interface IPatternHolder {
+		PatternDataProvider GetDataProvider(PatternConstants patternConstant);
+	}
+}

@@ -1,0 +1,6 @@
+// Stand-in for DevExpress.Data.UnboundColumnInfoCollection: descriptions of unbound columns (names only).
+using System.Collections.Generic;
+namespace DevExpress.Data {
+	public class UnboundColumnInfoCollection : List<string> {
+	}
+}

@@ -1,0 +1,6 @@
+// Stand-in for DevExpress.Skins.ISkinProvider: names the skin in use.
+namespace DevExpress.Skins {
+	public interface ISkinProvider {
+		string SkinName { get; }
+	}
+}

@@ -1,0 +1,17 @@
+// Stand-in for DevExpress.Skins.SkinElement: a named part of a skin with its border, colors, margins and properties.
+namespace DevExpress.Skins {
+	public class SkinElement {
+		public SkinElement(string name) {
+			Name = name;
+			Border = new SkinBorder();
+			Color = new SkinColor();
+			Properties = new SkinProperties();
+			ContentMargins = new SkinPaddingEdges();
+		}
+		public string Name { get; private set; }
+		public SkinBorder Border { get; private set; }
+		public SkinColor Color { get; private set; }
+		public SkinProperties Properties { get; private set; }
+		public SkinPaddingEdges ContentMargins { get; set; }
+	}
+}

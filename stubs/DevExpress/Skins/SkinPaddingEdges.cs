@@ -1,0 +1,15 @@
+// Stand-in for DevExpress.Skins.SkinPaddingEdges: four edge sizes.
+namespace DevExpress.Skins {
+	public class SkinPaddingEdges {
+		public SkinPaddingEdges() { }
+		public SkinPaddingEdges(int all) : this(all, all, all, all) { }
+		public SkinPaddingEdges(int left, int top, int right, int bottom) {
+			Left = left; Top = top; Right = right; Bottom = bottom;
+		}
+		public int Left { get; set; }
+		public int Top { get; set; }
+		public int Right { get; set; }
+		public int Bottom { get; set; }
+		public int All { get { return Left == Top && Top == Right && Right == Bottom ? Left : -1; } }
+	}
+}

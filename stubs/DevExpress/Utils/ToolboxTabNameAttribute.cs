@@ -1,0 +1,9 @@
+// Stand-in for DevExpress.Utils.ToolboxTabNameAttribute: names the toolbox tab of a control.
+using System;
+namespace DevExpress.Utils {
+	[AttributeUsage(AttributeTargets.Class)]
+	public class ToolboxTabNameAttribute : Attribute {
+		public ToolboxTabNameAttribute(string tabName) { TabName = tabName; }
+		public string TabName { get; private set; }
+	}
+}

@@ -1,0 +1,5 @@
+// Stand-in for DevExpress.XtraPrinting.ExportOptionsBase.
+namespace DevExpress.XtraPrinting {
+	public class ExportOptionsBase {
+	}
+}

@@ -1,0 +1,5 @@
+// Stand-in for DevExpress.XtraPrinting.HtmlExportOptions.
+namespace DevExpress.XtraPrinting {
+	public class HtmlExportOptions : ExportOptionsBase {
+	}
+}

@@ -1,0 +1,5 @@
+// Stand-in for DevExpress.XtraPrinting.IBrickGraphics.
+namespace DevExpress.XtraPrinting {
+	public interface IBrickGraphics {
+	}
+}

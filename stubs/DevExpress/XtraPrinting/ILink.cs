@@ -1,0 +1,6 @@
+// Stand-in for DevExpress.XtraPrinting.ILink.
+namespace DevExpress.XtraPrinting {
+	public interface ILink {
+		void CreateDocument();
+	}
+}

@@ -1,0 +1,5 @@
+// Stand-in for DevExpress.XtraPrinting.PdfExportOptions.
+namespace DevExpress.XtraPrinting {
+	public class PdfExportOptions : ExportOptionsBase {
+	}
+}

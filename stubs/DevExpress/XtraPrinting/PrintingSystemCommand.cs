@@ -1,0 +1,20 @@
+// Stand-in for DevExpress.XtraPrinting.PrintingSystemCommand: the commands the parts name.
+namespace DevExpress.XtraPrinting {
+	public enum PrintingSystemCommand {
+		DocumentMap,
+		ExportFile,
+		ExportXls,
+		ExportXlsx,
+		ExportMht,
+		ExportPdf,
+		ExportRtf,
+		ExportGraphic,
+		PageLayout,
+		EditPageHF,
+		ScalePage,
+		Margins,
+		ShowMarginalHeaders,
+		MultipleDocuments,
+		Print
+	}
+}

@@ -1,0 +1,5 @@
+// Stand-in for DevExpress.XtraPrinting.XlsxExportOptions.
+namespace DevExpress.XtraPrinting {
+	public class XlsxExportOptions : ExportOptionsBase {
+	}
+}
