@@ -70,6 +70,23 @@ namespace DevExpress.XtraTreeMap {
 			set { TreeMap.EnableHighlighting = value; }
 		}
 		public TreeMapHitInfo CalcHitInfo(Point point) { return TreeMap.CalcHitInfo(point); }
+		/// <summary>
+		/// Lays the items out in the client area and returns the rectangle the item is shown in
+		/// (empty when the item is not shown).
+		/// </summary>
+		public Rectangle GetItemBounds(ITreeMapItem item) {
+			TreeMap.View.CalculateLayout(new Rectangle(Point.Empty, ClientSize));
+			TreeMapItemViewData viewData = FindViewData(TreeMap.View.Items, item);
+			return viewData != null ? viewData.RoundedBounds : Rectangle.Empty;
+		}
+		static TreeMapItemViewData FindViewData(ViewDataCollection items, ITreeMapItem item) {
+			foreach(TreeMapItemViewData viewData in items) {
+				if(viewData.Item == item) return viewData;
+				TreeMapItemViewData child = FindViewData(viewData.Children, item);
+				if(child != null) return child;
+			}
+			return null;
+		}
 		public List<ITreeMapItem> GetItemPath(ITreeMapItem item) { return TreeMap.GetItemPath(item); }
 	}
 }

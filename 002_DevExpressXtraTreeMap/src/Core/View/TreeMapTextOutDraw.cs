@@ -37,16 +37,14 @@ namespace DevExpress.XtraTreeMap.Native {
 			return position >= 0 && position < widths.Length ? widths[position] : 0;
 		}
 		internal int MeasureWidth(int position, int length) {
-			int width = 0;
-			for(int i = position; i < position + length && i < widths.Length; i++) width += widths[i];
-			return width;
+			if(position < 0 || length <= 0 || position >= text.Length) return 0;
+			length = System.Math.Min(length, text.Length - position);
+			return MeasureText(text.Substring(position, length));
 		}
-		internal int EllipsisWidth {
-			get {
-				int width = 0;
-				foreach(int charWidth in GetCharactersWidth(Ellipsis)) width += charWidth;
-				return width;
-			}
+		internal int EllipsisWidth { get { return MeasureText(Ellipsis); } }
+		int MeasureText(string value) {
+			using(StringFormat format = new StringFormat(StringFormat.GenericTypographic) { FormatFlags = StringFormatFlags.MeasureTrailingSpaces })
+				return (int)System.Math.Ceiling(graphics.MeasureString(value, font, PointF.Empty, format).Width);
 		}
 		void BreakLines(int maxWidth) {
 			int position = 0;
@@ -55,11 +53,9 @@ namespace DevExpress.XtraTreeMap.Native {
 				if(position >= text.Length) break;
 				int lineEnd = position;
 				int lastBreak = -1;
-				int width = 0;
 				while(lineEnd < text.Length && text[lineEnd] != '\n') {
 					if(text[lineEnd] == ' ') lastBreak = lineEnd;
-					if(width + widths[lineEnd] > maxWidth && lineEnd > position) break;
-					width += widths[lineEnd];
+					if(lineEnd > position && MeasureWidth(position, lineEnd - position + 1) > maxWidth) break;
 					lineEnd++;
 				}
 				if(lineEnd < text.Length && text[lineEnd] != '\n' && lastBreak > position) {
