@@ -10,6 +10,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.TreeMap;
 using DevExpress.XtraTreeMap;
 
@@ -34,6 +36,12 @@ namespace TreeMapExample {
 		public string Name { get; set; }
 		public double Amount { get; set; }
 		public List<Node> Children { get; set; }
+	}
+
+	// Gives the example the mouse input a user would give the control.
+	public class DemoTreeMap : TreeMapControl {
+		public void MoveMouse(Point point) { OnMouseMove(new MouseEventArgs(MouseButtons.None, 0, point.X, point.Y, 0)); }
+		public void Click(Point point) { OnMouseClick(new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0)); }
 	}
 
 	static class Program {
@@ -98,7 +106,7 @@ namespace TreeMapExample {
 			storage.Items.Add(Group("Europe", Leaf("Germany", 40), Leaf("France", 30), Leaf("Italy", 20), Leaf("Spain", 10)));
 			storage.Items.Add(Group("Asia", Leaf("China", 50), Leaf("Japan", 25)));
 			storage.Items.Add(Leaf("Other", 25));
-			using(TreeMapControl treeMap = new TreeMapControl { Size = new Size(500, 320) }) {
+			using(DemoTreeMap treeMap = new DemoTreeMap { Size = new Size(500, 320) }) {
 				treeMap.DataAdapter = storage;
 				treeMap.SelectionMode = ElementSelectionMode.Single;
 				treeMap.SelectionChanged += (s, e) => Console.WriteLine("selection changed: {0} item(s) selected", e.SelectedItems.Count);
@@ -133,6 +141,36 @@ namespace TreeMapExample {
 					Color pixel = bitmap.GetPixel(r.X + 3, r.Bottom - 4);
 					Console.WriteLine("exported {0}; pixel in Germany: {1}, {2}, {3}", file, pixel.R, pixel.G, pixel.B);
 				}
+
+				ToolTipControlInfo toolTip = ((IToolTipControlClient)treeMap).GetObjectInfo(point);
+				Console.WriteLine("tooltip at {0}: {1}", point, toolTip != null ? toolTip.Text : "(none)");
+
+				TreeMapItem china = storage.Items[1].Children[0];
+				Rectangle chinaBounds = treeMap.GetItemBounds(china);
+				Point chinaPoint = new Point(chinaBounds.X + 10, chinaBounds.Y + chinaBounds.Height / 2);
+				treeMap.MoveMouse(chinaPoint);
+				treeMap.Click(chinaPoint);
+				Console.WriteLine("mouse over and click on China: selected {0}", ((TreeMapItem)treeMap.SelectedItems[0]).Label);
+				treeMap.ExportToImage(Path.Combine(OutputDir, "treemap-highlight.png"), ImageFormat.Png);
+				treeMap.MoveMouse(new Point(-10, -10));
+
+				TreeMapColorizerBase[] colorizers = {
+					new TreeMapGradientColorizer { StartColor = Color.LightYellow, EndColor = Color.DarkRed },
+					new TreeMapGroupGradientColorizer { Palette = Palette.Office2013Palette, GradientColor = Color.White },
+					new TreeMapRangeColorizer { Palette = Palette.GreenYellowPalette }
+				};
+				((TreeMapRangeColorizer)colorizers[2]).RangeStops.AddRange(new double[] { 0, 15, 30, 60 });
+				foreach(TreeMapColorizerBase other in colorizers) {
+					treeMap.Colorizer = other;
+					string colorizerFile = Path.Combine(OutputDir, "treemap-" + other.GetType().Name + ".png");
+					treeMap.ExportToImage(colorizerFile, ImageFormat.Png);
+					using(Bitmap bitmap = new Bitmap(colorizerFile)) {
+						Rectangle r = treeMap.GetItemBounds(storage.Items[0].Children[0]);
+						Color pixel = bitmap.GetPixel(r.X + 3, r.Bottom - 4);
+						Console.WriteLine("{0}: Germany painted {1}, {2}, {3}", other.GetType().Name, pixel.R, pixel.G, pixel.B);
+					}
+				}
+				treeMap.Colorizer = colorizer;
 
 				string layoutFile = Path.Combine(OutputDir, "treemap-layout.xml");
 				treeMap.SaveToFile(layoutFile);
@@ -189,6 +227,15 @@ namespace TreeMapExample {
 				Console.WriteLine("hit test at {0}: {1}", point, hitInfo.InSunburstItem ? hitInfo.SunburstItem.Label : "(nothing)");
 				sunburst.SelectedItems.Add(fruit.Children[0]);
 				Console.WriteLine("selected: {0} item(s); exported {1}", sunburst.SelectedItems.Count, file);
+				sunburst.Colorizer = new SunburstGradientColorizer { Palette = Palette.Office2013Palette, GradientColor = Color.White, Mode = GradientColorizerMode.ByGroupLevel };
+				sunburst.ExportToImage(Path.Combine(OutputDir, "sunburst-gradient.png"), ImageFormat.Png);
+
+				SunburstFlatDataAdapter flat = new SunburstFlatDataAdapter { ValueDataMember = "Amount", LabelDataMember = "Product" };
+				flat.GroupDataMembers.Add("Region");
+				flat.DataSource = new List<Sale> { new Sale("North", "Bikes", 3), new Sale("North", "Helmets", 1), new Sale("South", "Bikes", 2) };
+				sunburst.DataAdapter = flat;
+				foreach(SunburstItem group in ((ISunburstDataAdapter)flat).Items)
+					Console.WriteLine("sunburst group {0}: value {1}", group.Label, group.Value);
 			}
 		}
 	}
