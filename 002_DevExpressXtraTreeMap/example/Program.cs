@@ -84,6 +84,9 @@ namespace TreeMapExample {
 				treeMap.LayoutAlgorithm = new TreeMapSquarifiedLayoutAlgorithm();
 				PrintItems(treeMap, ((ITreeMapDataAdapter)adapter).Items, "  ");
 				treeMap.Colorizer = new TreeMapPaletteColorizer { Palette = Palette.Office2013Palette, ColorizeGroups = true };
+				treeMap.SelectionMode = ElementSelectionMode.Multiple;
+				treeMap.SelectedGroups.Add("North");
+				Console.WriteLine("group North selected: {0} rows selected", treeMap.SelectedItems.Count);
 				string file = Path.Combine(OutputDir, "treemap-flat.png");
 				treeMap.ExportToImage(file, ImageFormat.Png);
 				Console.WriteLine("exported " + file);
