@@ -14,11 +14,6 @@ namespace DevExpress.LookAndFeel {
 			set { if(skinName != value) { skinName = value ?? string.Empty; OnStyleChanged(); } }
 		}
 		public string ActiveSkinName { get { return style == LookAndFeelStyle.Skin ? skinName : string.Empty; } }
-		public void SetSkinStyle(string skinName) {
-			this.skinName = skinName ?? string.Empty;
-			this.style = LookAndFeelStyle.Skin;
-			OnStyleChanged();
-		}
 		protected virtual void OnStyleChanged() {
 			if(StyleChanged != null) StyleChanged(this, EventArgs.Empty);
 		}

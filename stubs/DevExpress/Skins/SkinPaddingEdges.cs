@@ -10,6 +10,5 @@ namespace DevExpress.Skins {
 		public int Top { get; set; }
 		public int Right { get; set; }
 		public int Bottom { get; set; }
-		public int All { get { return Left == Top && Top == Right && Right == Bottom ? Left : -1; } }
 	}
 }

@@ -9,7 +9,6 @@ namespace DevExpress.Utils {
 		public static ToolTipController DefaultController {
 			get { return defaultController ?? (defaultController = new ToolTipController()); }
 		}
-		public IList<Control> Clients { get { return clients; } }
 		public void AddClientControl(Control control) {
 			if(control != null && !clients.Contains(control)) clients.Add(control);
 		}

@@ -11,7 +11,6 @@ namespace DevExpress.Utils.Serializing {
 		public object Value { get; set; }
 		public bool IsNull { get; set; }
 		public List<XtraPropertyInfo> ChildProperties { get; private set; }
-		public bool HasChildren { get { return ChildProperties.Count > 0; } }
 		public XtraPropertyInfo this[string name] {
 			get {
 				foreach(XtraPropertyInfo info in ChildProperties)
