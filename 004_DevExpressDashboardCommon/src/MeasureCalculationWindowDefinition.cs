@@ -14,6 +14,7 @@ namespace DevExpress.DashboardCommon {
 			{ PivotWindowDefinition.xmlName, () => new PivotWindowDefinition() },
 			{ GaugeWindowDefinition.xmlName, () => new GaugeWindowDefinition() },
 			{ ScatterWindowDefinition.xmlName, () => new ScatterWindowDefinition() },
+			{ SpecificWindowDefinition.xmlName, () => new SpecificWindowDefinition() },
 		};
 		WindowDefinitionMode definitionMode;
 		protected MeasureCalculationWindowDefinition(WindowDefinitionMode mode) {

@@ -1,4 +1,4 @@
-// Own type of DashboardCommon, missing from the fragment: maps summary types to data processor aggregates and difference targets to lookup shifts.
+// Own type of DashboardCommon, missing from the fragment: maps summary types to data processor aggregates (the lookup shift of difference targets is in ItemWindowDefinitionSet.cs).
 using DevExpress.Data.Filtering;
 using DevExpress.DataProcessing;
 using DevExpress.DataProcessing.InMemoryDataProcessor;
@@ -19,14 +19,6 @@ namespace DevExpress.DashboardCommon.Native {
 				case SummaryType.Median: return AggregationType.Median;
 				case SummaryType.Mode: return AggregationType.Mode;
 				default: return AggregationType.None;
-			}
-		}
-		public static CriteriaOperator ToLookupShiftCriteria(this DifferenceTarget target) {
-			switch(target) {
-				case DifferenceTarget.Previous: return new OperandValue(-1);
-				case DifferenceTarget.Next: return new OperandValue(1);
-				case DifferenceTarget.First: return WindowFirstOperator.New();
-				default: return WindowLastOperator.New();
 			}
 		}
 	}

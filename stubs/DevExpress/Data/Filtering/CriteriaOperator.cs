@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.Data.Filtering.CriteriaOperator: an expression tree node that prints itself in the criteria language.
 namespace DevExpress.Data.Filtering {
 	public abstract class CriteriaOperator {
+		public static implicit operator CriteriaOperator(int value) { return new OperandValue(value); }
 		public static CriteriaOperator operator +(CriteriaOperator left, CriteriaOperator right) { return new BinaryOperator(left, right, BinaryOperatorType.Plus); }
 		public static CriteriaOperator operator -(CriteriaOperator left, CriteriaOperator right) { return new BinaryOperator(left, right, BinaryOperatorType.Minus); }
 		public static CriteriaOperator operator *(CriteriaOperator left, CriteriaOperator right) { return new BinaryOperator(left, right, BinaryOperatorType.Multiply); }
