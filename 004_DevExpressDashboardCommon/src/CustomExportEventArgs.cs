@@ -4,5 +4,6 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 namespace DevExpress.DashboardCommon {
 	public class CustomExportEventArgs : EventArgs {
+		public bool Handled { get; set; }
 	}
 }

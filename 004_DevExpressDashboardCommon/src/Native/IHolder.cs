@@ -1,8 +1,7 @@
-// Own type of DashboardCommon, missing from the fragment: holds a value that is released when disposed.
+// Own type of DashboardCommon, missing from the fragment: holds a value; disposing releases it.
 using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
 namespace DevExpress.DashboardCommon.Native {
-	public interface IHolder<T> {
+	public interface IHolder<out T> : IDisposable {
+		T Value { get; }
 	}
 }

@@ -1,0 +1,6 @@
+// Own type of DashboardCommon, missing from the fragment: one selected tuple of values.
+using System.Collections.Generic;
+namespace DevExpress.DashboardCommon.Native {
+	public interface ISelectionRow : IEnumerable<object> {
+	}
+}

@@ -1,0 +1,19 @@
+// Own type of DashboardCommon, missing from the fragment: selection rows compared by their values.
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+namespace DevExpress.DashboardCommon.Native {
+	public static class ValuesSetHelper {
+		public static ISelectionRow AsSelectionRow(IEnumerable<object> values) {
+			return new SelectionRow(values);
+		}
+		sealed class SelectionRow : ISelectionRow {
+			readonly object[] values;
+			public SelectionRow(IEnumerable<object> values) { this.values = values.ToArray(); }
+			public IEnumerator<object> GetEnumerator() { return ((IEnumerable<object>)values).GetEnumerator(); }
+			IEnumerator IEnumerable.GetEnumerator() { return values.GetEnumerator(); }
+			public override bool Equals(object obj) { SelectionRow other = obj as SelectionRow; return other != null && other.values.SequenceEqual(values); }
+			public override int GetHashCode() { int hash = 17; foreach(object v in values) hash = hash * 31 + (v == null ? 0 : v.GetHashCode()); return hash; }
+		}
+	}
+}
