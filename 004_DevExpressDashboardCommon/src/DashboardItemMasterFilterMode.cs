@@ -1,0 +1,4 @@
+// Own type of DashboardCommon, missing from the fragment: values the files use.
+namespace DevExpress.DashboardCommon {
+	public enum DashboardItemMasterFilterMode { Multiple, None, Single }
+}

@@ -1,0 +1,10 @@
+// Own type of DashboardCommon, missing from the fragment: the members its files call.
+using System;
+using System.Collections.Generic;
+using System.Xml.Linq;
+namespace DevExpress.DashboardCommon {
+	public class MapDashboardItemExporter {
+		protected virtual MapDashboardItemViewControl InitializeViewControl() { return default(MapDashboardItemViewControl); }
+		protected virtual bool NeedToSetClientViewportState() { return default(bool); }
+	}
+}
