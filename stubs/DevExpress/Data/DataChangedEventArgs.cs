@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.Data.DataChangedEventArgs: the members the parts call.
+using System;
+using System.Collections.Generic;
+namespace DevExpress.Data {
+	public class DataChangedEventArgs {
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.Data.Filtering.NestedSummaryServerModeQueryCriteria: the members the parts call.
+using System;
+using System.Collections.Generic;
+namespace DevExpress.Data.Filtering {
+	public class NestedSummaryServerModeQueryCriteria {
+	}
+}

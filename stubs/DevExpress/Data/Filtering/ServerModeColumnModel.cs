@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.Data.Filtering.ServerModeColumnModel: the members the parts call.
+using System;
+using System.Collections.Generic;
+namespace DevExpress.Data.Filtering {
+	public class ServerModeColumnModel {
+	}
+}

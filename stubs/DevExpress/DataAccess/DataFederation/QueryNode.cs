@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.DataAccess.DataFederation.QueryNode: the members the parts call.
+using System;
+using System.Collections.Generic;
+namespace DevExpress.DataAccess.DataFederation {
+	public class QueryNode {
+	}
+}

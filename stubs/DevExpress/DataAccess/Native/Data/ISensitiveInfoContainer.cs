@@ -1,0 +1,8 @@
+// Stand-in for DevExpress.DataAccess.Native.Data.ISensitiveInfoContainer: the members the parts call.
+using System;
+using System.Collections.Generic;
+namespace DevExpress.DataAccess.Native.Data {
+	public interface ISensitiveInfoContainer {
+		bool HasSensitiveInfo { get; }
+	}
+}

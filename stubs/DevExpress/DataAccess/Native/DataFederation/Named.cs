@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.DataAccess.Native.DataFederation.Named: the members the parts call.
+using System;
+using System.Collections.Generic;
+namespace DevExpress.DataAccess.Native.DataFederation {
+	public class Named<T> {
+	}
+}

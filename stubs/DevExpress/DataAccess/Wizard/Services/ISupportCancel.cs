@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.DataAccess.Wizard.Services.ISupportCancel: the members the parts call.
+using System;
+using System.Collections.Generic;
+namespace DevExpress.DataAccess.Wizard.Services {
+	public interface ISupportCancel {
+	}
+}

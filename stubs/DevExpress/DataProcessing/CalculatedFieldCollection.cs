@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.DataProcessing.CalculatedFieldCollection: the members the parts call.
+using System;
+using System.Collections.Generic;
+namespace DevExpress.DataProcessing {
+	public class CalculatedFieldCollection {
+	}
+}

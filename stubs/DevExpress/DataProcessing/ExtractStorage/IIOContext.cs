@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.DataProcessing.ExtractStorage.IIOContext: the members the parts call.
+using System;
+using System.Collections.Generic;
+namespace DevExpress.DataProcessing.ExtractStorage {
+	public interface IIOContext {
+	}
+}

@@ -1,0 +1,10 @@
+// Stand-in for DevExpress.DataProcessing.InMemoryDataProcessor.IDataFlowStorageColumn: the members the parts call.
+using System;
+using System.Collections.Generic;
+namespace DevExpress.DataProcessing.InMemoryDataProcessor {
+	public interface IDataFlowStorageColumn {
+		bool IsSupportSurrogates { get; }
+		string Name { get; }
+		Type Type { get; }
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.PivotGrid.OLAP.AdoWrappers.PivotGridAdomdDataSource: the members the parts call.
+using System;
+using System.Collections.Generic;
+namespace DevExpress.PivotGrid.OLAP.AdoWrappers {
+	public class PivotGridAdomdDataSource {
+	}
+}

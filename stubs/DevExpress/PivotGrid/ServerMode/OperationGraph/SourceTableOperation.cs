@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.PivotGrid.ServerMode.OperationGraph.SourceTableOperation: the members the parts call.
+using System;
+using System.Collections.Generic;
+namespace DevExpress.PivotGrid.ServerMode.OperationGraph {
+	public class SourceTableOperation {
+	}
+}

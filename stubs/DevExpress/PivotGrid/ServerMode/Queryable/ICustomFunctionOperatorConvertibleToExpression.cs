@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.PivotGrid.ServerMode.Queryable.ICustomFunctionOperatorConvertibleToExpression: the members the parts call.
+using System;
+using System.Collections.Generic;
+namespace DevExpress.PivotGrid.ServerMode.Queryable {
+	public interface ICustomFunctionOperatorConvertibleToExpression {
+	}
+}

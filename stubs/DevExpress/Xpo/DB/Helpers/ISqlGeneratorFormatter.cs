@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.Xpo.DB.Helpers.ISqlGeneratorFormatter: the members the parts call.
+using System;
+using System.Collections.Generic;
+namespace DevExpress.Xpo.DB.Helpers {
+	public interface ISqlGeneratorFormatter {
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.XtraCharts.ChartSeriesConfiguratorCache: the members the parts call.
+using System;
+using System.Collections.Generic;
+namespace DevExpress.XtraCharts {
+	public class ChartSeriesConfiguratorCache {
+	}
+}

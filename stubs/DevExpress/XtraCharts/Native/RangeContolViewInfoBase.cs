@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.XtraCharts.Native.RangeContolViewInfoBase: the members the parts call.
+using System;
+using System.Collections.Generic;
+namespace DevExpress.XtraCharts.Native {
+	public class RangeContolViewInfoBase {
+	}
+}

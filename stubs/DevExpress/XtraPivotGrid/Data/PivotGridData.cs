@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.XtraPivotGrid.Data.PivotGridData: the members the parts call.
+using System;
+using System.Collections.Generic;
+namespace DevExpress.XtraPivotGrid.Data {
+	public class PivotGridData {
+	}
+}
