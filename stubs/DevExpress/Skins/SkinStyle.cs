@@ -1,0 +1,12 @@
+// Stand-in for DevExpress.Skins.SkinStyle: the members the parts call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.Skins {
+    public static class SkinStyle {
+        public const string DevExpress = "DevExpress Style";
+    }
+}

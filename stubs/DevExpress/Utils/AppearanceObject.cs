@@ -1,0 +1,43 @@
+// Stand-in for DevExpress.Utils.AppearanceObject: the members the parts call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.Utils {
+    public class AppearanceObject : ICloneable {
+        Color backColor, foreColor, borderColor;
+        Font font;
+        public AppearanceObject() { }
+        public AppearanceObject(IAppearanceOwner owner, AppearanceObject parentAppearance, string name) { Owner = owner; ParentAppearance = parentAppearance; Name = name; }
+        public IAppearanceOwner Owner { get; }
+        public AppearanceObject ParentAppearance { get; }
+        public string Name { get; }
+        public event EventHandler Changed;
+        protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
+        public Color BackColor { get { return backColor; } set { if(backColor == value) return; backColor = value; OnChanged(); } }
+        public Color ForeColor { get { return foreColor; } set { if(foreColor == value) return; foreColor = value; OnChanged(); } }
+        public Color BorderColor { get { return borderColor; } set { if(borderColor == value) return; borderColor = value; OnChanged(); } }
+        public Font Font { get { return font ?? Control.DefaultFont; } set { if(font == value) return; font = value; OnChanged(); } }
+        public virtual Image Image { get; set; }
+        public virtual System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
+        public virtual void Assign(AppearanceObject obj) {
+            if(obj == null) return;
+            backColor = obj.backColor; foreColor = obj.foreColor; borderColor = obj.borderColor; font = obj.font;
+            Image = obj.Image; GradientMode = obj.GradientMode;
+            OnChanged();
+        }
+        public virtual bool IsEqual(AppearanceObject obj) {
+            return obj != null && obj.backColor == backColor && obj.foreColor == foreColor && obj.borderColor == borderColor && Equals(obj.font, font);
+        }
+        public virtual object Clone() { var res = new AppearanceObject(); res.Assign(this); return res; }
+        public virtual void Reset() { backColor = foreColor = borderColor = Color.Empty; font = null; OnChanged(); }
+        public bool ShouldSerialize() { return !backColor.IsEmpty || !foreColor.IsEmpty || !borderColor.IsEmpty || font != null; }
+        public void Assign(AppearanceDefault appearanceDefault) {
+            if(appearanceDefault == null) return;
+            backColor = appearanceDefault.BackColor; foreColor = appearanceDefault.ForeColor; borderColor = appearanceDefault.BorderColor;
+            OnChanged();
+        }
+    }
+}

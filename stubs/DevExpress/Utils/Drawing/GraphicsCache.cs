@@ -1,0 +1,45 @@
+// Stand-in for DevExpress.Utils.Drawing.GraphicsCache: the members the parts call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.Utils.Drawing {
+    /// <summary>Wraps a Graphics with pens and brushes made on demand.</summary>
+    public class GraphicsCache : IDisposable {
+        public GraphicsCache(Graphics graphics) { Graphics = graphics; ClipInfo = new GraphicsClip(this); }
+        public GraphicsCache(PaintEventArgs e) : this(e.Graphics) { }
+        public Graphics Graphics { get; }
+        public GraphicsClip ClipInfo { get; }
+        public GraphicsPaint Paint { get; } = new GraphicsPaint();
+        public bool UseDirectXPaint { get { return false; } }
+        public void FillRectangle(Color color, Rectangle bounds) {
+            if(Graphics == null || color.IsEmpty) return;
+            using(var brush = new SolidBrush(color)) Graphics.FillRectangle(brush, bounds);
+        }
+        public void FillRectangle(Brush brush, Rectangle bounds) { Graphics?.FillRectangle(brush, bounds); }
+        public void FillRectangle(Brush brush, RectangleF bounds) { Graphics?.FillRectangle(brush, bounds); }
+        public void DrawLine(Point p1, Point p2, Color color, int width) {
+            if(Graphics == null) return;
+            using(var pen = new Pen(color, width)) Graphics.DrawLine(pen, p1, p2);
+        }
+        public void DrawRectangle(Pen pen, Rectangle bounds) { Graphics?.DrawRectangle(pen, bounds); }
+        public void DrawImage(Image image, Rectangle bounds) { if(image != null) Graphics?.DrawImage(image, bounds); }
+        public void DrawImage(Image image, Point location) { if(image != null) Graphics?.DrawImage(image, location); }
+        public void DrawString(string text, Font font, Brush brush, Rectangle bounds, StringFormat format) { Graphics?.DrawString(text, font, brush, bounds, format); }
+        public SizeF CalcTextSize(string text, Font font) {
+            if(Graphics != null) return Graphics.MeasureString(text ?? string.Empty, font);
+            return TextRenderer.MeasureText(text ?? string.Empty, font);
+        }
+        public void DrawImage(Image image, Rectangle destRect, Rectangle srcRect, System.Drawing.Imaging.ColorMatrix matrix) {
+        if(Graphics == null || image == null) return;
+        if(matrix == null) { Graphics.DrawImage(image, destRect, srcRect, GraphicsUnit.Pixel); return; }
+        using(var attributes = new System.Drawing.Imaging.ImageAttributes()) {
+            attributes.SetColorMatrix(matrix);
+            Graphics.DrawImage(image, destRect, srcRect.X, srcRect.Y, srcRect.Width, srcRect.Height, GraphicsUnit.Pixel, attributes);
+        }
+    }
+    public void Dispose() { }
+    }
+}

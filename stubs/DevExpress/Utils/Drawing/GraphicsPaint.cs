@@ -1,0 +1,21 @@
+// Stand-in for DevExpress.Utils.Drawing.GraphicsPaint: the members the parts call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.Utils.Drawing {
+    public class GraphicsPaint {
+        public void FillRectangle(GraphicsCache cache, AppearanceObject appearance, Rectangle bounds) {
+            if(appearance != null) cache.FillRectangle(appearance.BackColor, bounds);
+        }
+        public void DrawImageWithColorMatrix(GraphicsCache cache, Image image, Rectangle bounds, System.Drawing.Imaging.ColorMatrix matrix) {
+            if(cache.Graphics == null || image == null) return;
+            using(var attributes = new System.Drawing.Imaging.ImageAttributes()) {
+                attributes.SetColorMatrix(matrix);
+                cache.Graphics.DrawImage(image, bounds, 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
+            }
+        }
+    }
+}

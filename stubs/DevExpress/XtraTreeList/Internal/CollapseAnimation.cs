@@ -1,0 +1,12 @@
+// Stand-in for DevExpress.XtraTreeList.Internal.CollapseAnimation: the members the parts call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraTreeList.Internal {
+    public class CollapseAnimation : ExpandAnimationBase {
+        public override void Draw(DevExpress.Utils.Drawing.GraphicsCache cache) { }
+    }
+}

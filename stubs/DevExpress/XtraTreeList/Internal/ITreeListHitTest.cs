@@ -1,0 +1,10 @@
+// Stand-in for DevExpress.XtraTreeList.Internal.ITreeListHitTest: the members the parts call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraTreeList.Internal {
+    public interface ITreeListHitTest { }
+}

@@ -1,0 +1,99 @@
+// Stand-in for DevExpress.XtraTreeList.ViewInfo.TreeListViewInfo: the members the parts call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraTreeList.ViewInfo {
+    using DevExpress.Utils;
+    using DevExpress.Utils.Drawing;
+    using DevExpress.XtraTreeList.Columns;
+    using DevExpress.XtraTreeList.Nodes;
+    /// <summary>Lays out the tree list: view rectangles, one row per visible node, resources and hit tests.</summary>
+    public class TreeListViewInfo {
+        ViewRects viewRects;
+        ResourceInfo rc;
+        TreeListAppearanceCollection paintAppearance;
+        public TreeListViewInfo(TreeList treeList) { TreeList = treeList; GInfo = new GraphicsInfo(); }
+        public TreeList TreeList { get; }
+        public GraphicsInfo GInfo { get; }
+        public RowsInfo RowsInfo { get; } = new RowsInfo();
+        protected bool PaintAnimatedItems { get; set; }
+        protected bool IsRightToLeft { get { return TreeList.RightToLeft == RightToLeft.Yes; } }
+        public ViewRects ViewRects { get { return viewRects ?? (viewRects = CreateViewRects()); } }
+        protected virtual ViewRects CreateViewRects() { return new ViewRects(this); }
+        public ResourceInfo RC { get { return rc ?? (rc = CreateResourceCache()); } }
+        protected virtual ResourceInfo CreateResourceCache() { return new ResourceInfo(); }
+        public TreeListAppearanceCollection PaintAppearance { get { return paintAppearance ?? (paintAppearance = CreatePaintAppearance()); } }
+        protected virtual TreeListAppearanceCollection CreatePaintAppearance() { return new TreeListAppearanceCollection(TreeList); }
+        public int BandPanelRowHeight { get { return RC.BandPanelRowHeight; } }
+        public int BandPanelRowCount { get; protected set; } = 1;
+        public int ColumnPanelHeight { get { return RC.ColumnPanelHeight; } }
+        public int ColumnPanelRowCount { get; protected set; } = 1;
+        public int RowHeight { get; protected set; }
+        protected int ScaleInteger(int value) { return value; }
+        public virtual void CalcViewInfo() {
+            GInfo.AddGraphics(null);
+            try {
+                CreateResources();
+                CalcViewRects();
+                CalcViewInfoCore(GInfo.Cache);
+            } finally {
+                GInfo.ReleaseGraphics();
+            }
+        }
+        public virtual void CreateResources() { }
+        protected virtual void CalcViewInfoCore(GraphicsCache cache) {
+            CalcBandPanelRowHeight(cache);
+            CalcBandsInfo();
+            CalcColumnsInfo();
+            BriefCalcRowsInfo();
+        }
+        protected virtual void CalcBandPanelRowHeight(GraphicsCache cache) { }
+        protected virtual void CalcBandsInfo() { }
+        public virtual void CalcColumnsInfo() { }
+        public virtual void CalcViewRects() {
+            var client = new Rectangle(Point.Empty, TreeList.ClientSize);
+            ViewRects.Window = ViewRects.Client = client;
+            ViewRects.ScrollArea = client;
+            ViewRects.ClipRectangle = CalcClientRect(client);
+            ViewRects.BandPanel = Rectangle.Empty;
+            ViewRects.ColumnPanel = new Rectangle(client.X, client.Y, client.Width, ColumnPanelHeight);
+            ViewRects.ActualBandPanel = CalcActualBandPanel(ViewRects.BandPanel);
+            ViewRects.ActualColumnPanel = CalcActualColumnPanel(ViewRects.ColumnPanel);
+            ViewRects.Rows = new Rectangle(client.X, ViewRects.ColumnPanel.Bottom, client.Width, Math.Max(0, client.Bottom - ViewRects.ColumnPanel.Bottom));
+        }
+        protected virtual Rectangle CalcClientRect(Rectangle scrollRect) { return scrollRect; }
+        protected virtual Rectangle CalcActualBandPanel(Rectangle bandPanel) { return bandPanel; }
+        protected virtual Rectangle CalcActualColumnPanel(Rectangle columnPanel) { return columnPanel; }
+        protected virtual int CalcRowMinHeightCore() { return 18; }
+        protected virtual Rectangle CalcBeyondScrollSquareCore() { return Rectangle.Empty; }
+        /// <summary>One row per visible node below the top visible index, stacked down the rows area.</summary>
+        public virtual Rectangle BriefCalcRowsInfo() {
+            RowsInfo.Clear();
+            RowHeight = Math.Max(RowHeight, CalcRowMinHeightCore());
+            Rectangle rows = ViewRects.Rows;
+            int y = rows.Y, index = 0;
+            foreach(TreeListNode node in TreeList.NodesIterator.Visible) {
+                if(index++ < TreeList.TopVisibleNodeIndex) continue;
+                if(y > rows.Bottom) break;
+                var row = new RowInfo(node) { VisibleIndex = index - 1 };
+                var bounds = new Rectangle(rows.X, y, rows.Width, RowHeight);
+                row.Bounds = CalcRowInfo(row, bounds);
+                RowsInfo.Add(row);
+                y += RowHeight;
+            }
+            return new Rectangle(rows.X, rows.Y, rows.Width, y - rows.Y);
+        }
+        protected virtual Rectangle CalcRowInfo(RowInfo rInfo, Rectangle bounds) { return bounds; }
+        protected ColumnInfo CreateColumnInfo(TreeListColumn column) { return new ColumnInfo(column); }
+        public TreeListHitTest GetHitTest(Point pt) {
+            var hit = new TreeListHitTest { MousePoint = pt };
+            foreach(var row in RowsInfo)
+                if(row.Bounds.Contains(pt)) { hit.Node = row.Node; hit.RowInfo = row; break; }
+            return hit;
+        }
+        protected TreeListHitTest GetCustomizationFormHitTest(Point pt) { return null; }
+    }
+}
