@@ -61,6 +61,7 @@ using DevExpress.XtraGantt.Resizing;
 using DevExpress.XtraGantt.ToolboxIcons;
 using DevExpress.XtraTreeList.Services;
 using DevExpress.XtraGantt.Ribbon;
+using DevExpress.XtraGantt.Native;
 #endregion
 
 

@@ -12,7 +12,6 @@ namespace DevExpress.XtraGantt.Model { }
 namespace DevExpress.XtraGantt.Printing.Native { }
 namespace DevExpress.XtraGantt.Resizing { }
 namespace DevExpress.XtraGantt.Serialization { }
-namespace DevExpress.XtraGantt.Skins { }
 namespace DevExpress.XtraGantt.Views.Base { }
 // Outside namespaces named in `using` lines (the types of them that are called are stand-ins in stubs/; an empty namespace is visible only inside its own assembly).
 namespace DevExpress.Accessibility { }
@@ -61,3 +60,5 @@ namespace DevExpress.XtraTreeList.Nodes.Operations { }
 namespace DevExpress.XtraTreeList.Services { }
 namespace DevExpress.XtraTreeList.StyleFormatConditions { }
 namespace DevExpress.XtraTreeList.Utils { }
+namespace DevExpress.XtraGantt.Skins { }
+namespace DevExpress.Utils.Paint { }

@@ -10,7 +10,7 @@ using DevExpress.XtraGantt.Utils;
 
 namespace DevExpress.XtraGantt.Chart {
 	static class DateTimeRangeExtensions {
-		public static DateTimeRange GetVisibleRange(ViewInfo.GanttChartViewInfo vi, GanttControlNode node) {
+		public static DateTimeRange GetVisibleRange(this ViewInfo.GanttChartViewInfo vi, GanttControlNode node) {
 			// Dates already computed for the view are used first. After that come the task's
 			// scheduled dates, then the control's start and finish for the node, and finally
 			// DateTime.MinValue or MaxValue for whichever end is still unknown.

@@ -154,7 +154,7 @@ namespace DevExpress.XtraGantt.Chart {
 		/// 0, then D on row 1 at C's date, B is removed and C stays as a corner, giving A, C, D.
 		/// Paths with fewer than three points come back unchanged.
 		/// </summary>
-		public static System.Collections.Generic.IList<GanttChartPointF> NormalizePath(System.Collections.Generic.IEnumerable<GanttChartPointF> path) {
+		public static System.Collections.Generic.IList<GanttChartPointF> NormalizePath(this System.Collections.Generic.IEnumerable<GanttChartPointF> path) {
 			var pointList = System.Linq.Enumerable.ToList(path);
 			var index = 0;
 			while(index < pointList.Count - 2) {

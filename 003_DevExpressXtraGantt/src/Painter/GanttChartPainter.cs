@@ -43,7 +43,7 @@ namespace DevExpress.XtraGantt.Painter {
 			try {
 				DrawRows(cache, viewInfo);
 				DrawFocusedRow(cache, viewInfo);
-				if (viewInfo.GanttControl.OptionsView.DependencyDisplayMode == DependencyDisplayMode.Default) {
+				if (viewInfo.GanttControl.OptionsView.DependencyDisplayMode == DependencyDisplayMode.BehindText) {
 					DrawDependencies(cache, viewInfo, skipNodeId);
 					DrawTasks(cache, viewInfo, skipNodeId);
 				} else {

@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Collections.Generic;
 using DevExpress.XtraGantt.ViewInfo;
 using DevExpress.XtraTreeList.ViewInfo;
+using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Utils;
 using DevExpress.Utils;
 using DevExpress.Utils.Paint;

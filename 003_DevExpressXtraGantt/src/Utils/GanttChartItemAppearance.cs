@@ -109,7 +109,7 @@ namespace DevExpress.XtraGantt.Utils {
     }
 
     static class MathUtils {
-        public static bool IsImageHorizontal(float angle) {
+        public static bool IsImageHorizontal(this float angle) {
             return (int)angle % 180 == 0;
         }
         public static float NormalizeAngle(float angle) {

@@ -173,7 +173,7 @@ namespace DevExpress.XtraGantt.ViewInfo {
         }
         public override void CreateResources() {
             base.CreateResources();
-            if(this.GanttControl.OptionsSplitter.PanelVisibility == GanttPanelVisibility.Auto || this.GanttControl.OptionsSplitter.PanelVisibility == GanttPanelVisibility.Both)
+            if(this.GanttControl.OptionsSplitter.PanelVisibility == GanttPanelVisibility.Default || this.GanttControl.OptionsSplitter.PanelVisibility == GanttPanelVisibility.Both)
                 RC.SetSplitterThickness(Math.Max(ScaleInteger(1), this.GanttControl.OptionsSplitter.SplitterThickness));
             else
                 RC.SetSplitterThickness(0);

@@ -15,5 +15,6 @@ namespace DevExpress.Skins {
         public SkinBorder Border { get; } = new SkinBorder();
         public SkinColor Color { get; } = new SkinColor();
         public Size Size { get; set; }
+    public SkinPaddingEdges ContentMargins { get; set; } = SkinPaddingEdges.Empty;
     }
 }

@@ -33,7 +33,22 @@ namespace DevExpress.Utils {
         }
         public virtual object Clone() { var res = new AppearanceObject(); res.Assign(this); return res; }
         public virtual void Reset() { backColor = foreColor = borderColor = Color.Empty; font = null; OnChanged(); }
-        public bool ShouldSerialize() { return !backColor.IsEmpty || !foreColor.IsEmpty || !borderColor.IsEmpty || font != null; }
+        public Size CalcTextSizeInt(DevExpress.Utils.Drawing.GraphicsCache cache, string text, int width) {
+        SizeF size = cache.CalcTextSize(text, Font);
+        return new Size((int)Math.Ceiling(size.Width), (int)Math.Ceiling(size.Height));
+    }
+    public void DrawString(DevExpress.Utils.Drawing.GraphicsCache cache, string text, Rectangle bounds) {
+        if(string.IsNullOrEmpty(text) || cache.Graphics == null) return;
+        using(var brush = new SolidBrush(ForeColor.IsEmpty ? SystemColors.ControlText : ForeColor))
+        using(var format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter })
+            cache.DrawString(text, Font, brush, bounds, format);
+    }
+    public void FillRectangle(DevExpress.Utils.Drawing.GraphicsCache cache, Rectangle bounds) { cache.FillRectangle(BackColor, bounds); }
+    public Color GetBackColor() { return BackColor; }
+    public Size CalcDefaultTextSize(DevExpress.Utils.Drawing.GraphicsCache cache) { return CalcTextSizeInt(cache, "Wg", 0); }
+    public Brush GetBorderBrush(DevExpress.Utils.Drawing.GraphicsCache cache) { return new SolidBrush(BorderColor.IsEmpty ? SystemColors.ControlDark : BorderColor); }
+    public Color GetForeColor() { return ForeColor; }
+    public bool ShouldSerialize() { return !backColor.IsEmpty || !foreColor.IsEmpty || !borderColor.IsEmpty || font != null; }
         public void Assign(AppearanceDefault appearanceDefault) {
             if(appearanceDefault == null) return;
             backColor = appearanceDefault.BackColor; foreColor = appearanceDefault.ForeColor; borderColor = appearanceDefault.BorderColor;

@@ -9,7 +9,7 @@ namespace DevExpress.Utils {
     using DevExpress.Utils.Drawing;
     public static class ElementBitmapPainter {
         /// <summary>Paints the action into a new bitmap of the given size, shifted by -offset.</summary>
-        public static Bitmap Draw(Action<GraphicsCache> action, Size size, Point offset, object lookAndFeel, Color backColor, bool transparent, object rightToLeft) {
+        public static Bitmap Draw(Action<GraphicsCache> action, Size size, Point offset, object lookAndFeel = null, Color backColor = default(Color), bool transparent = true, object rightToLeft = null) {
             var bitmap = new Bitmap(size.Width, size.Height);
             using(Graphics g = Graphics.FromImage(bitmap)) {
                 if(!backColor.IsEmpty) g.Clear(backColor);

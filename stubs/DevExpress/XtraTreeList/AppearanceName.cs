@@ -11,5 +11,8 @@ namespace DevExpress.XtraTreeList {
         public static readonly string HeaderPanel = "HeaderPanel";
         public static readonly string FocusedRow = "FocusedRow";
         public static readonly string Empty = "Empty";
+    public static readonly string HorzLine = "HorzLine";
+    public static readonly string VertLine = "VertLine";
+    public static readonly string Lines = "Lines";
     }
 }

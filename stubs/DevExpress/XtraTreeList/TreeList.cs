@@ -46,6 +46,7 @@ namespace DevExpress.XtraTreeList {
         protected virtual void CreateAllOptions() { optionsView = CreateOptionsView(); }
         protected virtual TreeListOptionsView CreateOptionsView() { return new TreeListOptionsView(this); }
         public TreeListOptionsView OptionsView { get { return optionsView; } }
+    public TreeListOptionsPrint OptionsPrint { get; } = new TreeListOptionsPrint();
         public UserLookAndFeel LookAndFeel { get; }
         protected virtual UserLookAndFeel CreateElementsLookAndFeel() { return new UserLookAndFeel(this); }
         public UserLookAndFeel ElementsLookAndFeel { get { return elementsLookAndFeel ?? (elementsLookAndFeel = CreateElementsLookAndFeel()); } }

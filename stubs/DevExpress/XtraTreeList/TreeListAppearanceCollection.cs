@@ -21,11 +21,28 @@ namespace DevExpress.XtraTreeList {
             Row = CreateAppearance(AppearanceName.Row);
             FocusedRow = CreateAppearance(AppearanceName.FocusedRow);
             Empty = CreateAppearance(AppearanceName.Empty);
+        HorzLine = CreateAppearance(AppearanceName.HorzLine);
+        VertLine = CreateAppearance(AppearanceName.VertLine);
+        Lines = CreateAppearance(AppearanceName.Lines);
         }
         public AppearanceObject HeaderPanel { get; private set; }
         public AppearanceObject Row { get; private set; }
         public AppearanceObject FocusedRow { get; private set; }
         public AppearanceObject Empty { get; private set; }
+    public AppearanceObject HorzLine { get; private set; }
+    public AppearanceObject VertLine { get; private set; }
+    public AppearanceObject Lines { get; private set; }
+    /// <summary>Takes each appearance from the source collection, filling what it leaves empty from the defaults of the same name.</summary>
+    public void Combine(TreeListAppearanceCollection source, AppearanceDefaultInfo[] defaults) {
+        foreach(var pair in appearances) {
+            AppearanceObject target = pair.Value, from = source?[pair.Key];
+            target.Reset();
+            if(from != null) target.Assign(from);
+            if(defaults == null) continue;
+            foreach(var info in defaults)
+                if(info.Name == pair.Key) AppearanceHelper.Combine(target, new AppearanceObject[0], info.DefaultAppearance, true);
+        }
+    }
         protected virtual AppearanceObject CreateNullAppearance() { return null; }
         protected AppearanceObject CreateAppearance(string name) {
             ValidateAppearanceName(name);

@@ -72,6 +72,6 @@ namespace DevExpress.XtraGantt.Internal.Scheduling {
 			return innerList.GetEnumerator();
 		}
 	}
-	public class ReadOnlyDependenciesCollection : ReadOnlyCollection<XtraGantt.Scheduling.GanttControlDependency> { }
-	public class ReadOnlyTaskCollection : ReadOnlyCollection<XtraGantt.Scheduling.GanttControlTask> { }
+	public class ReadOnlyDependenciesCollection : ReadOnlyCollection<XtraGantt.GanttControlDependency> { }
+	public class ReadOnlyTaskCollection : ReadOnlyCollection<XtraGantt.GanttControlTask> { }
 }

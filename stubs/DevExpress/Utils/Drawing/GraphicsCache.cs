@@ -24,7 +24,11 @@ namespace DevExpress.Utils.Drawing {
             if(Graphics == null) return;
             using(var pen = new Pen(color, width)) Graphics.DrawLine(pen, p1, p2);
         }
-        public void DrawRectangle(Pen pen, Rectangle bounds) { Graphics?.DrawRectangle(pen, bounds); }
+        public void DrawLine(float x1, float y1, float x2, float y2, Color color, int width) {
+        if(Graphics == null) return;
+        using(var pen = new Pen(color, width)) Graphics.DrawLine(pen, x1, y1, x2, y2);
+    }
+    public void DrawRectangle(Pen pen, Rectangle bounds) { Graphics?.DrawRectangle(pen, bounds); }
         public void DrawImage(Image image, Rectangle bounds) { if(image != null) Graphics?.DrawImage(image, bounds); }
         public void DrawImage(Image image, Point location) { if(image != null) Graphics?.DrawImage(image, location); }
         public void DrawString(string text, Font font, Brush brush, Rectangle bounds, StringFormat format) { Graphics?.DrawString(text, font, brush, bounds, format); }

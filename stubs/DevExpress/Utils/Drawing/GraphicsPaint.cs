@@ -10,7 +10,14 @@ namespace DevExpress.Utils.Drawing {
         public void FillRectangle(GraphicsCache cache, AppearanceObject appearance, Rectangle bounds) {
             if(appearance != null) cache.FillRectangle(appearance.BackColor, bounds);
         }
-        public void DrawImageWithColorMatrix(GraphicsCache cache, Image image, Rectangle bounds, System.Drawing.Imaging.ColorMatrix matrix) {
+        public void DrawImageWithColorMatrix(Graphics graphics, Image image, Rectangle destRect, Rectangle srcRect, System.Drawing.Imaging.ColorMatrix matrix) {
+        if(graphics == null || image == null) return;
+        using(var attributes = new System.Drawing.Imaging.ImageAttributes()) {
+            attributes.SetColorMatrix(matrix);
+            graphics.DrawImage(image, destRect, srcRect.X, srcRect.Y, srcRect.Width, srcRect.Height, GraphicsUnit.Pixel, attributes);
+        }
+    }
+    public void DrawImageWithColorMatrix(GraphicsCache cache, Image image, Rectangle bounds, System.Drawing.Imaging.ColorMatrix matrix) {
             if(cache.Graphics == null || image == null) return;
             using(var attributes = new System.Drawing.Imaging.ImageAttributes()) {
                 attributes.SetColorMatrix(matrix);

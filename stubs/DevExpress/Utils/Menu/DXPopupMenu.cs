@@ -8,11 +8,10 @@ using System.Windows.Forms;
 namespace DevExpress.Utils.Menu {
     using DevExpress.Utils.DPI;
     /// <summary>A popup menu shown through a WinForms context menu.</summary>
-    public class DXPopupMenu : DXMenuItem, IDisposable {
+    public class DXPopupMenu : DXSubMenuItem, IDisposable {
         ScaleHelper scaleHelper;
         public DXPopupMenu() { }
         public DXPopupMenu(ScaleHelper scaleHelper) { this.scaleHelper = scaleHelper; }
-        public DXMenuItemCollection Items { get; } = new DXMenuItemCollection();
         public void EnsureMenuDPI(ScaleHelper scaleHelper) { this.scaleHelper = scaleHelper; }
         public void ShowPopup(Control control, Point position) {
             var menu = new ContextMenuStrip();

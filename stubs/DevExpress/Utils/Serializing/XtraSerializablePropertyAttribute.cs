@@ -12,6 +12,8 @@ namespace DevExpress.Utils.Serializing {
         public XtraSerializablePropertyAttribute(XtraSerializationVisibility visibility) { Visibility = visibility; }
         public XtraSerializablePropertyAttribute(XtraSerializationVisibility visibility, XtraSerializationFlags flags) { Visibility = visibility; Flags = flags; }
         public XtraSerializablePropertyAttribute(XtraSerializationFlags flags) { Flags = flags; }
+    public XtraSerializablePropertyAttribute(XtraSerializationVisibility visibility, bool useCreateItem, bool useFindItem, bool useSetIndex, int order, XtraSerializationFlags flags) { Visibility = visibility; Flags = flags; Order = order; }
+    public int Order { get; }
         public XtraSerializationVisibility Visibility { get; } = XtraSerializationVisibility.Visible;
         public XtraSerializationFlags Flags { get; }
     }

@@ -16,6 +16,10 @@ namespace DevExpress.XtraTreeList.Internal {
         public Rectangle BottomImageBounds { get; set; }
         public Rectangle AnimationRect { get; set; }
         public Rectangle InvalidateRect { get; set; }
+        public Rectangle AnimationTopRect { get; set; }
+        public Rectangle AnimationBottomRect { get; set; }
+        public Rectangle TopImageBounds { get; set; }
+        public Rectangle ContentRect { get; set; }
         public TreeListNode Node { get; private set; }
         protected virtual bool AllowCreateAnimationBitmap { get { return true; } }
         public virtual bool BeforeAnimation(TreeListViewInfo viewInfo, TreeListNode node) {
@@ -27,6 +31,8 @@ namespace DevExpress.XtraTreeList.Internal {
             ContentImageBounds = rows;
             BottomImageBounds = rows;
             AnimationRect = rows;
+            AnimationTopRect = TopImageBounds = new Rectangle(rows.X, rows.Y, rows.Width, 0);
+            AnimationBottomRect = ContentRect = rows;
         }
         public virtual void AfterAnimation() { Progress = 1; }
         public abstract void Draw(GraphicsCache cache);

@@ -18,6 +18,7 @@ namespace DevExpress.XtraTreeList.Nodes {
         protected virtual TreeListNodes CreateNodes(TreeList treeList) { return new TreeListNodes(treeList, this); }
         public TreeListNodes Nodes { get { return nodes ?? (nodes = CreateNodes(TreeList)); } }
         internal bool HasNodes { get { return nodes != null && nodes.Count > 0; } }
+    public bool HasChildren { get { return HasNodes; } }
         public TreeListNode ParentNode { get { return owner?.ParentNode; } }
         public int Level { get { int level = 0; for(var p = ParentNode; p != null; p = p.ParentNode) level++; return level; } }
         public bool Expanded { get; set; } = true;

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Linq;
 namespace DevExpress.XtraTreeList.Painter {
     using DevExpress.Utils;
     using DevExpress.LookAndFeel;
@@ -13,7 +14,7 @@ namespace DevExpress.XtraTreeList.Painter {
         public ElementPainters(PaintLink paintLink) { PaintLink = paintLink; }
         public PaintLink PaintLink { get; }
         public UserLookAndFeel LookAndFeel { get { return PaintLink?.LookAndFeel; } }
-        public List<AppearanceDefaultInfo> GetAppearanceDefault() { return GetAppearanceDefaultCore(); }
+        public AppearanceDefaultInfo[] GetAppearanceDefault() { return GetAppearanceDefaultCore().ToArray(); }
         protected virtual List<AppearanceDefaultInfo> GetAppearanceDefaultCore() { return new List<AppearanceDefaultInfo>(); }
     }
 }

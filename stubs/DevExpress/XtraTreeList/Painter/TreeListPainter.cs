@@ -19,6 +19,9 @@ namespace DevExpress.XtraTreeList.Painter {
         protected virtual ExpandAnimator CreateExpandAnimator() { return new ExpandAnimator(); }
         public ElementPainters ElementPainters(PaintLink paintLink) { return elementPainters ?? (elementPainters = CreateElementPainters(paintLink)); }
         protected virtual ElementPainters CreateElementPainters(PaintLink paintLink) { return new ElementPainters(paintLink); }
+        public PaintLink PaintLink { get; private set; }
+        public void CreatePaintLink(TreeList treeList) { PaintLink = new PaintLink(treeList.ElementsLookAndFeel); }
+        public void DoDraw(TreeListViewInfo viewInfo, GraphicsCache cache) { Draw(viewInfo, cache); }
         public void Draw(TreeListViewInfo viewInfo, GraphicsCache cache) {
             ViewInfo = viewInfo;
             Cache = cache;
@@ -32,6 +35,9 @@ namespace DevExpress.XtraTreeList.Painter {
             DrawColumns();
         }
         protected virtual void DrawColumns() { }
+    protected virtual void DrawRowFocus(RowInfo ri) { }
+    protected virtual void DrawIndicator(GraphicsCache cache, IndicatorInfo indicator, DevExpress.XtraTreeList.Nodes.TreeListNode node, bool topMost, bool isNode) { }
+    protected virtual void DrawCellFocus(CustomDrawNodeCellEventArgs e) { }
         protected void DrawColumn(GraphicsCache cache, ColumnInfo column) {
             if(column?.Appearance != null) cache.FillRectangle(column.Appearance.BackColor, column.Bounds);
         }

@@ -15,5 +15,7 @@ namespace DevExpress.XtraTreeList.ViewInfo {
         public TreeListRowState RowState { get; set; }
         public AppearanceObject Appearance { get; set; } = new AppearanceObject();
         public int VisibleIndex { get; set; }
+    public int Level { get; set; }
+    public TreeNodeCellState CellState { get; set; }
     }
 }

@@ -19,7 +19,7 @@ namespace DevExpress.XtraTreeList.ViewInfo {
         public TreeList TreeList { get; }
         public GraphicsInfo GInfo { get; }
         public RowsInfo RowsInfo { get; } = new RowsInfo();
-        protected bool PaintAnimatedItems { get; set; }
+        protected virtual bool PaintAnimatedItems { get; set; }
         protected bool IsRightToLeft { get { return TreeList.RightToLeft == RightToLeft.Yes; } }
         public ViewRects ViewRects { get { return viewRects ?? (viewRects = CreateViewRects()); } }
         protected virtual ViewRects CreateViewRects() { return new ViewRects(this); }
@@ -69,24 +69,50 @@ namespace DevExpress.XtraTreeList.ViewInfo {
         protected virtual Rectangle CalcActualColumnPanel(Rectangle columnPanel) { return columnPanel; }
         protected virtual int CalcRowMinHeightCore() { return 18; }
         protected virtual Rectangle CalcBeyondScrollSquareCore() { return Rectangle.Empty; }
-        /// <summary>One row per visible node below the top visible index, stacked down the rows area.</summary>
         public virtual Rectangle BriefCalcRowsInfo() {
-            RowsInfo.Clear();
-            RowHeight = Math.Max(RowHeight, CalcRowMinHeightCore());
-            Rectangle rows = ViewRects.Rows;
-            int y = rows.Y, index = 0;
-            foreach(TreeListNode node in TreeList.NodesIterator.Visible) {
-                if(index++ < TreeList.TopVisibleNodeIndex) continue;
-                if(y > rows.Bottom) break;
-                var row = new RowInfo(node) { VisibleIndex = index - 1 };
-                var bounds = new Rectangle(rows.X, y, rows.Width, RowHeight);
-                row.Bounds = CalcRowInfo(row, bounds);
-                RowsInfo.Add(row);
-                y += RowHeight;
-            }
-            return new Rectangle(rows.X, rows.Y, rows.Width, y - rows.Y);
+        RowsInfo.Clear();
+        RowHeight = Math.Max(RowHeight, CalcRowMinHeightCore());
+        return CalcRowsInfo(ViewRects.Rows);
+    }
+    /// <summary>One row per visible node from the top visible index down, stacked while they fit.</summary>
+    protected virtual Rectangle CalcRowsInfo(Rectangle bounds) {
+        int y = bounds.Y, index = 0;
+        RowInfo prevRow = null;
+        foreach(TreeListNode node in TreeList.NodesIterator.Visible) {
+            if(index++ < TreeList.TopVisibleNodeIndex) continue;
+            if(y > bounds.Bottom) break;
+            RowInfo row = CreateRowInfo(node);
+            row.VisibleIndex = index - 1;
+            row.Level = CalcRowLevel(node);
+            UpdateRowCondition(row);
+            var rowBounds = new Rectangle(bounds.X, y, bounds.Width, CalcNodeHeight(row) * RowLineCount);
+            row.Bounds = CalcRowInfo(row, rowBounds);
+            RowsInfo.Add(row);
+            UpdateRowHorzLines(prevRow, row);
+            prevRow = row;
+            y += rowBounds.Height;
         }
-        protected virtual Rectangle CalcRowInfo(RowInfo rInfo, Rectangle bounds) { return bounds; }
+        UpdateRowHorzLines(prevRow, null);
+        CalcRowsIndentItems();
+        return new Rectangle(bounds.X, bounds.Y, bounds.Width, y - bounds.Y);
+    }
+    protected virtual int RootLevel { get { return 0; } }
+    protected int RowLineCount { get { return 1; } }
+    protected RowInfo CreateRowInfo(TreeListNode node) { return new RowInfo(node) { Appearance = PaintAppearance.Row }; }
+    protected int CalcRowLevel(TreeListNode node) { return node.Level + RootLevel; }
+    protected int CalcNodeHeight(RowInfo row) { return RowHeight; }
+    protected void UpdateRowCondition(RowInfo row) { row.CellState = CalcRowState(row); }
+    protected virtual TreeNodeCellState CalcRowState(RowInfo ri) { return ri.VisibleIndex % 2 == 0 ? TreeNodeCellState.Even : TreeNodeCellState.Odd; }
+    protected bool IsAutoFilterRow(RowInfo ri) { return false; }
+    protected Rectangle CalcRowFootersInfo(RowInfo prevRow, int level, Rectangle bounds) { return bounds; }
+    protected void UpdateRowHorzLines(RowInfo prevRow, RowInfo row) { }
+    protected void RemoveInvisibleAnimatedItems() { }
+    protected void CalcRowsIndentItems() { }
+    protected virtual Rectangle GetRowButtonBounds(int level, Rectangle indentBounds) { return new Rectangle(indentBounds.X, indentBounds.Y, Math.Min(indentBounds.Width, 9), Math.Min(indentBounds.Height, 9)); }
+    protected virtual Rectangle CalcWindowRect(Rectangle clientRect) { return clientRect; }
+    public DevExpress.XtraTreeList.Painter.ElementPainters ElementPainters { get { return new DevExpress.XtraTreeList.Painter.ElementPainters(new PaintLink(TreeList.ElementsLookAndFeel)); } }
+    protected virtual void CombinePaintAppearance() { PaintAppearance.Combine(TreeList.Appearance, ElementPainters.GetAppearanceDefault()); }
+    protected virtual Rectangle CalcRowInfo(RowInfo rInfo, Rectangle bounds) { return bounds; }
         protected ColumnInfo CreateColumnInfo(TreeListColumn column) { return new ColumnInfo(column); }
         public TreeListHitTest GetHitTest(Point pt) {
             var hit = new TreeListHitTest { MousePoint = pt };

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Utils.Routing;
+using DevExpress.XtraGantt.Utils;
 namespace DevExpress.XtraGantt.Chart.Item.Dependency {
 	class Router : IRouter {
 		public IList<GanttChartPointF> RouteDependency(RouteData data) {

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress.Data.Mask.DateTimeMaskFormatElement_Min: the members the parts call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.Data.Mask {
+    public class DateTimeMaskFormatElement_Min : DateTimeMaskFormatElementEditable {
+        public DateTimeMaskFormatElement_Min(string mask) : base(mask, DateTimePart.Time) { }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for DevExpress.Utils.KeyboardHandler.CommandBasedKeyboardHandler: the members the parts call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.Utils.KeyboardHandler {
+    public class CommandBasedKeyboardHandler<TCommandId> where TCommandId : struct {
+        readonly Dictionary<Keys, TCommandId> handlers = new Dictionary<Keys, TCommandId>();
+        public void RegisterKeyHandler(Keys keys, TCommandId commandId) { handlers[keys] = commandId; }
+        public bool TryGetCommandId(Keys keys, out TCommandId commandId) { return handlers.TryGetValue(keys, out commandId); }
+    }
+}

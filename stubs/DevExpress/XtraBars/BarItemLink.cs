@@ -1,0 +1,13 @@
+// Stand-in for DevExpress.XtraBars.BarItemLink: the members the parts call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraBars {
+    public class BarItemLink {
+        public BarItemLink(BarItem item) { Item = item; }
+        public BarItem Item { get; }
+    }
+}

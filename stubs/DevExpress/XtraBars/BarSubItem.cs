@@ -1,0 +1,14 @@
+// Stand-in for DevExpress.XtraBars.BarSubItem: the members the parts call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraBars {
+    using DevExpress.XtraBars.Commands;
+    public class BarSubItem : BarCustomContainerItem, IBarSubItem {
+        public void AddItem(BarItem item) { LinksPersistInfo.Add(new LinkPersistInfo(item)); }
+        void IBarSubItem.AddBarItem(BarItem item) { AddItem(item); }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for DevExpress.XtraBars.Ribbon.RibbonPage: the members the parts call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraBars.Ribbon {
+    public class RibbonPage : Component {
+        public RibbonPage() { }
+        public RibbonPage(string text) { Text = text; }
+        public virtual string Text { get; set; }
+        public string Name { get; set; }
+        public RibbonPageGroupCollection Groups { get; } = new RibbonPageGroupCollection();
+    }
+}

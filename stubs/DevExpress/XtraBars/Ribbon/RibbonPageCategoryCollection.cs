@@ -1,0 +1,10 @@
+// Stand-in for DevExpress.XtraBars.Ribbon.RibbonPageCategoryCollection: the members the parts call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraBars.Ribbon {
+    public class RibbonPageCategoryCollection : List<RibbonPageCategory> { }
+}

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress.XtraEditors.WindowsFormsSettings: the members the parts call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraEditors {
+    public static class WindowsFormsSettings {
+        public static DateTimeCulture PreferredDateTimeCulture { get; set; } = DateTimeCulture.Current;
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress.XtraPrinting.Preview.PrintPreviewBarItem: the members the parts call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraPrinting.Preview {
+    public class PrintPreviewBarItem : DevExpress.XtraBars.BarButtonItem {
+        public PrintingSystemCommand Command { get; set; }
+    }
+}

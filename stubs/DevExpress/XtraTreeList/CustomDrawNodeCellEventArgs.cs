@@ -1,0 +1,22 @@
+// Stand-in for DevExpress.XtraTreeList.CustomDrawNodeCellEventArgs: the members the parts call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraTreeList {
+    using DevExpress.Utils;
+    using DevExpress.Utils.Drawing;
+    using DevExpress.XtraTreeList.Columns;
+    using DevExpress.XtraTreeList.Nodes;
+    public class CustomDrawNodeCellEventArgs : EventArgs {
+        public CustomDrawNodeCellEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, TreeListNode node, TreeListColumn column) { Cache = cache; Bounds = bounds; Appearance = appearance; Node = node; Column = column; }
+        public GraphicsCache Cache { get; }
+        public Rectangle Bounds { get; }
+        public AppearanceObject Appearance { get; }
+        public TreeListNode Node { get; }
+        public TreeListColumn Column { get; }
+        public bool Handled { get; set; }
+    }
+}

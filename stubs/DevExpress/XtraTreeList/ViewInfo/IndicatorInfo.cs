@@ -1,0 +1,13 @@
+// Stand-in for DevExpress.XtraTreeList.ViewInfo.IndicatorInfo: the members the parts call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraTreeList.ViewInfo {
+    using DevExpress.Utils.Drawing;
+    public class IndicatorInfo : ObjectInfoArgs {
+        public int ImageIndex { get; set; } = -1;
+    }
+}
