@@ -9,7 +9,7 @@ namespace DevExpress.Skins {
     public class SkinElement {
         public SkinElement(string name) { ElementName = name; }
         public string ElementName { get; }
-        public SkinImage Image { get; set; }
+        public SkinImage Image { get; set; } = new SkinImage();
         public SkinProperties Properties { get; } = new SkinProperties();
         public SkinOffset Offset { get; } = new SkinOffset();
         public SkinBorder Border { get; } = new SkinBorder();

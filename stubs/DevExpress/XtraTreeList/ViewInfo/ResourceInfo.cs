@@ -12,6 +12,7 @@ namespace DevExpress.XtraTreeList.ViewInfo {
         public int ColumnPanelHeight { get { return columnPanelHeight; } }
         public int BandPanelRowHeight { get { return bandPanelRowHeight; } }
         protected void SetColumnPanelHeight(int value) { columnPanelHeight = value; }
+        internal void InitColumnPanelHeight(int value) { columnPanelHeight = value; }
         protected void SetBandPanelRowHeight(int value) { bandPanelRowHeight = value; }
     }
 }

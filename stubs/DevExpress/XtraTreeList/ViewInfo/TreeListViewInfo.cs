@@ -37,15 +37,16 @@ namespace DevExpress.XtraTreeList.ViewInfo {
             GInfo.AddGraphics(null);
             try {
                 CreateResources();
+                CalcBandPanelRowHeight(GInfo.Cache);
                 CalcViewRects();
                 CalcViewInfoCore(GInfo.Cache);
             } finally {
                 GInfo.ReleaseGraphics();
             }
         }
-        public virtual void CreateResources() { }
+        /// <summary>Column headers are one text line high (plus padding) until a caller sets another height.</summary>
+        public virtual void CreateResources() { RC.InitColumnPanelHeight(TreeList.Font.Height + 6); }
         protected virtual void CalcViewInfoCore(GraphicsCache cache) {
-            CalcBandPanelRowHeight(cache);
             CalcBandsInfo();
             CalcColumnsInfo();
             BriefCalcRowsInfo();
