@@ -72,12 +72,15 @@ namespace DevExpress.XtraTreeList {
         void IDirectXClient.Render() { Invalidate(); }
         // initialization
         public void BeginInit() { initCount++; }
-        public void EndInit() { if(--initCount == 0) OnLoaded(); }
+        bool loaded;
+        public void EndInit() { if(--initCount == 0 && IsHandleCreated) RaiseLoaded(); }
+        void RaiseLoaded() { loaded = true; OnLoaded(); }
         public bool IsLoading { get { return initCount > 0; } }
         public bool IsInitialized { get { return initCount == 0; } }
         protected bool IsDesignMode { get { return DesignMode; } }
         protected virtual void OnLoaded() { LayoutChanged(); }
-        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); }
+        /// <summary>The control counts as loaded once its handle exists and initialization has ended.</summary>
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); if(!loaded && IsInitialized) RaiseLoaded(); }
         public void LayoutChanged() { if(IsLoading) return; Invalidate(); }
         protected void OnPropertyChanged() { }
         protected new bool IsRightToLeft { get { return RightToLeft == RightToLeft.Yes; } }
