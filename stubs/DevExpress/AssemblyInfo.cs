@@ -4,5 +4,7 @@ namespace DevExpress {
 		public const string SRAssemblyXtraTreeMapDesign = "DevExpress.XtraTreeMap.v19.2.Design";
 		public const string SRAssemblyGanttDesign = "DevExpress.XtraGantt.Design";
 		public const string DXTabData = "DX Data";
+		public const string SRAssemblyDashboardWinDesign = "DevExpress.Dashboard.v19.2.Win.Design";
+		public const string DashboardWinAssemblyName = "DevExpress.Dashboard.v19.2.Win";
 	}
 }
