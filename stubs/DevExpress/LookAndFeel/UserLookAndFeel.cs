@@ -1,0 +1,35 @@
+// Stand-in for DevExpress.LookAndFeel.UserLookAndFeel: the owner's look and feel with a skin.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using DevExpress.Skins;
+using DevExpress.Utils;
+using DevExpress.Utils.Commands;
+using DevExpress.Utils.Controls;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Extensions;
+using DevExpress.Utils.Paint;
+using DevExpress.Utils.Serializing;
+using DevExpress.XtraScheduler;
+using DevExpress.XtraScheduler.Commands;
+using DevExpress.XtraScheduler.Drawing;
+using DevExpress.XtraScheduler.Internal;
+using DevExpress.XtraScheduler.Internal.Implementations;
+using DevExpress.XtraScheduler.Localization;
+using DevExpress.XtraScheduler.Native;
+using DevExpress.XtraScheduler.Operations;
+using DevExpress.XtraScheduler.Printing;
+using DevExpress.XtraScheduler.Services;
+using DevExpress.XtraScheduler.Services.Internal;
+
+namespace DevExpress.LookAndFeel {
+	public class UserLookAndFeel {
+		public UserLookAndFeel(object owner) { Owner = owner; SkinName = "Flat"; }
+		public object Owner { get; private set; }
+		public string SkinName { get; set; }
+		public virtual UserLookAndFeel ActiveLookAndFeel { get { return this; } }
+	}
+}

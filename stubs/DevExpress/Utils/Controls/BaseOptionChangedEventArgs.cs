@@ -1,0 +1,35 @@
+// Stand-in for DevExpress.Utils.Controls.BaseOptionChangedEventArgs: name, old and new value.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using DevExpress.LookAndFeel;
+using DevExpress.Skins;
+using DevExpress.Utils;
+using DevExpress.Utils.Commands;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Extensions;
+using DevExpress.Utils.Paint;
+using DevExpress.Utils.Serializing;
+using DevExpress.XtraScheduler;
+using DevExpress.XtraScheduler.Commands;
+using DevExpress.XtraScheduler.Drawing;
+using DevExpress.XtraScheduler.Internal;
+using DevExpress.XtraScheduler.Internal.Implementations;
+using DevExpress.XtraScheduler.Localization;
+using DevExpress.XtraScheduler.Native;
+using DevExpress.XtraScheduler.Operations;
+using DevExpress.XtraScheduler.Printing;
+using DevExpress.XtraScheduler.Services;
+using DevExpress.XtraScheduler.Services.Internal;
+
+namespace DevExpress.Utils.Controls {
+	public class BaseOptionChangedEventArgs : EventArgs {
+		public BaseOptionChangedEventArgs(string name, object oldValue, object newValue) { Name = name; OldValue = oldValue; NewValue = newValue; }
+		public string Name { get; private set; }
+		public object OldValue { get; private set; }
+		public object NewValue { get; private set; }
+	}
+}

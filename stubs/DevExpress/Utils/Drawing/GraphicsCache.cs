@@ -1,0 +1,42 @@
+// Stand-in for DevExpress.Utils.Drawing.GraphicsCache: a Graphics with cached pens and brushes.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using DevExpress.LookAndFeel;
+using DevExpress.Skins;
+using DevExpress.Utils;
+using DevExpress.Utils.Commands;
+using DevExpress.Utils.Controls;
+using DevExpress.Utils.Extensions;
+using DevExpress.Utils.Paint;
+using DevExpress.Utils.Serializing;
+using DevExpress.XtraScheduler;
+using DevExpress.XtraScheduler.Commands;
+using DevExpress.XtraScheduler.Drawing;
+using DevExpress.XtraScheduler.Internal;
+using DevExpress.XtraScheduler.Internal.Implementations;
+using DevExpress.XtraScheduler.Localization;
+using DevExpress.XtraScheduler.Native;
+using DevExpress.XtraScheduler.Operations;
+using DevExpress.XtraScheduler.Printing;
+using DevExpress.XtraScheduler.Services;
+using DevExpress.XtraScheduler.Services.Internal;
+
+namespace DevExpress.Utils.Drawing {
+	public class GraphicsCache : IDisposable {
+		readonly Dictionary<Color, SolidBrush> brushes = new Dictionary<Color, SolidBrush>();
+		readonly Dictionary<Color, Pen> pens = new Dictionary<Color, Pen>();
+		public GraphicsCache(Graphics graphics) { Graphics = graphics; Paint = new XPaint(); }
+		public Graphics Graphics { get; private set; }
+		public XPaint Paint { get; private set; }
+		public Brush GetSolidBrush(Color color) { SolidBrush b; if (!brushes.TryGetValue(color, out b)) brushes[color] = b = new SolidBrush(color); return b; }
+		public Pen GetPen(Color color) { Pen p; if (!pens.TryGetValue(color, out p)) pens[color] = p = new Pen(color); return p; }
+		public void FillRectangle(Brush brush, Rectangle r) { Graphics.FillRectangle(brush, r); }
+		public void FillRectangle(Color color, Rectangle r) { Graphics.FillRectangle(GetSolidBrush(color), r); }
+		public void DrawLine(Pen pen, Point a, Point b) { Graphics.DrawLine(pen, a, b); }
+		public void Dispose() { foreach (SolidBrush b in brushes.Values) b.Dispose(); foreach (Pen p in pens.Values) p.Dispose(); brushes.Clear(); pens.Clear(); }
+	}
+}

@@ -1,0 +1,45 @@
+// Stand-in for DevExpress.Utils.ImageCollection: image-list helpers over an ImageList or a list of images.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using DevExpress.LookAndFeel;
+using DevExpress.Skins;
+using DevExpress.Utils.Commands;
+using DevExpress.Utils.Controls;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Extensions;
+using DevExpress.Utils.Paint;
+using DevExpress.Utils.Serializing;
+using DevExpress.XtraScheduler;
+using DevExpress.XtraScheduler.Commands;
+using DevExpress.XtraScheduler.Drawing;
+using DevExpress.XtraScheduler.Internal;
+using DevExpress.XtraScheduler.Internal.Implementations;
+using DevExpress.XtraScheduler.Localization;
+using DevExpress.XtraScheduler.Native;
+using DevExpress.XtraScheduler.Operations;
+using DevExpress.XtraScheduler.Printing;
+using DevExpress.XtraScheduler.Services;
+using DevExpress.XtraScheduler.Services.Internal;
+
+namespace DevExpress.Utils {
+	public class ImageCollection {
+		public List<Image> Images { get; } = new List<Image>();
+		public Size ImageSize { get; set; } = new Size(16, 16);
+		public static Size GetImageListSize(object images) {
+			ImageCollection c = images as ImageCollection;
+			if (c != null) return c.ImageSize;
+			System.Windows.Forms.ImageList l = images as System.Windows.Forms.ImageList;
+			return l != null ? l.ImageSize : Size.Empty;
+		}
+		public static Image GetImageListImage(object images, int index) {
+			ImageCollection c = images as ImageCollection;
+			if (c != null) return index >= 0 && index < c.Images.Count ? c.Images[index] : null;
+			System.Windows.Forms.ImageList l = images as System.Windows.Forms.ImageList;
+			return l != null && index >= 0 && index < l.Images.Count ? l.Images[index] : null;
+		}
+	}
+}

@@ -1,0 +1,41 @@
+// Stand-in for the auto-adjust fore colour setting: Auto, or an explicit true/false (the parts compare it with Auto and cast it to bool).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using DevExpress.LookAndFeel;
+using DevExpress.Skins;
+using DevExpress.Utils;
+using DevExpress.Utils.Commands;
+using DevExpress.Utils.Controls;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Extensions;
+using DevExpress.Utils.Paint;
+using DevExpress.Utils.Serializing;
+using DevExpress.XtraScheduler.Commands;
+using DevExpress.XtraScheduler.Drawing;
+using DevExpress.XtraScheduler.Internal;
+using DevExpress.XtraScheduler.Internal.Implementations;
+using DevExpress.XtraScheduler.Localization;
+using DevExpress.XtraScheduler.Native;
+using DevExpress.XtraScheduler.Operations;
+using DevExpress.XtraScheduler.Printing;
+using DevExpress.XtraScheduler.Services;
+using DevExpress.XtraScheduler.Services.Internal;
+
+namespace DevExpress.XtraScheduler {
+	public struct AdjustColorMode {
+		readonly int value;
+		AdjustColorMode(int value) { this.value = value; }
+		public static readonly AdjustColorMode Auto = new AdjustColorMode(0);
+		public static readonly AdjustColorMode True = new AdjustColorMode(1);
+		public static readonly AdjustColorMode False = new AdjustColorMode(2);
+		public static bool operator ==(AdjustColorMode a, AdjustColorMode b) { return a.value == b.value; }
+		public static bool operator !=(AdjustColorMode a, AdjustColorMode b) { return a.value != b.value; }
+		public static explicit operator bool(AdjustColorMode mode) { return mode.value == 1; }
+		public override bool Equals(object obj) { return obj is AdjustColorMode && ((AdjustColorMode)obj).value == value; }
+		public override int GetHashCode() { return value; }
+	}
+}

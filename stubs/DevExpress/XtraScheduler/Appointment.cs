@@ -1,0 +1,51 @@
+// Stand-in for DevExpress.XtraScheduler.Appointment: a stored appointment with the properties the parts read.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using DevExpress.LookAndFeel;
+using DevExpress.Skins;
+using DevExpress.Utils;
+using DevExpress.Utils.Commands;
+using DevExpress.Utils.Controls;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Extensions;
+using DevExpress.Utils.Paint;
+using DevExpress.Utils.Serializing;
+using DevExpress.XtraScheduler.Commands;
+using DevExpress.XtraScheduler.Drawing;
+using DevExpress.XtraScheduler.Internal;
+using DevExpress.XtraScheduler.Internal.Implementations;
+using DevExpress.XtraScheduler.Localization;
+using DevExpress.XtraScheduler.Native;
+using DevExpress.XtraScheduler.Operations;
+using DevExpress.XtraScheduler.Printing;
+using DevExpress.XtraScheduler.Services;
+using DevExpress.XtraScheduler.Services.Internal;
+
+namespace DevExpress.XtraScheduler {
+	public class Appointment : IInternalAppointment {
+		public Appointment() : this(DateTime.Today, DateTime.Today.AddHours(1)) { }
+		public Appointment(DateTime start, DateTime end) { Start = start; End = end; ResourceIds = new List<object>(); Type = AppointmentType.Normal; }
+		public Appointment(DateTime start, DateTime end, string subject) : this(start, end) { Subject = subject; }
+		public object Id { get; set; }
+		public DateTime Start { get; set; }
+		public DateTime End { get; set; }
+		public TimeSpan Duration { get { return End - Start; } }
+		public string Subject { get; set; }
+		public string Description { get; set; }
+		public AppointmentType Type { get; set; }
+		public object StatusKey { get; set; }
+		public object LabelKey { get; set; }
+		public object ResourceId { get; set; }
+		public List<object> ResourceIds { get; private set; }
+		public bool HasReminder { get; set; }
+		public bool IsRecurring { get { return Type == AppointmentType.Occurrence || Type == AppointmentType.Pattern || Type == AppointmentType.ChangedOccurrence; } }
+		public bool AllDay { get; set; }
+		public bool SameDay { get { return Start.Date == End.Date || (End == Start.Date.AddDays(1) && !AllDay); } }
+		TimeInterval IInternalAppointment.CreateInterval() { return new TimeInterval(Start, End); }
+		public override string ToString() { return Subject ?? base.ToString(); }
+	}
+}

@@ -1,0 +1,36 @@
+// Stand-in for a command that starts an operation on the control.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using DevExpress.LookAndFeel;
+using DevExpress.Skins;
+using DevExpress.Utils;
+using DevExpress.Utils.Commands;
+using DevExpress.Utils.Controls;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Extensions;
+using DevExpress.Utils.Paint;
+using DevExpress.Utils.Serializing;
+using DevExpress.XtraScheduler;
+using DevExpress.XtraScheduler.Drawing;
+using DevExpress.XtraScheduler.Internal;
+using DevExpress.XtraScheduler.Internal.Implementations;
+using DevExpress.XtraScheduler.Localization;
+using DevExpress.XtraScheduler.Native;
+using DevExpress.XtraScheduler.Operations;
+using DevExpress.XtraScheduler.Printing;
+using DevExpress.XtraScheduler.Services;
+using DevExpress.XtraScheduler.Services.Internal;
+
+namespace DevExpress.XtraScheduler.Commands {
+	public abstract class OperationCommand : SchedulerMenuItemSimpleCommand {
+		protected OperationCommand(SchedulerControl control) : base(control) { SchedulerControl = control; }
+		protected internal SchedulerControl SchedulerControl { get; private set; }
+		public Operations.IOperation LastOperation { get; private set; }
+		protected internal abstract Operations.IOperation CreateOperation();
+		protected internal override void ExecuteCore() { LastOperation = CreateOperation(); if (LastOperation != null) LastOperation.Start(); }
+	}
+}

@@ -1,0 +1,48 @@
+// Stand-in for DevExpress.XtraScheduler.Commands.SchedulerCommand: checks its UI state, then runs ExecuteCore.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using DevExpress.LookAndFeel;
+using DevExpress.Skins;
+using DevExpress.Utils;
+using DevExpress.Utils.Commands;
+using DevExpress.Utils.Controls;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Extensions;
+using DevExpress.Utils.Paint;
+using DevExpress.Utils.Serializing;
+using DevExpress.XtraScheduler;
+using DevExpress.XtraScheduler.Drawing;
+using DevExpress.XtraScheduler.Internal;
+using DevExpress.XtraScheduler.Internal.Implementations;
+using DevExpress.XtraScheduler.Localization;
+using DevExpress.XtraScheduler.Native;
+using DevExpress.XtraScheduler.Operations;
+using DevExpress.XtraScheduler.Printing;
+using DevExpress.XtraScheduler.Services;
+using DevExpress.XtraScheduler.Services.Internal;
+
+namespace DevExpress.XtraScheduler.Commands {
+	public abstract class SchedulerCommand {
+		protected SchedulerCommand(ISchedulerCommandTarget target) { if (target == null) throw new ArgumentNullException("target"); Target = target; }
+		public ISchedulerCommandTarget Target { get; private set; }
+		protected internal InnerSchedulerControl InnerControl { get { return Target.InnerControl; } }
+		protected internal InnerSchedulerControl Control { get { return Target.InnerControl; } }
+		public virtual SchedulerCommandId Id { get { return SchedulerCommandId.None; } }
+		public virtual SchedulerMenuItemId MenuId { get { return SchedulerMenuItemId.Custom; } }
+		public virtual SchedulerStringId MenuCaptionStringId { get { return default(SchedulerStringId); } }
+		public virtual SchedulerStringId DescriptionStringId { get { return default(SchedulerStringId); } }
+		public string MenuCaption { get { return SchedulerLocalizer.GetString(MenuCaptionStringId); } }
+		protected virtual System.Reflection.Assembly ImageResourceAssembly { get { return GetType().Assembly; } }
+		public virtual ICommandUIState CreateDefaultCommandUIState() { return new DefaultCommandUIState(); }
+		public void UpdateUIState(ICommandUIState state) { UpdateUIStateCore(state); }
+		protected virtual void UpdateUIStateCore(ICommandUIState state) { }
+		public bool CanExecute() { ICommandUIState state = CreateDefaultCommandUIState(); UpdateUIState(state); return state.Enabled; }
+		public void Execute() { ICommandUIState state = CreateDefaultCommandUIState(); UpdateUIState(state); if (state.Enabled) ForceExecute(state); }
+		public virtual void ForceExecute(ICommandUIState state) { ExecuteCore(); }
+		protected internal virtual void ExecuteCore() { }
+	}
+}

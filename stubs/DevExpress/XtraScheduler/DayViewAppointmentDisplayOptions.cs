@@ -1,0 +1,35 @@
+// Stand-in for DevExpress.XtraScheduler.DayViewAppointmentDisplayOptions.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using DevExpress.LookAndFeel;
+using DevExpress.Skins;
+using DevExpress.Utils;
+using DevExpress.Utils.Commands;
+using DevExpress.Utils.Controls;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Extensions;
+using DevExpress.Utils.Paint;
+using DevExpress.Utils.Serializing;
+using DevExpress.XtraScheduler.Commands;
+using DevExpress.XtraScheduler.Drawing;
+using DevExpress.XtraScheduler.Internal;
+using DevExpress.XtraScheduler.Internal.Implementations;
+using DevExpress.XtraScheduler.Localization;
+using DevExpress.XtraScheduler.Native;
+using DevExpress.XtraScheduler.Operations;
+using DevExpress.XtraScheduler.Printing;
+using DevExpress.XtraScheduler.Services;
+using DevExpress.XtraScheduler.Services.Internal;
+
+namespace DevExpress.XtraScheduler {
+	public class DayViewAppointmentDisplayOptions : AppointmentDisplayOptions {
+		AppointmentStatusDisplayType allDayStatus;
+		public DayViewAppointmentDisplayOptions() { allDayStatus = DefaultAllDayAppointmentsStatusDisplayType; }
+		protected virtual AppointmentStatusDisplayType DefaultAllDayAppointmentsStatusDisplayType { get { return AppointmentStatusDisplayType.Never; } }
+		public virtual AppointmentStatusDisplayType AllDayAppointmentsStatusDisplayType { get { return allDayStatus; } set { if (allDayStatus == value) return; AppointmentStatusDisplayType old = allDayStatus; allDayStatus = value; OnChanged(new BaseOptionChangedEventArgs("AllDayAppointmentsStatusDisplayType", old, value)); } }
+	}
+}

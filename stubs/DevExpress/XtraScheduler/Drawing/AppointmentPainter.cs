@@ -1,0 +1,48 @@
+// Stand-in for the appointment painter: paddings, status line sizes and the border widths of appointments.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using DevExpress.LookAndFeel;
+using DevExpress.Skins;
+using DevExpress.Utils;
+using DevExpress.Utils.Commands;
+using DevExpress.Utils.Controls;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Extensions;
+using DevExpress.Utils.Paint;
+using DevExpress.Utils.Serializing;
+using DevExpress.XtraScheduler;
+using DevExpress.XtraScheduler.Commands;
+using DevExpress.XtraScheduler.Internal;
+using DevExpress.XtraScheduler.Internal.Implementations;
+using DevExpress.XtraScheduler.Localization;
+using DevExpress.XtraScheduler.Native;
+using DevExpress.XtraScheduler.Operations;
+using DevExpress.XtraScheduler.Printing;
+using DevExpress.XtraScheduler.Services;
+using DevExpress.XtraScheduler.Services.Internal;
+
+namespace DevExpress.XtraScheduler.Drawing {
+	public class AppointmentPainter : BorderObjectPainter {
+		public AppointmentPainter(bool isRightToLeft) : base(isRightToLeft) { }
+		public virtual bool ShouldCacheSkinElementInfos { get { return false; } }
+		public virtual bool ShowAppointmentShadow { get { return false; } }
+		public virtual int LeftPadding { get { return 1; } }
+		public virtual int RightPadding { get { return 1; } }
+		public virtual int TopPadding { get { return 1; } }
+		public virtual int BottomPadding { get { return 1; } }
+		protected internal virtual int VerticalStatusLineWidth { get { return 5; } }
+		protected internal virtual int HorizontalStatusLineHeight { get { return 5; } }
+		public virtual int GetLeftContentPadding(BorderObjectViewInfo viewInfo) { return 2; }
+		public virtual int GetRightContentPadding(BorderObjectViewInfo viewInfo) { return 2; }
+		public virtual int GetTopContentPadding(BorderObjectViewInfo viewInfo) { return 1; }
+		public virtual int GetBottomContentPadding(BorderObjectViewInfo viewInfo) { return 1; }
+		public override int GetLeftBorderWidth(BorderObjectViewInfo viewInfo) { return 1; }
+		public override int GetRightBorderWidth(BorderObjectViewInfo viewInfo) { return 1; }
+		public override int GetTopBorderWidth(BorderObjectViewInfo viewInfo) { return 1; }
+		public override int GetBottomBorderWidth(BorderObjectViewInfo viewInfo) { return 1; }
+	}
+}

@@ -1,0 +1,37 @@
+// Stand-in for a hit-test result: the hit object, its kind, the next hit info and the point.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using DevExpress.LookAndFeel;
+using DevExpress.Skins;
+using DevExpress.Utils;
+using DevExpress.Utils.Commands;
+using DevExpress.Utils.Controls;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Extensions;
+using DevExpress.Utils.Paint;
+using DevExpress.Utils.Serializing;
+using DevExpress.XtraScheduler;
+using DevExpress.XtraScheduler.Commands;
+using DevExpress.XtraScheduler.Internal;
+using DevExpress.XtraScheduler.Internal.Implementations;
+using DevExpress.XtraScheduler.Localization;
+using DevExpress.XtraScheduler.Native;
+using DevExpress.XtraScheduler.Operations;
+using DevExpress.XtraScheduler.Printing;
+using DevExpress.XtraScheduler.Services;
+using DevExpress.XtraScheduler.Services.Internal;
+
+namespace DevExpress.XtraScheduler.Drawing {
+	public class SchedulerHitInfo {
+		public static readonly SchedulerHitInfo None = new SchedulerHitInfo(null, SchedulerHitTest.None, null, Point.Empty);
+		public SchedulerHitInfo(object viewInfo, SchedulerHitTest hitTest, SchedulerHitInfo nextHitInfo, Point hitPoint) { ViewInfo = viewInfo; HitTest = hitTest; NextHitInfo = nextHitInfo; HitPoint = hitPoint; }
+		public object ViewInfo { get; private set; }
+		public SchedulerHitTest HitTest { get; private set; }
+		public SchedulerHitInfo NextHitInfo { get; private set; }
+		public Point HitPoint { get; private set; }
+	}
+}

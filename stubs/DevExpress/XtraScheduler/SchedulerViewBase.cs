@@ -1,0 +1,43 @@
+// Stand-in for DevExpress.XtraScheduler.SchedulerViewBase: a view of the control with its inner view, view info and options.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using DevExpress.LookAndFeel;
+using DevExpress.Skins;
+using DevExpress.Utils;
+using DevExpress.Utils.Commands;
+using DevExpress.Utils.Controls;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Extensions;
+using DevExpress.Utils.Paint;
+using DevExpress.Utils.Serializing;
+using DevExpress.XtraScheduler.Commands;
+using DevExpress.XtraScheduler.Drawing;
+using DevExpress.XtraScheduler.Internal;
+using DevExpress.XtraScheduler.Internal.Implementations;
+using DevExpress.XtraScheduler.Localization;
+using DevExpress.XtraScheduler.Native;
+using DevExpress.XtraScheduler.Operations;
+using DevExpress.XtraScheduler.Printing;
+using DevExpress.XtraScheduler.Services;
+using DevExpress.XtraScheduler.Services.Internal;
+
+namespace DevExpress.XtraScheduler {
+	public class SchedulerViewBase {
+		public SchedulerViewBase(SchedulerControl control) { Control = control; InnerView = CreateInnerView(); FilteredResources = new ResourceBaseCollection(); ThreadManager = new ViewInfoThreadManager(); }
+		protected virtual InnerSchedulerViewBase CreateInnerView() { return new InnerSchedulerViewBase(this); }
+		public SchedulerControl Control { get; private set; }
+		public InnerSchedulerViewBase InnerView { get; private set; }
+		public SchedulerViewInfoBase ViewInfo { get; set; }
+		public ResourceBaseCollection FilteredResources { get; private set; }
+		public bool ShowMoreButtons { get; set; } = true;
+		public SchedulerAsyncMode UseAsyncMode { get; set; } = SchedulerAsyncMode.Async;
+		public ViewInfoThreadManager ThreadManager { get; private set; }
+		public int InvalidateCount { get; private set; }
+		public void Invalidate() { InvalidateCount++; }
+		public Color GetResourceColor(object resourceId) { return Color.Empty; }
+	}
+}
