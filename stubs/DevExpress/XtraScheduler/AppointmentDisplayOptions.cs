@@ -43,6 +43,7 @@ namespace DevExpress.XtraScheduler {
 		public AppointmentTimeVisibility StartTimeVisibility { get; set; }
 		public AppointmentTimeVisibility EndTimeVisibility { get; set; }
 		public AppointmentContinueArrowDisplayType ContinueArrowDisplayType { get; set; }
+		public ViewInfoItemAlignment StatusAlignment { get; set; } = ViewInfoItemAlignment.Left;
 		public override void Assign(BaseOptions options) {
 			AppointmentDisplayOptions o = options as AppointmentDisplayOptions;
 			if (o == null) return;

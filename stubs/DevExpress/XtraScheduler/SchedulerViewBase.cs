@@ -34,6 +34,7 @@ namespace DevExpress.XtraScheduler {
 		public SchedulerViewInfoBase ViewInfo { get; set; }
 		public ResourceBaseCollection FilteredResources { get; private set; }
 		public bool ShowMoreButtons { get; set; } = true;
+		public SchedulerGroupType GroupType { get; set; }
 		public SchedulerAsyncMode UseAsyncMode { get; set; } = SchedulerAsyncMode.Async;
 		public ViewInfoThreadManager ThreadManager { get; private set; }
 		public int InvalidateCount { get; private set; }

@@ -28,6 +28,7 @@ using DevExpress.XtraScheduler.Services.Internal;
 namespace DevExpress.XtraScheduler.Commands {
 	public class SelectNextAppointmentCommand : SchedulerCommand {
 		public SelectNextAppointmentCommand(ISchedulerCommandTarget target) : base(target) { }
+		protected internal SchedulerControl SchedulerControl { get { return InnerControl.Owner as SchedulerControl; } }
 		protected internal virtual IAppointmentView CalculateNewSelectedAppointmentViewInfo(IList<IAppointmentView> visibleAppointmentViews) { return visibleAppointmentViews.FirstOrDefault(); }
 		protected internal override void ExecuteCore() {
 			IAppointmentView view = CalculateNewSelectedAppointmentViewInfo(new List<IAppointmentView>());
