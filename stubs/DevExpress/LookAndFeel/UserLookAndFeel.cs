@@ -1,35 +1,26 @@
-// Stand-in for DevExpress.LookAndFeel.UserLookAndFeel: the owner's look and feel with a skin.
+// Stand-in for DevExpress.LookAndFeel.UserLookAndFeel: a style and skin name that raise StyleChanged when set. No skins ship with the stand-ins, so the default style is Flat.
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Linq;
-using DevExpress.Skins;
-using DevExpress.Utils;
-using DevExpress.Utils.Commands;
-using DevExpress.Utils.Controls;
-using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Extensions;
-using DevExpress.Utils.Paint;
-using DevExpress.Utils.Serializing;
-using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Commands;
-using DevExpress.XtraScheduler.Drawing;
-using DevExpress.XtraScheduler.Internal;
-using DevExpress.XtraScheduler.Internal.Implementations;
-using DevExpress.XtraScheduler.Localization;
-using DevExpress.XtraScheduler.Native;
-using DevExpress.XtraScheduler.Operations;
-using DevExpress.XtraScheduler.Printing;
-using DevExpress.XtraScheduler.Services;
-using DevExpress.XtraScheduler.Services.Internal;
-
 namespace DevExpress.LookAndFeel {
-	public class UserLookAndFeel {
-		public UserLookAndFeel(object owner) { Owner = owner; SkinName = "Flat"; }
+	public class UserLookAndFeel : IDisposable {
+		LookAndFeelStyle style = LookAndFeelStyle.Flat;
+		string skinName = string.Empty;
+		public event EventHandler StyleChanged;
+		public LookAndFeelStyle Style {
+			get { return style; }
+			set { if(style != value) { style = value; OnStyleChanged(); } }
+		}
+		public string SkinName {
+			get { return skinName; }
+			set { if(skinName != value) { skinName = value ?? string.Empty; OnStyleChanged(); } }
+		}
+		public string ActiveSkinName { get { return style == LookAndFeelStyle.Skin ? skinName : string.Empty; } }
+		protected virtual void OnStyleChanged() {
+			if(StyleChanged != null) StyleChanged(this, EventArgs.Empty);
+		}
+		public virtual void Dispose() { StyleChanged = null; }
+		public UserLookAndFeel() { }
+		public UserLookAndFeel(object owner) { Owner = owner; }
 		public object Owner { get; private set; }
-		public string SkinName { get; set; }
 		public virtual UserLookAndFeel ActiveLookAndFeel { get { return this; } }
 	}
 }

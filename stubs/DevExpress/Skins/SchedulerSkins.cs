@@ -12,7 +12,6 @@ using DevExpress.Utils.Controls;
 using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Extensions;
 using DevExpress.Utils.Paint;
-using DevExpress.Utils.Serializing;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Commands;
 using DevExpress.XtraScheduler.Drawing;
@@ -40,7 +39,7 @@ namespace DevExpress.Skins {
 		public const string OptTabSelectedHeaderDownGrow = "TabSelectedHeaderDownGrow", OptTabSelectedHeaderHGrow = "TabSelectedHeaderHGrow", OptTabSelectedHeaderUpGrow = "TabSelectedHeaderUpGrow";
 		static readonly Dictionary<string, Skin> skins = new Dictionary<string, Skin>();
 		public static Skin GetSkin(UserLookAndFeel lookAndFeel) {
-			string name = lookAndFeel != null ? lookAndFeel.ActiveLookAndFeel.SkinName ?? string.Empty : string.Empty;
+			string name = lookAndFeel != null ? lookAndFeel.ActiveLookAndFeel.SkinName : string.Empty;
 			lock (skins) { Skin s; if (!skins.TryGetValue(name, out s)) skins[name] = s = new Skin(name); return s; }
 		}
 	}

@@ -1,32 +1,11 @@
-// Stand-in for DevExpress.Skins.SkinBorder: the border colour.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
+// Stand-in for DevExpress.Skins.SkinBorder: border colors and thin border widths of a skin element.
 using System.Drawing;
-using System.Linq;
-using DevExpress.LookAndFeel;
-using DevExpress.Utils;
-using DevExpress.Utils.Commands;
-using DevExpress.Utils.Controls;
-using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Extensions;
-using DevExpress.Utils.Paint;
-using DevExpress.Utils.Serializing;
-using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Commands;
-using DevExpress.XtraScheduler.Drawing;
-using DevExpress.XtraScheduler.Internal;
-using DevExpress.XtraScheduler.Internal.Implementations;
-using DevExpress.XtraScheduler.Localization;
-using DevExpress.XtraScheduler.Native;
-using DevExpress.XtraScheduler.Operations;
-using DevExpress.XtraScheduler.Printing;
-using DevExpress.XtraScheduler.Services;
-using DevExpress.XtraScheduler.Services.Internal;
-
 namespace DevExpress.Skins {
 	public class SkinBorder {
+		public SkinBorder() { Thin = new SkinPaddingEdges(1); }
+		public SkinPaddingEdges Thin { get; set; }
 		public Color All { get; set; }
+		public Color Left { get; set; }
+		public Color GetLeft() { return Left.IsEmpty ? All : Left; }
 	}
 }

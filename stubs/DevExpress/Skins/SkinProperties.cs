@@ -1,36 +1,27 @@
-// Stand-in for DevExpress.Skins.SkinProperties: typed lookups with defaults.
+// Stand-in for DevExpress.Skins.SkinProperties: named values of a skin or skin element.
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
-using System.Linq;
-using DevExpress.LookAndFeel;
-using DevExpress.Utils;
-using DevExpress.Utils.Commands;
-using DevExpress.Utils.Controls;
-using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Extensions;
-using DevExpress.Utils.Paint;
-using DevExpress.Utils.Serializing;
-using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Commands;
-using DevExpress.XtraScheduler.Drawing;
-using DevExpress.XtraScheduler.Internal;
-using DevExpress.XtraScheduler.Internal.Implementations;
-using DevExpress.XtraScheduler.Localization;
-using DevExpress.XtraScheduler.Native;
-using DevExpress.XtraScheduler.Operations;
-using DevExpress.XtraScheduler.Printing;
-using DevExpress.XtraScheduler.Services;
-using DevExpress.XtraScheduler.Services.Internal;
-
 namespace DevExpress.Skins {
-	public class SkinProperties : Dictionary<string, object> {
-		public bool GetBoolean(string name, bool defaultValue = false) { object v; return TryGetValue(name, out v) && v is bool ? (bool)v : defaultValue; }
+	public class SkinProperties {
+		readonly Dictionary<string, object> values = new Dictionary<string, object>();
+		public object this[string name] {
+			get { object value; return values.TryGetValue(name, out value) ? value : null; }
+			set { values[name] = value; }
+		}
+		public bool ContainsProperty(string name) { return values.ContainsKey(name); }
 		public Color GetColor(string name) { return GetColor(name, Color.Empty); }
-		public Color GetColor(string name, Color defaultValue) { object v; return TryGetValue(name, out v) && v is Color ? (Color)v : defaultValue; }
-		public int GetInteger(string name, int defaultValue = 0) { object v; return TryGetValue(name, out v) && v is int ? (int)v : defaultValue; }
+		public Color GetColor(string name, Color defaultColor) {
+			object value = this[name];
+			return value is Color ? (Color)value : defaultColor;
+		}
+		public int GetInteger(string name) { return Convert.ToInt32(this[name]); }
+		public bool GetBoolean(string name) { return Convert.ToBoolean(this[name]); }
+		public SkinPaddingEdges GetPadding(string name, SkinPaddingEdges defaultValue) {
+			return this[name] as SkinPaddingEdges ?? defaultValue;
+		}
+		public bool GetBoolean(string name, bool defaultValue) { object v = this[name]; return v is bool ? (bool)v : defaultValue; }
+		public int GetInteger(string name, int defaultValue) { object v = this[name]; return v is int ? (int)v : defaultValue; }
 		public int GetRoundScaledIntegerOrDefault(string name, int defaultValue, int scaleFactor) { return (int)Math.Round(GetInteger(name, defaultValue) * scaleFactor / 100.0); }
 	}
 }

@@ -13,7 +13,6 @@ using DevExpress.Utils.Controls;
 using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Extensions;
 using DevExpress.Utils.Paint;
-using DevExpress.Utils.Serializing;
 using DevExpress.XtraScheduler.Commands;
 using DevExpress.XtraScheduler.Drawing;
 using DevExpress.XtraScheduler.Internal;
@@ -26,5 +25,11 @@ using DevExpress.XtraScheduler.Services;
 using DevExpress.XtraScheduler.Services.Internal;
 
 namespace DevExpress.XtraScheduler {
-	public class SchedulerNotificationOptions : BaseOptions { }
+	public class SchedulerNotificationOptions : BaseOptions {
+		public new event BaseOptionChangedEventHandler Changed;
+		protected override void OnChanged(BaseOptionChangedEventArgs e) {
+			base.OnChanged(e);
+			if (!IsLockUpdate && Changed != null) Changed(this, e);
+		}
+	}
 }

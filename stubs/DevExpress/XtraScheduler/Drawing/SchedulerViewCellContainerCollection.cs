@@ -13,7 +13,6 @@ using DevExpress.Utils.Controls;
 using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Extensions;
 using DevExpress.Utils.Paint;
-using DevExpress.Utils.Serializing;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Commands;
 using DevExpress.XtraScheduler.Internal;

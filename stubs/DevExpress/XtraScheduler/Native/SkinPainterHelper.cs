@@ -13,7 +13,6 @@ using DevExpress.Utils.Controls;
 using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Extensions;
 using DevExpress.Utils.Paint;
-using DevExpress.Utils.Serializing;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Commands;
 using DevExpress.XtraScheduler.Drawing;
@@ -27,7 +26,7 @@ using DevExpress.XtraScheduler.Services.Internal;
 
 namespace DevExpress.XtraScheduler.Native {
 	public static class SkinPainterHelper {
-		public static SkinElement GetSkinElement(UserLookAndFeel lookAndFeel, string name) { return SchedulerSkins.GetSkin(lookAndFeel)[name]; }
+		public static SkinElement GetSkinElement(UserLookAndFeel lookAndFeel, string name) { return SchedulerSkins.GetSkin(lookAndFeel).GetOrAddElement(name); }
 		public static int GetSkinIntegerProperty(UserLookAndFeel lookAndFeel, string name) { return SchedulerSkins.GetSkin(lookAndFeel).Properties.GetInteger(name); }
 		public static int GetSkinRoundScaledIntegerProperty(UserLookAndFeel lookAndFeel, string name) { return SchedulerSkins.GetSkin(lookAndFeel).Properties.GetRoundScaledIntegerOrDefault(name, 0, ScaleDPI.ScaleFactorHorz); }
 		public static bool GetSkinBooleanProperty(UserLookAndFeel lookAndFeel, string name) { return SchedulerSkins.GetSkin(lookAndFeel).Properties.GetBoolean(name); }
