@@ -24,5 +24,6 @@ namespace DevExpress.Skins {
 			elements[elementName] = element;
 			return element;
 		}
+		public SkinElement GetOrAddElement(string elementName) { lock (elements) return this[elementName] ?? AddElement(elementName); }
 	}
 }

@@ -25,5 +25,8 @@ namespace DevExpress.Skins {
 		public int GetRoundScaledIntegerOrDefault(string name, int defaultValue, float scaleFactor) {
 			return (int)Math.Round(GetInteger(name, defaultValue) * scaleFactor);
 		}
+		public int GetRoundScaledIntegerOrDefault(string name, int defaultValue, int scaleFactor) {
+			return (int)Math.Round(GetInteger(name, defaultValue) * scaleFactor / 100.0);
+		}
 	}
 }

@@ -1,9 +1,12 @@
-// Stand-in for DevExpress.Utils.Drawing.GraphicsCache: wraps a Graphics with its painter; pens and brushes made on demand.
+// Stand-in for DevExpress.Utils.Drawing.GraphicsCache: wraps a Graphics with its painter; pens and brushes made on demand and cached.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.Utils.Drawing {
 	public class GraphicsCache : IDisposable {
+		readonly Dictionary<Color, SolidBrush> brushes = new Dictionary<Color, SolidBrush>();
+		readonly Dictionary<Color, Pen> pens = new Dictionary<Color, Pen>();
 		public GraphicsCache(Graphics graphics) { Graphics = graphics; ClipInfo = new GraphicsClip(this); }
 		public GraphicsCache(PaintEventArgs e) : this(e.Graphics) { }
 		public Graphics Graphics { get; }
@@ -40,6 +43,13 @@ namespace DevExpress.Utils.Drawing {
 			if(Graphics != null) return Graphics.MeasureString(text ?? string.Empty, font);
 			return TextRenderer.MeasureText(text ?? string.Empty, font);
 		}
-		public void Dispose() { }
+		public Brush GetSolidBrush(Color color) { SolidBrush b; if(!brushes.TryGetValue(color, out b)) brushes[color] = b = new SolidBrush(color); return b; }
+		public Pen GetPen(Color color) { Pen p; if(!pens.TryGetValue(color, out p)) pens[color] = p = new Pen(color); return p; }
+		public void DrawLine(Pen pen, Point a, Point b) { Graphics?.DrawLine(pen, a, b); }
+		public void Dispose() {
+			foreach(SolidBrush b in brushes.Values) b.Dispose();
+			foreach(Pen p in pens.Values) p.Dispose();
+			brushes.Clear(); pens.Clear();
+		}
 	}
 }
