@@ -1,0 +1,12 @@
+// Stand-in for DevExpress.Data.SelectionChangedEventHandler: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.Data
+{
+    public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
+}

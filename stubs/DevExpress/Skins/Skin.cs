@@ -1,0 +1,16 @@
+// Stand-in for DevExpress.Skins.Skin: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.Skins
+{
+    public class Skin
+    {
+        public static Skin Default { get; } = new Skin();
+        public SkinColors Colors { get; } = new SkinColors();
+    }
+}

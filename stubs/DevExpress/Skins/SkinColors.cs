@@ -1,0 +1,15 @@
+// Stand-in for DevExpress.Skins.SkinColors: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.Skins
+{
+    public class SkinColors
+    {
+        public Color GetColor(string name) { return Color.FromName(name); }
+    }
+}

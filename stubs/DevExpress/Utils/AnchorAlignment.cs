@@ -1,0 +1,10 @@
+// Stand-in for DevExpress.Utils.AnchorAlignment: the members 005_App calls.
+namespace DevExpress.Utils
+{
+    public enum AnchorAlignment
+    {
+        Center,
+        Right,
+        Top
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for DevExpress.Utils.WordWrap: the members 005_App calls.
+namespace DevExpress.Utils
+{
+    public enum WordWrap
+    {
+        NoWrap,
+        Wrap
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for DevExpress.XtraBars.BarItemPaintStyle: the members 005_App calls.
+namespace DevExpress.XtraBars
+{
+    public enum BarItemPaintStyle
+    {
+        CaptionGlyph,
+        CaptionInMenu
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for DevExpress.XtraBars.Docking.DockVisibility: the members 005_App calls.
+namespace DevExpress.XtraBars.Docking
+{
+    public enum DockVisibility
+    {
+        Hidden,
+        Visible
+    }
+}

@@ -1,0 +1,19 @@
+// Stand-in for DevExpress.XtraEditors.BaseControl: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors
+{
+    public class BaseControl : Control
+    {
+        public IStyleController StyleController { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public string ToolTip { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for DevExpress.XtraEditors.Controls.ImageComboBoxItemCollection: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public class ImageComboBoxItemCollection : List<ImageComboBoxItem>
+    {
+        public void AddRange(ImageComboBoxItem[] items) { base.AddRange(items); }
+        public void Add(string description, object value, int imageIndex) { Add(new ImageComboBoxItem(description, value, imageIndex)); }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
+    }
+}

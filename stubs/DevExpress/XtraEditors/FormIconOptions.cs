@@ -1,0 +1,18 @@
+// Stand-in for DevExpress.XtraEditors.FormIconOptions: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors
+{
+    public class FormIconOptions
+    {
+        public Icon Icon { get; set; }
+        public Image Image { get; set; }
+        public Utils.Svg.SvgImage SvgImage { get; set; }
+        public bool ShowIcon { get; set; } = true;
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for DevExpress.XtraEditors.LabelControl: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors
+{
+    public class LabelControl : Label
+    {
+        public LabelControl() { AutoSize = true; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public LabelAutoSizeMode AutoSizeMode { get; set; }
+        public bool AllowHtmlString { get; set; }
+        public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
+        public SuperToolTip SuperTip { get; set; }
+        public Controls.BorderStyles BorderStyle { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemCollection: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemCollection : List<RepositoryItem>
+    {
+        public void AddRange(RepositoryItem[] items) { base.AddRange(items); }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    {
+        public ScrollBars ScrollBars { get; set; }
+        public bool WordWrap { get; set; } = true;
+    }
+}

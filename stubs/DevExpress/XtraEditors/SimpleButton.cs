@@ -1,0 +1,31 @@
+// Stand-in for DevExpress.XtraEditors.SimpleButton: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors
+{
+    public class SimpleButton : Button
+    {
+        public SimpleButton() { }
+        public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
+        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+        public SuperToolTip SuperTip { get; set; }
+        public string ToolTip { get; set; }
+        public IStyleController StyleController { get; set; }
+        public bool AllowFocus { get; set; } = true;
+        public bool AutoWidthInLayoutControl { get; set; }
+        public Controls.BorderStyles ButtonStyle { get; set; }
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (Image == null && ImageOptions.Image != null) { Image = ImageOptions.Image; ImageAlign = ContentAlignment.MiddleLeft; TextImageRelation = TextImageRelation.ImageBeforeText; }
+        }
+    }
+}

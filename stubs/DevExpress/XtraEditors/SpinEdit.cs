@@ -1,0 +1,27 @@
+// Stand-in for DevExpress.XtraEditors.SpinEdit: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public class SpinEdit : BaseEdit
+    {
+        public SpinEdit()
+        {
+            var box = new NumericUpDown { Maximum = decimal.MaxValue, Minimum = decimal.MinValue };
+            box.ValueChanged += (s, e) => InnerValueChanged(box.Value);
+            SetInner(box);
+            base.EditValue = 0m;
+        }
+        NumericUpDown Box => (NumericUpDown)Inner;
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(); }
+        public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
+        protected override void UpdateInner() { Box.Value = EditValue == null ? 0m : Convert.ToDecimal(EditValue); }
+        public decimal Value { get { return Convert.ToDecimal(EditValue ?? 0m); } set { EditValue = value; } }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for DevExpress.XtraEditors.SplitPanelVisibility: the members 005_App calls.
+namespace DevExpress.XtraEditors
+{
+    public enum SplitPanelVisibility
+    {
+        Panel1
+    }
+}

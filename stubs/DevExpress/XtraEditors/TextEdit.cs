@@ -1,0 +1,29 @@
+// Stand-in for DevExpress.XtraEditors.TextEdit: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public class TextEdit : BaseEdit
+    {
+        public TextEdit()
+        {
+            var box = CreateTextBox();
+            box.TextChanged += (s, e) => { InnerValueChanged(box.Text); OnTextChanged(e); };
+            SetInner(box);
+        }
+        protected virtual TextBox CreateTextBox() { return new TextBox(); }
+        protected TextBox TextBox => (TextBox)Inner;
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit(); }
+        public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
+        protected override void UpdateInner() { TextBox.Text = Properties.FormatEditValue(EditValue); }
+        public override string Text { get { return TextBox.Text; } set { TextBox.Text = value; } }
+        public int SelectionStart { get { return TextBox.SelectionStart; } set { TextBox.SelectionStart = value; } }
+        public int SelectionLength { get { return TextBox.SelectionLength; } set { TextBox.SelectionLength = value; } }
+    }
+}

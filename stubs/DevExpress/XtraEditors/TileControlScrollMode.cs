@@ -1,0 +1,11 @@
+// Stand-in for DevExpress.XtraEditors.TileControlScrollMode: the members 005_App calls.
+namespace DevExpress.XtraEditors
+{
+    public enum TileControlScrollMode
+    {
+        ItemByItem,
+        Scroll,
+        ScrollBar,
+        Touch
+    }
+}

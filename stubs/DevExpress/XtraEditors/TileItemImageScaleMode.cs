@@ -1,0 +1,10 @@
+// Stand-in for DevExpress.XtraEditors.TileItemImageScaleMode: the members 005_App calls.
+namespace DevExpress.XtraEditors
+{
+    public enum TileItemImageScaleMode
+    {
+        Squeeze,
+        ZoomInside,
+        ZoomOutside
+    }
+}

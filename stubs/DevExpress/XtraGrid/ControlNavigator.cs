@@ -1,0 +1,15 @@
+// Stand-in for DevExpress.XtraGrid.ControlNavigator: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraGrid
+{
+    public class ControlNavigator
+    {
+        public Padding Margin { get; set; }
+    }
+}

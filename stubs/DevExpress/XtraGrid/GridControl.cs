@@ -1,0 +1,103 @@
+// Stand-in for DevExpress.XtraGrid.GridControl: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraGrid
+{
+    /// <summary>Shows the main view's rows in a plain DataGridView.</summary>
+    public class GridControl : UserControl, ISupportInitialize
+    {
+        readonly DataGridView table;
+        object dataSource;
+        string dataMember;
+        BaseView mainView;
+        int updating;
+        public GridControl()
+        {
+            table = new DataGridView
+            {
+                Dock = DockStyle.Fill, VirtualMode = true, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+                AllowUserToResizeRows = false, RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+                AutoGenerateColumns = false, BackgroundColor = SystemColors.Window, BorderStyle = BorderStyle.None, MultiSelect = true
+            };
+            table.CellValueNeeded += (s, e) => e.Value = (mainView as ColumnView)?.GetCellValueForDisplay(e.RowIndex, e.ColumnIndex);
+            table.CurrentCellChanged += (s, e) => { if (updating == 0 && table.CurrentCell != null) (mainView as ColumnView)?.SetFocusedRowFromGrid(table.CurrentCell.RowIndex); };
+            table.SelectionChanged += (s, e) => { if (updating == 0) (mainView as ColumnView)?.OnGridSelectionChanged(); };
+            table.CellClick += (s, e) => { if (e.RowIndex >= 0) mainView?.OnRowClick(e.RowIndex); };
+            table.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) mainView?.OnRowDoubleClick(e.RowIndex); OnDoubleClick(EventArgs.Empty); };
+            table.MouseDown += (s, e) => { mainView?.OnMouseDown(e); OnMouseDown(e); };
+            table.MouseUp += (s, e) => { mainView?.OnMouseUp(e); OnMouseUp(e); };
+            table.MouseClick += (s, e) => OnMouseClick(e);
+            table.MouseMove += (s, e) => OnMouseMove(e);
+            table.KeyDown += (s, e) => { mainView?.OnKeyDown(e); OnKeyDown(e); };
+            Controls.Add(table);
+        }
+        internal DataGridView Table => table;
+        public object DataSource { get { return dataSource; } set { if (dataSource is IBindingList o) o.ListChanged -= OnListChanged; dataSource = value; if (value is IBindingList n) n.ListChanged += OnListChanged; RefreshDataSource(); } }
+        public string DataMember { get { return dataMember; } set { dataMember = value; RefreshDataSource(); } }
+        void OnListChanged(object sender, ListChangedEventArgs e) { if (updating == 0) RefreshDataSource(); }
+        /// <summary>The rows of the data source as a list (empty when there is none).</summary>
+        public IList GetDataList() { return (dataSource == null ? null : ListBindingHelper.GetList(dataSource, dataMember ?? string.Empty) as IList) ?? new object[0]; }
+        public BaseView MainView
+        {
+            get { return mainView; }
+            set { mainView = value; if (value != null) { value.GridControl = this; if (!ViewCollection.Contains(value)) ViewCollection.Add(value); } RefreshDataSource(); }
+        }
+        public BaseView DefaultView => mainView;
+        public BaseView FocusedView { get { return mainView; } set { MainView = value; } }
+        public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+        public bool UseEmbeddedNavigator { get; set; }
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        public void BeginUpdate() { updating++; }
+        public void EndUpdate() { if (--updating == 0) RefreshDataSource(); }
+        /// <summary>Reads the data source again and shows the main view's columns and rows.</summary>
+        public void RefreshDataSource()
+        {
+            if (updating > 0) return;
+            updating++;
+            try
+            {
+                var view = mainView as ColumnView;
+                view?.Reload();
+                var cols = view?.GetShownColumns() ?? new List<DevExpress.XtraGrid.Columns.GridColumn>();
+                table.Columns.Clear();
+                foreach (var c in cols)
+                {
+                    DataGridViewColumn dc = c.IsImageColumn() ? (DataGridViewColumn)new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom } : new DataGridViewTextBoxColumn();
+                    dc.HeaderText = c.GetCaption();
+                    if (c.Width > 0) dc.Width = c.Width;
+                    table.Columns.Add(dc);
+                }
+                table.RowCount = cols.Count == 0 ? 0 : (view?.RowCount ?? 0);
+                if (view != null && view.FocusedRowHandle >= 0 && view.FocusedRowHandle < table.RowCount && cols.Count > 0)
+                    table.CurrentCell = table.Rows[view.FocusedRowHandle].Cells[0];
+                table.Invalidate();
+            }
+            finally { updating--; }
+        }
+        internal void ShowFocusedRow(int rowHandle)
+        {
+            if (updating > 0 || rowHandle < 0 || rowHandle >= table.RowCount || table.ColumnCount == 0) return;
+            updating++;
+            try { table.CurrentCell = table.Rows[rowHandle].Cells[0]; } finally { updating--; }
+        }
+        internal int[] GetGridSelectedRows() { var l = new List<int>(); foreach (DataGridViewRow r in table.SelectedRows) l.Add(r.Index); l.Sort(); return l.ToArray(); }
+        internal void SetGridRowSelected(int rowHandle, bool selected) { if (rowHandle >= 0 && rowHandle < table.RowCount) { updating++; try { table.Rows[rowHandle].Selected = selected; } finally { updating--; } } }
+        internal int RowAt(Point p) { var h = table.HitTest(p.X, p.Y); return h.Type == DataGridViewHitTestType.Cell || h.Type == DataGridViewHitTestType.RowHeader ? h.RowIndex : -1; }
+        internal DevExpress.XtraGrid.Columns.GridColumn ColumnAt(Point p) { var h = table.HitTest(p.X, p.Y); var cols = (mainView as ColumnView)?.GetShownColumns(); return cols != null && h.ColumnIndex >= 0 && h.ColumnIndex < cols.Count ? cols[h.ColumnIndex] : null; }
+        internal void InvalidateRows() { table.Invalidate(); }
+        public void ShowPrintPreview() { mainView?.ShowPrintPreview(); }
+        public void Print() { mainView?.Print(); }
+        public void ShowRibbonPrintPreview() { mainView?.ShowPrintPreview(); }
+        public void BeginInit() { updating++; }
+        public void EndInit() { updating--; RefreshDataSource(); }
+    }
+}

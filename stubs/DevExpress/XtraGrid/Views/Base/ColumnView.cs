@@ -1,0 +1,166 @@
+// Stand-in for DevExpress.XtraGrid.Views.Base.ColumnView: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    /// <summary>Rows of the grid's data source in the order of SortInfo; a row handle is a position in that order.</summary>
+    public abstract class ColumnView : BaseView
+    {
+        public const int InvalidRowHandle = -2147483648;
+        List<int> order = new List<int>();
+        IList list = new object[0];
+        int focused = InvalidRowHandle;
+        readonly HashSet<int> selected = new HashSet<int>();
+        protected ColumnView() { Columns = new GridColumnCollection(this); SortInfo = new GridColumnSortInfoCollection(this); }
+        public GridColumnCollection Columns { get; }
+        public GridColumnSortInfoCollection SortInfo { get; }
+        public string ActiveFilterString { get; set; }
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
+        public event CustomColumnDataEventHandler CustomUnboundColumnData;
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event CustomColumnSortEventHandler CustomColumnSort;
+        public override bool Editable => false;
+        internal void Reload()
+        {
+            list = GridControl?.GetDataList() ?? new object[0];
+            order = new List<int>();
+            for (int i = 0; i < list.Count; i++) order.Add(i);
+            var sorts = new List<GridColumnSortInfo>(SortInfo);
+            foreach (var c in Columns) if (c.SortOrder != DevExpress.Data.ColumnSortOrder.None && !sorts.Exists(s => s.Column == c)) sorts.Add(new GridColumnSortInfo(c, c.SortOrder));
+            if (sorts.Count > 0)
+            {
+                var keyed = order.ToArray();
+                Array.Sort(keyed, (a, b) =>
+                {
+                    foreach (var s in sorts)
+                    {
+                        int r;
+                        if (CustomColumnSort != null && s.Column.SortMode == ColumnSortMode.Custom)
+                        {
+                            var e = new CustomColumnSortEventArgs(s.Column, GetListValue(a, s.Column), GetListValue(b, s.Column), a, b);
+                            CustomColumnSort(this, e);
+                            r = e.Handled ? e.Result : Comparer.Default.Compare(e.Value1, e.Value2);
+                        }
+                        else if (s.Column.SortMode == ColumnSortMode.DisplayText) r = string.Compare(FormatValue(a, s.Column), FormatValue(b, s.Column), StringComparison.CurrentCulture);
+                        else r = CompareValues(GetListValue(a, s.Column), GetListValue(b, s.Column));
+                        if (r != 0) return s.SortOrder == DevExpress.Data.ColumnSortOrder.Descending ? -r : r;
+                    }
+                    return a.CompareTo(b);
+                });
+                order = new List<int>(keyed);
+            }
+            selected.RemoveWhere(h => h >= order.Count);
+            if (order.Count == 0) SetFocused(InvalidRowHandle);
+            else if (focused < 0 || focused >= order.Count) SetFocused(0);
+        }
+        static int CompareValues(object a, object b)
+        {
+            if (a == null) return b == null ? 0 : -1;
+            if (b == null) return 1;
+            try { return Comparer.Default.Compare(a, b); } catch (ArgumentException) { return string.Compare(a.ToString(), b.ToString(), StringComparison.CurrentCulture); }
+        }
+        internal List<GridColumn> GetShownColumns() { var l = Columns.FindAll(c => c.Visible); l.Sort((a, b) => a.VisibleIndex.CompareTo(b.VisibleIndex)); return l; }
+        public int RowCount => order.Count;
+        public int DataRowCount => order.Count;
+        public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < order.Count; }
+        public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
+        public bool IsGroupRow(int rowHandle) { return false; }
+        public int GetDataSourceRowIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? order[rowHandle] : -1; }
+        public int GetRowHandle(int dataSourceIndex) { int i = order.IndexOf(dataSourceIndex); return i < 0 ? InvalidRowHandle : i; }
+        public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? list[order[rowHandle]] : null; }
+        public object GetFocusedRow() { return GetRow(focused); }
+        public int FocusedRowHandle { get { return focused; } set { if (IsValidRowHandle(value) || value == InvalidRowHandle) { SetFocused(value); GridControl?.ShowFocusedRow(value); } } }
+        void SetFocused(int value)
+        {
+            if (focused == value) return;
+            int old = focused;
+            focused = value;
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(old, value));
+        }
+        internal void SetFocusedRowFromGrid(int rowHandle) { SetFocused(rowHandle); }
+        internal void OnGridSelectionChanged()
+        {
+            selected.Clear();
+            if (GridControl != null) foreach (var h in GridControl.GetGridSelectedRows()) selected.Add(h);
+            SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs());
+        }
+        public int[] GetSelectedRows()
+        {
+            var l = new List<int>(selected);
+            if (l.Count == 0 && IsValidRowHandle(focused)) l.Add(focused);
+            l.Sort();
+            return l.ToArray();
+        }
+        public int SelectedRowsCount => GetSelectedRows().Length;
+        public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) { selected.Add(rowHandle); GridControl?.SetGridRowSelected(rowHandle, true); } }
+        public void UnselectRow(int rowHandle) { selected.Remove(rowHandle); GridControl?.SetGridRowSelected(rowHandle, false); }
+        public void ClearSelection() { foreach (var h in new List<int>(selected)) UnselectRow(h); }
+        public void SelectAll() { for (int i = 0; i < order.Count; i++) SelectRow(i); }
+        public bool IsRowSelected(int rowHandle) { return selected.Contains(rowHandle); }
+        public void RefreshRow(int rowHandle) { GridControl?.InvalidateRows(); }
+        public void FocusInvalidRow() { FocusedRowHandle = InvalidRowHandle; }
+        public void MoveFirst() { if (order.Count > 0) FocusedRowHandle = 0; }
+        public void MoveLast() { if (order.Count > 0) FocusedRowHandle = order.Count - 1; }
+        public void MoveBy(int delta) { if (order.Count > 0) FocusedRowHandle = Math.Max(0, Math.Min(order.Count - 1, focused + delta)); }
+        object GetListValue(int listIndex, GridColumn column)
+        {
+            if (listIndex < 0 || listIndex >= list.Count || column == null) return null;
+            var row = list[listIndex];
+            if (column.UnboundType != DevExpress.Data.UnboundColumnType.Bound || CustomUnboundColumnData != null && !HasProperty(row, column.FieldName))
+            {
+                var e = new CustomColumnDataEventArgs(column, listIndex, row, null, true);
+                CustomUnboundColumnData?.Invoke(this, e);
+                return e.Value;
+            }
+            return GetMemberValue(row, column.FieldName);
+        }
+        static bool HasProperty(object row, string name) { return row != null && !string.IsNullOrEmpty(name) && TypeDescriptor.GetProperties(row)[name] != null; }
+        internal static object GetMemberValue(object row, string name)
+        {
+            if (row == null || string.IsNullOrEmpty(name)) return null;
+            if (row is System.Data.DataRowView drv) return drv.Row.Table.Columns.Contains(name) ? (drv[name] is DBNull ? null : drv[name]) : null;
+            return TypeDescriptor.GetProperties(row)[name]?.GetValue(row);
+        }
+        public object GetRowCellValue(int rowHandle, GridColumn column) { return IsValidRowHandle(rowHandle) ? GetListValue(order[rowHandle], column) : null; }
+        public object GetRowCellValue(int rowHandle, string fieldName) { return GetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }); }
+        public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(focused, column); }
+        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(focused, fieldName); }
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            if (!IsValidRowHandle(rowHandle) || column == null) return;
+            var row = list[order[rowHandle]];
+            if (column.UnboundType != DevExpress.Data.UnboundColumnType.Bound) { CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, order[rowHandle], row, value, false)); }
+            else { var p = TypeDescriptor.GetProperties(row)[column.FieldName]; if (p != null && !p.IsReadOnly) p.SetValue(row, value); }
+            RefreshRow(rowHandle);
+        }
+        public void SetRowCellValue(int rowHandle, string fieldName, object value) { SetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }, value); }
+        public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(focused, column, value); }
+        string FormatValue(int listIndex, GridColumn column) { return column.FormatValue(GetListValue(listIndex, column)); }
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        {
+            if (!IsValidRowHandle(rowHandle)) return string.Empty;
+            var value = GetListValue(order[rowHandle], column);
+            var e = new CustomColumnDisplayTextEventArgs(column, value, column.FormatValue(value), rowHandle, order[rowHandle]);
+            CustomColumnDisplayText?.Invoke(this, e);
+            return e.DisplayText;
+        }
+        public string GetRowCellDisplayText(int rowHandle, string fieldName) { return GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }); }
+        internal object GetCellValueForDisplay(int rowHandle, int shownColumn)
+        {
+            var cols = GetShownColumns();
+            if (shownColumn < 0 || shownColumn >= cols.Count) return null;
+            var c = cols[shownColumn];
+            if (c.IsImageColumn()) return DevExpress.XtraEditors.PictureEdit.ToImage(GetRowCellValue(rowHandle, c));
+            return GetRowCellDisplayText(rowHandle, c);
+        }
+        public GridColumn FocusedColumn { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventHandler: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public delegate void RowObjectCustomDrawEventHandler(object sender, RowObjectCustomDrawEventArgs e);
+}

@@ -1,0 +1,16 @@
+// Stand-in for DevExpress.XtraGrid.Views.Grid.ClipboardRowPastingEventArgs: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class ClipboardRowPastingEventArgs : CancelEventArgs
+    {
+        public Dictionary<object, object> Values { get; } = new Dictionary<object, object>();
+        public bool IsRowValid => true;
+    }
+}

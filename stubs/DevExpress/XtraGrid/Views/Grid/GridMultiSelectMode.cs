@@ -1,0 +1,8 @@
+// Stand-in for DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode: the members 005_App calls.
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public enum GridMultiSelectMode
+    {
+        CellSelect
+    }
+}

@@ -1,0 +1,68 @@
+// Stand-in for DevExpress.XtraGrid.Views.Grid.GridView: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid;
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridView : ColumnView
+    {
+        public GridView() { }
+        public GridView(GridControl grid) { GridControl = grid; }
+        public ViewAppearances Appearance { get; } = new ViewAppearances();
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
+        public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
+        public ViewPrintOptionsBase OptionsPrint { get; } = new ViewPrintOptionsBase();
+        public ColumnViewOptionsCustomization OptionsCustomization { get; } = new ColumnViewOptionsCustomization();
+        public ColumnViewOptionsClipboard OptionsClipboard { get; } = new ColumnViewOptionsClipboard();
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+        public override bool Editable => OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
+        public string PreviewFieldName { get; set; }
+        public int PreviewIndent { get; set; }
+        public int LevelIndent { get; set; }
+        public int GroupRowHeight { get; set; }
+        public string GroupFormat { get; set; }
+        public int FooterPanelHeight { get; set; }
+        public int FixedLineWidth { get; set; }
+        public int ColumnPanelRowHeight { get; set; }
+        public int RowHeight { get; set; }
+        public int ViewCaptionHeight { get; set; }
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+        public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
+        public event GroupLevelStyleEventHandler GroupLevelStyle;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+        public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
+        public event InitNewRowEventHandler InitNewRow;
+        public event ClipboardRowPastingEventHandler ClipboardRowPasting;
+        public event RowClickEventHandler RowClick;
+        internal override void OnRowClick(int rowHandle) { RowClick?.Invoke(this, new RowClickEventArgs(rowHandle)); base.OnRowClick(rowHandle); }
+        internal override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (e.Button != MouseButtons.Right || GridControl == null) return;
+            var hit = CalcHitInfo(e.Location);
+            var args = new PopupMenuShowingEventArgs(hit, e.Location);
+            PopupMenuShowing?.Invoke(this, args);
+        }
+        public ViewInfo.GridHitInfo CalcHitInfo(Point point)
+        {
+            int row = GridControl?.RowAt(point) ?? -1;
+            return new ViewInfo.GridHitInfo(row < 0 ? InvalidRowHandle : row, GridControl?.ColumnAt(point), point);
+        }
+        public ViewInfo.GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
+        public void ExpandAllGroups() { }
+        public void CollapseAllGroups() { }
+        public void BestFitColumns() { }
+        public void ShowEditor() { }
+        public void CloseEditor() { }
+        public bool PostEditor() { return true; }
+        public bool UpdateCurrentRow() { return true; }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for DevExpress.XtraGrid.Views.Grid.ViewInfo.GridGroupRowInfo: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public class GridGroupRowInfo
+    {
+        public string GroupText { get; set; }
+        public int RowHandle { get; set; }
+        public int Level { get; set; }
+    }
+}

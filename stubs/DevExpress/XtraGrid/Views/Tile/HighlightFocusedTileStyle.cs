@@ -1,0 +1,16 @@
+// Stand-in for DevExpress.XtraGrid.Views.Tile.HighlightFocusedTileStyle: the members 005_App calls.
+namespace DevExpress.XtraGrid.Views.Tile
+{
+    public enum HighlightFocusedTileStyle
+    {
+        Border,
+        Both,
+        DarkerBackColor,
+        FocusedNormalState,
+        HoverStyle,
+        Item,
+        Selection,
+        UseBackAndBorderColors,
+        UseBorderColorOrOpacity
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for DevExpress.XtraGrid.Views.Tile.ItemTemplateCollection: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraGrid.Views.Tile
+{
+    public class ItemTemplateCollection : List<ItemTemplate>
+    {
+        public void AddRange(ItemTemplate[] items) { base.AddRange(items); }
+        public ItemTemplate this[string name] => Find(t => t.Name == name);
+    }
+}

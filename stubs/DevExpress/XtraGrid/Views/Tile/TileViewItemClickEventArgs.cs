@@ -1,0 +1,16 @@
+// Stand-in for DevExpress.XtraGrid.Views.Tile.TileViewItemClickEventArgs: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraGrid.Views.Tile
+{
+    public class TileViewItemClickEventArgs : EventArgs
+    {
+        public TileViewItemClickEventArgs(TileViewItem item) { Item = item; }
+        public TileViewItem Item { get; }
+    }
+}

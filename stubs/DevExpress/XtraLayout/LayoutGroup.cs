@@ -1,0 +1,24 @@
+// Stand-in for DevExpress.XtraLayout.LayoutGroup: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraLayout
+{
+    public class LayoutGroup : LayoutItemContainer
+    {
+        public LayoutGroup() { Items = new LayoutGroupItemCollection(this); }
+        public LayoutGroupItemCollection Items { get; }
+        public bool GroupBordersVisible { get; set; } = true;
+        public bool EnableIndentsWithoutBorders { get; set; }
+        public bool TextVisibleGroup { get; set; } = true;
+        public TextAlignModeGroup TextAlignMode { get; set; }
+        public LayoutItemImageOptions CaptionImageOptions { get; } = new LayoutItemImageOptions();
+        public LayoutControl Owner { get; internal set; }
+        public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Items.Add(i); return i; }
+        public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for DevExpress.XtraLayout.LayoutItemOptionsToolTip: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraLayout
+{
+    public class LayoutItemOptionsToolTip
+    {
+        public string ToolTip { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress.XtraLayout.LayoutTabPageChangedEventHandler: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraLayout
+{
+    public delegate void LayoutTabPageChangedEventHandler(object sender, LayoutTabPageChangedEventArgs e);
+}

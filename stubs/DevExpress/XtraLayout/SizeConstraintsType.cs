@@ -1,0 +1,8 @@
+// Stand-in for DevExpress.XtraLayout.SizeConstraintsType: the members 005_App calls.
+namespace DevExpress.XtraLayout
+{
+    public enum SizeConstraintsType
+    {
+        Custom
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for DevExpress.XtraLayout.TextAlignModeGroup: the members 005_App calls.
+namespace DevExpress.XtraLayout
+{
+    public enum TextAlignModeGroup
+    {
+        AlignLocal
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for DevExpress.XtraPrinting.CommandVisibility: the members 005_App calls.
+namespace DevExpress.XtraPrinting
+{
+    public enum CommandVisibility
+    {
+        All,
+        None
+    }
+}
