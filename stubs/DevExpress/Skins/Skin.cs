@@ -12,5 +12,8 @@ namespace DevExpress.Skins
     {
         public static Skin Default { get; } = new Skin();
         public SkinColors Colors { get; } = new SkinColors();
+        readonly Dictionary<string, SkinElement> elements = new Dictionary<string, SkinElement>();
+        public SkinElement this[string name] { get { SkinElement e; if (!elements.TryGetValue(name, out e)) elements[name] = e = new SkinElement(name); return e; } }
+        public Color TranslateColor(Color color) { return color; }
     }
 }

@@ -10,6 +10,8 @@ namespace DevExpress.Skins
 {
     public class SkinColors
     {
-        public Color GetColor(string name) { return Color.FromName(name); }
+        public Color GetColor(string name) { return this[name]; }
+        /// <summary>The system colour of that name (the stand-in skin is the system look).</summary>
+        public Color this[string name] { get { var c = Color.FromName(name); return c.IsKnownColor ? c : SystemColors.ControlText; } }
     }
 }

@@ -28,5 +28,7 @@ namespace DevExpress.Utils
             ForeColor = source.ForeColor; BackColor = source.BackColor; BackColor2 = source.BackColor2; BorderColor = source.BorderColor;
             Font = source.Font; FontSizeDelta = source.FontSizeDelta; FontStyleDelta = source.FontStyleDelta; Image = source.Image;
         }
+        public Color GetBackColor() { return BackColor.IsEmpty ? SystemColors.Window : BackColor; }
+        public Color GetForeColor() { return ForeColor.IsEmpty ? SystemColors.ControlText : ForeColor; }
     }
 }

@@ -13,5 +13,6 @@ namespace DevExpress.Utils
         public SharedImageCollection() { }
         public SharedImageCollection(IContainer container) { container?.Add(this); }
         public ImageCollection ImageSource { get; } = new ImageCollection();
+        public Control ParentControl { get; set; }
     }
 }

@@ -12,5 +12,8 @@ namespace DevExpress.Utils
     {
         public SvgImageCollection() { }
         public SvgImageCollection(IContainer container) { container?.Add(this); }
+        public List<KeyValuePair<string, DevExpress.Utils.Svg.SvgImage>> Images { get; } = new List<KeyValuePair<string, DevExpress.Utils.Svg.SvgImage>>();
+        public void Add(DevExpress.Utils.Svg.SvgImage image, string name) { Images.Add(new KeyValuePair<string, DevExpress.Utils.Svg.SvgImage>(name, image)); }
+        public void Add(string name, DevExpress.Utils.Svg.SvgImage image) { Add(image, name); }
     }
 }

@@ -70,5 +70,8 @@ namespace DevExpress.XtraEditors
         bool Validate() { var e = new CancelEventArgs(); OnValidating(e); if (!e.Cancel) OnValidated(EventArgs.Empty); return !e.Cancel; }
         public void BeginInit() { }
         public void EndInit() { }
+        public DevExpress.XtraBars.BarManager MenuManager { get; set; }
+        public bool EnterMoveNextControl { get; set; }
+        public virtual string EditorTypeName => GetType().Name;
     }
 }

@@ -19,5 +19,8 @@ namespace DevExpress.XtraEditors
         protected override int IndexOfValue(object value) { return Properties.Items.FindIndex(i => Equals(i.Value, value)); }
         protected override object ValueOf(object item) { return item is ImageComboBoxItem i ? i.Value : item; }
         public override object EditValue { get { return base.EditValue; } set { base.EditValue = value is ImageComboBoxItem i ? i.Value : value; } }
+        public event ListBoxDrawItemEventHandler DrawItem { add { Properties.DrawItem += value; } remove { Properties.DrawItem -= value; } }
+        protected virtual void RaiseDropDownCustomDrawItem(ListBoxDrawItemEventArgs e) { Properties.RaiseDrawItem(e); }
+        protected virtual DevExpress.XtraEditors.Popup.PopupBaseForm CreatePopupForm() { return new DevExpress.XtraEditors.Popup.PopupImageComboBoxEditListBoxForm(this); }
     }
 }

@@ -18,5 +18,6 @@ namespace DevExpress.XtraEditors
         public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
         public SuperToolTip SuperTip { get; set; }
         public Controls.BorderStyles BorderStyle { get; set; }
+        public IStyleController StyleController { get; set; }
     }
 }

@@ -16,5 +16,9 @@ namespace DevExpress.XtraEditors
         public object Item { get; }
         public int Index { get; }
         public bool Handled { get; set; }
+        public DrawItemState State { get; set; }
+        public DevExpress.Utils.Drawing.GraphicsCache Cache => new DevExpress.Utils.Drawing.GraphicsCache(Graphics);
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+        public void DefaultDraw() { using (var b = new SolidBrush(Appearance.GetBackColor())) Graphics.FillRectangle(b, Bounds); using (var f = new SolidBrush(Appearance.ForeColor.IsEmpty ? SystemColors.ControlText : Appearance.ForeColor)) Graphics.DrawString(Item?.ToString(), Appearance.GetFont(), f, Bounds); Handled = true; }
     }
 }

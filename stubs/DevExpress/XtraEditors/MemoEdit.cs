@@ -14,5 +14,6 @@ namespace DevExpress.XtraEditors
         protected override TextBox CreateTextBox() { return new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical }; }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoEdit(); }
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
+        public int CalcAutoHeight() { var lines = Math.Max(1, TextBox.Lines.Length); return lines * TextBox.Font.Height + 8; }
     }
 }

@@ -27,5 +27,6 @@ namespace DevExpress.XtraEditors
             base.OnCreateControl();
             if (Image == null && ImageOptions.Image != null) { Image = ImageOptions.Image; ImageAlign = ContentAlignment.MiddleLeft; TextImageRelation = TextImageRelation.ImageBeforeText; }
         }
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
     }
 }

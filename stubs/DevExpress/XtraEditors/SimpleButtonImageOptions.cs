@@ -16,5 +16,6 @@ namespace DevExpress.XtraEditors
         public ImageLocation Location { get; set; }
         public int ImageIndex { get; set; } = -1;
         public object ImageList { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowGlyphSkinning { get; set; }
     }
 }

@@ -8,8 +8,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraGrid
 {
-    public class ControlNavigator
+    public class ControlNavigator : Control
     {
-        public Padding Margin { get; set; }
     }
 }

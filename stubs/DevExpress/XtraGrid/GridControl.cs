@@ -99,5 +99,10 @@ namespace DevExpress.XtraGrid
         public void ShowRibbonPrintPreview() { mainView?.ShowPrintPreview(); }
         public void BeginInit() { updating++; }
         public void EndInit() { updating--; RefreshDataSource(); }
+        public DevExpress.XtraBars.BarManager MenuManager { get; set; }
+        public event PaintExEventHandler PaintEx;
+        public event System.Windows.Forms.KeyEventHandler ProcessGridKey;
+        public void ForceInitialize() { RefreshDataSource(); }
+        public const int NewItemRowHandle = -2147483647;
     }
 }

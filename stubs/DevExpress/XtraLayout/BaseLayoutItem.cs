@@ -35,5 +35,14 @@ namespace DevExpress.XtraLayout
         public OptionsTableLayoutItem OptionsTableLayoutItem { get; } = new OptionsTableLayoutItem();
         public LayoutGroup Parent { get; internal set; }
         public bool IsHidden => Visibility == LayoutVisibility.Never;
+        public int EditorPreferredWidth { get; set; }
+        public OptionsPrintItem OptionsPrint { get; } = new OptionsPrintItem();
+        public ControlBindingsCollection DataBindings => bindings ?? (bindings = new ControlBindingsCollection(new DevExpress.XtraLayout.BindableComponent(this)));
+        ControlBindingsCollection bindings;
+        public TextAlignModeItem TextAlignMode { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+        public DevExpress.Utils.AppearanceObject AppearanceGroup { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.XtraTab.PageAppearance AppearanceTabPage { get; } = new DevExpress.XtraTab.PageAppearance();
     }
 }

@@ -56,5 +56,6 @@ namespace DevExpress.XtraLayout
                 else if (i is TabbedGroup tg && tg.SelectedTabPage != null) Paint(g, tg.SelectedTabPage);
             }
         }
+        public List<BaseLayoutItem> HiddenItems { get; } = new List<BaseLayoutItem>();
     }
 }

@@ -19,7 +19,6 @@ namespace DevExpress.XtraLayout
             get { return control; }
             set { control = value; if (control != null) control.Visible = Visibility != LayoutVisibility.Never; }
         }
-        public TextAlignModeItem TextAlignMode { get; set; }
         public ContentAlignment ControlAlignment { get; set; }
         public DevExpress.Utils.HorzAlignment ContentHorzAlignment { get; set; }
         public DevExpress.Utils.VertAlignment ContentVertAlignment { get; set; }

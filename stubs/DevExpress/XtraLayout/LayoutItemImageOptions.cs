@@ -13,5 +13,7 @@ namespace DevExpress.XtraLayout
         public Image Image { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowGlyphSkinning { get; set; }
+        public ContentAlignment Alignment { get; set; }
     }
 }

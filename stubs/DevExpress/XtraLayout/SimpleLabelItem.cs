@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraLayout
 {
-    public class SimpleLabelItem : BaseLayoutItem
+    public class SimpleLabelItem : LayoutControlItem
     {
     }
 }

@@ -10,5 +10,7 @@ namespace DevExpress.XtraLayout
 {
     public class TabbedControlGroup : TabbedGroup
     {
+        public bool AllowCustomizeChildren { get; set; }
+        public DevExpress.Utils.DefaultBoolean MultiLine { get; set; }
     }
 }

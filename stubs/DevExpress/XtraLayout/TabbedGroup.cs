@@ -11,14 +11,15 @@ namespace DevExpress.XtraLayout
     public class TabbedGroup : BaseLayoutItem
     {
         LayoutGroup selected;
-        public List<LayoutGroup> TabPages { get; } = new List<LayoutGroup>();
+        public TabbedGroupPages TabPages { get; } = new TabbedGroupPages();
         public LayoutGroup SelectedTabPage
         {
             get { return selected ?? (TabPages.Count > 0 ? TabPages[0] : null); }
             set { var old = SelectedTabPage; selected = value; if (old != value) SelectedPageChanged?.Invoke(this, new LayoutTabPageChangedEventArgs(old, value)); }
         }
         public int SelectedTabPageIndex { get { return TabPages.IndexOf(SelectedTabPage); } set { SelectedTabPage = value >= 0 && value < TabPages.Count ? TabPages[value] : null; } }
-        public bool ShowTabHeader { get; set; } = true;
+        public DevExpress.Utils.DefaultBoolean ShowTabHeader { get; set; }
         public event LayoutTabPageChangedEventHandler SelectedPageChanged;
+        public DevExpress.XtraTab.PageAppearance AppearanceTabPage { get; } = new DevExpress.XtraTab.PageAppearance();
     }
 }

@@ -12,5 +12,7 @@ namespace DevExpress.Utils.Behaviors
     {
         public BehaviorManager() { }
         public BehaviorManager(IContainer container) { container?.Add(this); }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }

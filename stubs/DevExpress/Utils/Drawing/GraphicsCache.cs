@@ -13,5 +13,10 @@ namespace DevExpress.Utils.Drawing
         public GraphicsCache(Graphics graphics) { Graphics = graphics; }
         public Graphics Graphics { get; }
         public void Dispose() { }
+        public Brush GetSolidBrush(Color color) { Brush b; if (!brushes.TryGetValue(color, out b)) brushes[color] = b = new SolidBrush(color); return b; }
+        readonly Dictionary<Color, Brush> brushes = new Dictionary<Color, Brush>();
+        public void FillRectangle(Brush brush, Rectangle rect) { Graphics.FillRectangle(brush, rect); }
+        public void DrawString(string text, Font font, Brush brush, Rectangle rect, StringFormat format) { Graphics.DrawString(text, font, brush, rect, format); }
+        public void DrawImage(Image image, Rectangle rect) { if (image != null) Graphics.DrawImage(image, rect); }
     }
 }

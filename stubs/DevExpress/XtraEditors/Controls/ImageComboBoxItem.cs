@@ -8,14 +8,13 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public class ImageComboBoxItem
+    public class ImageComboBoxItem : ComboBoxItem
     {
         public ImageComboBoxItem() { }
         public ImageComboBoxItem(string description, object value) { Description = description; Value = value; }
         public ImageComboBoxItem(string description, object value, int imageIndex) { Description = description; Value = value; ImageIndex = imageIndex; }
         public ImageComboBoxItem(string description, int imageIndex) { Description = description; Value = description; ImageIndex = imageIndex; }
         public string Description { get; set; }
-        public object Value { get; set; }
         public int ImageIndex { get; set; } = -1;
         public override string ToString() { return Description; }
     }

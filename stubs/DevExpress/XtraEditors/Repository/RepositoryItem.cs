@@ -21,7 +21,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoHeight { get; set; } = true;
         public bool AllowFocused { get; set; } = true;
         public string NullText { get; set; }
-        public bool AllowHtmlDraw { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowHtmlDraw { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public DevExpress.XtraEditors.Controls.EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
         public int EditValueChangedDelay { get; set; }
@@ -42,5 +42,10 @@ namespace DevExpress.XtraEditors.Repository
             }
             return value.ToString();
         }
+        public virtual void Assign(RepositoryItem item) { if (item == null) return; Name = item.Name; ReadOnly = item.ReadOnly; NullText = item.NullText; Appearance.Assign(item.Appearance); }
+        public virtual string EditorTypeName => GetType().Name.Replace("RepositoryItem", string.Empty);
+        int updating;
+        public void BeginUpdate() { updating++; }
+        public void EndUpdate() { if (updating > 0) updating--; }
     }
 }

@@ -12,5 +12,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public Color AutomaticColor { get; set; }
         public DevExpress.XtraEditors.Popup.ColorDialogType ColorDialogType { get; set; }
+        public DevExpress.Utils.HorzAlignment ColorAlignment { get; set; }
     }
 }

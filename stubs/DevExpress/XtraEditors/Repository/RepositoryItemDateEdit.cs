@@ -13,5 +13,8 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemDateEdit CalendarTimeProperties => this;
         public CalendarView CalendarView { get; set; }
         public DevExpress.Utils.DefaultBoolean VistaDisplayMode { get; set; }
+        public bool ShowWeekNumbers { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowNullInput { get; set; }
+        public DevExpress.Utils.DefaultBoolean CalendarTimeEditing { get; set; }
     }
 }

@@ -19,5 +19,8 @@ namespace DevExpress.XtraEditors.Repository
             foreach (var i in Items) if (Equals(i.Value, value)) return i.Description;
             return base.FormatEditValue(value);
         }
+        public event DevExpress.XtraEditors.ListBoxDrawItemEventHandler DrawItem;
+        public override void Assign(RepositoryItem item) { base.Assign(item); if (item is RepositoryItemImageComboBox source) { Items.Clear(); Items.AddRange(source.Items.ToArray()); SmallImages = source.SmallImages; LargeImages = source.LargeImages; } }
+        public void RaiseDrawItem(DevExpress.XtraEditors.ListBoxDrawItemEventArgs e) { DrawItem?.Invoke(OwnerEdit ?? (object)this, e); }
     }
 }

@@ -10,5 +10,6 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemImageEdit : RepositoryItemPictureEdit
     {
+        public DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; } = new DevExpress.XtraEditors.Controls.EditorButtonCollection();
     }
 }

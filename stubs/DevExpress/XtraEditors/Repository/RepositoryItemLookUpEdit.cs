@@ -35,5 +35,6 @@ namespace DevExpress.XtraEditors.Repository
             }
             return value == null ? (NullText ?? string.Empty) : base.FormatEditValue(value);
         }
+        public DevExpress.Utils.AppearanceObject AppearanceDropDown { get; } = new DevExpress.Utils.AppearanceObject();
     }
 }

@@ -15,8 +15,9 @@ namespace DevExpress.XtraEditors.Repository
         public PictureStoreMode PictureStoreMode { get; set; }
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
         public bool ShowMenu { get; set; } = true;
-        public bool ShowEditMenuItem { get; set; }
-        public bool AllowZoomOnMouseWheel { get; set; }
-        public bool AllowScrollOnMouseWheel { get; set; }
+        public DevExpress.Utils.DefaultBoolean ShowEditMenuItem { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowZoomOnMouseWheel { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowScrollOnMouseWheel { get; set; }
+        public System.Drawing.Size SvgImageSize { get; set; }
     }
 }

@@ -14,5 +14,7 @@ namespace DevExpress.XtraEditors.Repository
         public int Maximum { get; set; } = 10;
         public int TickFrequency { get; set; } = 1;
         public DevExpress.Utils.AppearanceObject LabelAppearance { get; } = new DevExpress.Utils.AppearanceObject();
+        public int LargeChange { get; set; }
+        public bool ShowLabels { get; set; }
     }
 }

@@ -47,5 +47,7 @@ namespace DevExpress.XtraGrid.Columns
             if (ColumnEdit != null) return ColumnEdit.FormatEditValue(value);
             return value is DateTime d ? d.ToShortDateString() : value.ToString();
         }
+        public string ToolTip { get; set; }
+        public GridColumnImageOptions ImageOptions { get; } = new GridColumnImageOptions();
     }
 }

@@ -13,11 +13,14 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AllowFocus { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
+        public DevExpress.Utils.DefaultBoolean AllowGroup { get; set; }
         public bool AllowSort { get; set; } = true;
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
         public bool ShowCaption { get; set; } = true;
         public bool FixedWidth { get; set; }
+        public bool ShowInCustomizationForm { get; set; }
+        public bool TabStop { get; set; }
+        public bool ShowInExpressionEditor { get; set; }
     }
 }

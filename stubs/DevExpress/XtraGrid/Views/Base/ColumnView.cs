@@ -162,5 +162,14 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetRowCellDisplayText(rowHandle, c);
         }
         public GridColumn FocusedColumn { get; set; }
+        public object DataSource => GridControl?.DataSource;
+        public void DeleteSelectedRows() { var rows = GetSelectedRows(); var l = list; var items = new List<object>(); foreach (var h in rows) items.Add(GetRow(h)); foreach (var o in items) if (o != null && !l.IsReadOnly && !l.IsFixedSize) l.Remove(o); selected.Clear(); GridControl?.RefreshDataSource(); }
+        public void DeleteRow(int rowHandle) { var o = GetRow(rowHandle); if (o != null && !list.IsReadOnly && !list.IsFixedSize) list.Remove(o); GridControl?.RefreshDataSource(); }
+        public void MoveNext() { MoveBy(1); }
+        public void MovePrev() { MoveBy(-1); }
+        public int LocateByValue(string fieldName, object value) { for (int h = 0; h < order.Count; h++) { var v = GetRowCellValue(h, fieldName); if (Equals(v, value) || v != null && value != null && v.ToString() == value.ToString()) return h; } return InvalidRowHandle; }
+        public void MakeRowVisible(int rowHandle) { GridControl?.ShowFocusedRow(rowHandle); }
+        public int GetFocusedDataSourceRowIndex() { return GetDataSourceRowIndex(focused); }
+        public void CopyToClipboard() { var sb = new System.Text.StringBuilder(); var cols = GetShownColumns(); foreach (var h in GetSelectedRows()) { var cells = new List<string>(); foreach (var c in cols) cells.Add(GetRowCellDisplayText(h, c)); sb.AppendLine(string.Join("\t", cells)); } if (sb.Length > 0) Clipboard.SetText(sb.ToString()); }
     }
 }

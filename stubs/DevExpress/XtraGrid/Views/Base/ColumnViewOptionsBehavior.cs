@@ -13,9 +13,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AllowSmoothScrolling { get; set; }
-        public bool AllowPixelScrolling { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowPixelScrolling { get; set; }
         public bool AutoExpandAllGroups { get; set; }
         public bool FocusLeaveOnTab { get; set; }
         public DevExpress.Utils.EditorShowMode EditorShowMode { get; set; }
+        public bool KeepFocusedRowOnUpdate { get; set; }
+        public bool AllowMousePanning { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowDeleteRows { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowFixedGroups { get; set; }
     }
 }

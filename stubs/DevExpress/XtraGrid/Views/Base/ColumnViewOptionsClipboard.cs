@@ -12,5 +12,6 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public DevExpress.Export.PasteMode PasteMode { get; set; }
         public DevExpress.Utils.DefaultBoolean AllowCopy { get; set; }
+        public DevExpress.Utils.DefaultBoolean CopyColumnHeaders { get; set; }
     }
 }

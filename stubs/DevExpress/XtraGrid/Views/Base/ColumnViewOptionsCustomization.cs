@@ -13,5 +13,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowFilter { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
+        public bool AllowColumnMoving { get; set; }
+        public bool AllowColumnResizing { get; set; }
     }
 }

@@ -17,5 +17,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public string DisplayText { get; set; }
         public int RowHandle { get; }
         public int ListSourceRowIndex { get; }
+        public bool IsForGroupRow { get; set; }
     }
 }

@@ -19,5 +19,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public int ListSourceRowIndex2 { get; }
         public int Result { get; set; }
         public bool Handled { get; set; }
+        public object RowObject1 { get; set; }
+        public object RowObject2 { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraGrid.Views.Base.GridPrinter: the members 005_App calls.
+// Helper of the DevExpress stand-ins (not a DevExpress type): GridPrinter.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -18,5 +18,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Info { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool Handled { get; set; }
+        public DevExpress.Utils.Drawing.GraphicsCache Cache => new DevExpress.Utils.Drawing.GraphicsCache(Graphics);
+        public void DefaultDraw() { Handled = true; }
     }
 }

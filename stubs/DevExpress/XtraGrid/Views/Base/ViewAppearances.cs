@@ -18,5 +18,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject GroupRow { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
+        public AppearanceObject Preview { get; } = new AppearanceObject();
+        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
     }
 }

@@ -64,5 +64,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void CloseEditor() { }
         public bool PostEditor() { return true; }
         public bool UpdateCurrentRow() { return true; }
+        public int GroupCount { get; set; }
+        public string NewItemRowText { get; set; }
+        public void PasteFromClipboard() { if (!Clipboard.ContainsText()) return; var cols = GetShownColumns(); int h = FocusedRowHandle; foreach (var line in Clipboard.GetText().Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries)) { if (!IsValidRowHandle(h)) break; var e = new ClipboardRowPastingEventArgs { RowHandle = h }; var cells = line.Split('\t'); for (int i = 0; i < cells.Length && i < cols.Count; i++) e.Values[cols[i]] = cells[i]; ClipboardRowPasting?.Invoke(this, e); if (!e.Cancel) foreach (var kv in e.Values) SetRowCellValue(h, (DevExpress.XtraGrid.Columns.GridColumn)kv.Key, kv.Value); h++; } }
+        public GridCell[] GetSelectedCells() { var l = new List<GridCell>(); var cols = GetShownColumns(); foreach (var h in GetSelectedRows()) foreach (var c in cols) l.Add(new GridCell(h, c)); return l.ToArray(); }
+        public void ShowCustomization() { }
+        public void HideCustomization() { }
+        public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
+        public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
+        public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
+        public ViewInfo.GridViewInfo GetViewInfo() { var i = new ViewInfo.GridViewInfo(); var cols = GetShownColumns(); i.ColumnsInfo.FirstColumnInfo = cols.Count > 0 ? new ViewInfo.GridColumnInfoArgs(cols[0]) : null; return i; }
     }
 }

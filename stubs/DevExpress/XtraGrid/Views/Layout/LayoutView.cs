@@ -22,5 +22,8 @@ namespace DevExpress.XtraGrid.Views.Layout
         public int ViewCaptionHeight { get; set; }
         public string Text { get; set; }
         public DevExpress.Utils.Locations HeaderButtonsLocation { get; set; }
+        public System.Drawing.Size CardMinSize { get; set; }
+        public int GroupCount { get; set; }
+        public List<DevExpress.XtraLayout.BaseLayoutItem> HiddenItems { get; } = new List<DevExpress.XtraLayout.BaseLayoutItem>();
     }
 }

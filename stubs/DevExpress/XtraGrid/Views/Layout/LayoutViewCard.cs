@@ -10,5 +10,7 @@ namespace DevExpress.XtraGrid.Views.Layout
 {
     public class LayoutViewCard : DevExpress.XtraLayout.LayoutControlGroup
     {
+        public DevExpress.Utils.GroupElementLocation HeaderButtonsLocation { get; set; }
+        public LayoutViewOptionsItemText OptionsItemText { get; } = new LayoutViewOptionsItemText();
     }
 }

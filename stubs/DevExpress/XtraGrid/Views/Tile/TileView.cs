@@ -50,5 +50,6 @@ namespace DevExpress.XtraGrid.Views.Tile
         }
         public TileViewHitInfo CalcHitInfo(Point point) { int row = GridControl?.RowAt(point) ?? -1; return new TileViewHitInfo(row < 0 ? InvalidRowHandle : row, row < 0 ? null : new TileViewItem(this, row), point); }
         public TileViewHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
+        public int Position { get; set; }
     }
 }

@@ -15,5 +15,6 @@ namespace DevExpress.XtraGrid.Views.Tile
         public TileViewItem Item { get; }
         public Point HitPoint { get; }
         public bool InItem => Item != null;
+        public TileViewItem ItemInfo => Item;
     }
 }

@@ -8,13 +8,11 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraGrid.Views.Tile
 {
-    public class TileViewItem
+    public class TileViewItem : DevExpress.XtraEditors.TileItem
     {
         public TileViewItem(TileView view, int rowHandle) { View = view; RowHandle = rowHandle; foreach (var t in view.TileTemplate) Elements.Add(new TileViewItemElement { Column = t.Column, Text = t.Column != null ? view.GetRowCellDisplayText(rowHandle, t.Column) : t.Text, Name = t.Name }); }
         public TileView View { get; }
         public int RowHandle { get; }
-        public bool Checked { get; set; }
-        public TileViewItemElementCollection Elements { get; } = new TileViewItemElementCollection();
-        public DevExpress.Utils.AppearanceObject AppearanceItem => View.Appearance.ItemNormal;
+        public string Text => Elements.Count > 0 ? Elements[0].Text : string.Empty;
     }
 }

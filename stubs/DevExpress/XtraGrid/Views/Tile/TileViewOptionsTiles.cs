@@ -28,5 +28,6 @@ namespace DevExpress.XtraGrid.Views.Tile
         public int IndentBetweenGroups { get; set; }
         public bool ShowGroupText { get; set; } = true;
         public TileViewLayoutMode LayoutMode { get; set; }
+        public System.Windows.Forms.Padding GroupTextPadding { get; set; }
     }
 }

@@ -1,0 +1,16 @@
+// Stand-in for DevExpress.Data.IDisplayNameProvider: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.Data
+{
+    public interface IDisplayNameProvider
+    {
+        string GetDataSourceDisplayName();
+        string GetFieldDisplayName(string[] fieldAccessors);
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for DevExpress.XtraBars.BarDockControl: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars
+{
+    public class BarDockControl : Panel
+    {
+        public BarManager Manager { get; set; }
+        public BarDockStyle DockStyle { get; set; }
+    }
+}

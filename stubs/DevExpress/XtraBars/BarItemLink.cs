@@ -1,0 +1,23 @@
+// Stand-in for DevExpress.XtraBars.BarItemLink: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars
+{
+    public class BarItemLink
+    {
+        public BarItemLink(BarItem item) { Item = item; item?.Links.Add(this); }
+        public BarItem Item { get; }
+        public bool BeginGroup { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get { return Item == null || Item.Enabled; } set { if (Item != null) Item.Enabled = value; } }
+        public string Caption => Item?.Caption;
+        public BarLinkUserDefines UserDefine { get; set; }
+        public int Width { get; set; }
+        public bool IsLargeButton => (Item?.RibbonStyle & DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large) != 0;
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for DevExpress.XtraBars.BarItems: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars
+{
+    public class BarItems : List<BarItem>
+    {
+        public void AddRange(BarItem[] items) { base.AddRange(items); }
+        public BarItem this[string name] => Find(i => i.Name == name);
+    }
+}

@@ -1,0 +1,20 @@
+// Stand-in for DevExpress.XtraBars.BarStaticItem: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars
+{
+    public class BarStaticItem : BarItem
+    {
+        public BarStaticItemSize AutoSize { get; set; }
+        public int LeftIndent { get; set; }
+        public int RightIndent { get; set; }
+        public int Width { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
+        public StringAlignment TextAlignment { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for DevExpress.XtraBars.Docking.ControlContainer: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars.Docking
+{
+    public class ControlContainer : Panel
+    {
+        public ControlContainer() { Dock = DockStyle.Fill; }
+    }
+}

@@ -1,0 +1,35 @@
+// Stand-in for DevExpress.XtraBars.Docking.DockManager: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars.Docking
+{
+    /// <summary>Keeps the dock panels of a form; panels dock themselves as WinForms controls.</summary>
+    public class DockManager : Component, ISupportInitialize
+    {
+        public DockManager() { }
+        public DockManager(IContainer container) { container?.Add(this); }
+        public ContainerControl Form { get; set; }
+        public DockPanelCollection RootPanels { get; } = new DockPanelCollection();
+        public DockPanelCollection HiddenPanels { get; } = new DockPanelCollection();
+        public List<string> TopZIndexControls { get; } = new List<string>();
+        public DockingOptions DockingOptions { get; } = new DockingOptions();
+        public BarAndDockingController Controller { get; set; }
+        public event EventHandler Load;
+        public event DockingEventHandler Docking;
+        public DockPanelCollection Panels { get { var all = new DockPanelCollection(); all.AddRange(RootPanels); all.AddRange(HiddenPanels); return all; } }
+        internal bool RaiseDocking(DockPanel panel) { var e = new DockingEventArgs(panel); Docking?.Invoke(this, e); return !e.Cancel; }
+        public void BeginInit() { }
+        public void EndInit()
+        {
+            foreach (var p in HiddenPanels) p.Visibility = DockVisibility.Hidden;
+            Load?.Invoke(this, EventArgs.Empty);
+        }
+        public void SaveLayoutToXml(string path) { }
+        public void RestoreLayoutFromXml(string path) { }
+    }
+}

@@ -1,0 +1,19 @@
+// Stand-in for DevExpress.XtraBars.Docking.DockPanelImageOptions: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars.Docking
+{
+    public class DockPanelImageOptions
+    {
+        public Image Image { get; set; }
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+        public Size SvgImageSize { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowGlyphSkinning { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowCustomHeaderButtonsGlyphSkinning { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for DevExpress.XtraBars.LinksInfo: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars
+{
+    public class LinksInfo : List<LinkPersistInfo>
+    {
+        public void AddRange(LinkPersistInfo[] infos) { base.AddRange(infos); }
+    }
+}

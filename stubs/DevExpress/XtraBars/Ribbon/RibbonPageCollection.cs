@@ -1,0 +1,15 @@
+// Stand-in for DevExpress.XtraBars.Ribbon.RibbonPageCollection: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public class RibbonPageCollection : List<RibbonPage>
+    {
+        public void AddRange(RibbonPage[] pages) { base.AddRange(pages); }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for DevExpress.XtraBars.Ribbon.RibbonPageGroup: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public class RibbonPageGroup : Component
+    {
+        public RibbonPageGroup() { ItemLinks = new BarItemLinkCollection(this); }
+        public RibbonPageGroup(string text) : this() { Text = text; }
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool AllowTextClipping { get; set; } = true;
+        public bool ShowCaptionButton { get; set; } = true;
+        public BarItemLinkCollection ItemLinks { get; }
+        public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
+        public int MergeOrder { get; set; }
+    }
+}

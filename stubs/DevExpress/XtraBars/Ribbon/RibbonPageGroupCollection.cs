@@ -1,0 +1,15 @@
+// Stand-in for DevExpress.XtraBars.Ribbon.RibbonPageGroupCollection: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public class RibbonPageGroupCollection : List<RibbonPageGroup>
+    {
+        public void AddRange(RibbonPageGroup[] groups) { base.AddRange(groups); }
+    }
+}

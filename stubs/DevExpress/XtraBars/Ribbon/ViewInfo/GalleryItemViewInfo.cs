@@ -1,0 +1,16 @@
+// Stand-in for DevExpress.XtraBars.Ribbon.ViewInfo.GalleryItemViewInfo: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars.Ribbon.ViewInfo
+{
+    public class GalleryItemViewInfo
+    {
+        public GalleryItemViewInfo(Rectangle bounds) { Bounds = bounds; }
+        public Rectangle Bounds { get; }
+    }
+}

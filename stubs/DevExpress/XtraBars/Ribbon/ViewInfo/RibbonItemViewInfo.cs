@@ -1,0 +1,17 @@
+// Stand-in for DevExpress.XtraBars.Ribbon.ViewInfo.RibbonItemViewInfo: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars.Ribbon.ViewInfo
+{
+    public class RibbonItemViewInfo
+    {
+        public RibbonItemViewInfo(BarItemLink item, RibbonPageGroupViewInfo ownerPageGroup) { Item = item; OwnerPageGroup = ownerPageGroup; }
+        public BarItemLink Item { get; }
+        public RibbonPageGroupViewInfo OwnerPageGroup { get; }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for DevExpress.XtraBars.SkinBarSubItem: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars
+{
+    public class SkinBarSubItem : BarSubItem
+    {
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
+}

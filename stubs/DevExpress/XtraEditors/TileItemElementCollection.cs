@@ -1,0 +1,14 @@
+// Stand-in for DevExpress.XtraEditors.TileItemElementCollection: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors
+{
+    public class TileItemElementCollection : List<TileItemElement>
+    {
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for DevExpress.XtraGrid.Views.Grid.GridOptionsNavigation: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridOptionsNavigation
+    {
+        public bool EnterMoveNextColumn { get; set; }
+        public bool AutoMoveRowFocus { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public class GridViewInfo
+    {
+        public GridColumnsInfo ColumnsInfo { get; } = new GridColumnsInfo();
+    }
+}

@@ -1,0 +1,7 @@
+// Marks the namespace DevExpress.XtraGrid.Views.Layout.Customization, which 005_App names in a using line and takes nothing from (an empty namespace is not kept in the assembly).
+namespace DevExpress.XtraGrid.Views.Layout.Customization
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

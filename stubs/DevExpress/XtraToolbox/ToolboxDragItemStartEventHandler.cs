@@ -1,0 +1,12 @@
+// Stand-in for DevExpress.XtraToolbox.ToolboxDragItemStartEventHandler: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraToolbox
+{
+    public delegate void ToolboxDragItemStartEventHandler(object sender, ToolboxDragItemStartEventArgs e);
+}

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress.XtraToolbox.ToolboxItemDoubleClickEventHandler: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraToolbox
+{
+    public delegate void ToolboxItemDoubleClickEventHandler(object sender, ToolboxItemDoubleClickEventArgs e);
+}

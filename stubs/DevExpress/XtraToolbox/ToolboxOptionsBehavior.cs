@@ -1,0 +1,15 @@
+// Stand-in for DevExpress.XtraToolbox.ToolboxOptionsBehavior: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraToolbox
+{
+    public class ToolboxOptionsBehavior
+    {
+        public bool AllowSmoothScrolling { get; set; }
+    }
+}
