@@ -3,8 +3,11 @@ namespace DevExpress.Utils
 {
     public enum AnchorAlignment
     {
-        Center,
+        Default,
+        Left,
+        Top,
         Right,
-        Top
+        Bottom,
+        Center
     }
 }

@@ -3,7 +3,9 @@ namespace DevExpress.Utils
 {
     public enum FormatType
     {
+        None,
+        Numeric,
         DateTime,
-        Numeric
+        Custom
     }
 }

@@ -8,8 +8,10 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public class SharedImageCollection : Component
+    public class SharedImageCollection : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public SharedImageCollection() { }
         public SharedImageCollection(IContainer container) { container?.Add(this); }
         public ImageCollection ImageSource { get; } = new ImageCollection();

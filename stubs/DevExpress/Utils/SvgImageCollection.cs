@@ -8,8 +8,10 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public class SvgImageCollection : Component
+    public class SvgImageCollection : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public SvgImageCollection() { }
         public SvgImageCollection(IContainer container) { container?.Add(this); }
         public List<KeyValuePair<string, DevExpress.Utils.Svg.SvgImage>> Images { get; } = new List<KeyValuePair<string, DevExpress.Utils.Svg.SvgImage>>();

@@ -3,7 +3,11 @@ namespace DevExpress.Utils
 {
     public enum Trimming
     {
+        Default,
+        None,
+        Character,
+        Word,
         EllipsisCharacter,
-        Word
+        EllipsisWord
     }
 }

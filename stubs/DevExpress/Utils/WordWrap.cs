@@ -3,7 +3,8 @@ namespace DevExpress.Utils
 {
     public enum WordWrap
     {
-        NoWrap,
-        Wrap
+        Default,
+        Wrap,
+        NoWrap
     }
 }

@@ -3,6 +3,8 @@ namespace DevExpress.XtraBars
 {
     public enum BarItemLinkAlignment
     {
+        Default,
+        Left,
         Right
     }
 }

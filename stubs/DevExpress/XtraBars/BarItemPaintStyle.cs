@@ -3,6 +3,8 @@ namespace DevExpress.XtraBars
 {
     public enum BarItemPaintStyle
     {
+        Standard,
+        Caption,
         CaptionGlyph,
         CaptionInMenu
     }

@@ -4,6 +4,7 @@ namespace DevExpress.XtraBars
     public enum BarMdiMenuMergeStyle
     {
         Always,
-        WhenChildActivated
+        WhenChildActivated,
+        Never
     }
 }

@@ -3,6 +3,8 @@ namespace DevExpress.XtraBars
 {
     public enum BarStaticItemSize
     {
-        None
+        Content,
+        None,
+        Spring
     }
 }

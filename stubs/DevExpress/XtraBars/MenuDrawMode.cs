@@ -3,6 +3,7 @@ namespace DevExpress.XtraBars
 {
     public enum MenuDrawMode
     {
+        Default,
         LargeImagesText
     }
 }

@@ -8,8 +8,10 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
 {
-    public class PopupControlContainer : Panel
+    public class PopupControlContainer : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public PopupControlContainer() { }
         public PopupControlContainer(IContainer container) { container?.Add(this); }
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }

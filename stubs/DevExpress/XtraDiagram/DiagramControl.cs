@@ -29,15 +29,15 @@ namespace DevExpress.XtraDiagram
         public DiagramCommands Commands { get; }
         public DevExpress.XtraEditors.IStyleController StyleController { get; set; }
         public List<DiagramItem> SelectedItems { get; } = new List<DiagramItem>();
-        public event DiagramZoomFactorChangedEventHandler ZoomFactorChanged;
-        public event CustomDrawBackgroundEventHandler CustomDrawBackground;
+        public event EventHandler<DiagramZoomFactorChangedEventArgs> ZoomFactorChanged;
+        public event EventHandler<CustomDrawBackgroundEventArgs> CustomDrawBackground;
         internal void RaiseZoomFactorChanged(double oldValue, double newValue) { ZoomFactorChanged?.Invoke(this, new DiagramZoomFactorChangedEventArgs(oldValue, newValue)); Invalidate(); }
         float Zoom => (float)(OptionsView.ZoomFactor <= 0 ? 1 : OptionsView.ZoomFactor);
         /// <summary>Diagram coordinates of a point of the control.</summary>
         public PointF PointToDocument(PointF p) { return new PointF(p.X / Zoom + offset.X, p.Y / Zoom + offset.Y); }
         public RectangleF GetViewportBounds() { return new RectangleF(offset.X, offset.Y, Width / Zoom, Height / Zoom); }
         public void ScrollToPoint(PointF point) { offset = point; Invalidate(); }
-        public void ScrollToPoint(DevExpress.Utils.PointFloat point, DevExpress.Utils.HorzAlignment horizontal, DevExpress.Utils.VertAlignment vertical) { ScrollToPoint((PointF)point); }
+        public void ScrollToPoint(DevExpress.Utils.PointFloat point, DevExpress.Utils.HorzAlignment? horizontal, DevExpress.Utils.VertAlignment? vertical) { ScrollToPoint((PointF)point); }
         public DiagramItem CalcHitItem(PointF point)
         {
             var p = PointToDocument(point);

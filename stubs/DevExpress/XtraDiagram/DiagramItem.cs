@@ -60,7 +60,7 @@ namespace DevExpress.XtraDiagram
         protected virtual void DrawContent(Graphics g, RectangleF rect, Font font)
         {
             if (!Appearance.BackColor.IsEmpty) using (var b = new SolidBrush(Appearance.BackColor)) g.FillRectangle(b, rect);
-            if (!Appearance.BorderColor.IsEmpty && Appearance.BorderSize > 0) using (var pen = new Pen(Appearance.BorderColor, Appearance.BorderSize)) g.DrawRectangle(pen, rect.X, rect.Y, rect.Width, rect.Height);
+            if (Appearance.BorderSize > 0 && (!Appearance.BorderColor.IsEmpty || this is DiagramShape)) using (var pen = new Pen(Appearance.BorderColor.IsEmpty ? Color.Gray : Appearance.BorderColor, Appearance.BorderSize)) g.DrawRectangle(pen, rect.X, rect.Y, rect.Width, rect.Height);
             if (!string.IsNullOrEmpty(Content))
             {
                 var f = Appearance.Font ?? font;

@@ -3,6 +3,7 @@ namespace DevExpress.XtraEditors
 {
     public enum PopupWidthMode
     {
+        Default,
         ContentWidth
     }
 }

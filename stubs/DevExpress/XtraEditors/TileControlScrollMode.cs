@@ -3,6 +3,7 @@ namespace DevExpress.XtraEditors
 {
     public enum TileControlScrollMode
     {
+        Default,
         ItemByItem,
         Scroll,
         ScrollBar,

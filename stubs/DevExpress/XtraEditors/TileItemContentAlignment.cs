@@ -3,13 +3,15 @@ namespace DevExpress.XtraEditors
 {
     public enum TileItemContentAlignment
     {
-        BottomCenter,
-        BottomRight,
-        MiddleCenter,
-        MiddleLeft,
-        MiddleRight,
-        TopCenter,
+        Default,
         TopLeft,
-        TopRight
+        TopCenter,
+        TopRight,
+        MiddleLeft,
+        MiddleCenter,
+        MiddleRight,
+        BottomLeft,
+        BottomCenter,
+        BottomRight
     }
 }

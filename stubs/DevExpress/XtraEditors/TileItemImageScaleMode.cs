@@ -3,6 +3,8 @@ namespace DevExpress.XtraEditors
 {
     public enum TileItemImageScaleMode
     {
+        Default,
+        NoScale,
         Squeeze,
         ZoomInside,
         ZoomOutside

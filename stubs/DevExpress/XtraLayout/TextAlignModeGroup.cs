@@ -3,6 +3,7 @@ namespace DevExpress.XtraLayout
 {
     public enum TextAlignModeGroup
     {
+        UseParentOptions,
         AlignLocal
     }
 }

@@ -3,6 +3,7 @@ namespace DevExpress.XtraLayout
 {
     public enum TextAlignModeItem
     {
+        UseParentOptions,
         AutoSize,
         CustomSize
     }

@@ -8,8 +8,10 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraTab
 {
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         TabPage last;
         public XtraTabControl() { SelectedIndexChanged += (s, e) => { var page = SelectedTab as XtraTabPage; var prev = last as XtraTabPage; last = SelectedTab; SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, page)); }; }
         public new XtraTabPageCollection TabPages => pages ?? (pages = new XtraTabPageCollection(this));

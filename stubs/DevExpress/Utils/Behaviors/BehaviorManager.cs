@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils.Behaviors
 {
-    public class BehaviorManager : Component
+    public class BehaviorManager : Component, ISupportInitialize
     {
         public BehaviorManager() { }
         public BehaviorManager(IContainer container) { container?.Add(this); }

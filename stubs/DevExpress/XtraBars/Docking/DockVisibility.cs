@@ -3,7 +3,8 @@ namespace DevExpress.XtraBars.Docking
 {
     public enum DockVisibility
     {
+        Visible,
         Hidden,
-        Visible
+        AutoHide
     }
 }

@@ -3,6 +3,7 @@ namespace DevExpress.XtraEditors.Controls
 {
     public enum ButtonPredefines
     {
+        Ellipsis,
         Combo,
         Delete,
         Down,

@@ -3,6 +3,7 @@ namespace DevExpress.XtraEditors.Controls
 {
     public enum PictureStoreMode
     {
+        Default,
         Image
     }
 }

@@ -30,7 +30,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public override bool Editable => false;
         internal void Reload()
         {
+            var focusedRow = GetRow(focused);
             list = GridControl?.GetDataList() ?? new object[0];
+            if (Columns.Count == 0 && GridControl?.DataSource != null)
+                foreach (PropertyDescriptor p in (list as ITypedList)?.GetItemProperties(null) ?? TypeDescriptor.GetProperties(ListBindingHelper.GetListItemType(list)))
+                    if (p.IsBrowsable) Columns.AddVisible(p.Name, p.DisplayName);
             order = new List<int>();
             for (int i = 0; i < list.Count; i++) order.Add(i);
             var sorts = new List<GridColumnSortInfo>(SortInfo);
@@ -58,7 +62,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 order = new List<int>(keyed);
             }
             selected.RemoveWhere(h => h >= order.Count);
+            int keep = focusedRow == null ? -1 : order.FindIndex(i => ReferenceEquals(list[i], focusedRow));
             if (order.Count == 0) SetFocused(InvalidRowHandle);
+            else if (keep >= 0) SetFocused(keep);
             else if (focused < 0 || focused >= order.Count) SetFocused(0);
         }
         static int CompareValues(object a, object b)

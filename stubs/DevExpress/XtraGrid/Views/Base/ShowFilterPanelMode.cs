@@ -3,6 +3,7 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public enum ShowFilterPanelMode
     {
+        Default,
         Never
     }
 }

@@ -3,6 +3,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public enum DrawFocusRectStyle
     {
+        None,
         RowFocus,
         RowFullFocus
     }

@@ -3,7 +3,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public enum NewItemRowPosition
     {
-        Bottom,
-        Top
+        None,
+        Top,
+        Bottom
     }
 }

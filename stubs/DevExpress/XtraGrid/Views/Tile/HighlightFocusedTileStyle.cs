@@ -3,6 +3,8 @@ namespace DevExpress.XtraGrid.Views.Tile
 {
     public enum HighlightFocusedTileStyle
     {
+        Default,
+        None,
         Border,
         Both,
         DarkerBackColor,
