@@ -1,19 +1,24 @@
-// Stand-in for DevExpress.LookAndFeel.UserLookAndFeel: the members 005_App calls.
+// Stand-in for DevExpress.LookAndFeel.UserLookAndFeel: a style and skin name that raise StyleChanged when set. No skins ship with the stand-ins, so the default style is Flat.
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
-
-namespace DevExpress.LookAndFeel
-{
-    public class UserLookAndFeel
-    {
-        public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
-        public string SkinName { get; set; } = "Default";
-        public bool UseDefaultLookAndFeel { get; set; } = true;
-        public event EventHandler StyleChanged;
-        public void SetSkinStyle(string skinName) { SkinName = skinName; StyleChanged?.Invoke(this, EventArgs.Empty); }
-    }
+namespace DevExpress.LookAndFeel {
+	public class UserLookAndFeel : IDisposable {
+		LookAndFeelStyle style = LookAndFeelStyle.Flat;
+		string skinName = string.Empty;
+		public event EventHandler StyleChanged;
+		public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
+		public bool UseDefaultLookAndFeel { get; set; } = true;
+		public LookAndFeelStyle Style {
+			get { return style; }
+			set { if(style != value) { style = value; OnStyleChanged(); } }
+		}
+		public string SkinName {
+			get { return skinName; }
+			set { if(skinName != value) { skinName = value ?? string.Empty; OnStyleChanged(); } }
+		}
+		public string ActiveSkinName { get { return style == LookAndFeelStyle.Skin ? skinName : string.Empty; } }
+		protected virtual void OnStyleChanged() {
+			if(StyleChanged != null) StyleChanged(this, EventArgs.Empty);
+		}
+		public virtual void Dispose() { StyleChanged = null; }
+	}
 }

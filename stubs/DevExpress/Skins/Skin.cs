@@ -1,19 +1,35 @@
-// Stand-in for DevExpress.Skins.Skin: the members 005_App calls.
-using System;
-using System.Collections;
+// Stand-in for DevExpress.Skins.Skin: named elements, properties and colors.
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
-using System.Windows.Forms;
-
-namespace DevExpress.Skins
-{
-    public class Skin
-    {
-        public static Skin Default { get; } = new Skin();
-        public SkinColors Colors { get; } = new SkinColors();
-        readonly Dictionary<string, SkinElement> elements = new Dictionary<string, SkinElement>();
-        public SkinElement this[string name] { get { SkinElement e; if (!elements.TryGetValue(name, out e)) elements[name] = e = new SkinElement(name); return e; } }
-        public Color TranslateColor(Color color) { return color; }
-    }
+namespace DevExpress.Skins {
+	public class Skin {
+		readonly Dictionary<string, SkinElement> elements = new Dictionary<string, SkinElement>();
+		public Skin(string name) {
+			Name = name;
+			Properties = new SkinProperties();
+			Colors = new SkinColors();
+		}
+		public string Name { get; private set; }
+		public SkinProperties Properties { get; private set; }
+		public SkinColors Colors { get; private set; }
+		public SkinElement this[string elementName] {
+			get { SkinElement element; return elements.TryGetValue(elementName, out element) ? element : null; }
+		}
+		public SkinElement AddElement(string elementName) {
+			SkinElement element = new SkinElement(elementName);
+			elements[elementName] = element;
+			return element;
+		}
+		/// <summary>The system look: a form element in control colours and the window text colour.</summary>
+		public static Skin Default { get; } = CreateDefault();
+		static Skin CreateDefault() {
+			var skin = new Skin("Default");
+			var form = skin.AddElement(CommonSkins.SkinForm);
+			form.Color.BackColor = SystemColors.Control;
+			form.Color.ForeColor = SystemColors.ControlText;
+			skin.Colors[CommonColors.WindowText] = SystemColors.WindowText;
+			return skin;
+		}
+		public Color TranslateColor(Color color) { return color; }
+	}
 }

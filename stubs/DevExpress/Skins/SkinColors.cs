@@ -1,17 +1,13 @@
-// Stand-in for DevExpress.Skins.SkinColors: the members 005_App calls.
-using System;
-using System.Collections;
+// Stand-in for DevExpress.Skins.SkinColors: named colors of a skin.
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
-using System.Windows.Forms;
-
-namespace DevExpress.Skins
-{
-    public class SkinColors
-    {
-        public Color GetColor(string name) { return this[name]; }
-        /// <summary>The system colour of that name (the stand-in skin is the system look).</summary>
-        public Color this[string name] { get { var c = Color.FromName(name); return c.IsKnownColor ? c : SystemColors.ControlText; } }
-    }
+namespace DevExpress.Skins {
+	public class SkinColors {
+		readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
+		public Color this[string name] { get { return GetColor(name); } set { colors[name] = value; } }
+		public Color GetColor(string name) {
+			Color color;
+			return colors.TryGetValue(name, out color) ? color : Color.Empty;
+		}
+	}
 }

@@ -1,17 +1,17 @@
-// Stand-in for DevExpress.Skins.SkinElement: the members 005_App calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
-
-namespace DevExpress.Skins
-{
-    public class SkinElement
-    {
-        public SkinElement(string name) { Name = name; }
-        public string Name { get; }
-        public SkinElementColor Color { get; } = new SkinElementColor();
-    }
+// Stand-in for DevExpress.Skins.SkinElement: a named part of a skin with its border, colors, margins and properties.
+namespace DevExpress.Skins {
+	public class SkinElement {
+		public SkinElement(string name) {
+			Name = name;
+			Border = new SkinBorder();
+			Color = new SkinColor();
+			Properties = new SkinProperties();
+			ContentMargins = new SkinPaddingEdges();
+		}
+		public string Name { get; private set; }
+		public SkinBorder Border { get; private set; }
+		public SkinColor Color { get; private set; }
+		public SkinProperties Properties { get; private set; }
+		public SkinPaddingEdges ContentMargins { get; set; }
+	}
 }

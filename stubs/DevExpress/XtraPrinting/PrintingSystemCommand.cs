@@ -1,21 +1,27 @@
-// Stand-in for DevExpress.XtraPrinting.PrintingSystemCommand: the members 005_App calls.
-namespace DevExpress.XtraPrinting
-{
-    public enum PrintingSystemCommand
-    {
-        ExportCsv,
-        ExportDocx,
-        ExportFile,
-        ExportGraphic,
-        ExportHtm,
-        ExportMht,
-        ExportPdf,
-        ExportRtf,
-        ExportTxt,
-        ExportXls,
-        ExportXlsx,
-        ExportXps,
-        SendFile,
-        SendPdf
-    }
+// Stand-in for DevExpress.XtraPrinting.PrintingSystemCommand: the commands the parts name.
+namespace DevExpress.XtraPrinting {
+	public enum PrintingSystemCommand {
+		DocumentMap,
+		ExportFile,
+		ExportXls,
+		ExportXlsx,
+		ExportMht,
+		ExportPdf,
+		ExportRtf,
+		ExportGraphic,
+		PageLayout,
+		EditPageHF,
+		ScalePage,
+		Margins,
+		ShowMarginalHeaders,
+		MultipleDocuments,
+		Print,
+		ExportCsv,
+		ExportDocx,
+		ExportHtm,
+		ExportTxt,
+		ExportXps,
+		SendFile,
+		SendPdf
+	}
 }
