@@ -14,6 +14,7 @@ namespace DevExpress.XtraDiagram
         readonly DiagramControl owner;
         public DiagramCommands(DiagramControl owner) { this.owner = owner; }
         /// <summary>Runs a command on the selected items (rotation by the angle given).</summary>
+        public void Execute(DiagramCommand command, object parameter, object target) { Execute(command, parameter); }
         public void Execute(DiagramCommand command, object parameter)
         {
             if (command == DiagramCommandsBase.RotateCommand)

@@ -48,6 +48,12 @@ namespace DevExpress.XtraDiagram
         public void SelectItems(IEnumerable<DiagramItem> items) { SelectedItems.Clear(); SelectedItems.AddRange(items); Invalidate(); }
         public void SelectItems(params DiagramItem[] items) { SelectItems((IEnumerable<DiagramItem>)items); }
         public void SelectItem(DiagramItem item) { SelectItems(new[] { item }); }
+        public void SelectItems(IEnumerable<DiagramItem> items, ModifySelectionMode mode)
+        {
+            if (mode == ModifySelectionMode.ReplaceSelection) SelectedItems.Clear();
+            foreach (var i in items) { if (mode == ModifySelectionMode.ExcludeFromSelection) SelectedItems.Remove(i); else if (!SelectedItems.Contains(i)) SelectedItems.Add(i); }
+            Invalidate();
+        }
         public void FitToItems(IEnumerable<DiagramItem> items)
         {
             var b = DiagramItem.BoundsOf(items);
@@ -87,7 +93,7 @@ namespace DevExpress.XtraDiagram
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
-            if ((ModifierKeys & Keys.Control) != 0) OptionsView.ZoomFactor = Math.Max(0.1, OptionsView.ZoomFactor * (e.Delta > 0 ? 1.1 : 1 / 1.1));
+            if ((ModifierKeys & Keys.Control) != 0) OptionsView.ZoomFactor = (float)Math.Max(0.1, OptionsView.ZoomFactor * (e.Delta > 0 ? 1.1 : 1 / 1.1));
             else { offset.Y -= e.Delta / Zoom; Invalidate(); }
         }
         public void BeginInit() { }

@@ -12,11 +12,11 @@ namespace DevExpress.XtraDiagram
     public class DiagramOptionsView
     {
         readonly DiagramControl owner;
-        double zoom = 1;
+        float zoom = 1;
         public DiagramOptionsView(DiagramControl owner) { this.owner = owner; }
         public bool Landscape { get; set; }
         public bool AllowShapeShadows { get; set; }
-        public double ZoomFactor { get { return zoom; } set { if (zoom == value) return; var old = zoom; zoom = value; owner.RaiseZoomFactorChanged(old, value); } }
+        public float ZoomFactor { get { return zoom; } set { if (zoom == value) return; var old = zoom; zoom = value; owner.RaiseZoomFactorChanged(old, value); } }
         public CanvasSizeMode CanvasSizeMode { get; set; }
         public SizeF PageSize { get; set; }
         public System.Drawing.Printing.PaperKind PaperKind { get; set; }

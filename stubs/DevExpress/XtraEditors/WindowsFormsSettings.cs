@@ -10,7 +10,7 @@ namespace DevExpress.XtraEditors
 {
     public static class WindowsFormsSettings
     {
-        public static Font DefaultFont { get; set; } = Control.DefaultFont;
-        public static DevExpress.Utils.DefaultBoolean TouchUIMode { get; set; }
+        public static Font DefaultFont { get { return DevExpress.Utils.AppearanceObject.DefaultFont; } set { DevExpress.Utils.AppearanceObject.DefaultFont = value; } }
+        public static DevExpress.LookAndFeel.TouchUIMode TouchUIMode { get; set; }
     }
 }
