@@ -12,7 +12,21 @@ namespace DevExpress.XtraEditors
 {
     public class ImageComboBoxEdit : ComboBoxEdit
     {
-        public ImageComboBoxEdit() { Box.DropDownStyle = ComboBoxStyle.DropDownList; }
+        public ImageComboBoxEdit()
+        {
+            Box.DropDownStyle = ComboBoxStyle.DropDownList;
+            Box.DrawMode = DrawMode.OwnerDrawFixed;
+            Box.DrawItem += (s, e) =>
+            {
+                if (e.Index < 0 || e.Index >= Box.Items.Count) return;
+                var args = new ListBoxDrawItemEventArgs(e.Graphics, e.Bounds, Box.Items[e.Index], e.Index) { State = e.State };
+                args.Appearance.BackColor = (e.State & DrawItemState.Selected) != 0 ? SystemColors.Highlight : e.BackColor;
+                args.Appearance.ForeColor = (e.State & DrawItemState.Selected) != 0 ? SystemColors.HighlightText : e.ForeColor;
+                RaiseDropDownCustomDrawItem(args);
+                if (!args.Handled) args.DefaultDraw();
+            };
+        }
+        protected override void OnCreateControl() { if (Properties.DropDownItemHeight > 0) Box.ItemHeight = Properties.DropDownItemHeight; base.OnCreateControl(); }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemImageComboBox(); }
         public new RepositoryItemImageComboBox Properties => (RepositoryItemImageComboBox)base.Properties;
         protected override IList GetItems() { return Properties.Items; }

@@ -27,6 +27,7 @@ namespace DevExpress.XtraGrid
                 AutoGenerateColumns = false, BackgroundColor = SystemColors.Window, BorderStyle = BorderStyle.None, MultiSelect = true
             };
             table.CellValueNeeded += (s, e) => e.Value = (mainView as ColumnView)?.GetCellValueForDisplay(e.RowIndex, e.ColumnIndex);
+            table.CellValuePushed += (s, e) => (mainView as ColumnView)?.SetCellValueFromGrid(e.RowIndex, e.ColumnIndex, e.Value);
             table.CurrentCellChanged += (s, e) => { if (updating == 0 && table.CurrentCell != null) (mainView as ColumnView)?.SetFocusedRowFromGrid(table.CurrentCell.RowIndex); };
             table.SelectionChanged += (s, e) => { if (updating == 0) (mainView as ColumnView)?.OnGridSelectionChanged(); };
             table.CellClick += (s, e) => { if (e.RowIndex >= 0) mainView?.OnRowClick(e.RowIndex); };
@@ -71,11 +72,14 @@ namespace DevExpress.XtraGrid
                 table.Columns.Clear();
                 foreach (var c in cols)
                 {
-                    DataGridViewColumn dc = c.IsImageColumn() ? (DataGridViewColumn)new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom } : new DataGridViewTextBoxColumn();
+                    DataGridViewColumn dc = c.IsImageColumn() ? (DataGridViewColumn)new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom }
+                        : c.IsCheckColumn() ? new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                    dc.ReadOnly = !(view?.Editable ?? false) || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || c.IsImageColumn();
                     dc.HeaderText = c.GetCaption();
                     if (c.Width > 0) dc.Width = c.Width;
                     table.Columns.Add(dc);
                 }
+                table.ReadOnly = !(view?.Editable ?? false);
                 table.RowCount = cols.Count == 0 ? 0 : (view?.RowCount ?? 0);
                 if (view != null && view.FocusedRowHandle >= 0 && view.FocusedRowHandle < table.RowCount && cols.Count > 0)
                     table.CurrentCell = table.Rows[view.FocusedRowHandle].Cells[0];

@@ -40,6 +40,7 @@ namespace DevExpress.XtraGrid.Columns
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public string GetCaption() { return string.IsNullOrEmpty(Caption) ? FieldName : Caption; }
         internal bool IsImageColumn() { return ColumnEdit is RepositoryItemPictureEdit; }
+        internal bool IsCheckColumn() { return ColumnEdit is RepositoryItemCheckEdit || UnboundType == DevExpress.Data.UnboundColumnType.Boolean; }
         internal string FormatValue(object value)
         {
             if (value == null) return string.Empty;

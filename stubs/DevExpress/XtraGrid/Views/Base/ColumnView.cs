@@ -165,9 +165,25 @@ namespace DevExpress.XtraGrid.Views.Base
             if (shownColumn < 0 || shownColumn >= cols.Count) return null;
             var c = cols[shownColumn];
             if (c.IsImageColumn()) return DevExpress.XtraEditors.PictureEdit.ToImage(GetRowCellValue(rowHandle, c));
+            if (c.IsCheckColumn()) return GetRowCellValue(rowHandle, c) is bool b && b;
             return GetRowCellDisplayText(rowHandle, c);
         }
         public GridColumn FocusedColumn { get; set; }
+        /// <summary>Writes a value typed into the shown table back to the row, converted to the field's type.</summary>
+        internal void SetCellValueFromGrid(int rowHandle, int shownColumn, object value)
+        {
+            var cols = GetShownColumns();
+            if (shownColumn < 0 || shownColumn >= cols.Count || !IsValidRowHandle(rowHandle)) return;
+            var c = cols[shownColumn];
+            var p = TypeDescriptor.GetProperties(list[order[rowHandle]])[c.FieldName ?? string.Empty];
+            if (p != null && value != null && !p.PropertyType.IsInstanceOfType(value))
+            {
+                var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+                try { value = string.IsNullOrEmpty(value as string) && t != typeof(string) ? null : TypeDescriptor.GetConverter(t).ConvertFrom(null, System.Globalization.CultureInfo.CurrentCulture, value); }
+                catch (Exception) { return; }
+            }
+            SetRowCellValue(rowHandle, c, value);
+        }
         public object DataSource => GridControl?.DataSource;
         public void DeleteSelectedRows() { var rows = GetSelectedRows(); var l = list; var items = new List<object>(); foreach (var h in rows) items.Add(GetRow(h)); foreach (var o in items) if (o != null && !l.IsReadOnly && !l.IsFixedSize) l.Remove(o); selected.Clear(); GridControl?.RefreshDataSource(); }
         public void DeleteRow(int rowHandle) { var o = GetRow(rowHandle); if (o != null && !list.IsReadOnly && !list.IsFixedSize) list.Remove(o); GridControl?.RefreshDataSource(); }
