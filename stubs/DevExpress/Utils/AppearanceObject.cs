@@ -14,6 +14,12 @@ namespace DevExpress.Utils {
 			set { defaultFont = value; }
 		}
 		public IAppearanceOwner Owner { get; }
+		public AppearanceOptions Options { get; } = new AppearanceOptions();
+		public TextOptions TextOptions { get; } = new TextOptions();
+		public Color BackColor2 { get; set; }
+		public int FontSizeDelta { get; set; }
+		public FontStyle FontStyleDelta { get; set; }
+		public Font GetFont() { return Font; }
 		public AppearanceObject ParentAppearance { get; }
 		public string Name { get; }
 		public event EventHandler Changed;
@@ -28,6 +34,7 @@ namespace DevExpress.Utils {
 			if(obj == null) return;
 			backColor = obj.backColor; foreColor = obj.foreColor; borderColor = obj.borderColor; font = obj.font;
 			Image = obj.Image; GradientMode = obj.GradientMode;
+			BackColor2 = obj.BackColor2; FontSizeDelta = obj.FontSizeDelta; FontStyleDelta = obj.FontStyleDelta;
 			OnChanged();
 		}
 		public void Assign(AppearanceDefault appearanceDefault) {

@@ -1,44 +1,39 @@
-// Stand-in for DevExpress.Utils.ImageCollection: image-list helpers over an ImageList or a list of images.
+// Stand-in for DevExpress.Utils.ImageCollection: the members the parts call; static helpers read an ImageCollection or an ImageList.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Linq;
-using DevExpress.LookAndFeel;
-using DevExpress.Skins;
-using DevExpress.Utils.Commands;
-using DevExpress.Utils.Controls;
-using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Extensions;
-using DevExpress.Utils.Paint;
-using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Commands;
-using DevExpress.XtraScheduler.Drawing;
-using DevExpress.XtraScheduler.Internal;
-using DevExpress.XtraScheduler.Internal.Implementations;
-using DevExpress.XtraScheduler.Localization;
-using DevExpress.XtraScheduler.Native;
-using DevExpress.XtraScheduler.Operations;
-using DevExpress.XtraScheduler.Printing;
-using DevExpress.XtraScheduler.Services;
-using DevExpress.XtraScheduler.Services.Internal;
+using System.Windows.Forms;
 
-namespace DevExpress.Utils {
-	public class ImageCollection {
-		public List<Image> Images { get; } = new List<Image>();
-		public Size ImageSize { get; set; } = new Size(16, 16);
-		public static Size GetImageListSize(object images) {
-			ImageCollection c = images as ImageCollection;
-			if (c != null) return c.ImageSize;
-			System.Windows.Forms.ImageList l = images as System.Windows.Forms.ImageList;
-			return l != null ? l.ImageSize : Size.Empty;
-		}
-		public static Image GetImageListImage(object images, int index) {
-			ImageCollection c = images as ImageCollection;
-			if (c != null) return index >= 0 && index < c.Images.Count ? c.Images[index] : null;
-			System.Windows.Forms.ImageList l = images as System.Windows.Forms.ImageList;
-			return l != null && index >= 0 && index < l.Images.Count ? l.Images[index] : null;
-		}
-	}
+namespace DevExpress.Utils
+{
+    public class ImageCollection : Component, ISupportInitialize
+    {
+        public ImageCollection() { }
+        public ImageCollection(IContainer container) { container?.Add(this); }
+        public ImageCollectionStreamer ImageStream { get; set; }
+        public Images Images { get; } = new Images();
+        public Size ImageSize { get; set; } = new Size(16, 16);
+        public void AddImage(Image image) { Images.Add(image); }
+        public void AddImage(Image image, string key) { Images.Add(image); Keys.Add(key); }
+        public List<string> Keys { get; } = new List<string>();
+        public void InsertImage(Image image, string key, Type resourceType, int index) { Images.Insert(Math.Min(index, Images.Count), image); Keys.Insert(Math.Min(index, Keys.Count), key); }
+        public static Size GetImageListSize(object images)
+        {
+            ImageCollection c = images as ImageCollection;
+            if (c != null) return c.ImageSize;
+            System.Windows.Forms.ImageList l = images as System.Windows.Forms.ImageList;
+            return l != null ? l.ImageSize : Size.Empty;
+        }
+        public static Image GetImageListImage(object images, int index)
+        {
+            ImageCollection c = images as ImageCollection;
+            if (c != null) return index >= 0 && index < c.Images.Count ? c.Images[index] : null;
+            System.Windows.Forms.ImageList l = images as System.Windows.Forms.ImageList;
+            return l != null && index >= 0 && index < l.Images.Count ? l.Images[index] : null;
+        }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
 }
