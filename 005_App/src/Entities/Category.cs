@@ -9,7 +9,7 @@ using Selriro.Core;
 
 namespace Entities
 {
-[EntityTable(Type = typeof(CategoryMapper))]
+[EntityTable(Type = typeof(CategoryRecord))]
 [DebuggerDisplay("{Id}: {Name}")]
 public class Category : EditableBase, IIdentified, ISeriesSource<Category>, IExporter, IValueProvider, IProducer<Category> {
     // Fields
@@ -92,7 +92,7 @@ public class Category : EditableBase, IIdentified, ISeriesSource<Category>, IExp
         }
     }
 
-    protected override void SaveState()
+    protected override void OnEditStateChanged()
     {
         this.savedId = this.id;
         this.savedName = this.name;
@@ -118,7 +118,7 @@ public class Category : EditableBase, IIdentified, ISeriesSource<Category>, IExp
         this.savedCat_spb = this.cat_spb;
     }
 
-    protected override IList<string> GetChangedKeys()
+    protected override IList<string> GetDirtyProperties()
     {
         List<string> list = new List<string>();
         if (!base.IsEditing)
@@ -216,7 +216,7 @@ public class Category : EditableBase, IIdentified, ISeriesSource<Category>, IExp
         return list;
     }
 
-    protected override void RestoreState()
+    protected override void OnReverting()
     {
         this.id = this.savedId;
         this.name = this.savedName;

@@ -8,7 +8,7 @@ using Selriro.Core;
 
 namespace Entities
 {
-[EntityTable(Type = typeof(ChecklistMapper))]
+[EntityTable(Type = typeof(ChecklistRecord))]
 public class Checklist : EditableBase, IIdentified, ISeriesSource<Checklist>, IExporter, IValueProvider, IProducer<Checklist>
 {
     // Fields
@@ -58,7 +58,7 @@ public class Checklist : EditableBase, IIdentified, ISeriesSource<Checklist>, IE
         }
     }
 
-    protected override void SaveState()
+    protected override void OnEditStateChanged()
     {
         this.savedId = this.id;
         this.savedChkl_n = this.chkl_n;
@@ -73,7 +73,7 @@ public class Checklist : EditableBase, IIdentified, ISeriesSource<Checklist>, IE
         this.savedChkl_hchke = this.chkl_hchke;
     }
 
-    protected override IList<string> GetChangedKeys()
+    protected override IList<string> GetDirtyProperties()
     {
         List<string> list = new List<string>();
         if (!base.IsEditing)
@@ -127,7 +127,7 @@ public class Checklist : EditableBase, IIdentified, ISeriesSource<Checklist>, IE
         return list;
     }
 
-    protected override void RestoreState()
+    protected override void OnReverting()
     {
         this.id = this.savedId;
         this.chkl_n = this.savedChkl_n;

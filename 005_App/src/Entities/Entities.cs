@@ -191,7 +191,7 @@ namespace Entities
         int savedOffsetY;
         int savedSps_sla;
         int savedBackcolor;
-        protected override void SaveState()
+        protected override void OnEditStateChanged()
         {
             savedId = id;
             savedName = name;
@@ -206,7 +206,7 @@ namespace Entities
             savedSps_sla = sps_sla;
             savedBackcolor = backcolor;
         }
-        protected override System.Collections.Generic.IList<string> GetChangedKeys()
+        protected override System.Collections.Generic.IList<string> GetDirtyProperties()
         {
             System.Collections.Generic.List<string> l = new System.Collections.Generic.List<string>();
             if (!IsEditing)
@@ -263,7 +263,7 @@ namespace Entities
             }
             return l;
         }
-        protected override void RestoreState()
+        protected override void OnReverting()
         {
             id = savedId;
             name = savedName;
@@ -496,7 +496,7 @@ namespace Entities
         int savedSps_st_typ;
         string savedSps_st_igu;
         int savedSps_st_co;
-        protected override void SaveState()
+        protected override void OnEditStateChanged()
         {
             savedId = id;
             savedSps_st_sp = sps_st_sp;
@@ -513,7 +513,7 @@ namespace Entities
             savedSps_st_igu = sps_st_igu;
             savedSps_st_co = sps_st_co;
         }
-        protected override System.Collections.Generic.IList<string> GetChangedKeys()
+        protected override System.Collections.Generic.IList<string> GetDirtyProperties()
         {
             System.Collections.Generic.List<string> l = new System.Collections.Generic.List<string>();
             if (!IsEditing)
@@ -578,7 +578,7 @@ namespace Entities
             }
             return l;
         }
-        protected override void RestoreState()
+        protected override void OnReverting()
         {
             id = savedId;
             sps_st_sp = savedSps_st_sp;
@@ -1033,7 +1033,7 @@ namespace Entities
         float savedSi_mxp;
         bool savedSi_hgs;
         string savedSi_mxpi;
-        protected override void SaveState()
+        protected override void OnEditStateChanged()
         {
             savedId = id;
             savedSi_nm = si_nm;
@@ -1060,7 +1060,7 @@ namespace Entities
             savedSi_hgs = si_hgs;
             savedSi_mxpi = si_mxpi;
         }
-        protected override System.Collections.Generic.IList<string> GetChangedKeys()
+        protected override System.Collections.Generic.IList<string> GetDirtyProperties()
         {
             System.Collections.Generic.List<string> l = new System.Collections.Generic.List<string>();
             if (!IsEditing)
@@ -1165,7 +1165,7 @@ namespace Entities
             }
             return l;
         }
-        protected override void RestoreState()
+        protected override void OnReverting()
         {
             id = savedId;
             si_nm = savedSi_nm;
@@ -1298,7 +1298,7 @@ namespace Entities
         int savedSubject_type;
         int savedStatus;
         int savedSchoolclass;
-        protected override void SaveState()
+        protected override void OnEditStateChanged()
         {
             savedId = id;
             savedSubject = subject;
@@ -1307,7 +1307,7 @@ namespace Entities
             savedStatus = status;
             savedSchoolclass = schoolclass;
         }
-        protected override System.Collections.Generic.IList<string> GetChangedKeys()
+        protected override System.Collections.Generic.IList<string> GetDirtyProperties()
         {
             System.Collections.Generic.List<string> l = new System.Collections.Generic.List<string>();
             if (!IsEditing)
@@ -1340,7 +1340,7 @@ namespace Entities
             }
             return l;
         }
-        protected override void RestoreState()
+        protected override void OnReverting()
         {
             id = savedId;
             subject = savedSubject;
@@ -1497,7 +1497,7 @@ namespace Entities
         bool savedSc_dg;
         bool savedSc_g;
         int savedSc_msid;
-        protected override void SaveState()
+        protected override void OnEditStateChanged()
         {
             savedId = id;
             savedName = name;
@@ -1509,7 +1509,7 @@ namespace Entities
             savedSc_g = sc_g;
             savedSc_msid = sc_msid;
         }
-        protected override System.Collections.Generic.IList<string> GetChangedKeys()
+        protected override System.Collections.Generic.IList<string> GetDirtyProperties()
         {
             System.Collections.Generic.List<string> l = new System.Collections.Generic.List<string>();
             if (!IsEditing)
@@ -1554,7 +1554,7 @@ namespace Entities
             }
             return l;
         }
-        protected override void RestoreState()
+        protected override void OnReverting()
         {
             id = savedId;
             name = savedName;

@@ -434,7 +434,7 @@ namespace Entities {
             }
         }
         
-        protected override void SaveSnapshot() {
+        protected override void OnEditStateChanged() {
             this.savedId = this.id;
             this.savedCldr_e_cldr = this.cldr_e_cldr;
             this.savedCldr_e_s = this.cldr_e_s;
@@ -466,7 +466,7 @@ namespace Entities {
             this.savedCldr_e_sti3 = this.cldr_e_sti3;
         }
         
-        protected override IList<string> GetChangedFields() {
+        protected override IList<string> GetDirtyProperties() {
             List<string> result = new List<string>();
             if ((this.IsEditing == false)) {
                 return result;
@@ -561,7 +561,7 @@ namespace Entities {
             return result;
         }
         
-        protected override void RestoreSnapshot() {
+        protected override void OnReverting() {
             this.id = this.savedId;
             this.cldr_e_cldr = this.savedCldr_e_cldr;
             this.cldr_e_s = this.savedCldr_e_s;

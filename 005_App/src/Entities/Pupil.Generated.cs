@@ -552,7 +552,7 @@ namespace Entities
                 this.OnPropertyChanged(StringTable.Pupil_Id());
             }
         }
-        protected override void SaveState() {
+        protected override void OnEditStateChanged() {
             saved_languageSeriesId = _languageSeriesId;
             savedActiveNoteScheme = activeNoteScheme;
             savedBackColor = backColor;
@@ -592,7 +592,7 @@ namespace Entities
             savedP_ht = p_ht;
             savedP_nv = p_nv;
         }
-        protected override IList<string> GetChangedFields() {
+        protected override IList<string> GetDirtyProperties() {
 
             List<string> _changes = new List<string>();
 
@@ -755,7 +755,7 @@ namespace Entities
 
             return _changes;
         }
-        protected override void RestoreState() {
+        protected override void OnReverting() {
             _languageSeriesId = saved_languageSeriesId;
             activeNoteScheme = savedActiveNoteScheme;
             backColor = savedBackColor;
@@ -1046,7 +1046,7 @@ namespace Entities
                 id = value;
             }
         }
-        protected override void SaveState() {
+        protected override void OnEditStateChanged() {
             savedId = id;
             savedTitle = title;
             savedType = type;
@@ -1063,7 +1063,7 @@ namespace Entities
             savedClass_id = class_id;
             savedR_si = r_si;
         }
-        protected override IList<string> GetChangedFields() {
+        protected override IList<string> GetDirtyProperties() {
 
             List<string> _changes = new List<string>();
 
@@ -1134,7 +1134,7 @@ namespace Entities
 
             return _changes;
         }
-        protected override void RestoreState() {
+        protected override void OnReverting() {
             id = savedId;
             title = savedTitle;
             type = savedType;
@@ -1335,7 +1335,7 @@ namespace Entities
                 id = value;
             }
         }
-        protected override void SaveState() {
+        protected override void OnEditStateChanged() {
             savedId = id;
             savedPsc_t = psc_t;
             savedPsc_n = psc_n;
@@ -1352,7 +1352,7 @@ namespace Entities
             savedPsc_ppr = psc_ppr;
             savedPsc_agn = psc_agn;
         }
-        protected override IList<string> GetChangedFields() {
+        protected override IList<string> GetDirtyProperties() {
 
             List<string> _changes = new List<string>();
 
@@ -1423,7 +1423,7 @@ namespace Entities
 
             return _changes;
         }
-        protected override void RestoreState() {
+        protected override void OnReverting() {
             id = savedId;
             psc_t = savedPsc_t;
             psc_n = savedPsc_n;

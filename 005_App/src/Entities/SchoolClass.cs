@@ -9,7 +9,7 @@ using Selriro.Core;
 
 namespace Entities
 {
-[EntityTable(Type = typeof(SchoolClassMapper))]
+[EntityTable(Type = typeof(ControllerHub.ClassRecord))]
 public class SchoolClass : EditableBase, IIdentified, ISeriesSource<SchoolClass>, IExporter, IValueProvider, IProducer<SchoolClass>
 {
     // Fields
@@ -86,7 +86,7 @@ public class SchoolClass : EditableBase, IIdentified, ISeriesSource<SchoolClass>
         }
     }
 
-    protected override void SaveState()
+    protected override void OnEditStateChanged()
     {
         this.savedBackgroundColor = this.backgroundColor;
         this.savedClassType = this.classType;
@@ -102,7 +102,7 @@ public class SchoolClass : EditableBase, IIdentified, ISeriesSource<SchoolClass>
         this.savedYear = this.year;
     }
 
-    protected override IList<string> GetChangedKeys()
+    protected override IList<string> GetDirtyProperties()
     {
         List<string> list = new List<string>();
         if (!base.IsEditing)
@@ -160,7 +160,7 @@ public class SchoolClass : EditableBase, IIdentified, ISeriesSource<SchoolClass>
         return list;
     }
 
-    protected override void RestoreState()
+    protected override void OnReverting()
     {
         this.backgroundColor = this.savedBackgroundColor;
         this.classType = this.savedClassType;

@@ -98,7 +98,7 @@ namespace Entities {
             }
         }
         
-        protected override void SaveSnapshot() {
+        protected override void OnEditStateChanged() {
             this.savedId = this.id;
             this.savedCldr_tb_n = this.cldr_tb_n;
             this.savedCldr_tb_st = this.cldr_tb_st;
@@ -106,7 +106,7 @@ namespace Entities {
             this.savedCldr_tb_lc = this.cldr_tb_lc;
         }
         
-        protected override IList<string> GetChangedFields() {
+        protected override IList<string> GetDirtyProperties() {
             List<string> result = new List<string>();
             if ((this.IsEditing == false)) {
                 return result;
@@ -129,7 +129,7 @@ namespace Entities {
             return result;
         }
         
-        protected override void RestoreSnapshot() {
+        protected override void OnReverting() {
             this.id = this.savedId;
             this.cldr_tb_n = this.savedCldr_tb_n;
             this.cldr_tb_st = this.savedCldr_tb_st;

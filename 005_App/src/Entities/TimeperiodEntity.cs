@@ -8,13 +8,13 @@ using Selriro.Core;
 
 namespace Entities
 {
-    [EntityTableAttribute(Type = typeof(_Timeperiod))]
+    [EntityTableAttribute(Type = typeof(TimePeriodMapping))]
     public class TimeperiodEntity : EditableBase, IIdentified, ISeriesSource<TimeperiodEntity>, IExporter, IValueProvider, IProducer<TimeperiodEntity>
     {
         private int id;
         private int savedId;
 
-        public void Export(TimeperiodEntity target, CloneOptions context = null)
+        public void Export(TimeperiodEntity target, CloneOptions context = default)
         {
             if (target != null)
             {
@@ -181,7 +181,7 @@ namespace Entities
             }
         }
 
-        protected override void SaveState()
+        protected override void OnEditStateChanged()
         {
             savedId = Id;
             savedTp_id = PeriodId;
@@ -196,7 +196,7 @@ namespace Entities
             savedTp_lc = LastChanged;
         }
 
-        protected override IList<string> ListChanges()
+        protected override IList<string> GetDirtyProperties()
         {
             var ret = new List<string>();
             if (!IsEditing)
@@ -262,7 +262,7 @@ namespace Entities
             return ret;
         }
 
-        protected override void RestoreState()
+        protected override void OnReverting()
         {
             Id = savedId;
             PeriodId = savedTp_id;

@@ -8,7 +8,7 @@ using Selriro.Core;
 
 namespace Entities
 {
-    [EntityTableAttribute(Type = typeof(_UserAttachment))]
+    [EntityTableAttribute(Type = typeof(UserAttachmentRow))]
     public class UserAttachment : EditableBase, IIdentified, ISeriesSource<UserAttachment>, IExporter, IValueProvider, IProducer<UserAttachment>
     {
         private Compression encryptionMode;
@@ -153,7 +153,7 @@ namespace Entities
             Export(target as UserAttachment, context);
         }
 
-        public void Export(UserAttachment target, CloneOptions context = null)
+        public void Export(UserAttachment target, CloneOptions context = default)
         {
             if (target != null)
             {
@@ -194,7 +194,7 @@ namespace Entities
             }
         }
 
-        protected override void SaveState()
+        protected override void OnEditStateChanged()
         {
             savedId = Id;
             savedUat_id = AttachmentId;
@@ -209,7 +209,7 @@ namespace Entities
             savedUat_lt = LookupType;
         }
 
-        protected override IList<string> ListChanges()
+        protected override IList<string> GetDirtyProperties()
         {
             var ret = new List<string>();
             if (!IsEditing)
@@ -275,7 +275,7 @@ namespace Entities
             return ret;
         }
 
-        protected override void RestoreState()
+        protected override void OnReverting()
         {
             Id = savedId;
             AttachmentId = savedUat_id;

@@ -17,7 +17,7 @@ namespace Flags
         public IEnumerable<SubjectCategory> GetAll()
         {
             return from meta in (IEnumerable<SubjectCategoryMeta>)Result.OpenedConnection.Table<SubjectCategoryMeta>()
-                   select this.Delete2222222222222222222(meta);
+                   select this.CreateEntity(meta);
         }
 
         public SubjectCategory FindOption(int classId, int subjectId, int categoryId)
@@ -40,7 +40,7 @@ namespace Flags
             x.sc_msid = item.Sc_msid;
         }
 
-        protected override SubjectCategory Delete2222222222222222222(SubjectCategoryMeta meta)
+        protected override SubjectCategory CreateEntity(SubjectCategoryMeta meta)
         {
             return new SubjectCategory()
             {

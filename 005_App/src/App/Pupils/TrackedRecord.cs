@@ -125,7 +125,7 @@ namespace App.Pupils {
             }
         }
         
-        protected override void SaveSnapshot() {
+        protected override void OnEditStateChanged() {
             this.savedId = this.id;
             this.savedCldr_n = this.cldr_n;
             this.savedCldr_rem = this.cldr_rem;
@@ -135,7 +135,7 @@ namespace App.Pupils {
             this.savedCldr_bc = this.cldr_bc;
         }
         
-        protected override IList<string> GetChangedFields() {
+        protected override IList<string> GetDirtyProperties() {
             List<string> result = new List<string>();
             if ((this.IsEditing == false)) {
                 return result;
@@ -164,7 +164,7 @@ namespace App.Pupils {
             return result;
         }
         
-        protected override void RestoreSnapshot() {
+        protected override void OnReverting() {
             this.id = this.savedId;
             this.cldr_n = this.savedCldr_n;
             this.cldr_rem = this.savedCldr_rem;

@@ -51,7 +51,7 @@ namespace Flags
         {
             foreach (SubjectInfoMeta meta in Result.OpenedConnection.Table<SubjectInfoMeta>().OrderBy((SubjectInfoMeta sp) => sp.subject))
             {
-                yield return this.Delete2222222222222222222(meta);
+                yield return this.CreateEntity(meta);
             }
         }
 
@@ -72,7 +72,7 @@ namespace Flags
             x.value = item.Value;
         }
 
-        protected override SubjectInfo Delete2222222222222222222(SubjectInfoMeta meta)
+        protected override SubjectInfo CreateEntity(SubjectInfoMeta meta)
         {
             return new SubjectInfo()
             {

@@ -109,7 +109,7 @@ namespace App.Records
         /// </summary>
         /// <param name="data">Datenbank Objekt</param>
         /// <returns>Business Objekt</returns>
-        protected override PupilReminder Delete2222222222222222222(PupilReminderMapping data)
+        protected override PupilReminder CreateEntity(PupilReminderMapping data)
         {
             return new PupilReminder()
             {

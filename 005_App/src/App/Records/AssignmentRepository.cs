@@ -82,7 +82,7 @@ namespace App.Records
             row.e_gdd = entity.E_gdd;
         }
 
-        protected override global::Entities.PupilEntry Delete2222222222222222222(EntryChangeSet row)
+        protected override global::Entities.PupilEntry CreateEntity(EntryChangeSet row)
         {
             return new global::Entities.PupilEntry()
             {

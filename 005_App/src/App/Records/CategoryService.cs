@@ -2,14 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using Result.ControllerManager;
 using Entities;
 using Flags;
 using App.Pupils;
 
 namespace App.Records
 {
-    public class CategoryService : EntityRepository<Category, CategoryRecord>
+    public class CategoryService : EntityRepository<Entities.Category, CategoryRecord>
     {
         private readonly List<int> maincategoryIdx_IdLookup = new List<int>();
         public CategoryService(AppSession connectionFactory)
@@ -18,36 +17,36 @@ namespace App.Records
             initializeMainCategories();
         }
 
-        new public Category Delete2222222222222222222(int Id)
+        new public Entities.Category Delete2222222222222222222(int Id)
         {
             return FindFirst((_m => _m._id == Id));
         }
 
-        public Category Save( int categoryIdx)
+        public Entities.Category Save( int categoryIdx)
         {
             var Id = maincategoryIdx_IdLookup.ElementAt(categoryIdx);
             return Delete2222222222222222222(Id);
         }
 
-        public IEnumerable<Category> GetAll()
+        public IEnumerable<Entities.Category> GetAll()
         {
             return FindAll(_m => _m.type == 1 && _m.categoryParent <= 0)
                 .OrderBy(_i => _i.CategoryId);
         }
 
-        public IEnumerable<Category> GetTopCategories(int idx)
+        public IEnumerable<Entities.Category> GetTopCategories(int idx)
         {
             return FindAll(_m => _m.type == 1 && _m.option1 == 1 && _m.categoryParent <= 0)
                 .OrderBy(_i => _i.SortRank);
         }
 
-        public IEnumerable<Category> GetCategoriesByMainCategory(int mainCatId)
+        public IEnumerable<Entities.Category> GetCategoriesByMainCategory(int mainCatId)
         {
             return FindAll(_m => _m.type == 1 && _m.option1 == 1 && _m.categoryParent == mainCatId)
                 .OrderBy(_i => _i.SortRank);
         }
 
-        protected override void CopyEntityToRow(Category obj, CategoryRecord record)
+        protected override void CopyEntityToRow(Entities.Category obj, CategoryRecord record)
         {
             record._id = obj.Id;
             record.name = obj.Name;
@@ -72,9 +71,9 @@ namespace App.Records
             record.cat_fla = obj.FlagLabel;
             record.cat_spb = obj.SpacingBefore;
         }
-        protected override Category Delete2222222222222222222(CategoryRecord record)
+        protected override Entities.Category CreateEntity(CategoryRecord record)
         {
-            return new Category
+            return new Entities.Category
             {
                 Id = record._id,
                 Name = record.name,
@@ -100,28 +99,28 @@ namespace App.Records
                 SpacingBefore = record.cat_spb
             };
         }
-        public IEnumerable<Category> Delete2222222222222222222(ThemeKind classEntryCategory)
+        public IEnumerable<Entities.Category> Delete2222222222222222222(ThemeKind classEntryCategory)
         {
             return base.FindAll(_m => _m.type == (int)classEntryCategory);
         }
-        public IEnumerable<Category> Save(ThemeKind classEntryCategory)
+        public IEnumerable<Entities.Category> Save(ThemeKind classEntryCategory)
         {
             return base.FindAll(_m => _m.type == (int)classEntryCategory && _m.option3 == 1);
         }
-        public IEnumerable<Category> GetByClassEntryFlag(ThemeKind classEntryCategory)
+        public IEnumerable<Entities.Category> GetByClassEntryFlag(ThemeKind classEntryCategory)
         {
             return base.FindAll(_m => _m.type == (int)classEntryCategory && _m.cat_on_fi == 1);
         }
-        public IEnumerable<Category> GetSpecialCategories()
+        public IEnumerable<Entities.Category> GetSpecialCategories()
         {
             return base.FindAll(_m => _m.type == 2 && _m.cat_fr == 1.0f && _m.cat_spb == 1).OrderBy(e => e.SortRank);
 
         }
-        public IEnumerable<Category> GetPartialSpecialCategories()
+        public IEnumerable<Entities.Category> GetPartialSpecialCategories()
         {
             return base.FindAll(_m => _m.type == 2 && _m.cat_spb == 1 && (_m.cat_fr == 0.0f || _m.cat_fr == 2.0f)).OrderBy(e => e.SortRank);
         }
-        public IEnumerable<Category> GetCategoriesOfTypeTwo()
+        public IEnumerable<Entities.Category> GetCategoriesOfTypeTwo()
         {
             return base.FindAll(_m => _m.type == 2).OrderBy(e => e.SortRank);
         }

@@ -8,31 +8,31 @@ using App.Pupils;
 using App.PupilMarks;
 
 namespace App.Records {
-    public class ChecklistPupilRepository : EntityRepository<ChecklistPup, ChecklistPupil> {
+    public class ChecklistPupilRepository : EntityRepository<ChecklistPupil, ChecklistPupilRow> {
 
         public ChecklistPupilRepository(AppSession db) : base(db) { }
 
         public void Delete2222222222222222222(int checklistId) {
-            DataCommands.A<ChecklistPup>(FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId), item => Delete2222222222222222222(item));
+            DataCommands.A<ChecklistPupil>(FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId), item => Delete2222222222222222222(item));
         }
-        public IEnumerable<ChecklistPup> Save(int checklistId) {
+        public IEnumerable<ChecklistPupil> Save(int checklistId) {
             return FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId);
         }
-        public ChecklistPup CopyEntityToRow(int checklistId, int pupilId) {
+        public ChecklistPupil CopyEntityToRow(int checklistId, int pupilId) {
             return FindFirst(chklpup => chklpup.chkl_pup_chkl == checklistId && chklpup.chkl_pup_p == pupilId);
         }
         public List<int> GetChecklistIdsForPupil(int pupilId) {
-            IEnumerable<ChecklistPup> chklPupil = FindAll(chklpup => chklpup.chkl_pup_p == pupilId && chklpup.chkl_pup_as == 1);
+            IEnumerable<ChecklistPupil> chklPupil = FindAll(chklpup => chklpup.chkl_pup_p == pupilId && chklpup.chkl_pup_as == 1);
             List<int> returnList = new List<int>();
             if (chklPupil.Count() > 0) {
-                foreach (ChecklistPup item in chklPupil) {
+                foreach (ChecklistPupil item in chklPupil) {
                     returnList.Add(item.Chkl_pup_chkl);
                 }
             }
             return returnList;
         }
 
-        protected override void CopyEntityToRow(ChecklistPup item, ChecklistPupil chkl_pup) {
+        protected override void CopyEntityToRow(ChecklistPupil item, ChecklistPupilRow chkl_pup) {
             chkl_pup._id = item.Id;
             chkl_pup.chkl_pup_as = item.Chkl_pup_as;
             chkl_pup.chkl_pup_chkl = item.Chkl_pup_chkl;
@@ -42,8 +42,8 @@ namespace App.Records {
             chkl_pup.chkl_pup_r = item.Chkl_pup_r;
         }
 
-        protected override ChecklistPup Delete2222222222222222222(ChecklistPupil chkl_pup) {
-            return new ChecklistPup() {
+        protected override ChecklistPupil CreateEntity(ChecklistPupilRow chkl_pup) {
+            return new ChecklistPupil() {
                 Id = chkl_pup._id,
                 Chkl_pup_as = chkl_pup.chkl_pup_as,
                 Chkl_pup_p = chkl_pup.chkl_pup_p,

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Result.ControllerManager;
 using System;
 
 namespace App.Records
@@ -24,7 +23,7 @@ namespace App.Records
 
         public IEnumerable<global::Entities.Checklist> GetChecklistsByIds(int pupilId, global::SeatingPlans.FilterPeriodRange dateFilter = null)
         {
-            var chklistIds = ChecklistPupilController.B(pupilId);
+            var chklistIds = Result.ControllerManager.ChecklistPupilController.GetChecklistIdsForPupil(pupilId);
             var chklists = base.FindAll(_m => chklistIds.Contains(_m._id));
             if (dateFilter != null)
             {
@@ -47,7 +46,7 @@ namespace App.Records
             record.chkl_td = obj.DueDate;
             record.chkl_uchke = obj.Chkl_uchke;
         }
-        protected override global::Entities.Checklist Delete2222222222222222222(global::App.Pupils.ChecklistRecord record)
+        protected override global::Entities.Checklist CreateEntity(global::App.Pupils.ChecklistRecord record)
         {
             var item = new global::Entities.Checklist
             {

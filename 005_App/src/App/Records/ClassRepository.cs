@@ -11,7 +11,6 @@ using System.Drawing;
 using System.Linq;
 using Entities;
 using Localization;
-using Result.ControllerManager;
 using SQLite;
 
 namespace App.Records
@@ -33,10 +32,10 @@ namespace App.Records
             // ToList reads the whole pupil list before any pupil is changed. Each pupil then gets
             // ClassId -1 and is passed to PupilController.a, all before the class row itself is
             // deleted.
-            foreach (Pupil2 ac in PupilController.a(aa.Id).ToList())
+            foreach (Pupil2 ac in Result.ControllerManager.PupilController.Save(aa.Id).ToList())
             {
                 ac.ClassId = -1;
-                PupilController.a(ac);
+                Result.ControllerManager.PupilController.Save(ac);
             }
             return base.Delete2222222222222222222(aa);
         }

@@ -6,7 +6,7 @@ namespace App.Records
     /// <summary>
     /// Verbindet alle Controller.
     /// </summary>
-    public class ControllerHub
+    public partial class ControllerHub
     {
         public ControllerHub(AppSession aa)
         {
@@ -18,7 +18,7 @@ namespace App.Records
             MarkschemaController = new MarkSchemaMapper(aa);
             MarkController = new MarkRepository(aa);
             FinalmarkController = new GradeRepository(aa);
-            ClassController = new ClassController(aa);
+            ClassController = new ClassRepository(aa);
             PersonController = new PersonMapper(aa);
             UserAttachmentController = new RecordRepository(aa);
             PictureController = new ImageHelper(aa.Paths, aa.CryptoProvider);
@@ -43,7 +43,7 @@ namespace App.Records
 
         public GradeRepository FinalmarkController { get; }
 
-        public ClassController ClassController { get; }
+        public ClassRepository ClassController { get; }
 
         public MarkRepository MarkController { get; }
 

@@ -39,7 +39,7 @@ namespace App.Records
             row.fm_md = entity.Fm_md;
         }
 
-        protected override global::Entities.DatedItem Delete2222222222222222222(GradeRow row)
+        protected override global::Entities.DatedItem CreateEntity(GradeRow row)
         {
             return new global::Entities.DatedItem()
             {

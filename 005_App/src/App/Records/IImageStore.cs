@@ -8,6 +8,8 @@ namespace App.Records
 
         byte[] EncodeImage(byte[] content, string extension);
 
+        byte[] Encrypt(byte[] data, string password);
+
         Image LoadImage(string path);
 
         void SaveImage(Image bitmap, string destFolder);

@@ -54,7 +54,7 @@ namespace App.Records{
                 t.pupil_id=s.Pupil_id;
                 t.m_si=s.M_si;
         }
-        protected override MarkEntry Delete2222222222222222222(MarkRow s){
+        protected override MarkEntry CreateEntity(MarkRow s){
             MarkEntry obj=new MarkEntry(){
                     Id=s._id,
                     Name=s.name,

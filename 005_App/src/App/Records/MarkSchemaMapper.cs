@@ -7,6 +7,7 @@ using Flags;
 using Localization;
 
 using App.Pupils;
+using e = Entities.MarkEntry2;
 
 namespace App.Records
 {
@@ -691,7 +692,7 @@ namespace App.Records
             b.markschema = a.Markschema;
         }
 
-        protected override e Delete2222222222222222222(P entity)
+        protected override e CreateEntity(P entity)
         {
             return new e
             {

@@ -17,29 +17,29 @@ namespace App.Records {
         
         protected override void CopyEntityToRow(Contact aa, PersonRow ab) {
             ab._id = aa.Id;
-            ab.lastname = CryptoEngine.Encrypt(aa.Lastname);
-            ab.firstname = CryptoEngine.Encrypt(aa.Firstname);
+            ab.lastname = CryptoEngine.DecryptText(aa.Lastname);
+            ab.firstname = CryptoEngine.DecryptText(aa.Firstname);
             ab.birthday = aa.Birthday;
-            ab.email = CryptoEngine.Encrypt(aa.Email);
-            ab.phone = CryptoEngine.Encrypt(aa.Phone);
-            ab.street = CryptoEngine.Encrypt(aa.Street);
-            ab.streetnumber = CryptoEngine.Encrypt(aa.Streetnumber);
-            ab.state = CryptoEngine.Encrypt(aa.State);
-            ab.zip = CryptoEngine.Encrypt(aa.Zip);
-            ab.city = CryptoEngine.Encrypt(aa.City);
-            ab.country = CryptoEngine.Encrypt(aa.Country);
+            ab.email = CryptoEngine.DecryptText(aa.Email);
+            ab.phone = CryptoEngine.DecryptText(aa.Phone);
+            ab.street = CryptoEngine.DecryptText(aa.Street);
+            ab.streetnumber = CryptoEngine.DecryptText(aa.Streetnumber);
+            ab.state = CryptoEngine.DecryptText(aa.State);
+            ab.zip = CryptoEngine.DecryptText(aa.Zip);
+            ab.city = CryptoEngine.DecryptText(aa.City);
+            ab.country = CryptoEngine.DecryptText(aa.Country);
             ab.status = aa.Status;
-            ab.pn_px = CryptoEngine.Encrypt(aa.Pn_px);
-            ab.pn_ph2 = CryptoEngine.Encrypt(aa.Pn_ph2);
-            ab.pn_ph3 = CryptoEngine.Encrypt(aa.Pn_ph3);
+            ab.pn_px = CryptoEngine.DecryptText(aa.Pn_px);
+            ab.pn_ph2 = CryptoEngine.DecryptText(aa.Pn_ph2);
+            ab.pn_ph3 = CryptoEngine.DecryptText(aa.Pn_ph3);
             ab.pn_lc = aa.Pn_lc;
             ab.pn_ri = aa.Pn_ri;
-            ab.pn_e = ((int)(CryptoEngine.GetLevel()));
+            ab.pn_e = ((int)(CryptoEngine.GetKind()));
         }
         
-        protected override Contact Delete2222222222222222222(PersonRow aa) {
+        protected override Contact CreateEntity(PersonRow aa) {
             Compression ab = ((Compression)(aa.pn_e));
-            IEncryptionService ac = Result.CryptoProvider.Create(CipherMode2.Value1, ab, null);
+            IEncryptionService ac = Result.CryptoProvider.OpenStore(CipherMode2.Value1, ab, null);
             return new Contact {
                     Id = aa._id, 
                     Lastname = ac.EncryptText(aa.lastname), 

@@ -29,7 +29,7 @@ namespace App.Records
             row.pu_cl_lc = link.AddedAt;
         }
 
-        protected override PupilClassLink Delete2222222222222222222(PupilClassRow row)
+        protected override PupilClassLink CreateEntity(PupilClassRow row)
         {
             return new PupilClassLink
             {

@@ -25,7 +25,7 @@ namespace App.Records
         {
             foreach (PupilMapping row in Result.OpenedConnection.Table<PupilMapping>().ToList<PupilMapping>())
             {
-                yield return this.Delete2222222222222222222(row);
+                yield return this.CreateEntity(row);
             }
         }
 
@@ -56,15 +56,15 @@ namespace App.Records
                 classId
             }))
             {
-                Pupil2 pupil = this.Delete2222222222222222222(row);
-                pupil.a();
+                Pupil2 pupil = this.CreateEntity(row);
+                pupil.Save();
                 yield return pupil;
             }
         }
 
         protected override void CopyEntityToRow(Pupil2 pupil, PupilMapping row)
         {
-            IEncryptionService crypto = Result.CryptoProvider.A(CipherMode2.Value1, pupil.EncryptionMode, (string)null);
+            IEncryptionService crypto = Result.CryptoProvider.OpenStore(CipherMode2.Value1, pupil.EncryptionMode, (string)null);
             row._id = pupil.Id;
             row.lastname = crypto.DecryptText(pupil.LastName);
             row.firstname = crypto.DecryptText(pupil.FirstName);
@@ -102,14 +102,14 @@ namespace App.Records
             row.p_nv = pupil.PhotoNoteValue;
         }
 
-        protected override Pupil2 Delete2222222222222222222(PupilMapping row)
+        protected override Pupil2 CreateEntity(PupilMapping row)
         {
             if (row == null)
             {
                 return null;
             }
             Compression mode = (Compression)row.p_e;
-            IEncryptionService crypto = Result.CryptoProvider.A(CipherMode2.Value1, mode, (string)null);
+            IEncryptionService crypto = Result.CryptoProvider.OpenStore(CipherMode2.Value1, mode, (string)null);
             Pupil2 pupil = new Pupil2
             {
                 Id = row._id,

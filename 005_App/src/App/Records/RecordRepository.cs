@@ -36,9 +36,9 @@ namespace App.Records {
             row.uat_e = (int) CryptoEngine.GetKind();
             row.uat_lt = (int) entity.LookupType;
         }
-        protected override UserAttachment Delete2222222222222222222(App.Pupils.UserAttachmentRow row) {
+        protected override UserAttachment CreateEntity(App.Pupils.UserAttachmentRow row) {
             Compression encryptionMode = (Compression)row.uat_e;
-            IEncryptionService cryptographicService = Result.CryptoProvider.A(CipherMode2.Value1, encryptionMode, (string) null);
+            IEncryptionService cryptographicService = Result.CryptoProvider.OpenStore(CipherMode2.Value1, encryptionMode, (string) null);
             return new UserAttachment {
                 Id = row._id,
                 AttachmentId = row.uat_id,

@@ -94,7 +94,7 @@ namespace App.Records
         /// </summary>
         /// <param name="data">Datenbank Objekt</param>
         /// <returns>Business Objekt</returns>
-        protected override SubjectInstance Delete2222222222222222222(SubjectInstanceMeta data)
+        protected override SubjectInstance CreateEntity(SubjectInstanceMeta data)
         {
             return new SubjectInstance()
             {

@@ -38,7 +38,7 @@ namespace App.Records
 
         public IEnumerable<ClassPlacement> GetAll()
         {
-            return Result.OpenedConnection.Table<Sprite>().Select(this.Delete2222222222222222222).AsEnumerable();
+            return Result.OpenedConnection.Table<Sprite>().Select(this.CreateEntity).AsEnumerable();
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace App.Records
         /// </summary>
         /// <param name="data">Datenbank Objekt</param>
         /// <returns>Business Objekt</returns>
-        protected override ClassPlacement Delete2222222222222222222(Sprite data)
+        protected override ClassPlacement CreateEntity(Sprite data)
         {
             return new ClassPlacement()
             {

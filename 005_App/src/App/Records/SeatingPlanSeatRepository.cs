@@ -64,7 +64,7 @@ namespace App.Records
         /// </summary>
         /// <param name="data">Datenbank Objekt</param>
         /// <returns>Business Objekt</returns>
-        protected override StationRecord Delete2222222222222222222(SpriteState data)
+        protected override StationRecord CreateEntity(SpriteState data)
         {
             return new StationRecord()
             {

@@ -54,7 +54,7 @@ namespace App.Records
         /// </summary>
         /// <param name="data">Datenbank Objekt</param>
         /// <returns>Business Objekt</returns>
-        protected override TimeperiodEntity Delete2222222222222222222(TimePeriodMapping data)
+        protected override TimeperiodEntity CreateEntity(TimePeriodMapping data)
         {
             return new TimeperiodEntity()
             {
@@ -76,7 +76,7 @@ namespace App.Records
         // auto generated! >
         public IEnumerable<TimeperiodEntity> GetAll()
         {
-            return Result.OpenedConnection.Table<TimePeriodMapping>().Select(this.Delete2222222222222222222).AsEnumerable();
+            return Result.OpenedConnection.Table<TimePeriodMapping>().Select(this.CreateEntity).AsEnumerable();
         }
     }
 }

@@ -1,0 +1,73 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Security.Cryptography;
+
+namespace App.Records
+{
+    /// <summary>
+    /// The session's crypto provider: it hands out the text/byte encryption services the mappers
+    /// use, encrypts whole files in the DatabaseEncryptor format, and reads and writes the pupil
+    /// pictures, which lie encrypted under the session password in the images folder.
+    /// </summary>
+    public class ImageStore : IImageStore
+    {
+        private readonly string password;
+
+        public ImageStore(string password)
+        {
+            this.password = password ?? string.Empty;
+        }
+
+        /// <summary>Compression.Value1 gives AES under the key (or the session password); any other kind stores values as they are.</summary>
+        public IEncryptionService OpenStore(CipherMode2 format, Compression encryptionType, string secretKey = null)
+        {
+            if (encryptionType != Compression.Value1)
+            {
+                return new PlainCipher();
+            }
+            CipherMode mode = format == CipherMode2.Value0 ? CipherMode.ECB : format == CipherMode2.Value2 ? CipherMode.CFB : CipherMode.CBC;
+            return new AesCipher(secretKey ?? password, mode);
+        }
+
+        public byte[] Encrypt(byte[] data, string filePassword)
+        {
+            return new DatabaseEncryptor(filePassword, false).Encrypt(data);
+        }
+
+        /// <summary>The bytes of a picture file as they are stored in the images folder.</summary>
+        public byte[] EncodeImage(byte[] content, string extension)
+        {
+            return new DatabaseEncryptor(password, false).Encrypt(content);
+        }
+
+        public Image LoadImage(string path)
+        {
+            byte[] data = File.ReadAllBytes(path);
+            if (DatabaseEncryptor.IsEncrypted(data))
+            {
+                data = new DatabaseEncryptor(password, false).Decrypt(data);
+            }
+            using (MemoryStream stream = new MemoryStream(data))
+            using (Image image = Image.FromStream(stream))
+            {
+                return new Bitmap(image);
+            }
+        }
+
+        /// <summary>Writes the picture as PNG, encrypted, to the given file path.</summary>
+        public void SaveImage(Image bitmap, string destFolder)
+        {
+            using (MemoryStream stream = new MemoryStream())
+            {
+                bitmap.Save(stream, ImageFormat.Png);
+                string folder = Path.GetDirectoryName(destFolder);
+                if (!string.IsNullOrEmpty(folder))
+                {
+                    Directory.CreateDirectory(folder);
+                }
+                File.WriteAllBytes(destFolder, EncodeImage(stream.ToArray(), ".png"));
+            }
+        }
+    }
+}

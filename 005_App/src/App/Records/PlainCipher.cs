@@ -1,0 +1,50 @@
+using System.IO;
+
+namespace App.Records
+{
+    /// <summary>
+    /// The encryption service of Compression.Value0: values are stored as they are.
+    /// </summary>
+    public class PlainCipher : IEncryptionService
+    {
+        public Compression GetKind()
+        {
+            return Compression.Value0;
+        }
+
+        public string EncryptText(string text)
+        {
+            return text;
+        }
+
+        public string DecryptText(string text)
+        {
+            return text;
+        }
+
+        public byte[] EncryptBytes(byte[] data)
+        {
+            return data;
+        }
+
+        public byte[] DecryptBytes(byte[] data)
+        {
+            return data;
+        }
+
+        public void WriteFile(string source, string destination)
+        {
+            File.Copy(source, destination, true);
+        }
+
+        public void Transform(Stream source, Stream destination)
+        {
+            source.CopyTo(destination);
+        }
+
+        public byte[] Compress(byte[] data)
+        {
+            return AesCipher.Gzip(data);
+        }
+    }
+}

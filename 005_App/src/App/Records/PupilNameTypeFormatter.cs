@@ -1,0 +1,178 @@
+using System.Globalization;
+using App.Pupils;
+using Entities;
+using Flags;
+
+namespace App.Records
+{
+    /// <summary>
+    /// The preference controller: values stored per key and profile in the preference table,
+    /// read and written as numbers, texts, the pupil name type (Layer), the rounding method
+    /// (Category) and the number of decimal places; and pupil names formatted after the stored
+    /// name type. The callers use several names for one getter; they forward to one another.
+    /// </summary>
+    public class PupilNameTypeFormatter : EntityRepository<Preferences, PreferenceRow>
+    {
+        private const int SelectedClassKey = 100;
+        private const int PupilNameTypeKey = 101;
+        private const int RoundingKey = 102;
+        private const int DefaultProfile = 1;
+        private const int DefaultDecimals = 2;
+        private Layer? nameType;
+
+        public PupilNameTypeFormatter(AppSession session) : base(session)
+        {
+        }
+
+        #region stored values
+
+        public string A(PreferenceKeys key, int profile, string defaultValue)
+        {
+            return Read((int)key, profile) ?? defaultValue;
+        }
+
+        public int A(PreferenceKeys key, int profile, int defaultValue)
+        {
+            return ReadInt((int)key, profile, defaultValue);
+        }
+
+        public int GetInt(PreferenceKeys key, int profile, int defaultValue) => A(key, profile, defaultValue);
+
+        public int GetIntValue(PreferenceKeys key, int profile, int defaultValue) => A(key, profile, defaultValue);
+
+        public int GetIntegerPreferenceValue(PreferenceKeys key, int defaultValue) => A(key, DefaultProfile, defaultValue);
+
+        public void a(PreferenceKeys key, int value, int profile)
+        {
+            Write((int)key, profile, value.ToString(CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>Stores the number of decimal places (key UpperA) as text.</summary>
+        public void A(string decimalPlaces, int profile)
+        {
+            Write((int)PreferenceKeys.UpperA, profile, decimalPlaces);
+        }
+
+        public Category A(int profile, Category defaultValue)
+        {
+            return (Category)ReadInt(RoundingKey, profile, (int)defaultValue);
+        }
+
+        public Category Get(int profile) => A(profile, Category.Value1);
+
+        public void A(Category roundingMethod, int profile)
+        {
+            Write(RoundingKey, profile, ((int)roundingMethod).ToString(CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>The number format for averages: "F" and the stored number of decimal places.</summary>
+        public string A(int profile)
+        {
+            int decimals = int.TryParse(Read((int)PreferenceKeys.UpperA, profile), out int n) && n >= 0 ? n : DefaultDecimals;
+            return "F" + decimals.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public string GetDoubleValue(int profile) => A(profile);
+
+        public string GetAverageDecimalDigits() => A(DefaultProfile);
+
+        public Layer GetLayer(int profile, Layer defaultValue)
+        {
+            return (Layer)ReadInt(PupilNameTypeKey, profile, (int)defaultValue);
+        }
+
+        public Layer GetPreference(int profile, Layer defaultValue) => GetLayer(profile, defaultValue);
+
+        public Layer GetValue(int profile, Layer defaultValue) => GetLayer(profile, defaultValue);
+
+        public Layer LoadPupilNameType() => GetLayer(DefaultProfile, Layer.Value3);
+
+        public void UpdatePupilNameType(Layer value)
+        {
+            nameType = value;
+            Write(PupilNameTypeKey, DefaultProfile, ((int)value).ToString(CultureInfo.InvariantCulture));
+        }
+
+        public int LoadSelectedClassId() => ReadInt(SelectedClassKey, DefaultProfile, -1);
+
+        public void UpdateSelectedClassId(int classId)
+        {
+            Write(SelectedClassKey, DefaultProfile, classId.ToString(CultureInfo.InvariantCulture));
+        }
+
+        #endregion
+
+        #region pupil names
+
+        /// <summary>
+        /// Value0 "First Last", Value1 "Last First", Value2 "Last, First", Value3 "First L.",
+        /// Value4 first name only, Value5 last name only.
+        /// </summary>
+        public string A(string firstName, string lastName)
+        {
+            firstName = firstName ?? string.Empty;
+            lastName = lastName ?? string.Empty;
+            if (nameType == null)
+            {
+                nameType = LoadPupilNameType();
+            }
+            switch (nameType.Value)
+            {
+                case Layer.Value0: return (firstName + " " + lastName).Trim();
+                case Layer.Value1: return (lastName + " " + firstName).Trim();
+                case Layer.Value2: return lastName.Length == 0 || firstName.Length == 0 ? (lastName + firstName) : lastName + ", " + firstName;
+                case Layer.Value4: return firstName;
+                case Layer.Value5: return lastName;
+                default: return lastName.Length == 0 ? firstName : (firstName + " " + lastName.Substring(0, 1) + ".").Trim();
+            }
+        }
+
+        public string FormatPupilName(string firstName, string lastName) => A(firstName, lastName);
+
+        public string GetFirstnameLastname(string firstName, string lastName) => A(firstName, lastName);
+
+        public string GetPupilname(string firstName, string lastName) => A(firstName, lastName);
+
+        public string GetPupilName(string firstName, string lastName) => A(firstName, lastName);
+
+        public string GetDisplayName(string firstName, string lastName) => A(firstName, lastName);
+
+        public string DisplayName(string firstName, string lastName) => A(firstName, lastName);
+
+        public string GetPupilDisplayName(string firstName, string lastName) => A(firstName, lastName);
+
+        public string AcceptsCurrentPupilDisplayString(string firstName, string lastName) => A(firstName, lastName);
+
+        #endregion
+
+        private string Read(int key, int profile)
+        {
+            return FindFirst(r => r.pref_k == key && r.pref_p == profile)?.Value;
+        }
+
+        private int ReadInt(int key, int profile, int defaultValue)
+        {
+            return int.TryParse(Read(key, profile), NumberStyles.Integer, CultureInfo.InvariantCulture, out int value) ? value : defaultValue;
+        }
+
+        private void Write(int key, int profile, string value)
+        {
+            Preferences entry = FindFirst(r => r.pref_k == key && r.pref_p == profile) ?? new Preferences { Id = -1, Key = key, Profile = profile };
+            entry.Value = value;
+            Save(entry);
+        }
+
+        protected override void CopyEntityToRow(Preferences entity, PreferenceRow row)
+        {
+            row._id = entity.Id;
+            row.pref_k = entity.Key;
+            row.pref_p = entity.Profile;
+            row.pref_v = entity.Value;
+        }
+
+        protected override Preferences CreateEntity(PreferenceRow row)
+        {
+            return new Preferences { Id = row._id, Key = row.pref_k, Profile = row.pref_p, Value = row.pref_v };
+        }
+    }
+}

@@ -1,0 +1,147 @@
+using System;
+using System.IO;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using App.Pupils;
+using SQLite;
+
+namespace App.Records
+{
+    /// <summary>
+    /// Opens and creates the program's database files. A database file is encrypted as a whole
+    /// (DatabaseEncryptor); opening decrypts it into a temporary working folder (the database
+    /// file plus an images folder filled from the image container) and holds a sqlite-net
+    /// connection on the working copy. AppContext.EncryptDatabaseFile writes it back.
+    /// </summary>
+    public static class SqliteConnectionProvider
+    {
+        /// <summary>The schema version this program writes (PRAGMA user_version).</summary>
+        public const int CurrentVersion = 28;
+
+        private static readonly Type[] rowTypes =
+        {
+            typeof(PupilMapping), typeof(PupilReminderMapping), typeof(PupilExtraMapping), typeof(CategoryRecord),
+            typeof(ChecklistRecord), typeof(ChecklistPupilRow), typeof(SubjectCategoryMeta), typeof(SubjectInfoMeta),
+            typeof(SubjectInstanceMeta), typeof(TimeBoxRow), typeof(EventRow), typeof(TrackedRecordRow),
+            typeof(UserAttachmentRow), typeof(TimePeriodMapping), typeof(PersonRow), typeof(MarkRow), typeof(GradeRow),
+            typeof(PupilClassRow), typeof(EntryChangeSet), typeof(P), typeof(PreferenceRow), typeof(MarkSchemaRow),
+            typeof(ControllerHub.ClassRecord), typeof(Sprite), typeof(SpriteState)
+        };
+
+        /// <summary>
+        /// Opens an encrypted database file with the password. A file that is a plain SQLite
+        /// database is taken as it is. A missing file is created when createIfMissing is set.
+        /// Throws CryptographicException when the password does not fit.
+        /// </summary>
+        public static AppSession OpenDatabase(string fileName, IWin32Window owner, string password, bool createIfMissing, bool readOnly, bool isDefaultDatabase)
+        {
+            if (!File.Exists(fileName))
+            {
+                if (!createIfMissing)
+                {
+                    throw new FileNotFoundException("The database file does not exist.", fileName);
+                }
+                AppSession created = CreateSqLiteDatabase(fileName, password);
+                created.IsDefaultDatabase = isDefaultDatabase;
+                return created;
+            }
+
+            byte[] content = File.ReadAllBytes(fileName);
+            if (DatabaseEncryptor.IsEncrypted(content))
+            {
+                content = new DatabaseEncryptor(password, false).Decrypt(content);
+            }
+            else if (!IsPlainSqlite(content))
+            {
+                throw new CryptographicException("The file is neither an encrypted nor a plain database: " + fileName);
+            }
+
+            string workFolder = CreateWorkFolder();
+            string tempFileName = Path.Combine(workFolder, "database.db");
+            File.WriteAllBytes(tempFileName, content);
+
+            AppSession session = CreateSession(fileName, password, workFolder, tempFileName, readOnly);
+            session.IsDefaultDatabase = isDefaultDatabase;
+            if (File.Exists(session.ImageContainerFileName))
+            {
+                ImageContainer.Extract(session.ImageContainerFileName, session.Paths.EncryptedImagesPath, password);
+            }
+            return session;
+        }
+
+        /// <summary>
+        /// Creates a new database with every table, writes it encrypted to fileName and returns
+        /// the open session on its working copy.
+        /// </summary>
+        public static AppSession CreateSqLiteDatabase(string fileName, string password)
+        {
+            string workFolder = CreateWorkFolder();
+            string tempFileName = Path.Combine(workFolder, "database.db");
+            using (SQLiteConnection connection = new SQLiteConnection(tempFileName))
+            {
+                connection.Execute("PRAGMA user_version = " + CurrentVersion);
+            }
+            AppSession session = CreateSession(fileName, password, workFolder, tempFileName, false);
+
+            session.OpenedConnection.Close();
+            File.WriteAllBytes(fileName, session.CryptoProvider.Encrypt(File.ReadAllBytes(tempFileName), password));
+            session.OpenedConnection = OpenConnection(tempFileName);
+            return session;
+        }
+
+        public static SQLiteConnection OpenConnection(string tempFileName)
+        {
+            return new SQLiteConnection(tempFileName);
+        }
+
+        private static AppSession CreateSession(string fileName, string password, string workFolder, string tempFileName, bool readOnly)
+        {
+            SQLiteConnection connection = readOnly
+                ? new SQLiteConnection(tempFileName, SQLiteOpenFlags.ReadOnly)
+                : OpenConnection(tempFileName);
+            if (!readOnly)
+            {
+                // Creates missing tables and adds missing columns; existing data stays.
+                foreach (Type rowType in rowTypes)
+                {
+                    connection.CreateTable(rowType);
+                }
+            }
+            string imagesFolder = Path.Combine(workFolder, "images");
+            Directory.CreateDirectory(imagesFolder);
+            AppSession session = new AppSession
+            {
+                SourceVersion = new Version(connection.ExecuteScalar<int>("PRAGMA user_version"), 0),
+                CryptoProvider = new ImageStore(password),
+                InternalEncryptionPassword = password ?? string.Empty,
+                OpenedConnection = connection,
+                OriginalFileName = fileName,
+                Paths = new ImagePathResolver(imagesFolder),
+                TempFileName = tempFileName
+            };
+            session.ControllerManager = new ControllerHub(session);
+            return session;
+        }
+
+        private static string CreateWorkFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "selriro-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        private static bool IsPlainSqlite(byte[] content)
+        {
+            const string header = "SQLite format 3\0";
+            if (content.Length < header.Length)
+            {
+                return false;
+            }
+            for (int i = 0; i < header.Length; i++)
+            {
+                if (content[i] != header[i]) return false;
+            }
+            return true;
+        }
+    }
+}
