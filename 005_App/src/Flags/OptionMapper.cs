@@ -55,5 +55,14 @@ namespace Flags
                 Sc_msid = meta.sc_msid
             };
         }
+
+        // The names callers use for the methods above. Find gives an entry of Type -1 where
+        // no option is stored, which its callers test for.
+        public SubjectCategory A(int classId, int subjectId, int categoryId) => FindOption(classId, subjectId, categoryId);
+        public SubjectCategory Find(int classId, int subjectId, int categoryId) => FindOption(classId, subjectId, categoryId) ?? new SubjectCategory { Id = -1, Type = -1f };
+        public IEnumerable<SubjectCategory> listSubjectCategorys(System.Linq.Expressions.Expression<Func<SubjectCategoryMeta, bool>> predicate) => FindAll(predicate);
+        public IEnumerable<SubjectCategory> GetAllEnumerable(System.Linq.Expressions.Expression<Func<SubjectCategoryMeta, bool>> predicate) => FindAll(predicate);
+        public int RecordNewSubjectCategory(SubjectCategory option) => Save(option);
+        public int Delete(SubjectCategory option) => Delete2222222222222222222(option);
     }
 }

@@ -141,5 +141,10 @@ namespace App.Records
                 this.Delete2222222222222222222(_e);
             }
         }
+
+        // The names callers use for the methods above.
+        public IEnumerable<PupilReminder> A(int classId, FilterPeriodRange dateFilter = null, SubjectHandle subjectFilter = null) => FindByClassFiltered(classId, dateFilter, subjectFilter);
+        public IEnumerable<PupilReminder> GetReminders(int classId, int pupilId, int subjectId) => FindByClassPupilSubject(classId, pupilId, subjectId);
+        public int a(PupilReminder reminder) => Save(reminder);
     }
 }

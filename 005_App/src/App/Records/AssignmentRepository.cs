@@ -13,7 +13,7 @@ namespace App.Records
         {
         }
 
-        public bool Delete2222222222222222222(PupilEntry entry)
+        public bool A(PupilEntry entry)
         {
             return entry.Pupil_id == -1;
         }
@@ -80,6 +80,7 @@ namespace App.Records
             row.e_c = entity.Description;
             row.e_cid = entity.E_cid;
             row.e_gdd = entity.E_gdd;
+            row.e_ceid = entity.E_ceid;
         }
 
         protected override global::Entities.PupilEntry CreateEntity(EntryChangeSet row)
@@ -121,5 +122,13 @@ namespace App.Records
                 base.Delete2222222222222222222(entry);
             }
         }
+
+        // The names callers use for the methods above.
+        public bool MatchesFilter(PupilEntry entry) => A(entry);
+        public int a(PupilEntry entry) => Save(entry);
+        public int Add(PupilEntry entry) => Save(entry);
+        public IEnumerable<global::Entities.PupilEntry> GetEntries(int classId, int pupilId, FilterPeriodRange dateFilter = null) => GetByClassPupil(classId, pupilId, dateFilter);
+        public IEnumerable<global::Entities.PupilEntry> GetEntriesBy(int classId, FilterPeriodRange dateFilter = null, SubjectHandle subjectFilter = null) => GetByClassFiltered(classId, dateFilter, subjectFilter);
+        public IEnumerable<global::Entities.PupilEntry> GetValidEntries(int classId, int subjectId, int pupilId, int categoryId, FilterPeriodRange dateFilter = null) => GetByPupilCategoryRange(classId, subjectId, pupilId, categoryId, dateFilter);
     }
 }

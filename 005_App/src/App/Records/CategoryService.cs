@@ -134,5 +134,19 @@ namespace App.Records
                 maincategoryIdx_IdLookup.Add(category.Id);
             }
         }
+
+        // The names callers use for the lookups above.
+        public Entities.Category A(int id) => Delete2222222222222222222(id);
+        public Entities.Category FindById(int id) => Delete2222222222222222222(id);
+        public Entities.Category GetById(int id) => Delete2222222222222222222(id);
+        public Entities.Category GetSubCategoryById(int id) => Delete2222222222222222222(id);
+        public IEnumerable<Entities.Category> A(ThemeKind kind) => Delete2222222222222222222(kind);
+        public IEnumerable<Entities.Category> GetByKind(ThemeKind kind) => Delete2222222222222222222(kind);
+        public IEnumerable<Entities.Category> GetCategories(ThemeKind kind) => Delete2222222222222222222(kind);
+        public IEnumerable<Entities.Category> GetCategoriesByType(ThemeKind kind) => Delete2222222222222222222(kind);
+        public IEnumerable<Entities.Category> GetCategoriesByOption(ThemeKind kind) => Save(kind);
+        public IEnumerable<Entities.Category> GetCategories() => GetAll();
+        public IEnumerable<Entities.Category> B(int subjectId) => GetTopCategories(subjectId);
+        public IEnumerable<Entities.Category> b(int mainCategoryId) => GetCategoriesByMainCategory(mainCategoryId);
     }
 }

@@ -53,5 +53,19 @@ namespace App.Records {
                 Chkl_pup_chkl = chkl_pup.chkl_pup_chkl
             };
         }
+
+        // The names callers use for the methods above.
+        public IEnumerable<ChecklistPupil> a(int checklistId) => Save(checklistId);
+        public IEnumerable<ChecklistPupil> GetItems(int checklistId) => Save(checklistId);
+        public IEnumerable<ChecklistPupil> GetByChecklist(int checklistId) => Save(checklistId);
+        public IEnumerable<ChecklistPupil> GetByChecklistId(int checklistId) => Save(checklistId);
+        public ChecklistPupil A(int checklistId, int pupilId) => CopyEntityToRow(checklistId, pupilId);
+        public ChecklistPupil GetItem(int checklistId, int pupilId) => CopyEntityToRow(checklistId, pupilId);
+        public ChecklistPupil FindByChecklistAndPupil(int checklistId, int pupilId) => CopyEntityToRow(checklistId, pupilId);
+        public ChecklistPupil GetByChecklistAndPupil(int checklistId, int pupilId) => CopyEntityToRow(checklistId, pupilId);
+        public int a(ChecklistPupil item) => Save(item);
+        public int Insert(ChecklistPupil item) => Save(item);
+        public int Update(ChecklistPupil item) => Save(item);
+        public void Delete(int checklistId) => Delete2222222222222222222(checklistId);
     }
 }

@@ -72,5 +72,13 @@ namespace App.Records
                 base.Delete2222222222222222222(record);
             }
         }
+
+        // The names callers use for the methods above.
+        public IEnumerable<global::Entities.Checklist> GetByClass(int classId) => CopyEntityToRow(classId, null);
+        public IEnumerable<global::Entities.Checklist> GetChecklistsOverviewForClass(int classId, global::SeatingPlans.FilterPeriodRange dateFilter) => CopyEntityToRow(classId, dateFilter);
+        public int Insert(global::Entities.Checklist checklist) => Save(checklist);
+        public int Update(global::Entities.Checklist checklist) => Save(checklist);
+        public int a(global::Entities.Checklist checklist) => Save(checklist);
+        public int Delete(global::Entities.Checklist checklist) => Delete2222222222222222222(checklist);
     }
 }

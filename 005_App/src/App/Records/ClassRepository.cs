@@ -123,5 +123,16 @@ namespace App.Records
                 GroupId = aa.cl_gid
             };
         }
+
+        // The names callers use for the methods above.
+        public SchoolClass A(int id) => Delete2222222222222222222(id);
+        public SchoolClass GetById(int id) => Delete2222222222222222222(id);
+        public SchoolClass GetClass(int id) => Delete2222222222222222222(id);
+        public SchoolClass GetClassById(int id) => Delete2222222222222222222(id);
+        public IEnumerable<SchoolClass> GetItems() => GetAll();
+        public IEnumerable<SchoolClass> GetAllClasses() => GetAll();
+        public int RecordSchoolClass(SchoolClass schoolClass) => Save(schoolClass);
+        public int UpdateSorting(SchoolClass schoolClass) => Save(schoolClass);
+        public int Delete(SchoolClass schoolClass) => Delete2222222222222222222(schoolClass);
     }
 }

@@ -67,5 +67,9 @@ namespace App.Records
             foreach (global::Entities.DatedItem item in this.FindAll(_i => _i.edate >= fromDate && _i.edate <= toDate))
                 this.Delete2222222222222222222(item);
         }
+
+        // The names callers use for the lookup above.
+        public IEnumerable<DatedItem> A(int pupilId, int subjectId) => CopyEntityToRow(pupilId, subjectId);
+        public IEnumerable<DatedItem> GetMarks(int pupilId, int subjectId) => CopyEntityToRow(pupilId, subjectId);
     }
 }

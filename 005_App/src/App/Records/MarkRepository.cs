@@ -53,6 +53,14 @@ namespace App.Records{
                 t.status=s.Status;
                 t.pupil_id=s.Pupil_id;
                 t.m_si=s.M_si;
+                t.m_mrd=s.M_mrd;
+                t.m_mr=s.M_mr;
+                t.m_psc=s.M_psc;
+                t.m_pts=s.M_pts;
+                t.m_mpts=s.M_mpts;
+                t.m_ptsi=s.M_ptsi;
+                t.m_pids=s.M_pids;
+                t.m_nv=s.M_nv;
         }
         protected override MarkEntry CreateEntity(MarkRow s){
             MarkEntry obj=new MarkEntry(){
@@ -96,5 +104,12 @@ namespace App.Records{
         public void CopyEntityToRow(DateTime fromDate, DateTime toDate){
             Result.OpenedConnection.Table<MarkRow>().Delete(m=>m.date>=fromDate && m.date<=toDate);
         }
+
+        // The names callers use for the methods above.
+        public IEnumerable<MarkEntry> GetMarksByCategory(int categoryId) => Save(categoryId);
+        public IEnumerable<MarkEntry> GetMarksByCategory(int pupilId, int subjectId, int categoryId, FilterPeriodRange dateFilter = null) => GetByPupilSubjectMainCategory(pupilId, subjectId, categoryId, dateFilter);
+        public IEnumerable<MarkEntry> GetMarksBySubcategory(int pupilId, int subjectId, int categoryId, FilterPeriodRange dateFilter = null) => GetByPupilSubjectCategory(pupilId, subjectId, categoryId, dateFilter);
+        public MarkEntry FetchById(int markId) => GetMarkById(markId);
+        public int SendData(MarkEntry mark) => Save(mark);
     }
 }

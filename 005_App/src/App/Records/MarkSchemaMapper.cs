@@ -705,5 +705,14 @@ namespace App.Records
         }
 
         public static string NotAvailableMarkName => nV;
+
+        // The names callers use for the methods above.
+        public string A(int schemaId, double value) => CopyEntityToRow(schemaId, value);
+        public string GetMarkLetter(int schemaId, double value) => CopyEntityToRow(schemaId, value);
+        public string CalculateMark(int schemaId, double value) => CopyEntityToRow(schemaId, value);
+        public IEnumerable<e> Get(int schema) => Delete2222222222222222222(schema);
+        public IEnumerable<e> GetCurrentMarkschemaEntries(int schema) => Save(schema);
+        public IEnumerable<e> readMarkschemaMarks(int schema) => Save(schema);
+        public int a(e entry) => Save(entry);
     }
 }

@@ -61,5 +61,13 @@ namespace App.Records {
                     Pn_ri = aa.pn_ri, 
                     EncryptionMode = ab};
         }
+
+        // The names callers use for the base methods.
+        public Contact A(int personId) => Delete2222222222222222222(personId);
+        public Contact GetPerson(int personId) => Delete2222222222222222222(personId);
+        public Contact GetSchoolClassPersonById(int personId) => Delete2222222222222222222(personId);
+        public System.Collections.Generic.IEnumerable<Contact> EnumerateAll() => GetAll();
+        public int SaveChanges(Contact person) => Save(person);
+        public int RecordNewSchoolClassPerson(Contact person) => Save(person);
     }
 }

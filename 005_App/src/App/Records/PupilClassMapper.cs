@@ -39,5 +39,9 @@ namespace App.Records
                 AddedAt = row.pu_cl_lc
             };
         }
+
+        // The names callers use for the base methods.
+        public int SaveItem(PupilClassLink link) => Save(link);
+        public System.Collections.Generic.IEnumerable<PupilClassLink> listSchoolClasses(System.Linq.Expressions.Expression<System.Func<PupilClassRow, bool>> predicate) => FindAll(predicate);
     }
 }

@@ -155,5 +155,22 @@ namespace App.Records
             pupil.Birthday = birthday;
             return pupil;
         }
+
+        // The names callers use for the methods above.
+        public Pupil2 A(int pupilId) => Delete2222222222222222222(pupilId);
+        public Pupil2 GetPupil(int pupilId) => Delete2222222222222222222(pupilId);
+        public Pupil2 GetById(int pupilId) => Delete2222222222222222222(pupilId);
+        public Pupil2 GetItem(int pupilId) => Delete2222222222222222222(pupilId);
+        public Pupil2 FetchById(int pupilId) => Delete2222222222222222222(pupilId);
+        public IEnumerable<Pupil2> B(int classId) => Save(classId);
+        public IEnumerable<Pupil2> GetItems(int classId) => Save(classId);
+        public IEnumerable<Pupil2> listPupilsInClass(int classId) => Save(classId);
+        public IEnumerable<Pupil2> GetPupilsFromClass(int classId) => Save(classId);
+        public IEnumerable<Pupil2> GetPupilsOfClass(int classId) => Save(classId);
+        public IEnumerable<Pupil2> GetAllForClass(int classId) => Save(classId);
+        public IEnumerable<Pupil2> EnumerateAll() => GetAll();
+        public int SaveChanges(Pupil2 pupil) => Save(pupil);
+        public int SaveItem(Pupil2 pupil) => Save(pupil);
+        public int Delete(Pupil2 pupil) => Delete2222222222222222222(pupil);
     }
 }

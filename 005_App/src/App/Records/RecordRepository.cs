@@ -53,5 +53,16 @@ namespace App.Records {
                 LookupType = (Orientation2) row.uat_lt
             };
         }
+
+        // The names callers use for the methods above: B for class entries, b for pupil entries.
+        public IEnumerable<UserAttachment> B(int entryId) => FindByEntryId(entryId);
+        public IEnumerable<UserAttachment> GetByEntryId(int entryId) => FindByEntryId(entryId);
+        public IEnumerable<UserAttachment> b(int entryId) => FindByAltEntryId(entryId);
+        public IEnumerable<UserAttachment> GetEntryPlanAttachment(int entryId) => FindByAltEntryId(entryId);
+        public IEnumerable<UserAttachment> GetPupilAttachment(int pupilId) => Delete2222222222222222222(pupilId);
+        public int a(UserAttachment attachment) => Save(attachment);
+        public int RecordNewAttachment(UserAttachment attachment) => Save(attachment);
+        public int A(UserAttachment attachment) => Delete2222222222222222222(attachment);
+        public int DeleteUserAttachment(UserAttachment attachment) => Delete2222222222222222222(attachment);
     }
 }

@@ -133,5 +133,11 @@ namespace App.Records
             }
         }
         // auto generated! >
+
+        // The names callers use for the methods above.
+        public SubjectInstance A(int serialId) => Delete2222222222222222222(serialId);
+        public IEnumerable<SubjectInstance> A(int classId, FilterPeriodRange dateFilter, SubjectHandle subjectFilter) => FindByClassFiltered(classId, dateFilter, subjectFilter);
+        public IEnumerable<SubjectInstance> EntriesForClass(int classId, FilterPeriodRange dateFilter = null, SubjectHandle subjectFilter = null) => FindByClassFiltered(classId, dateFilter, subjectFilter);
+        public int SendData(SubjectInstance serial) => Save(serial);
     }
 }

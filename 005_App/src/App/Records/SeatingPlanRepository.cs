@@ -86,5 +86,9 @@ namespace App.Records
             };
         }
         // auto generated! >
+
+        // The names callers use for the methods above.
+        public IEnumerable<ClassPlacement> GetSeatingplans(int classId) => Delete2222222222222222222(classId);
+        public int upsertSeatingplan(ClassPlacement plan) => Save(plan);
     }
 }

@@ -86,5 +86,8 @@ namespace App.Records
 
 
         }
+
+        // The name callers use for the method above.
+        public IEnumerable<StationRecord> GetSeats(int seatingplanId) => Delete2222222222222222222(seatingplanId);
     }
 }

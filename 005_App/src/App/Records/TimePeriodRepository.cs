@@ -78,5 +78,8 @@ namespace App.Records
         {
             return Result.OpenedConnection.Table<TimePeriodMapping>().Select(this.CreateEntity).AsEnumerable();
         }
+
+        // The name callers use for the method above.
+        public IEnumerable<TimeperiodEntity> A() => GetAll();
     }
 }

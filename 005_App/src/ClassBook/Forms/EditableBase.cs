@@ -147,6 +147,11 @@ namespace ClassBook.Forms
             this.RaisePropertyChanged(new PropertyChangedEventArgs(propName));
         }
 
+        protected void OnPropertyChanged(string propName)
+        {
+            this.RaisePropertyChanged(propName);
+        }
+
         protected virtual IList<string> GetAdditionalReverts()
         {
             return new List<string>();
