@@ -286,7 +286,7 @@ namespace SeatingPlans
 									File.Move(e.NewDatabasePath, newExistingFileName);
 								}
 							}
-							AppSession result = DatabaseFactory.CreateSqLiteDatabase(e.NewDatabasePath, e.Password);
+							AppSession result = SqliteConnectionProvider.CreateSqLiteDatabase(e.NewDatabasePath, e.Password);
 							dbSettings = new DatabaseSettings()
 							{
 								DatabaseFileName = e.NewDatabasePath
@@ -301,7 +301,7 @@ namespace SeatingPlans
 							{
 								DatabaseFileName = e.ExistingDatabasePath
 							};
-							q = AppContext.OpenDatabase(selriroMainFormInterface, e.ExistingDatabasePath, StringTable.GetString34(), true);
+							q = AppContext.Create(selriroMainFormInterface, e.ExistingDatabasePath, StringTable.GetString34(), true);
 						}
 						// The chosen path is stored as the default, which is what
 						// OpenDefaultDatabase reads at the next start.
@@ -351,7 +351,7 @@ namespace SeatingPlans
 					}
 					MainForm resultDocument = new MainForm()
 					{
-						EditValue = AppContext.OpenDatabase(selriroMainFormInterface, dbSettings.DatabaseFileName, StringTable.GetString34(), true),
+						EditValue = AppContext.Create(selriroMainFormInterface, dbSettings.DatabaseFileName, StringTable.GetString34(), true),
 						MdiParent = (Form)selriroMainFormInterface
 					};
 					resultDocument.Show();
@@ -382,7 +382,7 @@ namespace SeatingPlans
 					}
 					MainForm resultDocument = new MainForm
 					{
-						EditValue = AppContext.OpenDatabase(selriroMainFormInterface, openDialog.FileName, StringTable.GetString34(), false),
+						EditValue = AppContext.Create(selriroMainFormInterface, openDialog.FileName, StringTable.GetString34(), false),
 						MdiParent = (Form)selriroMainFormInterface
 					};
 					resultDocument.Show();
@@ -611,7 +611,7 @@ namespace SeatingPlans
 					else
 					{
 						IEncryptionService crypto = new AesCipher(password, System.Security.Cryptography.CipherMode.CBC);
-						fileResult = crypto.DecryptBytes(fileBytes);
+						fileResult = crypto.EncryptBytes(fileBytes);
 					}
 					string sessionDb = System.IO.Path.GetTempFileName();
 					// GetTempFileName creates an empty file, and it is deleted only so the path
@@ -760,7 +760,7 @@ namespace SeatingPlans
 						{
 							AppSettings.Default.LastSelectedHandyIps.Add(ipOrHostName);
 						}
-						AppContext editValue = AppContext.OpenDatabase(selriroMainForm, dr.Result.LocalDatabaseFilePath, StringTable.GetString34(), closeDefaultDbWithoutAsk);
+						AppContext editValue = AppContext.Create(selriroMainForm, dr.Result.LocalDatabaseFilePath, StringTable.GetString34(), closeDefaultDbWithoutAsk);
 						MainForm resultDocument = new MainForm()
 						{
 							EditValue = editValue,
@@ -810,7 +810,7 @@ namespace SeatingPlans
 
 						// The target is opened on the same working file as the source, and
 						// OriginalFileName points it at the chosen output path.
-						AppSession target = DatabaseFactory.OpenSQLiteDatabase(source.TempFileName, selriroMainFormInterface, source.InternalEncryptionPassword, true, false, false);
+						AppSession target = SqliteConnectionProvider.OpenDatabase(source.TempFileName, selriroMainFormInterface, source.InternalEncryptionPassword, true, false, false);
 						target.OriginalFileName = saveDbDialog.FileName;
 						Anonymiser exchangePreserver = new Anonymiser();
 						string exportEntryInfo = string.Empty;
@@ -881,7 +881,7 @@ namespace SeatingPlans
 						}
 						AppContext.EncryptDatabaseFile(target, string.Empty);
 						File.Delete(tempLastSessionFilePath);
-						source.OpenedConnection = DatabaseFactory.OpenSQLiteConnection(source.TempFileName);
+						source.OpenedConnection = SqliteConnectionProvider.OpenConnection(source.TempFileName);
 					}
 				}
 				if (errors.Length > 0)

@@ -169,7 +169,7 @@ namespace App.Pupils
 
 							// creating  default value for each new class given in the import file
 
-							foreach (Category markCategoryEntity in
+							foreach (Entities.Category markCategoryEntity in
 								m_ControllerManager.CategoryController.A(ThemeKind.Value2))
 							{
 
