@@ -33,6 +33,7 @@ using App.Classroom;
 using App.Records;
 using ClassBook.Forms;
 using Entities;
+using Category = Entities.Category;
 using Localization;
 
 namespace SeatingPlans {

@@ -86,5 +86,11 @@ namespace App.Records
             var retVal = new T { Id = -1 };
             return retVal;
         }
+
+        // The names callers use for CreateEntity.
+        public T CreateNew<T>() where T : IIdentified, new() => CreateEntity<T>();
+        public T CreateNewItem<T>() where T : IIdentified, new() => CreateEntity<T>();
+        public T GetNewObject<T>() where T : IIdentified, new() => CreateEntity<T>();
+        public T createInitializedCEntity<T>() where T : IIdentified, new() => CreateEntity<T>();
     }
 }

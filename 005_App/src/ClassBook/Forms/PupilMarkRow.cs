@@ -11,6 +11,7 @@ namespace ClassBook.Forms
     using Selriro.Core;
 
     using Entities;
+    using Category = Entities.Category;
 
     using DevExpress.LookAndFeel;
     using DevExpress.Skins;
