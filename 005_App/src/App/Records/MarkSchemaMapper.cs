@@ -663,6 +663,10 @@ namespace App.Records
                 {
                     return marks[0].Markname;
                 }
+                if (idx == marks.Count - 1)
+                {
+                    return marks[idx].Markname;
+                }
 
                 var lower = marks[idx];
                 var upper = marks[idx + 1];

@@ -9,9 +9,10 @@ namespace App.Records
 {
     /// <summary>
     /// Opens and creates the program's database files. A database file is encrypted as a whole
-    /// (DatabaseEncryptor); opening decrypts it into a temporary working folder (the database
-    /// file plus an images folder filled from the image container) and holds a sqlite-net
-    /// connection on the working copy. AppContext.EncryptDatabaseFile writes it back.
+    /// (DatabaseEncryptor); opening decrypts it into a temporary working copy (the database file
+    /// and, beside it, an images folder filled from the image container) and holds a sqlite-net
+    /// connection on it. AppContext.EncryptDatabaseFile writes it back, DeleteTempDatabase
+    /// removes both.
     /// </summary>
     public static class SqliteConnectionProvider
     {
@@ -56,11 +57,10 @@ namespace App.Records
                 throw new CryptographicException("The file is neither an encrypted nor a plain database: " + fileName);
             }
 
-            string workFolder = CreateWorkFolder();
-            string tempFileName = Path.Combine(workFolder, "database.db");
+            string tempFileName = NewTempName();
             File.WriteAllBytes(tempFileName, content);
 
-            AppSession session = CreateSession(fileName, password, workFolder, tempFileName, readOnly);
+            AppSession session = CreateSession(fileName, password, tempFileName, readOnly);
             session.IsDefaultDatabase = isDefaultDatabase;
             if (File.Exists(session.ImageContainerFileName))
             {
@@ -75,13 +75,12 @@ namespace App.Records
         /// </summary>
         public static AppSession CreateSqLiteDatabase(string fileName, string password)
         {
-            string workFolder = CreateWorkFolder();
-            string tempFileName = Path.Combine(workFolder, "database.db");
+            string tempFileName = NewTempName();
             using (SQLiteConnection connection = new SQLiteConnection(tempFileName))
             {
                 connection.Execute("PRAGMA user_version = " + CurrentVersion);
             }
-            AppSession session = CreateSession(fileName, password, workFolder, tempFileName, false);
+            AppSession session = CreateSession(fileName, password, tempFileName, false);
 
             session.OpenedConnection.Close();
             File.WriteAllBytes(fileName, session.CryptoProvider.Encrypt(File.ReadAllBytes(tempFileName), password));
@@ -94,7 +93,7 @@ namespace App.Records
             return new SQLiteConnection(tempFileName);
         }
 
-        private static AppSession CreateSession(string fileName, string password, string workFolder, string tempFileName, bool readOnly)
+        private static AppSession CreateSession(string fileName, string password, string tempFileName, bool readOnly)
         {
             SQLiteConnection connection = readOnly
                 ? new SQLiteConnection(tempFileName, SQLiteOpenFlags.ReadOnly)
@@ -107,7 +106,7 @@ namespace App.Records
                     connection.CreateTable(rowType);
                 }
             }
-            string imagesFolder = Path.Combine(workFolder, "images");
+            string imagesFolder = tempFileName + "-images";
             Directory.CreateDirectory(imagesFolder);
             AppSession session = new AppSession
             {
@@ -123,11 +122,9 @@ namespace App.Records
             return session;
         }
 
-        private static string CreateWorkFolder()
+        private static string NewTempName()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "selriro-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            return folder;
+            return Path.Combine(Path.GetTempPath(), "selriro-" + Guid.NewGuid().ToString("N") + ".db");
         }
 
         private static bool IsPlainSqlite(byte[] content)
