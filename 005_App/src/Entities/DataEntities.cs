@@ -87,16 +87,13 @@ namespace Entities
         public Compression EncryptionMode { get; set; }
 
         /// <summary>True while no name, address or phone field holds text.</summary>
-        public bool IsClean
+        public bool IsClean()
         {
-            get
+            foreach (string s in new[] { Lastname, Firstname, Email, Phone, Street, Streetnumber, State, Zip, City, Country, Pn_px, Pn_ph2, Pn_ph3 })
             {
-                foreach (string s in new[] { Lastname, Firstname, Email, Phone, Street, Streetnumber, State, Zip, City, Country, Pn_px, Pn_ph2, Pn_ph3 })
-                {
-                    if (!string.IsNullOrEmpty(s)) return false;
-                }
-                return true;
+                if (!string.IsNullOrEmpty(s)) return false;
             }
+            return true;
         }
 
         /// <summary>Copies every field except Id from the other contact.</summary>

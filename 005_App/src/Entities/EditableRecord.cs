@@ -76,6 +76,12 @@ namespace Entities
             }
         }
 
+        /// <summary>The name some callers use for Export.</summary>
+        public void A(T target, CloneOptions options = default)
+        {
+            Export(target, options);
+        }
+
         void IExporter.Export(object target, CloneOptions options)
         {
             Export(target as T, options);
