@@ -12,6 +12,7 @@ using DevExpress.XtraLayout;
 
 using AppContext = ClassBook.Forms.AppContext;
 using Entities;
+using Category = Entities.Category;
 using SeatingPlans;
 using App.PupilMarks;
 using App.Records;

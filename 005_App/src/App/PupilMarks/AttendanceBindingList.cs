@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using Entities;
+using Category = Entities.Category;
 using App.Pupils;
 using App.Records;
 using Selriro.Core;

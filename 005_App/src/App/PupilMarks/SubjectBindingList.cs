@@ -1,6 +1,7 @@
 using App.Records;
 using DevExpress.XtraEditors;
 using Entities;
+using Category = Entities.Category;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
