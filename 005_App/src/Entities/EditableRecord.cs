@@ -21,12 +21,6 @@ namespace Entities
 
         private readonly Dictionary<string, object> snapshot = new Dictionary<string, object>();
 
-        /// <summary>Starts an edit cycle from the current values (the same as Save).</summary>
-        public void Init()
-        {
-            Save();
-        }
-
         protected override void OnEditStateChanged()
         {
             snapshot.Clear();

@@ -57,7 +57,7 @@ namespace App.Records
             }))
             {
                 Pupil2 pupil = this.CreateEntity(row);
-                pupil.Save();
+                pupil.a();
                 yield return pupil;
             }
         }

@@ -147,6 +147,18 @@ namespace ClassBook.Forms
             this.RaisePropertyChanged(new PropertyChangedEventArgs(propName));
         }
 
+        // Names callers use: a/Init/UpdatePropertyValues start an edit (Save), C/DataHasChanged
+        // re-announce the dirty properties (Cancel).
+        public void a() { this.Save(); }
+
+        public void Init() { this.Save(); }
+
+        public void UpdatePropertyValues() { this.Save(); }
+
+        public void C() { this.Cancel(); }
+
+        public void DataHasChanged() { this.Cancel(); }
+
         protected void OnPropertyChanged(string propName)
         {
             this.RaisePropertyChanged(propName);
