@@ -87,7 +87,8 @@ namespace App.Records
 
         }
 
-        // The name callers use for the method above.
+        // The names callers use for the method above.
         public IEnumerable<StationRecord> GetSeats(int seatingplanId) => Delete2222222222222222222(seatingplanId);
+        public IEnumerable<StationRecord> GetSeatingplanSeatsBySeatingplanId(int seatingplanId) => Delete2222222222222222222(seatingplanId);
     }
 }
