@@ -51,7 +51,7 @@ namespace Flags
         {
             foreach (SubjectInfoMeta meta in Result.OpenedConnection.Table<SubjectInfoMeta>().OrderBy((SubjectInfoMeta sp) => sp.subject))
             {
-                yield return this.Delete2222222222222222222(meta);
+                yield return this.CreateEntity(meta);
             }
         }
 
@@ -72,7 +72,7 @@ namespace Flags
             x.value = item.Value;
         }
 
-        protected override SubjectInfo Delete2222222222222222222(SubjectInfoMeta meta)
+        protected override SubjectInfo CreateEntity(SubjectInfoMeta meta)
         {
             return new SubjectInfo()
             {
@@ -133,5 +133,21 @@ namespace Flags
                 }
             }
         }
+
+        // The names callers use for the methods above.
+        public SubjectInfo A(int subjectId) => Delete2222222222222222222(subjectId);
+        public SubjectInfo GetById(int subjectId) => Delete2222222222222222222(subjectId);
+        public SubjectInfo FetchById(int subjectId) => Delete2222222222222222222(subjectId);
+        public SubjectInfo GetSubjectById(int subjectId) => Delete2222222222222222222(subjectId);
+        public IEnumerable<SubjectInfo> GetByClass(int classId) => GetSubjectsByClass(classId);
+        public IEnumerable<SubjectInfo> GetAllForClassId(int classId) => GetSubjectsByClass(classId);
+        public IEnumerable<SubjectInfo> GetPlainSubjectsFromClass(int classId) => GetSubjectsByClass(classId);
+        public IEnumerable<SubjectInfo> GetSubjectsFromClass(int classId) => GetSubjectsByClass(classId);
+        public IEnumerable<SubjectInfo> GetSubjectsBySchoolClassId(int classId) => GetSubjectsByClass(classId);
+        public IEnumerable<SubjectInfo> SubjectDataFor(int classId) => GetSubjectsByClass(classId);
+        public IEnumerable<SubjectInfo> ccd(int classId) => GetSubjectsByClass(classId);
+        public IEnumerable<SubjectInfo> GetAllSubjectItems() => GetAllSubjects();
+        public int RecordSubject(SubjectInfo subject) => Save(subject);
+        public int DeleteSubject(SubjectInfo subject) => Delete2222222222222222222(subject);
     }
 }

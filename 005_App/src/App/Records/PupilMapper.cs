@@ -25,7 +25,7 @@ namespace App.Records
         {
             foreach (PupilMapping row in Result.OpenedConnection.Table<PupilMapping>().ToList<PupilMapping>())
             {
-                yield return this.Delete2222222222222222222(row);
+                yield return this.CreateEntity(row);
             }
         }
 
@@ -56,7 +56,7 @@ namespace App.Records
                 classId
             }))
             {
-                Pupil2 pupil = this.Delete2222222222222222222(row);
+                Pupil2 pupil = this.CreateEntity(row);
                 pupil.a();
                 yield return pupil;
             }
@@ -64,7 +64,7 @@ namespace App.Records
 
         protected override void CopyEntityToRow(Pupil2 pupil, PupilMapping row)
         {
-            IEncryptionService crypto = Result.CryptoProvider.A(CipherMode2.Value1, pupil.EncryptionMode, (string)null);
+            IEncryptionService crypto = Result.CryptoProvider.OpenStore(CipherMode2.Value1, pupil.EncryptionMode, (string)null);
             row._id = pupil.Id;
             row.lastname = crypto.DecryptText(pupil.LastName);
             row.firstname = crypto.DecryptText(pupil.FirstName);
@@ -102,14 +102,14 @@ namespace App.Records
             row.p_nv = pupil.PhotoNoteValue;
         }
 
-        protected override Pupil2 Delete2222222222222222222(PupilMapping row)
+        protected override Pupil2 CreateEntity(PupilMapping row)
         {
             if (row == null)
             {
                 return null;
             }
             Compression mode = (Compression)row.p_e;
-            IEncryptionService crypto = Result.CryptoProvider.A(CipherMode2.Value1, mode, (string)null);
+            IEncryptionService crypto = Result.CryptoProvider.OpenStore(CipherMode2.Value1, mode, (string)null);
             Pupil2 pupil = new Pupil2
             {
                 Id = row._id,
@@ -155,5 +155,22 @@ namespace App.Records
             pupil.Birthday = birthday;
             return pupil;
         }
+
+        // The names callers use for the methods above.
+        public Pupil2 A(int pupilId) => Delete2222222222222222222(pupilId);
+        public Pupil2 GetPupil(int pupilId) => Delete2222222222222222222(pupilId);
+        public Pupil2 GetById(int pupilId) => Delete2222222222222222222(pupilId);
+        public Pupil2 GetItem(int pupilId) => Delete2222222222222222222(pupilId);
+        public Pupil2 FetchById(int pupilId) => Delete2222222222222222222(pupilId);
+        public IEnumerable<Pupil2> B(int classId) => Save(classId);
+        public IEnumerable<Pupil2> GetItems(int classId) => Save(classId);
+        public IEnumerable<Pupil2> listPupilsInClass(int classId) => Save(classId);
+        public IEnumerable<Pupil2> GetPupilsFromClass(int classId) => Save(classId);
+        public IEnumerable<Pupil2> GetPupilsOfClass(int classId) => Save(classId);
+        public IEnumerable<Pupil2> GetAllForClass(int classId) => Save(classId);
+        public IEnumerable<Pupil2> EnumerateAll() => GetAll();
+        public int SaveChanges(Pupil2 pupil) => Save(pupil);
+        public int SaveItem(Pupil2 pupil) => Save(pupil);
+        public int Delete(Pupil2 pupil) => Delete2222222222222222222(pupil);
     }
 }
