@@ -31,9 +31,9 @@ namespace SeatingPlans
 	using Selriro;
 	using Selriro.Core;
 	using Selriro.UserInterface;
-	using Selriro.UserInterface.Tools;
+	using Selriro.Tools;
 	using AppContext = ClassBook.Forms.AppContext;
-	using LicenseManager = Selriro.Core.LicenseManager;
+	using LicenseManager = Selriro.Core.LicenseProvider;
 
 	public class DocumentManager : INotifyPropertyChanged
 	{

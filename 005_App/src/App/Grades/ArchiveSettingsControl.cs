@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.Controls;
 using Selriro;
 using Selriro.Archiving;
 using Selriro.Core;
-using Selriro.Encryption;
 
 namespace App.Grades 
 {
@@ -14,7 +13,7 @@ namespace App.Grades
     {
 #region Fields and Data Bindings
         private BindingSource bindingSource;
-	    private ArchivingConfiguration editValue;
+	    private ArchiveSettingsViewModel editValue;
 #endregion
         public ArchiveSettingsControl() 
         {
@@ -23,7 +22,7 @@ namespace App.Grades
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [Browsable(false)]
-        public ArchivingConfiguration EditValue
+        public ArchiveSettingsViewModel EditValue
         {
 			get
 			{

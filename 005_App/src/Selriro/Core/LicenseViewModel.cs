@@ -8,6 +8,7 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using License = Selriro.Core.LicenseInfo;
 
 using App.PupilMarks;
 

@@ -1,0 +1,31 @@
+/*
+ * Settings of an upload to the handheld: its address (from Z) and whether pictures go along.
+ */
+namespace Selriro.UserInterface
+{
+    using System.Threading;
+    using SeatingPlans;
+
+    public class HandyConnectionSettings : Z
+    {
+        private bool includePictures = true;
+
+        public HandyConnectionSettings(SynchronizationContext context) : base(context)
+        {
+        }
+
+        public bool IncludePictures
+        {
+            get { return includePictures; }
+            set
+            {
+                if (value == includePictures)
+                {
+                    return;
+                }
+                includePictures = value;
+                B(nameof(IncludePictures));
+            }
+        }
+    }
+}
