@@ -572,7 +572,7 @@ namespace SeatingPlans
 
         private void initPupilReminder(Seatplate seatplate)
         {
-            var rmndrs = new ReminderSummary(EditValue.ControllerManager.ReminderController.GetReminders(EditValue.SelectedClassId, seatplate.Pupil.Id, EditValue.SelectedSubject.Id), EditValue.ControllerManager);
+            var rmndrs = new ReminderCollection(EditValue.ControllerManager.ReminderController.GetReminders(EditValue.SelectedClassId, seatplate.Pupil.Id, EditValue.SelectedSubject.Id), EditValue.ControllerManager);
 
             seatplate.OverdueCount = rmndrs.OverdueCount;
             seatplate.DueCount = rmndrs.DueCount;
