@@ -126,7 +126,7 @@ namespace SeatingPlans
       }
     }
 
-    public CategoryList OnetimeEntrycategoryList
+    public TypedBindingList OnetimeEntrycategoryList
     {
       get => onetimeEntrycategoryList;
       set
@@ -142,7 +142,7 @@ namespace SeatingPlans
       }
     }
 
-    public CategoryList MultiEntrycategoryList
+    public TypedBindingList MultiEntrycategoryList
     {
       get => multiEntrycategoryList;
       set

@@ -30,8 +30,8 @@ namespace SeatingPlans {
         private CategoryBindingList selectedSubjectList;
         private global::Entities.Checklist m_SelectedChecklist;
         private global::App.PupilMarks.MarkCategoryItemList selectedMarkCategoryItemList;
-        private global::App.PupilMarks.CategoryList onetimeEntrycategoryList;
-        private global::App.PupilMarks.CategoryList multiEntrycategoryList;
+        private global::App.PupilMarks.TypedBindingList onetimeEntrycategoryList;
+        private global::App.PupilMarks.TypedBindingList multiEntrycategoryList;
         private global::App.PupilMarks.ChecklistBindingList selectedListOfChecklists;
         private float m_DPIScale;
         private Color m_SkinTextColor;

@@ -11,7 +11,7 @@ namespace App.PupilMarks
         {
         }
 
-        public static void DrawCategories(Graphics graphics, Rectangle bounds, n categories)
+        public static void DrawCategories(Graphics graphics, Rectangle bounds, MarkCategory categories)
         {
             float scale = graphics.DpiX / 96f;
             if (categories.Maincategory == null)
@@ -38,7 +38,7 @@ namespace App.PupilMarks
             if (viewInfo == null)
                 return;
 
-            var categories = viewInfo.EditValue as n;
+            var categories = viewInfo.EditValue as MarkCategory;
             if (categories != null)
                 DrawCategories(info.Cache.Graphics, info.Bounds, categories);
         }
