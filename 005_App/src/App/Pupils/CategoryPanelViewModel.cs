@@ -12,7 +12,7 @@ using Selriro.Core;
 namespace App.Pupils
 {
     /// <inheritdoc />
-    public class CategoryPanelViewModel : PupilPanelViewModelBase, INotifyPropertyChanged
+    public class CategoryPanelViewModel : PupilRowBase, INotifyPropertyChanged
     {
         private Color _valueColor;
         private Color _nameColor;

@@ -5,7 +5,7 @@ using Entities;
 using Selriro.Core;
 namespace ClassBook.Forms
 {
-    public class MarkRowItem : BaseWidget
+    public class MarkRowItem : PupilRowBase
     {
         #region Fields
         Pupil2 pupil; Color valueColor; Color nameColor; Color countColor;

@@ -18,7 +18,7 @@ namespace ClassBook.Forms
     /// <summary>
     /// ReportItem class for Category reports
     /// </summary>
-    public class PupilMarkRow : GradeRowBase
+    public class PupilMarkRow : PupilRowBase
     {
         private Color valueColor;
         private Color nameColor;

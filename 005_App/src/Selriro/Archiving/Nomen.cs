@@ -4,7 +4,7 @@
  */
 namespace Selriro.Archiving
 {
-    using App.Grades;
+    using global::App.Grades;
 
     public static class Nomen
     {

@@ -12,8 +12,10 @@ namespace App.PupilMarks
     using System.Linq;
     using App.Records;
     using ClassBook.Forms;
+    using AppContext = ClassBook.Forms.AppContext;
     using Entities;
-    using Flags;
+    using Category = Entities.Category;
+    using App.Pupils;
 
     public class CachedData : INotifyPropertyChanged, IDisposable
     {

@@ -13,7 +13,9 @@ namespace App.PupilMarks
     using System.Runtime.CompilerServices;
     using App.Records;
     using ClassBook.Forms;
+    using AppContext = ClassBook.Forms.AppContext;
     using Entities;
+    using Category = Entities.Category;
     using SeatingPlans;
 
     public class EditorModel : INotifyPropertyChanged, IDisposable

@@ -7,6 +7,7 @@ namespace App.PupilMarks
     using System.ComponentModel;
     using App.Records;
     using Entities;
+    using Category = Entities.Category;
 
     public class MarkCategoryItemList : BindingList<MarkCategory>
     {

@@ -9,7 +9,7 @@ using Selriro.Core;
 namespace Selriro.Source.UserInterface
 {
     /// <inheritdoc />
-    internal class PupilImagePanelViewModel : PupilPanelViewModelBase, INotifyPropertyChanged
+    internal class PupilImagePanelViewModel : PupilRowBase, INotifyPropertyChanged
     {
         private Color _valueColor;
         private Color _nameColor;

@@ -11,7 +11,7 @@ using Selriro.Core;
 namespace Selriro.Source.UserInterface
 {
     /// <inheritdoc />
-    internal class TotalWeightedAverageMarkPanelViewModel : PupilPanelViewModelBase, INotifyPropertyChanged
+    internal class TotalWeightedAverageMarkPanelViewModel : PupilRowBase, INotifyPropertyChanged
     {
 
         private Color _valueColor;

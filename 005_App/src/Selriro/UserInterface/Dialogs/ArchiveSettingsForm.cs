@@ -4,7 +4,7 @@
 namespace Selriro.UserInterface
 {
     using System.Windows.Forms;
-    using App.Grades;
+    using global::App.Grades;
     using Selriro.UserInterface.Archive;
 
     public class ArchiveSettingsForm : Form

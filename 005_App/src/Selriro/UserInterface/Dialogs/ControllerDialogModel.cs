@@ -8,8 +8,9 @@ namespace Selriro.UserInterface
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Linq;
-    using App.Records;
+    using global::App.Records;
     using Entities;
+    using Category = Entities.Category;
 
     public class ControllerDialogModel
     {

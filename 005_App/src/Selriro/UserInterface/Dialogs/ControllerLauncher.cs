@@ -5,7 +5,7 @@
 namespace Selriro.UserInterface
 {
     using System.Windows.Forms;
-    using App.Records;
+    using global::App.Records;
 
     public static class ControllerLauncher
     {

@@ -7,7 +7,7 @@ namespace Selriro.UserInterface
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using App.Classroom;
+    using global::App.Classroom;
 
     public class ProgressForm : Form
     {

@@ -1,0 +1,92 @@
+/*
+ * The checklist widget's model: the checklists of the selected class (within the date filter),
+ * re-read whenever a checklist is saved or deleted.
+ */
+namespace SeatingPlans
+{
+    using System;
+    using System.ComponentModel;
+    using System.Runtime.CompilerServices;
+    using App.PupilMarks;
+    using App.Pupils;
+    using Entities;
+    using AppContext = ClassBook.Forms.AppContext;
+
+    public class ChecklistContext : INotifyPropertyChanged, IDateFilterable, IDisposable
+    {
+        private int selectedClassId = -1;
+        private FilterPeriodRange dateFilter;
+        private ChecklistBindingList filteredChecklistList;
+
+        public ChecklistContext(AppContext mainDataSource)
+        {
+            MainDataSource = mainDataSource;
+            mainDataSource.ControllerManager.ChecklistController.EntityUpserted += handleChecklistUpserted;
+            mainDataSource.ControllerManager.ChecklistController.EntityRemoved += handleChecklistRemoved;
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public AppContext MainDataSource { get; }
+
+        public int SelectedClassId
+        {
+            get { return selectedClassId; }
+            set
+            {
+                selectedClassId = value;
+                reload();
+                OnPropertyChanged();
+            }
+        }
+
+        public FilterPeriodRange DateFilter
+        {
+            get { return dateFilter; }
+            set
+            {
+                dateFilter = value;
+                reload();
+                OnPropertyChanged();
+            }
+        }
+
+        public ChecklistBindingList FilteredChecklistList
+        {
+            get { return filteredChecklistList; }
+            private set
+            {
+                filteredChecklistList = value;
+                OnPropertyChanged();
+            }
+        }
+
+        public void Dispose()
+        {
+            MainDataSource.ControllerManager.ChecklistController.EntityUpserted -= handleChecklistUpserted;
+            MainDataSource.ControllerManager.ChecklistController.EntityRemoved -= handleChecklistRemoved;
+        }
+
+        [Flags.NotifyChanged]
+        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        private void reload()
+        {
+            FilteredChecklistList = new ChecklistBindingList(
+                MainDataSource.ControllerManager.ChecklistController.CopyEntityToRow(selectedClassId, dateFilter), MainDataSource.ControllerManager);
+        }
+
+        private void handleChecklistUpserted(object sender, TrackedEntry<Checklist> e)
+        {
+            reload();
+        }
+
+        private void handleChecklistRemoved(object sender, EntityWithId<Checklist> e)
+        {
+            reload();
+        }
+    }
+}
