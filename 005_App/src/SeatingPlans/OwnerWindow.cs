@@ -54,7 +54,7 @@ namespace SeatingPlans
             settingsMenu.DropDownItems.Add(item("Eintragsarten...", true, () => documentManager.ShowEditEntryTypesForm(this)));
             settingsMenu.DropDownItems.Add(item("Kategorien...", true, () => documentManager.ShowEditCategories(this)));
             settingsMenu.DropDownItems.Add(item("Notenrechner...", true, () => documentManager.DatabaseSettingsDialog(this)));
-            settingsMenu.DropDownItems.Add(item("Datenbank zurücksetzen", true, () => documentManager.SaveAsIs(this)));
+            documentMenu.DropDownItems.Insert(5, item("Im Archiv sichern", true, () => documentManager.SaveAsIs(this)));
 
             var helpMenu = new ToolStripMenuItem("&Hilfe");
             helpMenu.DropDownItems.Add(item("&Lizenz...", false, () => documentManager.ShowEditPupilEntryTypesForm(this)));
@@ -173,10 +173,10 @@ namespace SeatingPlans
             {
                 documentManager.SelectedDocument = null;
             }
+            // The context itself is disposed with the form (MainForm.Dispose).
             AppContext context = document.EditValue;
             if (context != null)
             {
-                context.Dispose();
                 context.DiscardChanges();
             }
         }

@@ -4,7 +4,6 @@
  */
 using App.PupilMarks;
 using App.Records;
-using DevExpress.XtraScheduler;
 using System.ComponentModel;
 namespace App.Grades
 {

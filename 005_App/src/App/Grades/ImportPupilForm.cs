@@ -46,7 +46,7 @@ namespace App.Grades
 			{
 				if (form.ShowDialog(parent) == DialogResult.OK)
 				{
-					dataSource.CreateNewItem();
+					dataSource.RaiseBeginBulkUpdate();
 					foreach (var rowData in form.Data)
 					{
 						Stopwatch watch = new Stopwatch();
@@ -119,7 +119,7 @@ namespace App.Grades
 						}
 
 					}
-					dataSource.SaveItem();
+					dataSource.RaiseEndBulkUpdate();
 
 				}
 			}

@@ -50,27 +50,27 @@ namespace ClassBook.Forms
 
         private void gradesCategoriesBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            this.editValue.OpenGradesCategoriesDialog(this);
+            this.editValue.RunPupilExportAction(this);
         }
 
         private void pupilEntryKindsBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            this.editValue.OpenPupilEntryKindsDialog(this);
+            this.editValue.RunPupilPrintAction(this);
         }
 
         private void schoolClassEntryKindsBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            this.editValue.OpenSchoolClassEntryKindsDialog(this);
+            this.editValue.RunPupilReportAction(this);
         }
 
         private void markSchemasBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            this.editValue.OpenMarkSchemasDialog(this);
+            this.editValue.RunPupilArchiveAction(this);
         }
 
         private void timePlansBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            this.editValue.OpenTimePlansDialog(this);
+            this.editValue.RunPupilMailAction(this);
         }
 
         private void calenderDockPanel_ClosedPanel(object sender, DevExpress.XtraBars.Docking.DockPanelEventArgs e)
@@ -149,7 +149,7 @@ namespace ClassBook.Forms
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                ClassDialogs.CreateNewSchoolClass(this.editValue.ControllerManager, this);
+                ClassDialogs.ShowNew(this.editValue.ControllerManager, this);
                 Cursor.Current = Cursors.Default;
             }
             catch (Exception aa)
@@ -191,7 +191,7 @@ namespace ClassBook.Forms
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                ClassDialogs.EditExistingSchoolClass(this.editValue.ControllerManager, this.editValue.SelectedClass, this);
+                ClassDialogs.ShowEdit(this.editValue.ControllerManager, this.editValue.SelectedClass, this);
                 Cursor.Current = Cursors.Default;
             }
             catch (Exception aa)
@@ -229,7 +229,7 @@ namespace ClassBook.Forms
         {
             if (e.Entity.Id == this.editValue.SelectedDateFilter?.FilterPeriod?.Id)
             {
-                this.editValue.ApplyDateFilterPeriod(null);
+                this.editValue.SetDateFilter(null);
             }
 
             this.initTimerangeFilterPopup();
@@ -241,7 +241,7 @@ namespace ClassBook.Forms
 
             if (e.Entity.Id == this.editValue.SelectedDateFilter?.FilterPeriod?.Id)
             {
-                this.editValue.ApplyDateFilterPeriod(e.Entity);
+                this.editValue.SetDateFilter(e.Entity);
             }
         }
         #endregion

@@ -31,7 +31,7 @@ namespace ClassBook.Forms {
                 args.Title.Image = SvgBitmap.Create(ImageResources2.misc_filter_timerange).Render(null, 2, DefaultBoolean.Default, DefaultBoolean.Default);                 s.Setup(args);                 timerangefilterBarButtonItem.SuperTip = s;             }             else             {                 timerangefilterBarButtonItem.Caption = e.Item.Caption;                 SuperToolTip s = new SuperToolTip();                 SuperToolTipSetupArgs args = new SuperToolTipSetupArgs();                 args.Title.Text = StringTable.FilterPeriodTitle() + filter.Name;                 args.Contents.Text = filter.Remark;                 if (filter.StartDate.Date == filter.EndDate.Date)                 {                     args.Footer.Text = string.Format(StringTable.CurrentFilterPeriodTooltip(), filter.StartDate);                 }                 else                 {                     args.Footer.Text = string.Format(StringTable.CurrentFilterPeriodTooltip(), filter.StartDate) + StringTable.LineBreak() +                                        string.Format(StringTable.CurrentFilterPeriodTooltip(), filter.EndDate);                 }                 args.Footer.Appearance.FontSizeDelta = 2;                 args.Footer.Appearance.TextOptions.HAlignment = HorzAlignment.Center;                 args.ShowFooterSeparator = true;                 args.Title.Image = SvgBitmap.Create(ImageResources2.misc_filter_timerange).Render(null, 2, DefaultBoolean.Default, DefaultBoolean.Default);                 s.Setup(args);                 timerangefilterBarButtonItem.SuperTip = s;                 timerangefilterBarButtonItem.ItemAppearance.Normal.FontSizeDelta = 2;
                 timerangefilterBarButtonItem.ItemAppearance.Hovered.FontSizeDelta = 2;                 timerangefilterBarButtonItem.ItemAppearance.Pressed.FontSizeDelta = 2;                 timerangefilterBarButtonItem.ItemAppearance.Normal.FontStyleDelta = FontStyle.Bold;
                 timerangefilterBarButtonItem.ItemAppearance.Hovered.FontStyleDelta = FontStyle.Bold;
-                timerangefilterBarButtonItem.ItemAppearance.Pressed.FontStyleDelta = FontStyle.Bold;             }             timerangefilterBarButtonItem.Refresh();             editValue.ApplyTimeRangeFilter(filter);         }
+                timerangefilterBarButtonItem.ItemAppearance.Pressed.FontStyleDelta = FontStyle.Bold;             }             timerangefilterBarButtonItem.Refresh();             editValue.SetDateFilter(filter);         }
 
         void widgetChecklistsVisibleBarCheckItem_CheckedChanged(object sender, ItemClickEventArgs e) {
             switchPanelVisible(widgetChecklistsVisibleBarCheckItem.Checked, checklistsDockPanel);
@@ -183,7 +183,7 @@ namespace ClassBook.Forms {
         void barButtonItemClassAdd_ItemClick(object sender, ItemClickEventArgs e) {
             try {
                 Cursor.Current = Cursors.WaitCursor;
-                ClassDialogs.ShowCreateNewClassForm(
+                ClassDialogs.ShowNew(
                     editValue.ControllerManager, this);
                 Cursor.Current = Cursors.Default;
             } catch (Exception ex) {
@@ -196,7 +196,7 @@ namespace ClassBook.Forms {
                 SchoolClass c = editValue.SelectedClass;
                 if (c != null) {
                     Cursor.Current = Cursors.WaitCursor;
-                    ClassDialogs.ShowEditClassForm(
+                    ClassDialogs.ShowEdit(
                         editValue.ControllerManager, c, this);
                     Cursor.Current = Cursors.Default;
                 }
@@ -292,7 +292,7 @@ namespace ClassBook.Forms {
                 int cl = 0;
                 int p = -1;
                 Cursor.Current = Cursors.WaitCursor;
-                ReminderEditor.ShowCreateNewReminderForm(
+                ReminderEditor.AddReminder(
                     cl, editValue.SelectedClass.Id,
                     p, editValue, this);
                 Cursor.Current = Cursors.Default;
@@ -304,7 +304,7 @@ namespace ClassBook.Forms {
         void BarButtonItemNewChecklist_ItemClick(object sender, ItemClickEventArgs e) {
             try {
                 Cursor.Current = Cursors.WaitCursor;
-                ChecklistEditor.ShowCreateNewChecklistForm(
+                ChecklistEditor.CreateChecklist(
                     editValue, this, editValue.SelectedClass.Id);
                 Cursor.Current = Cursors.Default;
             } catch (Exception ex) {
@@ -358,7 +358,7 @@ namespace ClassBook.Forms {
 
         void barButtonItemPupilAddExisting_ItemClick(object sender, ItemClickEventArgs e) {
             try {
-                using (PupilPickerDialog form = new PupilPickerDialog()) {
+                using (PupilSelectionForm form = new PupilSelectionForm()) {
                     var origPupils = editValue.ControllerManager.PupilController.GetAll().ToList();
                     var selectedPupilsInfo = editValue.ControllerManager.PupilController.GetPupilsOfClass(editValue.SelectedClass.Id).ToList();
                     foreach (Pupil2 p in selectedPupilsInfo) {
@@ -426,13 +426,13 @@ namespace ClassBook.Forms {
         }
 
         void BarButtonItemNewPupilreminder_ItemClick(object sender, ItemClickEventArgs e) {
-            ReminderEditor.ShowCreateNewReminderForm(
+            ReminderEditor.AddReminder(
                 1, editValue.SelectedClass.Id,
                 editValue.SelectedPupil.Id, editValue, this);
         }
 
         void BarButtonNewClassReminder_ItemClick(object sender, ItemClickEventArgs e) {
-            ReminderEditor.ShowCreateNewReminderForm(
+            ReminderEditor.AddReminder(
                 0, editValue.SelectedClass.Id,
                 -1, editValue, this);
         }

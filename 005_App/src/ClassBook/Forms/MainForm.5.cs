@@ -98,7 +98,7 @@ namespace ClassBook.Forms
                 components.Dispose();
             }
             base.Dispose(t);
-            editValue?.H();
+            editValue?.Dispose();
         }
 
 

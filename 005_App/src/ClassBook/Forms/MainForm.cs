@@ -438,7 +438,7 @@ namespace ClassBook.Forms
             {
                 barButtonItemPupilDelete.Enabled = true;
                 barButtonItemPupilEdit.Enabled = true;
-                barButtonItemSelectedPupil.ImageOptions.LargeImage = editValue.GetImage(m_SelectedPupil.Image, m_SelectedPupil);
+                barButtonItemSelectedPupil.ImageOptions.LargeImage = editValue.LoadPupilPicture(m_SelectedPupil.Image, m_SelectedPupil);
                 barButtonItemSelectedPupil.Caption = editValue.ControllerManager.PreferenceController.GetDisplayName(m_SelectedPupil.FirstName, m_SelectedPupil.LastName);
                 barButtonItemSelectedPupil.Refresh();
             }
@@ -559,22 +559,22 @@ namespace ClassBook.Forms
         #region sPreference
 
         public void Refresh2() {
-            editValue.CreateClass();
+            editValue.ReopenDatabase();
         }
 
         public string FormatCaption(OwnerWindow owner) {
-            return editValue.GetDisplayName(owner);
+            return editValue.ExportDatabase(owner);
         }
 
         public void Reset() {
-            AppContext.ShowFailureMessage(DatabaseResult);
+            AppContext.ArchiveDatabase(DatabaseResult);
             XtraMessageBox.Show("Datenbank kann nicht geöffnet werden. \n" +
                 "Möglicherweise ist eine neuere Version der Datenbank vorhanden.",
                 "StudentUApp", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         public void ApplyContext(OwnerWindow owner) {
-            editValue.emailPupil(owner, splashScreenManager1);
+            editValue.ImportData(owner, splashScreenManager1);
         }
 
         #endregion

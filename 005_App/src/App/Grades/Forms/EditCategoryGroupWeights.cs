@@ -1,0 +1,93 @@
+/*
+ * The grade categories editor: main and sub categories with name, short name, formula, weight,
+ * colour and flags, and for the selected category its weight in every subject of every class.
+ * New categories are stored at once; a category is deleted only when the view model allows it
+ * (not a main category, no marks).
+ */
+namespace App.Grades
+{
+    using System.ComponentModel;
+    using System.Linq;
+    using System.Windows.Forms;
+    using App.Records;
+    using Entities;
+    using Category = Entities.Category;
+
+    public class EditCategoryGroupWeights : ListEditorForm
+    {
+        private readonly ControllerHub hub;
+        private readonly CategoryViewModel2 model;
+        private readonly BindingList<Category> categories;
+        private readonly DataGridView weightsGrid = new DataGridView { Height = 220, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false };
+
+        private EditCategoryGroupWeights(ControllerHub hub) : base("Notenkategorien")
+        {
+            this.hub = hub;
+            model = new CategoryViewModel2(hub);
+            categories = new BindingList<Category>(model.MainCategories.Concat(model.SubCategories).ToList());
+            Field("Name:", new TextBox(), nameof(TextBox.Text), model, nameof(CategoryViewModel2.SelectedCategoryEntryName));
+            Field("Kurzname:", new TextBox(), nameof(TextBox.Text), model, nameof(CategoryViewModel2.SelectedCategoryEntryShortName));
+            Field("Formel:", new TextBox(), nameof(TextBox.Text), model, nameof(CategoryViewModel2.SelectedCategoryEntryFormel));
+            Field("Gewichtung:", new NumericUpDown { DecimalPlaces = 2, Maximum = 1000, Increment = 0.5m }, nameof(NumericUpDown.Value), model, nameof(CategoryViewModel2.SelectedCategoryEntryWeight));
+            ColorField("Farbe:", model, nameof(CategoryViewModel2.SelectedCategoryEntryColor));
+            Field(null, new CheckBox { Text = "Kategorie verwenden", AutoSize = true }, nameof(CheckBox.Checked), model, nameof(CategoryViewModel2.SelectedCategoryEntryUseCategory));
+            Field(null, new CheckBox { Text = "In der Klassenliste zeigen", AutoSize = true }, nameof(CheckBox.Checked), model, nameof(CategoryViewModel2.SelectedCategoryEntryShowClasslist));
+            Row(null, new Label { Text = "Gewichtung je Klasse und Fach:", AutoSize = true });
+            Row(null, weightsGrid);
+            SetItems(categories, nameof(Category.Name));
+        }
+
+        public static void ShowEditor(ControllerHub hub, IWin32Window owner)
+        {
+            using (var form = new EditCategoryGroupWeights(hub))
+            {
+                form.ShowDialog(owner);
+            }
+        }
+
+        protected override void OnSelectedItemChanged(object item)
+        {
+            model.SelectedCategory = item as Category;
+            weightsGrid.DataSource = model.SelectedCategorySubCatList;
+        }
+
+        protected override void AddNew()
+        {
+            Category parent = List.SelectedItem as Category;
+            var category = new Category
+            {
+                Name = "Neue Kategorie",
+                Type = (int)ThemeKind.Value1,
+                Option1 = 1,
+                CategoryValue = 1,
+                CategoryParent = parent != null && parent.IsRoot() ? parent.Id : 0
+            };
+            hub.CategoryController.Save(category);
+            model.AddCategory(category);
+            categories.Add(category);
+            List.SelectedItem = category;
+        }
+
+        protected override void DeleteSelected()
+        {
+            Category category = List.SelectedItem as Category;
+            if (category == null)
+            {
+                return;
+            }
+            if (!model.CanDeleteCategory(category))
+            {
+                MessageBox.Show(this, "Diese Kategorie kann nicht gelöscht werden (Hauptkategorie oder schon Noten vergeben).", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            if (MessageBox.Show(this, "Kategorie " + category.Name + " löschen?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            {
+                return;
+            }
+            hub.CategoryController.Delete2222222222222222222(category);
+            model.MainCategories.Remove(category);
+            model.SubCategories.Remove(category);
+            categories.Remove(category);
+        }
+    }
+}
