@@ -240,9 +240,9 @@ namespace SeatingPlans
       DevExpress.XtraDiagram.DiagramItem diagramItem = diagram.CalcHitItem((PointF) e.Location);
       if (diagramItem == null)
         return;
-      if (!(diagramItem.Tag is SeatPlateTag tag))
+      if (!(diagramItem.Tag is DiagramItemProps tag))
         return;
-      SeatPlate plate = tag.Plate;
+      Seatplate plate = tag.Plate;
       if (e.Button == MouseButtons.Right)
       {
         if (tag.Kind == Priority.Value0)

@@ -44,7 +44,7 @@ namespace SeatingPlans
             {
                 for (int i = diagram.Items.Count - 1; i >= 0; i--)
                 {
-                    if ((diagram.Items[i].Tag as DiagramItemTag)?.Seatplate == singleEntry)
+                    if ((diagram.Items[i].Tag as DiagramItemProps)?.Seatplate == singleEntry)
                     {
                         diagram.Items.RemoveAt(i);
                     }
@@ -89,7 +89,7 @@ namespace SeatingPlans
                     shape.Shape = DevExpress.Diagram.Core.BasicShapes.Rectangle;
                     spe.Shape = shape; 
 
-                    DiagramItemTag itemTag = new DiagramItemTag();
+                    DiagramItemProps itemTag = new DiagramItemProps();
                     itemTag.Kind = Priority.Value0;
                     itemTag.Seatplate = spe;
 
@@ -207,7 +207,7 @@ namespace SeatingPlans
                 DevExpress.Utils.VertAlignment.Top);
         }
 
-        private void drawRemiderItems(DiagramItemTag itemTag, List<DiagramItem> usedDiagramitems)
+        private void drawRemiderItems(DiagramItemProps itemTag, List<DiagramItem> usedDiagramitems)
         {
             DiagramShape shapeC;
             int autoXy = (int)itemTag.Seatplate.Shape.X + 5;

@@ -43,7 +43,7 @@ namespace SeatingPlans {
         private Dictionary<int, Dictionary<global::Entities.Category, List<global::Entities.PupilEntry>>> m_DictPupilEntryLookup;
         private System.Threading.CancellationTokenSource updateDelaySource;
         private IContainer components;
-        private SeatingDiagramControl diagram;
+        private SeatingPlanDiagramControl diagram;
         private DevExpress.XtraBars.BarManager barManager1;
         private DevExpress.XtraBars.Bar bar1;
         private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox repositoryItemImageComboBox2;
@@ -177,7 +177,7 @@ namespace SeatingPlans {
             }
         }
 
-        private void updateDiagramOverlayChecklists(Seatplate seatplate, SeatplateHolder ph, List<DevExpress.XtraDiagram.DiagramItem> usedDiagramitems) {
+        private void updateDiagramOverlayChecklists(Seatplate seatplate, DiagramItemProps ph, List<DevExpress.XtraDiagram.DiagramItem> usedDiagramitems) {
             bool exit = false;
             if (m_PupilChecklistDict == null) {
                 return;

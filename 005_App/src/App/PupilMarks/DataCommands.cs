@@ -1,0 +1,47 @@
+/*
+ * Small sequence helpers the program calls by short names: emptiness test (A / IsNullOrEmpty),
+ * apply an action to each item (A with an action), projection (A with a selector) and filter (B).
+ */
+namespace App.PupilMarks
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+
+    public static class DataCommands
+    {
+        /// <summary>True for null or an empty sequence (for a string: null or "").</summary>
+        public static bool IsNullOrEmpty<T>(IEnumerable<T> items)
+        {
+            return items == null || !items.Any();
+        }
+
+        public static bool A<T>(IEnumerable<T> items)
+        {
+            return IsNullOrEmpty(items);
+        }
+
+        /// <summary>Runs the action on every item; the items are copied first, so the action may change the source.</summary>
+        public static void A<T>(IEnumerable<T> items, Action<T> action)
+        {
+            if (items == null)
+            {
+                return;
+            }
+            foreach (T item in items.ToList())
+            {
+                action(item);
+            }
+        }
+
+        public static IEnumerable<TResult> A<T, TResult>(IEnumerable<T> items, Func<T, TResult> selector)
+        {
+            return items == null ? Enumerable.Empty<TResult>() : items.Select(selector);
+        }
+
+        public static IEnumerable<T> B<T>(IEnumerable<T> items, Func<T, bool> predicate)
+        {
+            return items == null ? Enumerable.Empty<T>() : items.Where(predicate);
+        }
+    }
+}
