@@ -1,0 +1,21 @@
+/*
+ * One pupil's mark in a series entry (serial input): the pupil and the mark being edited.
+ */
+namespace Selriro.UserInterface.EditSeriesEntry
+{
+    using Entities;
+
+    public class EditSeriesMarkEntryViewModel
+    {
+        public EditSeriesMarkEntryViewModel(Pupil2 pupil, MarkEntry wrappedMark)
+        {
+            Pupil = pupil;
+            WrappedMark = wrappedMark;
+        }
+
+        public Pupil2 Pupil { get; }
+
+        /// <summary>The pupil's mark in the series; null while none is given.</summary>
+        public MarkEntry WrappedMark { get; set; }
+    }
+}
