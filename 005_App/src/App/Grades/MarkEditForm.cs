@@ -11,6 +11,8 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
 
 using AppContext = ClassBook.Forms.AppContext;
+using CategoryBindingList = SeatingPlans.CategoryBindingList;
+using Category = Entities.Category;
 using Entities;
 using SeatingPlans;
 using App.PupilMarks;
@@ -24,7 +26,7 @@ namespace App.Grades
   {
     bool m_IsCompact;
     CategoryBindingList subjectList;
-    CategoryViewModelList markCategoryItemList;
+    MarkCategoryItemList markCategoryItemList;
     MarkEditViewModel m_editValue;
     float m_DPIScale;
     Color m_SkinTextColor;
@@ -348,7 +350,7 @@ namespace App.Grades
       }
     }
 
-    public CategoryViewModelList MarkCategoryItemList
+    public MarkCategoryItemList MarkCategoryItemList
     {
       get
       {
@@ -363,7 +365,7 @@ namespace App.Grades
           if( markCategoryItemList != null )
           {
             cboCategory.Properties.Items.Clear();
-            foreach( CategoryViewModel markitem in markCategoryItemList )
+            foreach( MarkCategory markitem in markCategoryItemList )
             {
               cboCategory.Properties.Items.Add( new ImageComboBoxItem( StringTable.GetString34() , markitem , -1 ) );
             }
@@ -391,7 +393,7 @@ namespace App.Grades
 
     private void cboCategory_SelectedIndexChanged( object sender , EventArgs e )
     {
-      CategoryViewModel selectedValue = cboCategory.EditValue as CategoryViewModel;
+      MarkCategory selectedValue = cboCategory.EditValue as MarkCategory;
       m_editValue.SelectedMarkCategoryViewModel = selectedValue;
 
       if( selectedValue.UseDecimalGrade == true )
@@ -408,7 +410,7 @@ namespace App.Grades
 
     private void cboCategory_DrawItem( object sender , ListBoxDrawItemEventArgs e )
     {
-      CategoryViewModel markViewModel = ( e.Item as ImageComboBoxItem ).Value as CategoryViewModel;
+      MarkCategory markViewModel = ( e.Item as ImageComboBoxItem ).Value as MarkCategory;
       e.DefaultDraw();
 
       if( markViewModel.Subcategory == null )
@@ -450,7 +452,7 @@ namespace App.Grades
     {
       if( e.ClipRectangle.X > 0 ) return;
 
-      CategoryViewModel markViewModel = cboCategory.EditValue as CategoryViewModel;
+      MarkCategory markViewModel = cboCategory.EditValue as MarkCategory;
       if( markViewModel == null ) return;
 
       if( markViewModel.Subcategory == null )
