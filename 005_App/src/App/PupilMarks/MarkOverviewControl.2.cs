@@ -29,7 +29,7 @@ namespace App.PupilMarks
             {
                 return;
             }
-            var PlateInfo = tileView.GetRow(e.Item.RowHandle) as MarkPlateWrapper;
+            var PlateInfo = tileView.GetRow(e.Item.RowHandle) as MarkPlates;
             if (PlateInfo != null)
             {
                 // Handle click only for realized cells
@@ -82,7 +82,7 @@ namespace App.PupilMarks
             {
                 return;
             }
-            var PlateInfo = tileView.GetRow(e.Item.RowHandle) as MarkPlateWrapper;
+            var PlateInfo = tileView.GetRow(e.Item.RowHandle) as MarkPlates;
             m_SelectedMarkPlate = null;
             if (PlateInfo != null)
             {

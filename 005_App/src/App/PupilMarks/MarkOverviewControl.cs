@@ -39,7 +39,7 @@ namespace App.PupilMarks {
         private PupilViewContext editValue;
         private List<MarkPlates> m_PupilMarks;
 
-        EntrycategoryList entrycategoryList;
+        TypedBindingList entrycategoryList;
 
         float m_DPIScale;
         private Dictionary<int, Category> m_EntrycategoryLookup;
@@ -302,7 +302,7 @@ namespace App.PupilMarks {
         /// <summary>
         /// Categorylist, dass nach Subjectscategory lookups durchsucht wird
         /// </summary>
-        public EntrycategoryList EntrycategoryList
+        public TypedBindingList EntrycategoryList
         {
             get { return entrycategoryList; }
             set

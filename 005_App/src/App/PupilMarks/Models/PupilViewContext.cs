@@ -30,12 +30,16 @@ namespace App.PupilMarks
         public PupilViewContext(AppContext mainDataSource)
         {
             MainDataSource = mainDataSource;
+            EntrycategoryList = new TypedBindingList(mainDataSource.ControllerManager.CategoryController.GetCategoriesByType(ThemeKind.Value2));
             mainDataSource.SelectedPupilChanged += handleSelectedPupilChanged;
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
 
         public AppContext MainDataSource { get; }
+
+        /// <summary>The pupil-entry kinds, for the entry list's icons and new entries.</summary>
+        public TypedBindingList EntrycategoryList { get; }
 
         public int SelectedClassId
         {

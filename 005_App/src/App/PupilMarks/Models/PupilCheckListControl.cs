@@ -1,0 +1,79 @@
+/*
+ * The check list of a checklist dialog: one check box per pupil of the bound collection, checked
+ * as the collection says; ticking writes back to the collection. With ShowCheckedPupils off,
+ * pupils already checked are not listed.
+ */
+namespace App.PupilMarks
+{
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Linq;
+    using System.Windows.Forms;
+    using Entities;
+
+    public class PupilCheckListControl : UserControl
+    {
+        private readonly CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
+        private readonly List<Pupil2> shown = new List<Pupil2>();
+        private PupilCollection pupils;
+        private bool showCheckedPupils = true;
+        private bool filling;
+
+        public PupilCheckListControl()
+        {
+            Controls.Add(list);
+            list.ItemCheck += (s, e) =>
+            {
+                if (!filling && pupils != null)
+                {
+                    pupils.SetValue(shown[e.Index], e.NewValue == CheckState.Checked);
+                }
+            };
+        }
+
+        [Bindable(true), Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public PupilCollection Pupils
+        {
+            get { return pupils; }
+            set
+            {
+                pupils = value;
+                fill();
+            }
+        }
+
+        [Bindable(true), DefaultValue(true)]
+        public bool ShowCheckedPupils
+        {
+            get { return showCheckedPupils; }
+            set
+            {
+                showCheckedPupils = value;
+                fill();
+            }
+        }
+
+        private void fill()
+        {
+            filling = true;
+            try
+            {
+                list.Items.Clear();
+                shown.Clear();
+                if (pupils == null)
+                {
+                    return;
+                }
+                foreach (Pupil2 pupil in pupils.Where(p => showCheckedPupils || !pupils.GetValue(p)))
+                {
+                    shown.Add(pupil);
+                    list.Items.Add(pupil.LastName + ", " + pupil.FirstName, pupils.GetValue(pupil));
+                }
+            }
+            finally
+            {
+                filling = false;
+            }
+        }
+    }
+}
