@@ -1,0 +1,13 @@
+/*
+ * The class entries report. Its data source is a ClassEntryMainReportDatasource; the report's
+ * band layout was designer-made and is not part of this repository, so the report defines no
+ * bands of its own.
+ */
+namespace Selriro.Reporting
+{
+    using DevExpress.XtraReports.UI;
+
+    public class ClassEntryMainReport2 : XtraReport
+    {
+    }
+}
