@@ -6,6 +6,9 @@ namespace DevExpress.Skins {
 		public const string SkinBorder = "Border";
 		public const string SkinHeader = "Header";
 		public const string SkinCardEmptyArea = "CardEmptyArea";
+		public const string SkinGridEmptyArea = "GridEmptyArea";
+		public const string SkinGridLine = "GridLine";
+		public const string SkinSingleRowHeader = "SingleRowHeader";
 		static readonly Dictionary<string, Skin> skins = new Dictionary<string, Skin>();
 		static Skin plainSkin;
 		public static void Register(Skin skin) { skins[skin.Name] = skin; }

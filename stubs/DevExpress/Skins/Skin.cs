@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Skins.Skin: named elements, properties and colors.
+// Stand-in for DevExpress.Skins.Skin: named elements, properties and colors; elements are made on first request.
 using System.Collections.Generic;
 namespace DevExpress.Skins {
 	public class Skin {
@@ -12,7 +12,12 @@ namespace DevExpress.Skins {
 		public SkinProperties Properties { get; private set; }
 		public SkinColors Colors { get; private set; }
 		public SkinElement this[string elementName] {
-			get { SkinElement element; return elements.TryGetValue(elementName, out element) ? element : null; }
+			get {
+				if(elementName == null) return null;
+				SkinElement element;
+				if(!elements.TryGetValue(elementName, out element)) elements.Add(elementName, element = new SkinElement(elementName));
+				return element;
+			}
 		}
 		public SkinElement AddElement(string elementName) {
 			SkinElement element = new SkinElement(elementName);

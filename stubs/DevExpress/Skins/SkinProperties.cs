@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Skins.SkinProperties: named values of a skin or skin element.
+// Stand-in for DevExpress.Skins.SkinProperties: named values of a skin or skin element; unknown names give the caller's default.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -16,9 +16,14 @@ namespace DevExpress.Skins {
 			return value is Color ? (Color)value : defaultColor;
 		}
 		public int GetInteger(string name) { return Convert.ToInt32(this[name]); }
+		public int GetInteger(string name, int defaultValue) { return ContainsProperty(name) ? GetInteger(name) : defaultValue; }
 		public bool GetBoolean(string name) { return Convert.ToBoolean(this[name]); }
+		public bool GetBoolean(string name, bool defaultValue) { return ContainsProperty(name) ? GetBoolean(name) : defaultValue; }
 		public SkinPaddingEdges GetPadding(string name, SkinPaddingEdges defaultValue) {
 			return this[name] as SkinPaddingEdges ?? defaultValue;
+		}
+		public int GetRoundScaledIntegerOrDefault(string name, int defaultValue, float scaleFactor) {
+			return (int)Math.Round(GetInteger(name, defaultValue) * scaleFactor);
 		}
 	}
 }

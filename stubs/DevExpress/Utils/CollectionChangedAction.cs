@@ -6,6 +6,8 @@ namespace DevExpress.Utils {
 		Changed,
 		Reset,
 		BeginBatchUpdate,
-		EndBatchUpdate
+		EndBatchUpdate,
+		Clear,
+		Refresh
 	}
 }

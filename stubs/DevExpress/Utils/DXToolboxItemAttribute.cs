@@ -1,9 +1,10 @@
 // Stand-in for DevExpress.Utils.DXToolboxItemAttribute: marks a control for the toolbox.
 using System;
+using System.ComponentModel;
 namespace DevExpress.Utils {
 	[AttributeUsage(AttributeTargets.Class)]
-	public class DXToolboxItemAttribute : Attribute {
-		public DXToolboxItemAttribute(bool defaultType) { DefaultType = defaultType; }
+	public class DXToolboxItemAttribute : ToolboxItemAttribute {
+		public DXToolboxItemAttribute(bool defaultType) : base(defaultType) { DefaultType = defaultType; }
 		public bool DefaultType { get; private set; }
 	}
 }

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraPrinting.PrintingSystemCommand: the commands the parts name.
 namespace DevExpress.XtraPrinting {
 	public enum PrintingSystemCommand {
+		None,
 		DocumentMap,
 		ExportFile,
 		ExportXls,
@@ -15,6 +16,12 @@ namespace DevExpress.XtraPrinting {
 		Margins,
 		ShowMarginalHeaders,
 		MultipleDocuments,
-		Print
+		Print,
+		ClosePreview,
+		ZoomIn,
+		ZoomOut,
+		StopPageBuilding,
+		PrintDirect,
+		PageSetup
 	}
 }
