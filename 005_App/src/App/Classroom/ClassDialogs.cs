@@ -27,7 +27,6 @@ using App.Records;
 using DevExpress.Utils.Menu;
 using Entities;
 using Flags;
-using Lehrkraft.Forms;
 using Localization;
 using SeatingPlans;
 using Selriro.Core;

@@ -8,6 +8,7 @@ using Entities;
 using Localization;
 using SeatingPlans;
 using Selriro.Core;
+using Category = Entities.Category;
 
 
 namespace App.Classroom {

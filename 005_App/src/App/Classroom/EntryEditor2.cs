@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Selriro.Core;
+using Category = Entities.Category;
 
 namespace App.Classroom
 {

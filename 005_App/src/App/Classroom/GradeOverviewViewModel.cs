@@ -16,6 +16,7 @@ using ClassBook.Forms;
 using Entities;
 using Flags;
 using Localization;
+using AppContext = ClassBook.Forms.AppContext;
 
 namespace App.Classroom
 {

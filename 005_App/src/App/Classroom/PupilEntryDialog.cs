@@ -6,6 +6,7 @@ using App.Records;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Entities;
+using Category = Entities.Category;
 
 
 namespace App.Classroom

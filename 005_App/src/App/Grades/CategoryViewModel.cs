@@ -10,6 +10,7 @@ using Entities;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
+using Category = Entities.Category;
 
 namespace App.Grades
 {

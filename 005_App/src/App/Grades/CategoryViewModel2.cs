@@ -13,6 +13,7 @@ using System.Drawing;
 using System.Linq;
 using App.Records;
 using Entities;
+using Category = Entities.Category;
 
 namespace App.Grades
 {

@@ -7,6 +7,7 @@ using Entities;
 using App.Pupils;
 using App.Records;
 using Selriro.Core;
+using Category = Entities.Category;
 
 
 namespace App.PupilMarks

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using Category = Entities.Category;
 
 namespace App.PupilMarks
 {

@@ -213,7 +213,7 @@ namespace ClassBook.Forms
             get { return editValue.DatabaseResult; }
         }
 
-        public event EventHandler<EventArgs<ClassViewType>> ForceNavigateToClassPage {
+        public event EventHandler<ValueEventArgs<ClassViewType>> ForceNavigateToClassPage {
             add { base.Events.AddHandler(_forceNavigateToClassPageEventKey, value); }
             remove { base.Events.RemoveHandler(_forceNavigateToClassPageEventKey, value); }
         }

@@ -14,6 +14,7 @@ namespace ClassBook.Forms
 
     using DevExpress.LookAndFeel;
     using DevExpress.Skins;
+    using Category = Entities.Category;
 
     /// <summary>
     /// ReportItem class for Category reports

@@ -2,7 +2,7 @@
  * The checklist widget's model: the checklists of the selected class (within the date filter),
  * re-read whenever a checklist is saved or deleted.
  */
-namespace SeatingPlans
+namespace ClassBook.Forms
 {
     using System;
     using System.ComponentModel;
@@ -10,7 +10,7 @@ namespace SeatingPlans
     using App.PupilMarks;
     using App.Pupils;
     using Entities;
-    using AppContext = ClassBook.Forms.AppContext;
+    using SeatingPlans;
 
     public class ChecklistContext : INotifyPropertyChanged, IDateFilterable, IDisposable
     {
