@@ -8,31 +8,31 @@ using App.Pupils;
 using App.PupilMarks;
 
 namespace App.Records {
-    public class ChecklistPupilRepository : EntityRepository<ChecklistPup, ChecklistPupil> {
+    public class ChecklistPupilRepository : EntityRepository<ChecklistPupil, ChecklistPupilRow> {
 
         public ChecklistPupilRepository(AppSession db) : base(db) { }
 
         public void Delete2222222222222222222(int checklistId) {
-            DataCommands.A<ChecklistPup>(FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId), item => Delete2222222222222222222(item));
+            DataCommands.A<ChecklistPupil>(FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId), item => Delete2222222222222222222(item));
         }
-        public IEnumerable<ChecklistPup> Save(int checklistId) {
+        public IEnumerable<ChecklistPupil> Save(int checklistId) {
             return FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId);
         }
-        public ChecklistPup CopyEntityToRow(int checklistId, int pupilId) {
+        public ChecklistPupil CopyEntityToRow(int checklistId, int pupilId) {
             return FindFirst(chklpup => chklpup.chkl_pup_chkl == checklistId && chklpup.chkl_pup_p == pupilId);
         }
         public List<int> GetChecklistIdsForPupil(int pupilId) {
-            IEnumerable<ChecklistPup> chklPupil = FindAll(chklpup => chklpup.chkl_pup_p == pupilId && chklpup.chkl_pup_as == 1);
+            IEnumerable<ChecklistPupil> chklPupil = FindAll(chklpup => chklpup.chkl_pup_p == pupilId && chklpup.chkl_pup_as == 1);
             List<int> returnList = new List<int>();
             if (chklPupil.Count() > 0) {
-                foreach (ChecklistPup item in chklPupil) {
+                foreach (ChecklistPupil item in chklPupil) {
                     returnList.Add(item.Chkl_pup_chkl);
                 }
             }
             return returnList;
         }
 
-        protected override void CopyEntityToRow(ChecklistPup item, ChecklistPupil chkl_pup) {
+        protected override void CopyEntityToRow(ChecklistPupil item, ChecklistPupilRow chkl_pup) {
             chkl_pup._id = item.Id;
             chkl_pup.chkl_pup_as = item.Chkl_pup_as;
             chkl_pup.chkl_pup_chkl = item.Chkl_pup_chkl;
@@ -42,8 +42,8 @@ namespace App.Records {
             chkl_pup.chkl_pup_r = item.Chkl_pup_r;
         }
 
-        protected override ChecklistPup Delete2222222222222222222(ChecklistPupil chkl_pup) {
-            return new ChecklistPup() {
+        protected override ChecklistPupil CreateEntity(ChecklistPupilRow chkl_pup) {
+            return new ChecklistPupil() {
                 Id = chkl_pup._id,
                 Chkl_pup_as = chkl_pup.chkl_pup_as,
                 Chkl_pup_p = chkl_pup.chkl_pup_p,
@@ -53,5 +53,19 @@ namespace App.Records {
                 Chkl_pup_chkl = chkl_pup.chkl_pup_chkl
             };
         }
+
+        // The names callers use for the methods above.
+        public IEnumerable<ChecklistPupil> a(int checklistId) => Save(checklistId);
+        public IEnumerable<ChecklistPupil> GetItems(int checklistId) => Save(checklistId);
+        public IEnumerable<ChecklistPupil> GetByChecklist(int checklistId) => Save(checklistId);
+        public IEnumerable<ChecklistPupil> GetByChecklistId(int checklistId) => Save(checklistId);
+        public ChecklistPupil A(int checklistId, int pupilId) => CopyEntityToRow(checklistId, pupilId);
+        public ChecklistPupil GetItem(int checklistId, int pupilId) => CopyEntityToRow(checklistId, pupilId);
+        public ChecklistPupil FindByChecklistAndPupil(int checklistId, int pupilId) => CopyEntityToRow(checklistId, pupilId);
+        public ChecklistPupil GetByChecklistAndPupil(int checklistId, int pupilId) => CopyEntityToRow(checklistId, pupilId);
+        public int a(ChecklistPupil item) => Save(item);
+        public int Insert(ChecklistPupil item) => Save(item);
+        public int Update(ChecklistPupil item) => Save(item);
+        public void Delete(int checklistId) => Delete2222222222222222222(checklistId);
     }
 }

@@ -36,9 +36,9 @@ namespace App.Records {
             row.uat_e = (int) CryptoEngine.GetKind();
             row.uat_lt = (int) entity.LookupType;
         }
-        protected override UserAttachment Delete2222222222222222222(App.Pupils.UserAttachmentRow row) {
+        protected override UserAttachment CreateEntity(App.Pupils.UserAttachmentRow row) {
             Compression encryptionMode = (Compression)row.uat_e;
-            IEncryptionService cryptographicService = Result.CryptoProvider.A(CipherMode2.Value1, encryptionMode, (string) null);
+            IEncryptionService cryptographicService = Result.CryptoProvider.OpenStore(CipherMode2.Value1, encryptionMode, (string) null);
             return new UserAttachment {
                 Id = row._id,
                 AttachmentId = row.uat_id,
@@ -53,5 +53,16 @@ namespace App.Records {
                 LookupType = (Orientation2) row.uat_lt
             };
         }
+
+        // The names callers use for the methods above: B for class entries, b for pupil entries.
+        public IEnumerable<UserAttachment> B(int entryId) => FindByEntryId(entryId);
+        public IEnumerable<UserAttachment> GetByEntryId(int entryId) => FindByEntryId(entryId);
+        public IEnumerable<UserAttachment> b(int entryId) => FindByAltEntryId(entryId);
+        public IEnumerable<UserAttachment> GetEntryPlanAttachment(int entryId) => FindByAltEntryId(entryId);
+        public IEnumerable<UserAttachment> GetPupilAttachment(int pupilId) => Delete2222222222222222222(pupilId);
+        public int a(UserAttachment attachment) => Save(attachment);
+        public int RecordNewAttachment(UserAttachment attachment) => Save(attachment);
+        public int A(UserAttachment attachment) => Delete2222222222222222222(attachment);
+        public int DeleteUserAttachment(UserAttachment attachment) => Delete2222222222222222222(attachment);
     }
 }
