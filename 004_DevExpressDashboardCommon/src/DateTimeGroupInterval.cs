@@ -1,8 +1,4 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+// Own type of DashboardCommon, missing from the fragment: how date-time values are grouped.
 namespace DevExpress.DashboardCommon {
-	public class DateTimeGroupInterval {
-	}
+	public enum DateTimeGroupInterval { None, Year, Quarter, Month, Day, Hour, Minute, Second, DayOfYear, DayOfWeek, WeekOfYear, WeekOfMonth, MonthYear, QuarterYear, DayMonthYear, DateHour, DateHourMinute, DateHourMinuteSecond, Exact }
 }

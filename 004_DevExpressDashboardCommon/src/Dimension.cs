@@ -3,5 +3,19 @@ namespace DevExpress.DashboardCommon {
 	public class Dimension : DataItem {
 		public Dimension() { }
 		public Dimension(string dataMember) : base(dataMember) { }
+		public Dimension(string id, DimensionDefinition definition) : base(definition.DataMember) {
+			UniqueId = id;
+			DateTimeGroupInterval = definition.DateTimeGroupInterval;
+		}
+		public DateTimeGroupInterval DateTimeGroupInterval { get; set; }
+		internal DimensionDefinition GetDimensionDefinition() {
+			return new DimensionDefinition(DataMember, DateTimeGroupInterval);
+		}
+		public override void Assign(DataItem dataItem) {
+			base.Assign(dataItem);
+			Dimension dimension = dataItem as Dimension;
+			if(dimension != null)
+				DateTimeGroupInterval = dimension.DateTimeGroupInterval;
+		}
 	}
 }

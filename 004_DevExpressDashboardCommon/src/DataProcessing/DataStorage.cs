@@ -9,6 +9,7 @@ namespace DevExpress.DashboardCommon.DataProcessing {
 		public static DataStorage CreateEmpty() {
 			return new DataStorage();
 		}
+		public bool IsEmpty { get { return slices.All(s => s.Count == 0); } }
 		public IEnumerable<StorageColumn> Columns { get { return columns.Values; } }
 		public StorageColumn GetColumn(string name) {
 			StorageColumn column;

@@ -4,5 +4,6 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 namespace DevExpress.DashboardCommon.DataProcessing {
 	public interface IDataRow {
+		object this[int index] { get; }
 	}
 }

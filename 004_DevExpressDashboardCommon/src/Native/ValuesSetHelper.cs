@@ -7,6 +7,12 @@ namespace DevExpress.DashboardCommon.Native {
 		public static ISelectionRow AsSelectionRow(IEnumerable<object> values) {
 			return new SelectionRow(values);
 		}
+		public static IValuesSet AsValuesSet(IEnumerable<ISelectionRow> rows) {
+			return new ValuesSet(rows);
+		}
+		sealed class ValuesSet : List<ISelectionRow>, IValuesSet {
+			public ValuesSet(IEnumerable<ISelectionRow> rows) : base(rows) { }
+		}
 		sealed class SelectionRow : ISelectionRow {
 			readonly object[] values;
 			public SelectionRow(IEnumerable<object> values) { this.values = values.ToArray(); }
