@@ -1,8 +1,6 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+// Own type of DashboardCommon, missing from the fragment: the parameters of a dashboard or an extract.
+using DevExpress.DataAccess;
 namespace DevExpress.DashboardCommon {
-	public class DashboardParameterCollection {
+	public class DashboardParameterCollection : NotifyingCollection<DashboardParameter> {
 	}
 }

@@ -1,8 +1,9 @@
 // Stand-in for DevExpress.Data.IParameter: a named, typed parameter value.
 using System;
-using System.Collections.Generic;
 namespace DevExpress.Data {
 	public interface IParameter {
+		string Name { get; }
+		Type Type { get; }
 		object Value { get; set; }
 	}
 }

@@ -15,6 +15,9 @@ namespace DevExpress.DataProcessing {
 			HashSet<T> set = new HashSet<T>(source);
 			return items.Any(set.Contains);
 		}
+		public static int IndexOf<T>(this IEnumerable<T> source, T item) {
+			return IndexOf(source, x => EqualityComparer<T>.Default.Equals(x, item));
+		}
 		public static int IndexOf<T>(IEnumerable<T> source, Func<T, bool> predicate) {
 			int index = 0;
 			foreach(T item in source) {

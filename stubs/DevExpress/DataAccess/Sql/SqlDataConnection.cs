@@ -1,7 +1,14 @@
-// Stand-in for DevExpress.DataAccess.Sql.SqlDataConnection: the members the parts call.
-using System;
-using System.Collections.Generic;
+// Stand-in for DevExpress.DataAccess.Sql.SqlDataConnection: a named connection and its parameters.
+using System.ComponentModel;
+using DevExpress.DataAccess.ConnectionParameters;
 namespace DevExpress.DataAccess.Sql {
-	public class SqlDataConnection {
+	public class SqlDataConnection : Component {
+		public SqlDataConnection() { }
+		public SqlDataConnection(string name, DataConnectionParametersBase connectionParameters) {
+			Name = name;
+			ConnectionParameters = connectionParameters;
+		}
+		public string Name { get; set; }
+		public DataConnectionParametersBase ConnectionParameters { get; set; }
 	}
 }
