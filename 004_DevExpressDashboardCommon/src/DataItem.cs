@@ -1,5 +1,6 @@
 // Own type of DashboardCommon, missing from the fragment: a field of a data source bound to a dashboard item.
 using System;
+using DevExpress.DashboardCommon.Native;
 namespace DevExpress.DashboardCommon {
 	public abstract class DataItem {
 		string dataMember;
@@ -13,6 +14,9 @@ namespace DevExpress.DashboardCommon {
 		public string Name { get { return name; } set { name = value; } }
 		public string UniqueId { get; internal set; }
 		public DataItemNumericFormat NumericFormat { get; } = new DataItemNumericFormat();
+		internal DataFieldType DataFieldType { get; set; } = DataFieldType.Unknown;
+		internal virtual DataFieldType FinalDataFieldType { get { return DataFieldType; } }
+		internal DataFieldType DataFieldTypeForFormatViewModel { get { return FinalDataFieldType; } }
 		public virtual void Assign(DataItem dataItem) {
 			if(dataItem == null) return;
 			dataMember = dataItem.dataMember;

@@ -8,6 +8,9 @@ namespace DevExpress.DashboardCommon {
 		public Measure(string dataMember, SummaryType summaryType) : base(dataMember) { this.summaryType = summaryType; }
 		public SummaryType SummaryType { get { return summaryType; } set { summaryType = value; } }
 		public MeasureCalculation Calculation { get; set; }
+		internal override DataFieldType FinalDataFieldType {
+			get { return summaryType == SummaryType.Count || summaryType == SummaryType.CountDistinct ? DataFieldType.Integer : base.FinalDataFieldType; }
+		}
 		internal MeasureDefinition GetMeasureDefinition() {
 			return new MeasureDefinition(DataMember, summaryType);
 		}

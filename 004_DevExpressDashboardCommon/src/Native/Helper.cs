@@ -3,6 +3,9 @@ using System.Globalization;
 namespace DevExpress.DashboardCommon.Native {
 	public static partial class Helper {
 		public const string DefaultCurrencyCultureName = "en-US";
+		public static bool IsNumericType(DataFieldType type) {
+			return type == DataFieldType.Integer || type == DataFieldType.Float || type == DataFieldType.Double || type == DataFieldType.Decimal;
+		}
 		public static CultureInfo CurrentCulture { get { return CultureInfo.CurrentCulture; } }
 	}
 }
