@@ -4,14 +4,21 @@ using System.Linq;
 namespace DevExpress.DashboardCommon.ViewerData {
 	public class AxisPoint {
 		readonly List<AxisPoint> children = new List<AxisPoint>();
+		int pointCount;
 		public AxisPoint(DimensionDescriptor dimension, object value, string displayText, AxisPoint parent) {
 			Dimension = dimension;
 			Value = value;
 			DisplayText = displayText;
 			Parent = parent;
-			if(parent != null) parent.children.Add(this);
+			if(parent != null) {
+				AxisPoint root = parent;
+				while(root.Parent != null) root = root.Parent;
+				Index = root.pointCount++;
+				parent.children.Add(this);
+			}
 		}
 		public DimensionDescriptor Dimension { get; }
+		public int Index { get; }  // unique among the points under one root
 		public object Value { get; }
 		public object UniqueValue { get { return Value; } }
 		public string DisplayText { get; }

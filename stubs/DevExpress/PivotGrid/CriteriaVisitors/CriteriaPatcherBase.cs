@@ -9,7 +9,17 @@ namespace DevExpress.PivotGrid.CriteriaVisitors {
 			if(binary != null) return Visit(binary);
 			FunctionOperator function = criteria as FunctionOperator;
 			if(function != null) return Visit(function);
+			OperandProperty property = criteria as OperandProperty;
+			if(property != null) return Visit(property);
+			OperandValue value = criteria as OperandValue;
+			if(value != null) return Visit(value);
 			return criteria;
+		}
+		public virtual CriteriaOperator Visit(OperandProperty theOperand) {
+			return theOperand;
+		}
+		public virtual CriteriaOperator Visit(OperandValue theOperand) {
+			return theOperand;
 		}
 		public virtual CriteriaOperator Visit(BinaryOperator theOperator) {
 			return new BinaryOperator(Process(theOperator.LeftOperand), Process(theOperator.RightOperand), theOperator.OperatorType);

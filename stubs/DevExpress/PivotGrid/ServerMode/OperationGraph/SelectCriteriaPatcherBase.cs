@@ -1,7 +1,6 @@
-// Stand-in for DevExpress.PivotGrid.ServerMode.OperationGraph.SelectCriteriaPatcherBase: the members the parts call.
-using System;
-using System.Collections.Generic;
+// Stand-in for DevExpress.PivotGrid.ServerMode.OperationGraph.SelectCriteriaPatcherBase: a criteria patcher used on select statements (rebuilds expressions node by node).
+using DevExpress.PivotGrid.CriteriaVisitors;
 namespace DevExpress.PivotGrid.ServerMode.OperationGraph {
-	public class SelectCriteriaPatcherBase {
+	public abstract class SelectCriteriaPatcherBase : CriteriaPatcherBase {
 	}
 }

@@ -1,9 +1,9 @@
-// Own type of DashboardCommon, missing from the fragment: tells whether a function operator is a custom function of one of the given names.
+// Stand-in for DevExpress.DataProcessing.FunctionOperatorExtensions: tells whether a function operator is a custom function of one of the given names.
 using System;
 using System.Linq;
 using DevExpress.Data.Filtering;
-namespace DevExpress.DashboardCommon.Native {
-	public static class CriteriaOperatorExtensions {
+namespace DevExpress.DataProcessing {
+	public static class FunctionOperatorExtensions {
 		public static bool IsFunctionWithName(this FunctionOperator function, params string[] names) {
 			if(ReferenceEquals(function, null) || function.OperatorType != FunctionOperatorType.Custom || function.Operands.Count == 0) return false;
 			OperandValue name = function.Operands[0] as OperandValue;
