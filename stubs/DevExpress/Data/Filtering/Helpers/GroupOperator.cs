@@ -2,6 +2,6 @@
 using System;
 using System.Collections.Generic;
 namespace DevExpress.Data.Filtering.Helpers {
-	public class GroupOperator {
+	public class GroupOperator : DevExpress.Data.Filtering.CriteriaOperator {
 	}
 }
