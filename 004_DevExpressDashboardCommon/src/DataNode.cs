@@ -1,8 +1,10 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+// Own type of DashboardCommon, missing from the fragment: a node of the data fields tree (kind, display name, expanded state).
+using DevExpress.DashboardCommon.Native;
 namespace DevExpress.DashboardCommon {
-	public class DataNode {
+	public abstract class DataNode {
+		public abstract DataNodeType NodeType { get; }
+		public virtual string DisplayName { get; set; }
+		public virtual bool AlwaysExpanded { get { return false; } }
+		public override string ToString() { return DisplayName; }
 	}
 }

@@ -1,5 +1,10 @@
-// Own type of DashboardCommon, missing from the fragment: event handler.
-using System;
+// Own type of DashboardCommon, missing from the fragment: where data loading errors and confirmations are shown.
+using System.Collections.Generic;
+using DevExpress.DashboardCommon.Native;
 namespace DevExpress.DashboardCommon {
-	public delegate void IErrorHandler(object sender, EventArgs e);
+	public interface IErrorHandler {
+		bool ConfirmQueryExecutionForRebuildResultSchema(IEnumerable<DevExpress.DataAccess.Sql.SqlQuery> queries);
+		void ShowDataSourceLoaderResultMessageBox(DataSourceLoadingResultType result);
+		void ShowDataSourceLoadingErrors(List<InternalDataLoadingError> errors);
+	}
 }

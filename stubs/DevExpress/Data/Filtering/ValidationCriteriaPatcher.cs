@@ -1,7 +1,6 @@
-// Stand-in for DevExpress.Data.Filtering.ValidationCriteriaPatcher: the members the parts call.
-using System;
-using System.Collections.Generic;
+// Stand-in for DevExpress.Data.Filtering.ValidationCriteriaPatcher: a criteria patcher used when expressions are validated (rebuilds expressions node by node).
+using DevExpress.PivotGrid.CriteriaVisitors;
 namespace DevExpress.Data.Filtering {
-	public class ValidationCriteriaPatcher {
+	public class ValidationCriteriaPatcher : CriteriaPatcherBase {
 	}
 }

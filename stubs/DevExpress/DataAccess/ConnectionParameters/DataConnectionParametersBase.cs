@@ -2,5 +2,6 @@
 namespace DevExpress.DataAccess.ConnectionParameters {
 	public abstract class DataConnectionParametersBase {
 		internal virtual void Assign(IConnectionPage source) { }
+		internal virtual bool HasSensitiveInfo { get { return false; } }
 	}
 }
