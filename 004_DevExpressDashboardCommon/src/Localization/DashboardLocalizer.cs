@@ -24,7 +24,7 @@ namespace DevExpress.DashboardCommon.Localization {
 				case DashboardStringId.ToDatePeriodCaption: return "To {0}";
 				case DashboardStringId.FromToDatePeriodCaption: return "{0} - {1}";
 				case DashboardStringId.ExactDatePeriodCaption: return "{0}";
-				case DashboardStringId.TreemapLabelArgumentTemplate: return "{0}";
+				case DashboardStringId.TreemapLabelArgumentTemplate: return "{0}, {1}";
 				case DashboardStringId.TreemapLabelValueTemplate: return "{0}: {1}";
 				case DashboardStringId.StartDate: return "Start Date";
 				case DashboardStringId.EndDate: return "End Date";

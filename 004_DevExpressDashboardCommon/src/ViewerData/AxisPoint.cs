@@ -34,12 +34,32 @@ namespace DevExpress.DashboardCommon.ViewerData {
 						yield return leaf;
 			}
 		}
-		public IEnumerable<AxisPoint> GetAxisPointsByDimension(DimensionDescriptor dimension, bool includeSelf) {
-			if(includeSelf && Dimension == dimension)
-				yield return this;
+		public IList<AxisPoint> GetAxisPointsByDimension(DimensionDescriptor dimension, bool includeSelf) {
+			List<AxisPoint> result = new List<AxisPoint>();
+			CollectByDimension(dimension, includeSelf, result);
+			return result;
+		}
+		void CollectByDimension(DimensionDescriptor dimension, bool includeSelf, List<AxisPoint> result) {
+			if(includeSelf && Dimension == dimension && Dimension != null) {
+				result.Add(this);
+				return;
+			}
 			foreach(AxisPoint child in children)
-				foreach(AxisPoint point in child.GetAxisPointsByDimension(dimension, true))
-					yield return point;
+				child.CollectByDimension(dimension, true, result);
+		}
+		public IEnumerable<AxisPoint> RootPath {
+			get {
+				List<AxisPoint> path = new List<AxisPoint>();
+				for(AxisPoint point = this; point != null && point.Parent != null; point = point.Parent)
+					path.Insert(0, point);
+				return path;
+			}
+		}
+		public AxisPoint GetParentByDimensionID(string dimensionId) {
+			for(AxisPoint point = this; point != null; point = point.Parent)
+				if(point.Dimension != null && point.Dimension.ID == dimensionId)
+					return point;
+			return null;
 		}
 		public AxisPoint GetAxisPointByUniqueValues(object[] values) {
 			AxisPoint current = this;

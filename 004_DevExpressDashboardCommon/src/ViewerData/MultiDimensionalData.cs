@@ -1,27 +1,72 @@
-// Own type of DashboardCommon, missing from the fragment: measure values by axis point (the part the viewer data files read).
+// Own type of DashboardCommon, missing from the fragment: measure values by axis point, with named axes and dimensions; a slice reads the values at one point.
 using System;
 using System.Collections.Generic;
 namespace DevExpress.DashboardCommon.ViewerData {
 	public class MultiDimensionalData {
-		readonly Dictionary<string, MeasureDescriptor> measures = new Dictionary<string, MeasureDescriptor>();
-		readonly Dictionary<Tuple<AxisPoint, MeasureDescriptor>, MeasureValue> values = new Dictionary<Tuple<AxisPoint, MeasureDescriptor>, MeasureValue>();
+		readonly Storage storage;
+		readonly AxisPoint slicePoint;
+		class Storage {
+			public readonly Dictionary<string, MeasureDescriptor> Measures = new Dictionary<string, MeasureDescriptor>();
+			public readonly Dictionary<string, DimensionDescriptor> Dimensions = new Dictionary<string, DimensionDescriptor>();
+			public readonly Dictionary<string, AxisPoint> Axes = new Dictionary<string, AxisPoint>();
+			public readonly Dictionary<Tuple<AxisPoint, MeasureDescriptor>, MeasureValue> Values = new Dictionary<Tuple<AxisPoint, MeasureDescriptor>, MeasureValue>();
+		}
+		public MultiDimensionalData() : this(new Storage(), null) { }
+		MultiDimensionalData(Storage storage, AxisPoint slicePoint) {
+			this.storage = storage;
+			this.slicePoint = slicePoint;
+		}
 		public MeasureDescriptor AddMeasure(string id, string name) {
-			MeasureDescriptor descriptor = new MeasureDescriptor(id, name);
-			measures[id] = descriptor;
+			return AddMeasure(new MeasureDescriptor(id, name));
+		}
+		public MeasureDescriptor AddMeasure(MeasureDescriptor descriptor) {
+			storage.Measures[descriptor.ID] = descriptor;
 			return descriptor;
 		}
+		public DimensionDescriptor AddDimension(DimensionDescriptor descriptor) {
+			storage.Dimensions[descriptor.ID] = descriptor;
+			return descriptor;
+		}
+		public AxisPoint AddAxis(string name) {
+			AxisPoint root;
+			if(!storage.Axes.TryGetValue(name, out root)) {
+				root = new AxisPoint(null, null, null, null);
+				storage.Axes[name] = root;
+			}
+			return root;
+		}
+		public AxisPoint GetAxisRoot(string name) {
+			AxisPoint root;
+			return storage.Axes.TryGetValue(name, out root) ? root : null;
+		}
 		public void SetValue(AxisPoint point, MeasureDescriptor measure, MeasureValue value) {
-			values[Tuple.Create(point, measure)] = value;
+			storage.Values[Tuple.Create(point, measure)] = value;
+		}
+		public MultiDimensionalData GetSlice(AxisPoint point) {
+			return new MultiDimensionalData(storage, point);
+		}
+		public AxisPointTuple CreateTuple(params AxisPoint[] points) {
+			return new AxisPointTuple(points);
 		}
 		public MeasureDescriptor GetMeasureDescriptorByID(string id) {
 			MeasureDescriptor descriptor;
-			return id != null && measures.TryGetValue(id, out descriptor) ? descriptor : null;
+			return id != null && storage.Measures.TryGetValue(id, out descriptor) ? descriptor : null;
+		}
+		public DimensionDescriptor GetDimensionDescriptorByID(string id) {
+			DimensionDescriptor descriptor;
+			return id != null && storage.Dimensions.TryGetValue(id, out descriptor) ? descriptor : null;
 		}
 		public MeasureDescriptor GetNormalizedValueMeasureDescriptorByID(string id) { return GetMeasureDescriptorByID(id); }
 		public MeasureDescriptor GetFormatConditionMeasureDescriptorByID(string id) { return GetMeasureDescriptorByID(id); }
 		public MeasureValue GetValue(AxisPoint point, MeasureDescriptor measure) {
 			MeasureValue value;
-			return values.TryGetValue(Tuple.Create(point, measure), out value) ? value : null;
+			return measure != null && storage.Values.TryGetValue(Tuple.Create(point, measure), out value) ? value : new MeasureValue(null, string.Empty);
+		}
+		public MeasureValue GetValue(MeasureDescriptor measure) {
+			AxisPoint point = slicePoint;
+			if(point == null)
+				foreach(AxisPoint root in storage.Axes.Values) { point = root; break; }
+			return GetValue(point, measure);
 		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.DataProcessing.EnumerableHelper: sequence helpers (non-null items, for-each, contains-any, index-of).
+// Stand-in for DevExpress.DataProcessing.EnumerableHelper: sequence helpers (non-null items, for-each, add-range, contains-any, index-of).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,6 +10,10 @@ namespace DevExpress.DataProcessing {
 		public static void ForEach<T>(this IEnumerable<T> source, Action<T> action) {
 			foreach(T item in source)
 				action(item);
+		}
+		public static void AddRange<T>(this IList<T> list, IEnumerable<T> items) {
+			foreach(T item in items)
+				list.Add(item);
 		}
 		public static bool ContainsAny<T>(this IEnumerable<T> source, IEnumerable<T> items) {
 			HashSet<T> set = new HashSet<T>(source);
