@@ -1,6 +1,7 @@
 // Example of part 004 (DashboardCommon): saves and reloads a dashboard state, builds measure
 // calculations and prints their expressions and captions, formats numbers per culture, and clips
-// aggregated data to a row limit.
+// aggregated data to a row limit, and builds treemap nodes from multidimensional data for the
+// treemap control of part 002.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -11,7 +12,10 @@ using DevExpress.DashboardCommon.DataProcessing;
 using DevExpress.DashboardCommon.DataProcessing.DataClipping;
 using DevExpress.DashboardCommon.Native;
 using DevExpress.DashboardCommon.ViewModel;
+using DevExpress.DashboardCommon.Viewer;
+using DevExpress.DashboardCommon.ViewerData;
 using DevExpress.Data.Filtering;
+using DevExpress.XtraTreeMap;
 
 namespace DashboardCommonExample {
     static class Program {
@@ -21,6 +25,7 @@ namespace DashboardCommonExample {
             failures += Calculations();
             failures += NumericFormats();
             failures += Clipping();
+            failures += Treemap();
             Console.WriteLine(failures == 0 ? "EXAMPLE OK" : "EXAMPLE FAILED: " + failures);
             return failures == 0 ? 0 : 1;
         }
@@ -133,6 +138,75 @@ namespace DashboardCommonExample {
             int[] projection = DataClippingMathUtils.GetPointProjectionToPlan(new[] { 100, 50 }, new[] { 60, 60 });
             Console.WriteLine("  projection of (60, 60) onto the plan (100, 50): ({0})", string.Join(", ", projection));
             f += Check(projection[0] / 100.0 + projection[1] / 50.0 == 1.0 && DataClippingMathUtils.IsPointUnderPlan(new[] { 100, 50 }, new[] { projection[0] - 1, projection[1] - 1 }), "projection lies on the plan, a point below it is under it");
+            return f;
+        }
+
+        // A treemap control as the view control sees it; here it only keeps what it is given.
+        class TreemapControlHolder : IDashboardTreemapControl {
+            public void BeginInit() { }
+            public void EndInit() { }
+            public TreeMapHierarchicalDataAdapter DataAdapter { get; set; }
+            public object DataSource { get; set; }
+            public TreeMapColorizerBase Colorizer { get; set; }
+            public ITreeMapLayoutAlgorithm LayoutAlgorithm { get; set; }
+            public TreeMapLayoutDirection LayoutDirection { get; set; }
+        }
+
+        internal static MultiDimensionalData CreateSalesData() {
+            MultiDimensionalData data = new MultiDimensionalData();
+            var numberFormat = new NumericFormatViewModel(NumericFormatType.Number, 0, DataUnit.Ones, true, false, null);
+            MeasureDescriptor sales = data.AddMeasure(new MeasureDescriptor("Sales", "Sales", numberFormat));
+            MeasureDescriptor color = data.AddMeasure("Color", "Color");
+            DimensionDescriptor country = data.AddDimension(new DimensionDescriptor("Country", "Country"));
+            DimensionDescriptor product = data.AddDimension(new DimensionDescriptor("Product", "Product"));
+            AxisPoint root = data.AddAxis("Default");
+            var table = new Dictionary<string, int[]> { { "Austria", new[] { 1200, 800 } }, { "Belgium", new[] { 300, 2500 } } };
+            int[] argb = { unchecked((int)0xFF4472C4), unchecked((int)0xFFED7D31) };
+            int countryIndex = 0;
+            foreach(var pair in table) {
+                AxisPoint countryPoint = new AxisPoint(country, pair.Key, pair.Key, root);
+                data.SetValue(countryPoint, color, new MeasureValue(argb[countryIndex++], null));
+                string[] products = { "Bikes", "Cars" };
+                for(int i = 0; i < products.Length; i++) {
+                    AxisPoint productPoint = new AxisPoint(product, products[i], products[i], countryPoint);
+                    data.SetValue(productPoint, sales, new MeasureValue(pair.Value[i], sales.Format(pair.Value[i])));
+                }
+            }
+            return data;
+        }
+
+        internal static TreemapDashboardItemViewModel CreateTreemapViewModel() {
+            return new TreemapDashboardItemViewModel {
+                ValueDataMembers = new[] { "Sales" }, ColorDataMembers = new[] { "Color" }, ColorArgument = "Country",
+                GroupArgumentDataMembers = new[] { "Country", "Product" },
+                TilesLabelContentType = TreemapValueType.Argument, TilesTooltipContentType = TreemapValueType.ArgumentAndValue,
+                GroupsLabelContentType = TreemapValueType.Argument, GroupsTooltipContentType = TreemapValueType.ArgumentAndValue,
+                LayoutAlgorithm = DashboardTreemapLayoutAlgorithm.SliceAndDice,
+            };
+        }
+
+        static int Treemap() {
+            Console.WriteLine("== Treemap nodes from multidimensional data");
+            MultiDimensionalData data = CreateSalesData();
+            TreemapDashboardItemViewModel viewModel = CreateTreemapViewModel();
+            IList<DashboardTreemapNode> nodes = new DashboardTreemapNodeGenerator(viewModel, data, null).Generate();
+            foreach(DashboardTreemapNode group in nodes) {
+                Console.WriteLine("  {0} = {1} ({2})", group.Label, group.Value, group.ToolTip);
+                foreach(DashboardTreemapNode tile in group.Children)
+                    Console.WriteLine("    {0} = {1}, tooltip '{2}', colour #{3:X8}", tile.Label, tile.Value, tile.ToolTip, tile.Color.ToArgb());
+            }
+            int f = 0;
+            f += Check(nodes.Count == 2 && nodes[1].Label == "Belgium" && Convert.ToDouble(nodes[1].Value) == 2800, "group value is the sum of its tiles");
+            f += Check(nodes[0].Children[1].ToolTip == "Cars: 800" && nodes[1].Children[0].Color.ToArgb() == unchecked((int)0xFFED7D31), "tile tooltip and colour of its country");
+            TreemapControlHolder control = new TreemapControlHolder();
+            TreemapDashboardItemViewControl viewControl = new TreemapDashboardItemViewControl(control);
+            viewControl.ElementCustomColor += (sender, e) => {
+                if(e.TargetElement.AxisPoints[0].DisplayText == "Bikes") e.Color = System.Drawing.Color.Red;
+            };
+            viewControl.Update(viewModel, data, null);
+            var shown = (IList<DashboardTreemapNode>)control.DataSource;
+            f += Check(control.LayoutAlgorithm is TreeMapSliceAndDiceLayoutAlgorithm && control.DataAdapter.Mappings.Count == 2, "view control sets layout and one mapping per group level");
+            f += Check(shown.All(g => g.Children.Single(t => t.Label == "Bikes").Color.ToArgb() == System.Drawing.Color.Red.ToArgb()), "custom colour handler recolours the Bikes tiles");
             return f;
         }
     }

@@ -6,6 +6,8 @@ using DevExpress.DashboardCommon;
 using DevExpress.DashboardCommon.DataProcessing;
 using DevExpress.DashboardCommon.DataProcessing.DataClipping;
 using DevExpress.DashboardCommon.Native;
+using DevExpress.DashboardCommon.Viewer;
+using DevExpress.DashboardCommon.ViewerData;
 using DevExpress.DashboardCommon.ViewModel;
 using DevExpress.Data.Filtering;
 using Xunit;
@@ -63,6 +65,25 @@ namespace Tests.Library004 {
             ClipResult result = DataClipper.ClipData(storage, new Dictionary<HashSet<string>, int> { { new HashSet<string> { "Key" }, 4 } });
             Assert.True(result.Reduced);
             Assert.Equal(4, result.Storage.Sum(s => s.Count));
+        }
+
+        [Fact]
+        public void TreemapGroupsSumTheirTilesAndLabelTheirArguments() {
+            MultiDimensionalData data = new MultiDimensionalData();
+            MeasureDescriptor sales = data.AddMeasure("Sales", "Sales");
+            DimensionDescriptor country = data.AddDimension(new DimensionDescriptor("Country", "Country"));
+            DimensionDescriptor product = data.AddDimension(new DimensionDescriptor("Product", "Product"));
+            AxisPoint austria = new AxisPoint(country, "Austria", "Austria", data.AddAxis("Default"));
+            data.SetValue(new AxisPoint(product, "Bikes", "Bikes", austria), sales, new MeasureValue(5, "5"));
+            data.SetValue(new AxisPoint(product, "Cars", "Cars", austria), sales, new MeasureValue(7, "7"));
+            var viewModel = new TreemapDashboardItemViewModel {
+                ValueDataMembers = new[] { "Sales" }, ColorDataMembers = new[] { "Sales" }, GroupArgumentDataMembers = new[] { "Country", "Product" },
+                TilesLabelContentType = TreemapValueType.ArgumentAndValue, GroupsLabelContentType = TreemapValueType.Argument
+            };
+            DashboardTreemapNode group = new DashboardTreemapNodeGenerator(viewModel, data, null).Generate().Single();
+            Assert.Equal("Austria", group.Label);
+            Assert.Equal(12.0, Convert.ToDouble(group.Value));
+            Assert.Equal(new[] { "Bikes: 5", "Cars: 7" }, group.Children.Select(tile => tile.Label));
         }
     }
 }
