@@ -1,13 +1,8 @@
-// Stand-in for DevExpress.AssemblyInfo: the members the parts call.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
+// Stand-in for DevExpress.AssemblyInfo: assembly names used in designer attributes.
 namespace DevExpress {
-    public static class AssemblyInfo {
-        public const string SRAssemblyGanttDesign = "DevExpress.XtraGantt.Design";
-        public const string DXTabData = "DX Data";
-    }
+	public static class AssemblyInfo {
+		public const string SRAssemblyXtraTreeMapDesign = "DevExpress.XtraTreeMap.v19.2.Design";
+		public const string SRAssemblyGanttDesign = "DevExpress.XtraGantt.v19.2.Design";
+		public const string DXTabData = "DX.19.2: Data & Analytics";
+	}
 }

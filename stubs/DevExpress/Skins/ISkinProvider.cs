@@ -1,12 +1,6 @@
-// Stand-in for DevExpress.Skins.ISkinProvider: the members the parts call.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
+// Stand-in for DevExpress.Skins.ISkinProvider: names the skin in use.
 namespace DevExpress.Skins {
-    public interface ISkinProvider {
-        string SkinName { get; }
-    }
+	public interface ISkinProvider {
+		string SkinName { get; }
+	}
 }

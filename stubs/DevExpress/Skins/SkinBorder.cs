@@ -1,12 +1,11 @@
-// Stand-in for DevExpress.Skins.SkinBorder: the members the parts call.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
+// Stand-in for DevExpress.Skins.SkinBorder: border colors and thin border widths of a skin element.
 using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.Skins {
-    public class SkinBorder {
-        public Color All { get; set; } = Color.Empty;
-    }
+	public class SkinBorder {
+		public SkinBorder() { Thin = new SkinPaddingEdges(1); }
+		public SkinPaddingEdges Thin { get; set; }
+		public Color All { get; set; }
+		public Color Left { get; set; }
+		public Color GetLeft() { return Left.IsEmpty ? All : Left; }
+	}
 }

@@ -1,15 +1,12 @@
-// Stand-in for DevExpress.Skins.SkinColor: the members the parts call.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
+// Stand-in for DevExpress.Skins.SkinColor: the fore and back colors and font hints of a skin element.
 using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.Skins {
-    public class SkinColor {
-        public Color BackColor { get; set; } = Color.Empty;
-        public Color ForeColor { get; set; } = Color.Empty;
-        public Color GetBackColor() { return BackColor; }
-        public Color GetForeColor() { return ForeColor; }
-    }
+	public class SkinColor {
+		public Color ForeColor { get; set; }
+		public Color BackColor { get; set; }
+		public float FontSize { get; set; }
+		public bool FontBold { get; set; }
+		public Color GetForeColor() { return ForeColor; }
+		public Color GetBackColor() { return BackColor; }
+	}
 }

@@ -1,13 +1,17 @@
-// Stand-in for DevExpress.Skins.SkinColors: the members the parts call.
-using System;
-using System.Collections;
+// Stand-in for DevExpress.Skins.SkinColors: named colors of a skin.
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.Skins {
-    public class SkinColors : Dictionary<string, Color> {
-        public Color GetColor(string name, Color defaultValue) { return TryGetValue(name, out Color c) ? c : defaultValue; }
-        public Color GetColor(string name) { return GetColor(name, Color.Empty); }
-    }
+	public class SkinColors {
+		readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
+		public Color this[string name] { get { return GetColor(name); } set { colors[name] = value; } }
+		public Color GetColor(string name) {
+			Color color;
+			return colors.TryGetValue(name, out color) ? color : Color.Empty;
+		}
+		public Color GetColor(string name, Color defaultColor) {
+			Color color;
+			return colors.TryGetValue(name, out color) ? color : defaultColor;
+		}
+	}
 }

@@ -1,20 +1,21 @@
-// Stand-in for DevExpress.Skins.SkinElement: the members the parts call.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
+// Stand-in for DevExpress.Skins.SkinElement: a named part of a skin with its border, colors, margins and properties.
 using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.Skins {
-    public class SkinElement {
-        public SkinElement(string name) { ElementName = name; }
-        public string ElementName { get; }
-        public SkinImage Image { get; set; } = new SkinImage();
-        public SkinProperties Properties { get; } = new SkinProperties();
-        public SkinOffset Offset { get; } = new SkinOffset();
-        public SkinBorder Border { get; } = new SkinBorder();
-        public SkinColor Color { get; } = new SkinColor();
-        public Size Size { get; set; }
-    public SkinPaddingEdges ContentMargins { get; set; } = SkinPaddingEdges.Empty;
-    }
+	public class SkinElement {
+		public SkinElement(string name) {
+			Name = name;
+			Border = new SkinBorder();
+			Color = new SkinColor();
+			Properties = new SkinProperties();
+			ContentMargins = new SkinPaddingEdges();
+		}
+		public string Name { get; private set; }
+		public SkinBorder Border { get; private set; }
+		public SkinColor Color { get; private set; }
+		public SkinProperties Properties { get; private set; }
+		public SkinPaddingEdges ContentMargins { get; set; }
+		public SkinImage Image { get; set; } = new SkinImage();
+		public SkinOffset Offset { get; } = new SkinOffset();
+		public Size Size { get; set; }
+	}
 }

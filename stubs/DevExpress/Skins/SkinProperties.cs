@@ -1,19 +1,27 @@
-// Stand-in for DevExpress.Skins.SkinProperties: the members the parts call.
+// Stand-in for DevExpress.Skins.SkinProperties: named values of a skin or skin element.
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.Skins {
-    /// <summary>Named skin settings; unknown names give the caller's default.</summary>
-    public class SkinProperties : Dictionary<string, object> {
-        public bool GetBoolean(string name, bool defaultValue) { return TryGetValue(name, out object v) && v is bool b ? b : defaultValue; }
-        public int GetInteger(string name, int defaultValue) { return TryGetValue(name, out object v) && v is int i ? i : defaultValue; }
-        public Color GetColor(string name, Color defaultValue) { return TryGetValue(name, out object v) && v is Color c ? c : defaultValue; }
-        public SkinPaddingEdges GetPadding(string name, SkinPaddingEdges defaultValue) { return TryGetValue(name, out object v) && v is SkinPaddingEdges p ? p : defaultValue; }
-        public int GetRoundScaledIntegerOrDefault(string name, int defaultValue, float scaleFactor) {
-            return (int)Math.Round(GetInteger(name, defaultValue) * scaleFactor);
-        }
-    }
+	public class SkinProperties {
+		readonly Dictionary<string, object> values = new Dictionary<string, object>();
+		public object this[string name] {
+			get { object value; return values.TryGetValue(name, out value) ? value : null; }
+			set { values[name] = value; }
+		}
+		public bool ContainsProperty(string name) { return values.ContainsKey(name); }
+		public Color GetColor(string name) { return GetColor(name, Color.Empty); }
+		public Color GetColor(string name, Color defaultColor) {
+			object value = this[name];
+			return value is Color ? (Color)value : defaultColor;
+		}
+		public int GetInteger(string name) { return Convert.ToInt32(this[name]); }
+		public bool GetBoolean(string name) { return Convert.ToBoolean(this[name]); }
+		public SkinPaddingEdges GetPadding(string name, SkinPaddingEdges defaultValue) {
+			return this[name] as SkinPaddingEdges ?? defaultValue;
+		}
+		public bool GetBoolean(string name, bool defaultValue) { object value = this[name]; return value is bool ? (bool)value : defaultValue; }
+		public int GetInteger(string name, int defaultValue) { object value = this[name]; return value is int ? (int)value : defaultValue; }
+		public int GetRoundScaledIntegerOrDefault(string name, int defaultValue, float scaleFactor) { return (int)Math.Round(GetInteger(name, defaultValue) * scaleFactor); }
+	}
 }

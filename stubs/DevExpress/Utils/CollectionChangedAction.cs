@@ -1,10 +1,13 @@
-// Stand-in for DevExpress.Utils.CollectionChangedAction: the members the parts call.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
+// Stand-in for DevExpress.Utils.CollectionChangedAction: the kinds of change a notification collection reports.
 namespace DevExpress.Utils {
-    public enum CollectionChangedAction { Add, Remove, Changed, Clear, Refresh }
+	public enum CollectionChangedAction {
+		Add,
+		Remove,
+		Changed,
+		Reset,
+		BeginBatchUpdate,
+		EndBatchUpdate,
+		Clear,
+		Refresh
+	}
 }

@@ -1,13 +1,9 @@
-// Stand-in for DevExpress.Utils.DXToolboxItemAttribute: the members the parts call.
+// Stand-in for DevExpress.Utils.DXToolboxItemAttribute: marks a control for the toolbox.
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.Utils {
-    [AttributeUsage(AttributeTargets.Class)]
-    public class DXToolboxItemAttribute : ToolboxItemAttribute {
-        public DXToolboxItemAttribute(bool defaultType) : base(defaultType) { }
-    }
+	[AttributeUsage(AttributeTargets.Class)]
+	public class DXToolboxItemAttribute : Attribute {
+		public DXToolboxItemAttribute(bool defaultType) { DefaultType = defaultType; }
+		public bool DefaultType { get; private set; }
+	}
 }

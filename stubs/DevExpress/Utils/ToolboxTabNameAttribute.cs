@@ -1,14 +1,9 @@
-// Stand-in for DevExpress.Utils.ToolboxTabNameAttribute: the members the parts call.
+// Stand-in for DevExpress.Utils.ToolboxTabNameAttribute: names the toolbox tab of a control.
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.Utils {
-    [AttributeUsage(AttributeTargets.Class)]
-    public class ToolboxTabNameAttribute : Attribute {
-        public ToolboxTabNameAttribute(string tabName) { TabName = tabName; }
-        public string TabName { get; }
-    }
+	[AttributeUsage(AttributeTargets.Class)]
+	public class ToolboxTabNameAttribute : Attribute {
+		public ToolboxTabNameAttribute(string tabName) { TabName = tabName; }
+		public string TabName { get; private set; }
+	}
 }

@@ -1,10 +1,24 @@
-// Stand-in for DevExpress.XtraPrinting.PrintingSystemCommand: the members the parts call.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
+// Stand-in for DevExpress.XtraPrinting.PrintingSystemCommand: the commands the parts name.
 namespace DevExpress.XtraPrinting {
-    public enum PrintingSystemCommand { None, ClosePreview, ZoomIn, ZoomOut, StopPageBuilding, Print, PrintDirect, PageSetup }
+	public enum PrintingSystemCommand {
+		DocumentMap,
+		ExportFile,
+		ExportXls,
+		ExportXlsx,
+		ExportMht,
+		ExportPdf,
+		ExportRtf,
+		ExportGraphic,
+		PageLayout,
+		EditPageHF,
+		ScalePage,
+		Margins,
+		ShowMarginalHeaders,
+		MultipleDocuments,
+		Print,
+		ClosePreview,
+		ZoomIn,
+		ZoomOut,
+		StopPageBuilding
+	}
 }

@@ -1,20 +1,20 @@
-// Stand-in for DevExpress.Utils.Serializing.XtraSerializablePropertyAttribute: the members the parts call.
+// Stand-in for DevExpress.Utils.Serializing.XtraSerializablePropertyAttribute: marks a property the layout serializer saves.
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.Utils.Serializing {
-    [AttributeUsage(AttributeTargets.Property)]
-    public class XtraSerializablePropertyAttribute : Attribute {
-        public XtraSerializablePropertyAttribute() { }
-        public XtraSerializablePropertyAttribute(XtraSerializationVisibility visibility) { Visibility = visibility; }
-        public XtraSerializablePropertyAttribute(XtraSerializationVisibility visibility, XtraSerializationFlags flags) { Visibility = visibility; Flags = flags; }
-        public XtraSerializablePropertyAttribute(XtraSerializationFlags flags) { Flags = flags; }
-    public XtraSerializablePropertyAttribute(XtraSerializationVisibility visibility, bool useCreateItem, bool useFindItem, bool useSetIndex, int order, XtraSerializationFlags flags) { Visibility = visibility; Flags = flags; Order = order; }
-    public int Order { get; }
-        public XtraSerializationVisibility Visibility { get; } = XtraSerializationVisibility.Visible;
-        public XtraSerializationFlags Flags { get; }
-    }
+	[AttributeUsage(AttributeTargets.Property)]
+	public class XtraSerializablePropertyAttribute : Attribute {
+		public XtraSerializablePropertyAttribute() : this(XtraSerializationVisibility.Visible) { }
+		public XtraSerializablePropertyAttribute(XtraSerializationVisibility visibility) : this(visibility, false) { }
+		public XtraSerializablePropertyAttribute(XtraSerializationVisibility visibility, bool useCreateItem) {
+			Visibility = visibility;
+			UseCreateItem = useCreateItem;
+		}
+		public XtraSerializationVisibility Visibility { get; private set; }
+		public bool UseCreateItem { get; private set; }
+		public XtraSerializablePropertyAttribute(XtraSerializationVisibility visibility, XtraSerializationFlags flags) : this(visibility) { Flags = flags; }
+		public XtraSerializablePropertyAttribute(XtraSerializationFlags flags) : this() { Flags = flags; }
+		public XtraSerializablePropertyAttribute(XtraSerializationVisibility visibility, bool useCreateItem, bool useFindItem, bool useSetIndex, int order, XtraSerializationFlags flags) : this(visibility, useCreateItem) { Order = order; Flags = flags; }
+		public XtraSerializationFlags Flags { get; private set; }
+		public int Order { get; private set; }
+	}
 }

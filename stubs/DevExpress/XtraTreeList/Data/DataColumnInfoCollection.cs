@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraTreeList.Data {
+    using DevExpress.Data;
     public class DataColumnInfoCollection : System.Collections.ObjectModel.Collection<DataColumnInfo> {
         public DataColumnInfoCollection(TreeListData data) { Data = data; }
         protected TreeListData Data { get; }
