@@ -1,5 +1,5 @@
 // The short example and the tests call the fragment's internal router, date range and print helpers.
 using System.Runtime.CompilerServices;
 
-[assembly: InternalsVisibleTo("Example")]
+[assembly: InternalsVisibleTo("GanttExample")]
 [assembly: InternalsVisibleTo("Tests")]
