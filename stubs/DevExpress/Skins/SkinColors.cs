@@ -5,13 +5,10 @@ namespace DevExpress.Skins {
 	public class SkinColors {
 		readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
 		public Color this[string name] { get { return GetColor(name); } set { colors[name] = value; } }
-		public Color GetColor(string name) {
+		public Color GetColor(string name) { return GetColor(name, Color.Empty); }
+		public Color GetColor(string name, Color defaultValue) {
 			Color color;
-			return colors.TryGetValue(name, out color) ? color : Color.Empty;
-		}
-		public Color GetColor(string name, Color defaultColor) {
-			Color color;
-			return colors.TryGetValue(name, out color) ? color : defaultColor;
+			return colors.TryGetValue(name, out color) ? color : defaultValue;
 		}
 	}
 }

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.Skins.SkinPaddingEdges: four edge sizes.
 namespace DevExpress.Skins {
 	public class SkinPaddingEdges {
+		public static readonly SkinPaddingEdges Empty = new SkinPaddingEdges();
 		public SkinPaddingEdges() { }
 		public SkinPaddingEdges(int all) : this(all, all, all, all) { }
 		public SkinPaddingEdges(int left, int top, int right, int bottom) {
@@ -10,8 +11,8 @@ namespace DevExpress.Skins {
 		public int Top { get; set; }
 		public int Right { get; set; }
 		public int Bottom { get; set; }
-		public static readonly SkinPaddingEdges Empty = new SkinPaddingEdges();
 		public int Width { get { return Left + Right; } }
 		public int Height { get { return Top + Bottom; } }
+		public bool IsEmpty { get { return Left == 0 && Top == 0 && Right == 0 && Bottom == 0; } }
 	}
 }

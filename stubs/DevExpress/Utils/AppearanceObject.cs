@@ -1,27 +1,27 @@
 // Stand-in for DevExpress.Utils.AppearanceObject: the members the parts call.
 using System;
 using System.Drawing;
-using DevExpress.Utils.Drawing;
+using System.Windows.Forms;
 namespace DevExpress.Utils {
 	public class AppearanceObject : ICloneable {
 		static Font defaultFont;
-		public static Font DefaultFont {
-			get { return defaultFont ?? (defaultFont = SystemFonts.DefaultFont); }
-			set { defaultFont = value; }
-		}
 		Color backColor, foreColor, borderColor;
 		Font font;
 		public AppearanceObject() { }
 		public AppearanceObject(IAppearanceOwner owner, AppearanceObject parentAppearance, string name) { Owner = owner; ParentAppearance = parentAppearance; Name = name; }
-		public IAppearanceOwner Owner { get; private set; }
-		public AppearanceObject ParentAppearance { get; private set; }
-		public string Name { get; private set; }
+		public static Font DefaultFont {
+			get { return defaultFont ?? (defaultFont = SystemFonts.DefaultFont); }
+			set { defaultFont = value; }
+		}
+		public IAppearanceOwner Owner { get; }
+		public AppearanceObject ParentAppearance { get; }
+		public string Name { get; }
 		public event EventHandler Changed;
-		protected void OnChanged() { if(Changed != null) Changed(this, EventArgs.Empty); }
+		protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
 		public Color BackColor { get { return backColor; } set { if(backColor == value) return; backColor = value; OnChanged(); } }
 		public Color ForeColor { get { return foreColor; } set { if(foreColor == value) return; foreColor = value; OnChanged(); } }
 		public Color BorderColor { get { return borderColor; } set { if(borderColor == value) return; borderColor = value; OnChanged(); } }
-		public Font Font { get { return font ?? DefaultFont; } set { if(font == value) return; font = value; OnChanged(); } }
+		public Font Font { get { return font ?? Control.DefaultFont; } set { if(font == value) return; font = value; OnChanged(); } }
 		public virtual Image Image { get; set; }
 		public virtual System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
 		public virtual void Assign(AppearanceObject obj) {
@@ -40,21 +40,21 @@ namespace DevExpress.Utils {
 		}
 		public virtual object Clone() { var res = new AppearanceObject(); res.Assign(this); return res; }
 		public virtual void Reset() { backColor = foreColor = borderColor = Color.Empty; font = null; OnChanged(); }
-		public bool ShouldSerialize() { return !backColor.IsEmpty || !foreColor.IsEmpty || !borderColor.IsEmpty || font != null; }
-		public Color GetBackColor() { return BackColor; }
-		public Color GetForeColor() { return ForeColor; }
-		public Size CalcTextSizeInt(GraphicsCache cache, string text, int width) {
+		public Size CalcTextSizeInt(DevExpress.Utils.Drawing.GraphicsCache cache, string text, int width) {
 			SizeF size = cache.CalcTextSize(text, Font);
 			return new Size((int)Math.Ceiling(size.Width), (int)Math.Ceiling(size.Height));
 		}
-		public Size CalcDefaultTextSize(GraphicsCache cache) { return CalcTextSizeInt(cache, "Wg", 0); }
-		public void DrawString(GraphicsCache cache, string text, Rectangle bounds) {
+		public void DrawString(DevExpress.Utils.Drawing.GraphicsCache cache, string text, Rectangle bounds) {
 			if(string.IsNullOrEmpty(text) || cache.Graphics == null) return;
 			using(var brush = new SolidBrush(ForeColor.IsEmpty ? SystemColors.ControlText : ForeColor))
 			using(var format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter })
 				cache.DrawString(text, Font, brush, bounds, format);
 		}
-		public void FillRectangle(GraphicsCache cache, Rectangle bounds) { cache.FillRectangle(BackColor, bounds); }
-		public Brush GetBorderBrush(GraphicsCache cache) { return new SolidBrush(BorderColor.IsEmpty ? SystemColors.ControlDark : BorderColor); }
+		public void FillRectangle(DevExpress.Utils.Drawing.GraphicsCache cache, Rectangle bounds) { cache.FillRectangle(BackColor, bounds); }
+		public Color GetBackColor() { return BackColor; }
+		public Color GetForeColor() { return ForeColor; }
+		public Size CalcDefaultTextSize(DevExpress.Utils.Drawing.GraphicsCache cache) { return CalcTextSizeInt(cache, "Wg", 0); }
+		public Brush GetBorderBrush(DevExpress.Utils.Drawing.GraphicsCache cache) { return new SolidBrush(BorderColor.IsEmpty ? SystemColors.ControlDark : BorderColor); }
+		public bool ShouldSerialize() { return !backColor.IsEmpty || !foreColor.IsEmpty || !borderColor.IsEmpty || font != null; }
 	}
 }

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.Utils.ToolTipControlInfo: the object under the cursor and its tooltip text.
 namespace DevExpress.Utils {
 	public class ToolTipControlInfo {
+		public ToolTipControlInfo() { }
 		public ToolTipControlInfo(object obj, string text) {
 			Object = obj;
 			Text = text;

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraPrinting.PrintingSystemCommand: the commands the parts name.
 namespace DevExpress.XtraPrinting {
 	public enum PrintingSystemCommand {
+		None,
 		DocumentMap,
 		ExportFile,
 		ExportXls,
@@ -19,6 +20,8 @@ namespace DevExpress.XtraPrinting {
 		ClosePreview,
 		ZoomIn,
 		ZoomOut,
-		StopPageBuilding
+		StopPageBuilding,
+		PrintDirect,
+		PageSetup
 	}
 }

@@ -5,8 +5,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.Data;
 namespace DevExpress.XtraTreeList.Data {
-    using DevExpress.Data;
     public class DataColumnInfoCollection : System.Collections.ObjectModel.Collection<DataColumnInfo> {
         public DataColumnInfoCollection(TreeListData data) { Data = data; }
         protected TreeListData Data { get; }

@@ -5,8 +5,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.Data;
 namespace DevExpress.XtraTreeList.Data {
-    using DevExpress.Data;
     /// <summary>Row data of a tree list: a list of records read through property descriptors.</summary>
     public abstract class TreeListData {
         DataColumnInfoCollection columns;
@@ -34,13 +34,13 @@ namespace DevExpress.XtraTreeList.Data {
         public DataColumnInfo GetDataColumnInfo(string name) { return string.IsNullOrEmpty(name) ? null : Columns[name]; }
         public virtual object GetValue(int nodeId, string columnName) {
             DataColumnInfo column = GetDataColumnInfo(columnName);
-            if(column == null || column.PropertyDescriptor == null || nodeId < 0 || nodeId >= DataList.Count) return null;
-            return column.PropertyDescriptor.GetValue(DataList[nodeId]);
+            if(column == null || column.Descriptor == null || nodeId < 0 || nodeId >= DataList.Count) return null;
+            return column.Descriptor.GetValue(DataList[nodeId]);
         }
         public virtual void SetValue(int nodeId, string columnName, object value) {
             DataColumnInfo column = GetDataColumnInfo(columnName);
-            if(column == null || column.PropertyDescriptor == null || nodeId < 0 || nodeId >= DataList.Count) return;
-            column.PropertyDescriptor.SetValue(DataList[nodeId], value);
+            if(column == null || column.Descriptor == null || nodeId < 0 || nodeId >= DataList.Count) return;
+            column.Descriptor.SetValue(DataList[nodeId], value);
         }
         public string GetColumnNameByColumnID(object columnId) {
             if(columnId is string s) return s;
