@@ -46,7 +46,8 @@ namespace DevExpress.XtraScheduler.Drawing {
 		protected virtual void DrawCaption(GraphicsCache cache, SchedulerHeader header) {
 			if (string.IsNullOrEmpty(header.Caption) || header.TextBounds.Width <= 0) return;
 			AppearanceObject a = header.Appearance.HeaderCaption;
-			cache.Graphics.DrawString(header.Caption, a.Font, cache.GetSolidBrush(a.GetForeColor()), header.TextBounds);
+			using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter, LineAlignment = StringAlignment.Center })
+				cache.Graphics.DrawString(header.Caption, a.Font, cache.GetSolidBrush(a.GetForeColor()), header.TextBounds, format);
 		}
 		protected virtual void DrawSeparator(GraphicsCache cache, SchedulerHeader header) { }
 	}
