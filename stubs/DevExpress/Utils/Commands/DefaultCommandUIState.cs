@@ -1,34 +1,15 @@
-// Stand-in for DevExpress.Utils.Commands.DefaultCommandUIState: stored flags.
+// Stand-in for DevExpress.Utils.Commands.DefaultCommandUIState: the members the parts call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Linq;
-using DevExpress.LookAndFeel;
-using DevExpress.Skins;
-using DevExpress.Utils;
-using DevExpress.Utils.Controls;
-using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Extensions;
-using DevExpress.Utils.Paint;
-using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Commands;
-using DevExpress.XtraScheduler.Drawing;
-using DevExpress.XtraScheduler.Internal;
-using DevExpress.XtraScheduler.Internal.Implementations;
-using DevExpress.XtraScheduler.Localization;
-using DevExpress.XtraScheduler.Native;
-using DevExpress.XtraScheduler.Operations;
-using DevExpress.XtraScheduler.Printing;
-using DevExpress.XtraScheduler.Services;
-using DevExpress.XtraScheduler.Services.Internal;
-
+using System.Windows.Forms;
 namespace DevExpress.Utils.Commands {
-	public class DefaultCommandUIState : ICommandUIState {
-		public bool Enabled { get; set; } = true;
-		public bool Visible { get; set; } = true;
-		public bool Checked { get; set; }
-		public object EditValue { get; set; }
-	}
+    public class DefaultCommandUIState : ICommandUIState {
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public bool Checked { get; set; }
+        public object EditValue { get; set; }
+    }
 }

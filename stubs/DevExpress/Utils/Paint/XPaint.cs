@@ -1,6 +1,7 @@
-// Stand-in for DevExpress.Utils.Paint.XPaint: text measuring the parts call.
+// Stand-in for DevExpress.Utils.Paint.XPaint: text measuring, polygon filling and image recoloring the parts call.
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 namespace DevExpress.Utils.Paint {
 	public class XPaint {
 		public Size CalcTextSizeInt(Graphics graphics, string text, Font font, StringFormat format, int maxWidth) {
@@ -9,11 +10,13 @@ namespace DevExpress.Utils.Paint {
 		}
 		public void FillPolygon(Graphics g, Brush brush, Point[] points) { g.FillPolygon(brush, points); }
 		public void FillPolygon(DevExpress.Utils.Drawing.GraphicsCache cache, Color color, Point[] points) { cache.Graphics.FillPolygon(cache.GetSolidBrush(color), points); }
-		public static System.Drawing.Imaging.ColorMatrix GetColorMatrix(Color baseColor, Color newColor) {
-			System.Drawing.Imaging.ColorMatrix m = new System.Drawing.Imaging.ColorMatrix();
-			m.Matrix00 = baseColor.R == 0 ? 1 : newColor.R / (float)baseColor.R;
-			m.Matrix11 = baseColor.G == 0 ? 1 : newColor.G / (float)baseColor.G;
-			m.Matrix22 = baseColor.B == 0 ? 1 : newColor.B / (float)baseColor.B;
+		/// <summary>A matrix that turns the color from into the color to (scaling each channel).</summary>
+		public static ColorMatrix GetColorMatrix(Color from, Color to) {
+			float Ratio(byte a, byte b) { return a == 0 ? 1f : b / (float)a; }
+			var m = new ColorMatrix();
+			m.Matrix00 = Ratio(from.R, to.R);
+			m.Matrix11 = Ratio(from.G, to.G);
+			m.Matrix22 = Ratio(from.B, to.B);
 			return m;
 		}
 	}

@@ -9,7 +9,15 @@ namespace DevExpress.Utils.Serializing {
 			Visibility = visibility;
 			UseCreateItem = useCreateItem;
 		}
+		public XtraSerializablePropertyAttribute(XtraSerializationVisibility visibility, XtraSerializationFlags flags) : this(visibility) { Flags = flags; }
+		public XtraSerializablePropertyAttribute(XtraSerializationFlags flags) : this() { Flags = flags; }
+		public XtraSerializablePropertyAttribute(XtraSerializationVisibility visibility, bool useCreateItem, bool useFindItem, bool useSetIndex, int order, XtraSerializationFlags flags) : this(visibility, useCreateItem) {
+			Order = order;
+			Flags = flags;
+		}
 		public XtraSerializationVisibility Visibility { get; private set; }
 		public bool UseCreateItem { get; private set; }
+		public XtraSerializationFlags Flags { get; private set; }
+		public int Order { get; private set; }
 	}
 }

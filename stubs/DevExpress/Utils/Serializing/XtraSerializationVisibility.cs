@@ -5,6 +5,8 @@ namespace DevExpress.Utils.Serializing {
 		Visible,
 		Content,
 		Collection,
-		Reference
+		Reference,
+		SimpleCollection,
+		NameCollection
 	}
 }
