@@ -276,7 +276,7 @@ namespace SchedulerExample {
 		static void OptionsAndAppearances() {
 			Console.WriteLine("== Options and appearances");
 			SchedulerOptionsBehavior behavior = new SchedulerOptionsBehavior();
-			behavior.Changed += (s, e) => Console.WriteLine("  changed: {0}", e.PropertyName);
+			behavior.Changed += (s, e) => Console.WriteLine("  changed: {0}", string.IsNullOrEmpty(e.Name) ? "(end of the Reset batch)" : e.Name);
 			behavior.UseAsyncMode = false;
 			behavior.TimeRegionValidationInterval = TimeSpan.FromDays(-1);
 			Console.WriteLine("  a negative validation interval falls back to {0} days", behavior.TimeRegionValidationInterval.TotalDays);

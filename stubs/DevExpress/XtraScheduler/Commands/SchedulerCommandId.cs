@@ -1,29 +1,5 @@
 // Stand-in for the scheduler command ids the parts name.
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Linq;
-using DevExpress.LookAndFeel;
-using DevExpress.Skins;
-using DevExpress.Utils;
-using DevExpress.Utils.Commands;
-using DevExpress.Utils.Controls;
-using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Extensions;
-using DevExpress.Utils.Paint;
-using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Drawing;
-using DevExpress.XtraScheduler.Internal;
-using DevExpress.XtraScheduler.Internal.Implementations;
-using DevExpress.XtraScheduler.Localization;
-using DevExpress.XtraScheduler.Native;
-using DevExpress.XtraScheduler.Operations;
-using DevExpress.XtraScheduler.Printing;
-using DevExpress.XtraScheduler.Services;
-using DevExpress.XtraScheduler.Services.Internal;
-
 namespace DevExpress.XtraScheduler.Commands {
 	public enum SchedulerCommandId { None, AgendaViewSelectNextAppointment, AgendaViewSelectPrevAppointment, OpenNextAppointment, OpenPrevAppointment, SwitchActiveTab, SetSelection, SelectNextAppointment, SelectPrevAppointment }
 }

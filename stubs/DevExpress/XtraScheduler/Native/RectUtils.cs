@@ -1,29 +1,7 @@
 // Stand-in for the scheduler's rectangle helpers: cut, expand, side strips and equal horizontal split.
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
-using DevExpress.LookAndFeel;
-using DevExpress.Skins;
-using DevExpress.Utils;
-using DevExpress.Utils.Commands;
-using DevExpress.Utils.Controls;
-using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Extensions;
-using DevExpress.Utils.Paint;
-using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Commands;
-using DevExpress.XtraScheduler.Drawing;
-using DevExpress.XtraScheduler.Internal;
-using DevExpress.XtraScheduler.Internal.Implementations;
-using DevExpress.XtraScheduler.Localization;
-using DevExpress.XtraScheduler.Operations;
-using DevExpress.XtraScheduler.Printing;
-using DevExpress.XtraScheduler.Services;
-using DevExpress.XtraScheduler.Services.Internal;
-
 namespace DevExpress.XtraScheduler.Native {
 	public static class RectUtils {
 		public static Rectangle CutFromLeft(Rectangle r, int width) { return new Rectangle(r.X + width, r.Y, Math.Max(0, r.Width - width), r.Height); }
