@@ -1,13 +1,8 @@
-// Stand-in for DevExpress.Skins.CommonSkins: the members the parts call.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
+// Stand-in for DevExpress.Skins.CommonSkins: common skin element and color names; every look and feel gets the default (system) skin, as no skins ship with the stand-ins.
 namespace DevExpress.Skins {
-    public static class CommonSkins {
-        public const string SkinSidePanelBorderColor = "SidePanelBorderColor";
-        public static Skin GetSkin(ISkinProvider provider) { return SkinManager.Default.GetSkin(SkinProductId.Common, provider?.SkinName); }
-    }
+	public static class CommonSkins {
+		public const string SkinForm = "Form";
+		public const string SkinSidePanelBorderColor = "SidePanelBorderColor";
+		public static Skin GetSkin(object lookAndFeel) { return Skin.Default; }
+	}
 }

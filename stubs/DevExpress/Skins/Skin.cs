@@ -1,5 +1,6 @@
-// Stand-in for DevExpress.Skins.Skin: named elements, properties and colors; elements are made on first request.
+// Stand-in for DevExpress.Skins.Skin: named elements, properties and colors; elements are made on first request. Skin.Default is the system look.
 using System.Collections.Generic;
+using System.Drawing;
 namespace DevExpress.Skins {
 	public class Skin {
 		readonly Dictionary<string, SkinElement> elements = new Dictionary<string, SkinElement>();
@@ -25,5 +26,16 @@ namespace DevExpress.Skins {
 			return element;
 		}
 		public SkinElement GetOrAddElement(string elementName) { lock (elements) return this[elementName] ?? AddElement(elementName); }
+		/// <summary>The system look: a form element in control colours and the window text colour.</summary>
+		public static Skin Default { get; } = CreateDefault();
+		static Skin CreateDefault() {
+			var skin = new Skin("Default");
+			var form = skin.AddElement(CommonSkins.SkinForm);
+			form.Color.BackColor = SystemColors.Control;
+			form.Color.ForeColor = SystemColors.ControlText;
+			skin.Colors[CommonColors.WindowText] = SystemColors.WindowText;
+			return skin;
+		}
+		public Color TranslateColor(Color color) { return color; }
 	}
 }

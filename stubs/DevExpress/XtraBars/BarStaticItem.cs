@@ -5,10 +5,16 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-namespace DevExpress.XtraBars {
-    public class BarStaticItem : BarItem {
+
+namespace DevExpress.XtraBars
+{
+    public class BarStaticItem : BarItem
+    {
         public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
         public int LeftIndent { get; set; }
         public int RightIndent { get; set; }
+        public int Width { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
+        public StringAlignment TextAlignment { get; set; }
     }
 }

@@ -22,6 +22,13 @@ namespace DevExpress.XtraPrinting {
 		ZoomOut,
 		StopPageBuilding,
 		PrintDirect,
-		PageSetup
+		PageSetup,
+		ExportCsv,
+		ExportDocx,
+		ExportHtm,
+		ExportTxt,
+		ExportXps,
+		SendFile,
+		SendPdf
 	}
 }

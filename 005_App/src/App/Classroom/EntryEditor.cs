@@ -5,9 +5,11 @@ using System.Linq;
 using App.PupilMarks;
 using App.Records;
 using Entities;
+using Category = Entities.Category;
 using Localization;
 using SeatingPlans;
 using Selriro.Core;
+using Category = Entities.Category;
 
 
 namespace App.Classroom {

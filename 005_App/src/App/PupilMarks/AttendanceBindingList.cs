@@ -4,9 +4,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using Entities;
+using Category = Entities.Category;
 using App.Pupils;
 using App.Records;
 using Selriro.Core;
+using Category = Entities.Category;
 
 
 namespace App.PupilMarks

@@ -1,11 +1,13 @@
 using App.Records;
 using DevExpress.XtraEditors;
 using Entities;
+using Category = Entities.Category;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using Category = Entities.Category;
 
 namespace App.PupilMarks
 {

@@ -64,7 +64,7 @@ namespace App.Records
         /// </summary>
         /// <param name="data">Datenbank Objekt</param>
         /// <returns>Business Objekt</returns>
-        protected override StationRecord Delete2222222222222222222(SpriteState data)
+        protected override StationRecord CreateEntity(SpriteState data)
         {
             return new StationRecord()
             {
@@ -86,5 +86,9 @@ namespace App.Records
 
 
         }
+
+        // The names callers use for the method above.
+        public IEnumerable<StationRecord> GetSeats(int seatingplanId) => Delete2222222222222222222(seatingplanId);
+        public IEnumerable<StationRecord> GetSeatingplanSeatsBySeatingplanId(int seatingplanId) => Delete2222222222222222222(seatingplanId);
     }
 }

@@ -11,14 +11,16 @@ namespace ClassBook.Forms
     using Selriro.Core;
 
     using Entities;
+    using Category = Entities.Category;
 
     using DevExpress.LookAndFeel;
     using DevExpress.Skins;
+    using Category = Entities.Category;
 
     /// <summary>
     /// ReportItem class for Category reports
     /// </summary>
-    public class PupilMarkRow : GradeRowBase
+    public class PupilMarkRow : PupilRowBase
     {
         private Color valueColor;
         private Color nameColor;

@@ -5,10 +5,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-namespace DevExpress.XtraBars.Ribbon {
-    public class RibbonForm : Form {
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public class RibbonForm : DevExpress.XtraEditors.XtraForm
+    {
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
-        public FormIconOptions IconOptions { get; } = new FormIconOptions();
     }
 }
