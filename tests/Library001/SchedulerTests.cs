@@ -1,10 +1,12 @@
 // Tests of part 001 (XtraScheduler fragment): work-hour visibility, tab area hiding of narrow
-// tabs, and the agenda's one row per day of a multi-day appointment.
+// tabs, the agenda's one row per day of a multi-day appointment, and the agenda's next/previous
+// day commands.
 using System;
 using System.Drawing;
 using System.Linq;
 using DevExpress.Utils;
 using DevExpress.XtraScheduler;
+using DevExpress.XtraScheduler.Commands;
 using DevExpress.XtraScheduler.Drawing;
 using DevExpress.XtraScheduler.Drawing.Internal;
 using DevExpress.XtraScheduler.Native;
@@ -65,6 +67,21 @@ namespace Tests.Library001 {
 			Assert.Equal(new[] { 8 }, rows.Where(r => r.Appointment.Subject == "past the week").Select(r => r.Date.Day).ToArray());
 			Assert.Equal(Monday.AddDays(2), rows.First(r => r.Date.Day == 4).Interval.Start);
 			Assert.Equal(6, viewInfo.CellContainers[0].AppointmentViewInfos.Count);
+		}
+		[Fact]
+		public void AgendaDayCommandsMoveTheSelectionAndShiftTheVisibleWeek() {
+			SchedulerControl control = new SchedulerControl();
+			TimeIntervalCollection visible = control.AgendaView.InnerView.InnerVisibleIntervals;
+			visible.Add(new TimeInterval(Monday, Monday.AddDays(7)));
+			control.Selection.Interval = new TimeInterval(Monday.AddDays(5), Monday.AddDays(6));
+			new AgendaViewMoveNextInterval(control).Execute();
+			Assert.Equal(new TimeInterval(Monday.AddDays(6), Monday.AddDays(7)), control.Selection.Interval);
+			Assert.Equal(Monday, visible[0].Start);
+			new AgendaViewMoveNextInterval(control).Execute();
+			Assert.Equal(Monday.AddDays(7), control.Selection.Interval.Start);
+			Assert.Equal(Monday.AddDays(1), visible[0].Start);
+			new AgendaViewMovePrevInterval(control).Execute();
+			Assert.Equal(Monday.AddDays(6), control.Selection.Interval.Start);
 		}
 	}
 }
