@@ -2,5 +2,7 @@
 namespace DevExpress {
 	public static class AssemblyInfo {
 		public const string SRAssemblyXtraTreeMapDesign = "DevExpress.XtraTreeMap.v19.2.Design";
+		public const string SRAssemblyGanttDesign = "DevExpress.XtraGantt.Design";
+		public const string DXTabData = "DX Data";
 	}
 }

@@ -1,16 +1,14 @@
-// Stand-in for DevExpress.Skins.CommonSkins: the members 005_App calls.
+// Stand-in for DevExpress.Skins.CommonSkins: the members the parts call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-
-namespace DevExpress.Skins
-{
-    public static class CommonSkins
-    {
+namespace DevExpress.Skins {
+    public static class CommonSkins {
+        public const string SkinSidePanelBorderColor = "SidePanelBorderColor";
         public const string SkinForm = "Form";
-        public static Skin GetSkin(object lookAndFeel) { return Skin.Default; }
+        public static Skin GetSkin(ISkinProvider provider) { return SkinManager.Default.GetSkin(SkinProductId.Common, provider?.SkinName); }
     }
 }

@@ -16,7 +16,7 @@ namespace DevExpress.XtraBars
         public Bar(BarManager manager, string name) : this(manager) { BarName = name; Text = name; }
         public BarManager Manager { get; set; }
         public string BarName { get; set; }
-        public string Text { get; set; }
+        public virtual string Text { get; set; }
         public int DockCol { get; set; }
         public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; }

@@ -22,10 +22,13 @@ namespace DevExpress.XtraBars
         public bool RememberLastCommand { get; set; }
         public bool Down { get { return down; } set { if (down == value) return; down = value; Refresh(); DownChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
         public event ItemClickEventHandler DownChanged;
-        protected override void OnClick(BarItemLink link)
+        protected override void OnClick()
         {
-            if (ButtonStyle == BarButtonStyle.Check) Down = !Down;
+            if (ButtonStyle == BarButtonStyle.Check) Down = GroupIndex != 0 && !AllowAllUp ? true : !Down;
+            if (Down && GroupIndex != 0 && Manager != null)
+                foreach (var other in Manager.Items) if (other != this && other is BarButtonItem b && b.GroupIndex == GroupIndex) b.Down = false;
             if (ActAsDropDown && DropDownControl is PopupMenu menu) menu.ShowPopup(Control.MousePosition);
+            base.OnClick();
         }
         public bool CloseOwnerMenuOnlyOnClick { get; set; }
         public DevExpress.Utils.DefaultBoolean CloseSubMenuOnClickMode { get; set; }

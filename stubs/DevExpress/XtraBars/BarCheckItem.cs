@@ -30,6 +30,6 @@ namespace DevExpress.XtraBars
         }
         public bool BindableChecked { get { return Checked; } set { Checked = value; } }
         public event ItemClickEventHandler CheckedChanged;
-        protected override void OnClick(BarItemLink link) { Checked = GroupIndex != 0 ? true : !Checked; }
+        protected override void OnClick() { Checked = GroupIndex != 0 ? true : !Checked; base.OnClick(); }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraBars.BarItem: the members 005_App calls.
+// Stand-in for DevExpress.XtraBars.BarItem: the members the parts call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,20 +9,23 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraBars
 {
+    /// <summary>A command item of a bar or ribbon: caption, id, and a click event; the tool-strip items showing it follow its state.</summary>
     public class BarItem : Component, IBindableComponent
     {
-        ControlBindingsCollection bindings;
-        public ControlBindingsCollection DataBindings => bindings ?? (bindings = new ControlBindingsCollection(this));
-        public BindingContext BindingContext { get; set; } = new BindingContext();
         string caption;
         bool enabled = true;
         BarItemVisibility visibility;
+        BarItemLink clickedLink;
+        ControlBindingsCollection bindings;
         internal readonly List<ToolStripItem> Views = new List<ToolStripItem>();
+        public ControlBindingsCollection DataBindings => bindings ?? (bindings = new ControlBindingsCollection(this));
+        public BindingContext BindingContext { get; set; } = new BindingContext();
         public string Name { get; set; }
         public int Id { get; set; }
         public string Caption { get { return caption; } set { caption = value; Refresh(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; Refresh(); } }
         public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Refresh(); } }
+        public object ContextSpecifier { get; set; }
         public string Hint { get; set; }
         public string Description { get; set; }
         public SuperToolTip SuperTip { get; set; }
@@ -43,15 +46,18 @@ namespace DevExpress.XtraBars
         public event ItemClickEventHandler ItemClick;
         public List<BarItemLink> Links { get; } = new List<BarItemLink>();
         /// <summary>Raises ItemClick as a click on the item does.</summary>
-        public virtual void PerformClick() { PerformClick(Links.Count > 0 ? Links[0] : null); }
-        internal virtual void PerformClick(BarItemLink link)
+        public void PerformClick() { PerformClick(Links.Count > 0 ? Links[0] : null); }
+        internal void PerformClick(BarItemLink link)
         {
             if (!enabled) return;
-            OnClick(link);
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
-            Manager?.RaiseItemClick(this, link);
+            clickedLink = link;
+            try { OnClick(); } finally { clickedLink = null; }
         }
-        protected virtual void OnClick(BarItemLink link) { }
+        protected virtual void OnClick()
+        {
+            ItemClick?.Invoke(this, new ItemClickEventArgs(this, clickedLink));
+            Manager?.RaiseItemClick(this, clickedLink);
+        }
         /// <summary>Brings the shown tool-strip items up to date.</summary>
         public virtual void Refresh()
         {

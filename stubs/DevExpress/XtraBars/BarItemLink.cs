@@ -10,7 +10,9 @@ namespace DevExpress.XtraBars
 {
     public class BarItemLink
     {
-        public BarItemLink(BarItem item) { Item = item; item?.Links.Add(this); }
+        public BarItemLink(BarItem item) { Item = item; }
+        /// <summary>A link of the kind that fits the item (a BarButtonItemLink for a button).</summary>
+        public static BarItemLink Create(BarItem item, bool beginGroup) { var l = item is BarButtonItem b ? new BarButtonItemLink(b) : new BarItemLink(item); l.BeginGroup = beginGroup; return l; }
         public BarItem Item { get; }
         public bool BeginGroup { get; set; }
         public bool Visible { get; set; } = true;

@@ -15,7 +15,7 @@ namespace DevExpress.XtraBars
         int initializing;
         public BarManager() { }
         public BarManager(IContainer container) { container?.Add(this); }
-        public Bars Bars { get; } = new Bars();
+        public List<Bar> Bars { get; } = new List<Bar>();
         public BarItems Items { get; } = new BarItems();
         public BarDockControls DockControls { get; } = new BarDockControls();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
@@ -48,6 +48,8 @@ namespace DevExpress.XtraBars
                 var strip = BarStrips.Create(bar.ItemLinks, bar == StatusBar);
                 strip.Visible = bar.Visible;
                 bar.Strip = strip;
+            var b = bar;
+            bar.ItemLinks.Changed += (s, e) => { b.Strip.Items.Clear(); BarStrips.Fill(b.Strip.Items, b.ItemLinks); };
                 host.Controls.Add(strip);
                 if (host.Height < strip.PreferredSize.Height && bar.DockStyle != BarDockStyle.Standalone) host.Height = strip.PreferredSize.Height;
             }

@@ -10,7 +10,7 @@ namespace DevExpress.XtraBars
 {
     public class BarStaticItem : BarItem
     {
-        public BarStaticItemSize AutoSize { get; set; }
+        public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
         public int LeftIndent { get; set; }
         public int RightIndent { get; set; }
         public int Width { get; set; }

@@ -8,14 +8,13 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
 {
-    public class BarSubItem : BarItem
+    using DevExpress.XtraBars.Commands;
+    public class BarSubItem : BarCustomContainerItem, IBarSubItem
     {
-        public BarSubItem() { ItemLinks = new BarItemLinkCollection(null); }
-        public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
-        public BarItemLinkCollection ItemLinks { get; }
+        public void AddItem(BarItem item) { LinksPersistInfo.Add(new LinkPersistInfo(item)); }
+        void IBarSubItem.AddBarItem(BarItem item) { AddItem(item); }
         public MenuDrawMode MenuDrawMode { get; set; }
-        public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
-        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
+        public void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
         public event EventHandler Popup;
         internal void RaisePopup() { Popup?.Invoke(this, EventArgs.Empty); }
         public DevExpress.Utils.DefaultBoolean AllowSerializeChildren { get; set; }

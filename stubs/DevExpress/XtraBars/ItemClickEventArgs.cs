@@ -1,15 +1,13 @@
-// Stand-in for DevExpress.XtraBars.ItemClickEventArgs: the members 005_App calls.
+// Stand-in for DevExpress.XtraBars.ItemClickEventArgs: the members the parts call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-
-namespace DevExpress.XtraBars
-{
-    public class ItemClickEventArgs : EventArgs
-    {
+namespace DevExpress.XtraBars {
+    public class ItemClickEventArgs : EventArgs {
+        public ItemClickEventArgs(BarItem item) { Item = item; }
         public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
         public BarItem Item { get; }
         public BarItemLink Link { get; }

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraPrinting.PrintingSystemCommand: the commands the parts name.
 namespace DevExpress.XtraPrinting {
 	public enum PrintingSystemCommand {
+		None,
 		DocumentMap,
 		ExportFile,
 		ExportXls,
@@ -16,6 +17,12 @@ namespace DevExpress.XtraPrinting {
 		ShowMarginalHeaders,
 		MultipleDocuments,
 		Print,
+		ClosePreview,
+		ZoomIn,
+		ZoomOut,
+		StopPageBuilding,
+		PrintDirect,
+		PageSetup,
 		ExportCsv,
 		ExportDocx,
 		ExportHtm,

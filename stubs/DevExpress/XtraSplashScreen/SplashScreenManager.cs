@@ -11,6 +11,14 @@ namespace DevExpress.XtraSplashScreen
     /// <summary>Shows a form of the given type as a non-modal wait form.</summary>
     public class SplashScreenManager : Component
     {
+        sealed class OverlayHandle : IOverlaySplashScreenHandle {
+            readonly Control control;
+            readonly Cursor cursor;
+            public OverlayHandle(Control control) { this.control = control; cursor = control.Cursor; control.Cursor = Cursors.WaitCursor; }
+            public void Close() { control.Cursor = cursor; }
+        }
+        public static IOverlaySplashScreenHandle ShowOverlayForm(Control owner) { return owner == null ? null : new OverlayHandle(owner); }
+        public static void CloseOverlayForm(IOverlaySplashScreenHandle handle) { handle?.Close(); }
         readonly Form owner;
         readonly Type formType;
         Form shown;

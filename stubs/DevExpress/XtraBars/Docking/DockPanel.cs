@@ -27,6 +27,7 @@ namespace DevExpress.XtraBars.Docking
             caption.Click += (s, e) => OnClick(e);
             Controls.Add(header);
         }
+        public DockManager DockManager { get; set; }
         public Guid ID { get; set; }
         public override string Text { get { return base.Text; } set { base.Text = value; caption.Text = value; } }
         public new DockingStyle Dock

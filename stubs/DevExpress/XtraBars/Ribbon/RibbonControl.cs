@@ -16,24 +16,31 @@ namespace DevExpress.XtraBars.Ribbon
         readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
         public RibbonControl()
         {
+            Manager = new BarManager { Form = this };
             Dock = DockStyle.Top;
             Height = 100;
             Controls.Add(tabs);
-            ExpandCollapseItem = new BarButtonItem { Name = "ExpandCollapseItem" };
-            SearchEditItem = new BarEditItem { Name = "SearchEditItem" };
         }
-        public BarItems Items { get; } = new BarItems();
         public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
-        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public BarButtonItem ExpandCollapseItem { get; }
-        public BarEditItem SearchEditItem { get; }
+        public RibbonPageCategoryCollection PageCategories { get; } = new RibbonPageCategoryCollection();
+        public BarItems Items { get { return Manager.Items; } }
+        public List<DevExpress.XtraEditors.Repository.RepositoryItem> RepositoryItems { get; } = new List<DevExpress.XtraEditors.Repository.RepositoryItem>();
+        public BarManager Manager { get; }
         public RibbonStatusBar StatusBar { get; set; }
-        public BarAndDockingController Controller { get; set; }
+        public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
+        public BarButtonItem ExpandCollapseItem { get; } = new BarButtonItem { Name = "ExpandCollapseItem" };
+        public BarItem SearchEditItem { get; } = new BarButtonItem { Name = "SearchEditItem" };
+        public bool AutoHideEmptyItems { get; set; }
+        public bool ShowToolbarCustomizeItem { get; set; } = true;
+        public DevExpress.Utils.DefaultBoolean ShowApplicationButton { get; set; } = DevExpress.Utils.DefaultBoolean.Default;
+        public DevExpress.Utils.DefaultBoolean TransparentEditorsMode { get; set; } = DevExpress.Utils.DefaultBoolean.Default;
         public int MaxItemId { get; set; }
+        public RibbonControlStyle RibbonStyle { get; set; }
+        public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
+        public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
+        public BarAndDockingController Controller { get; set; }
         public bool AutoSizeItems { get; set; }
         public DevExpress.Utils.DefaultBoolean DrawGroupCaptions { get; set; }
-        public DevExpress.Utils.DefaultBoolean ShowApplicationButton { get; set; }
-        public bool ShowPageHeadersMode { get; set; }
         public RibbonPage SelectedPage { get { int i = tabs.SelectedIndex; return i >= 0 && i < Pages.Count ? Pages[i] : null; } set { int i = Pages.IndexOf(value); if (i >= 0 && i < tabs.TabCount) tabs.SelectedIndex = i; } }
         public void BeginInit() { initializing++; }
         public void EndInit() { if (--initializing <= 0) { initializing = 0; Build(); } }

@@ -12,6 +12,7 @@ namespace DevExpress.XtraBars.Ribbon
     {
         StatusStrip strip;
         public RibbonStatusBar() { Dock = DockStyle.Bottom; Height = 24; ItemLinks = new BarItemLinkCollection(this); }
+        public RibbonStatusBar(RibbonControl ribbon) : this() { Ribbon = ribbon; }
         public RibbonControl Ribbon { get; set; }
         public BarItemLinkCollection ItemLinks { get; }
         internal void Build()

@@ -1,0 +1,5 @@
+// Stand-in: namespace DevExpress.XtraGrid.Views.Tile.ViewInfo, named in using lines of 005_App only; a namespace needs one type to exist in an assembly.
+namespace DevExpress.XtraGrid.Views.Tile.ViewInfo {
+	internal static class NamespaceAnchor {
+	}
+}
