@@ -63,7 +63,7 @@ namespace DevExpress.XtraBars
         {
             foreach (var v in Views)
             {
-                v.Text = caption;
+                if (!(this is BarEditItem)) v.Text = caption;
                 v.Enabled = enabled;
                 v.Visible = visibility != BarItemVisibility.Never;
                 v.ToolTipText = Hint;

@@ -45,6 +45,7 @@ namespace DevExpress.XtraBars
                 view = split;
             }
             else if (item is BarStaticItem) view = new ToolStripLabel();
+            else if (item is BarEditItem edit) view = EditorHost.Create(edit);
             else
             {
                 var b = new ToolStripButton();

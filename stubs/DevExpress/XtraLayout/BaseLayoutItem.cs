@@ -24,7 +24,10 @@ namespace DevExpress.XtraLayout
         public int TextToControlDistance { get; set; }
         public bool AllowHotTrack { get; set; } = true;
         public SizeConstraintsType SizeConstraintsType { get; set; }
-        public LayoutVisibility Visibility { get; set; }
+        LayoutVisibility visibility;
+        public LayoutVisibility Visibility { get { return visibility; } set { visibility = value; OwnerControl?.UpdateLayoutState(); } }
+        internal BaseLayoutItem Container { get; set; }
+        internal LayoutControl OwnerControl { get { var i = this; while (i.Container != null) i = i.Container; return (i as LayoutGroup)?.Owner; } }
         public bool Enabled { get; set; } = true;
         public DevExpress.XtraLayout.Utils.Padding Padding { get; set; }
         public DevExpress.XtraLayout.Utils.Padding Spacing { get; set; }

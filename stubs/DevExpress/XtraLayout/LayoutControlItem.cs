@@ -22,6 +22,5 @@ namespace DevExpress.XtraLayout
         public ContentAlignment ControlAlignment { get; set; }
         public DevExpress.Utils.HorzAlignment ContentHorzAlignment { get; set; }
         public DevExpress.Utils.VertAlignment ContentVertAlignment { get; set; }
-        public new LayoutVisibility Visibility { get { return base.Visibility; } set { base.Visibility = value; if (control != null) control.Visible = value != LayoutVisibility.Never; } }
     }
 }

@@ -12,7 +12,7 @@ namespace DevExpress.XtraLayout
     {
         readonly LayoutGroup owner;
         public LayoutGroupItemCollection(LayoutGroup owner) { this.owner = owner; }
-        public new void Add(BaseLayoutItem item) { item.Parent = owner; base.Add(item); }
+        public new void Add(BaseLayoutItem item) { item.Parent = owner; item.Container = owner; base.Add(item); }
         public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Add(i); }
     }
 }

@@ -11,11 +11,12 @@ namespace DevExpress.XtraLayout
     public class TabbedGroup : BaseLayoutItem
     {
         LayoutGroup selected;
-        public TabbedGroupPages TabPages { get; } = new TabbedGroupPages();
+        public TabbedGroup() { TabPages = new TabbedGroupPages(this); }
+        public TabbedGroupPages TabPages { get; }
         public LayoutGroup SelectedTabPage
         {
             get { return selected ?? (TabPages.Count > 0 ? TabPages[0] : null); }
-            set { var old = SelectedTabPage; selected = value; if (old != value) SelectedPageChanged?.Invoke(this, new LayoutTabPageChangedEventArgs(old, value)); }
+            set { var old = SelectedTabPage; selected = value; if (old != value) { OwnerControl?.UpdateLayoutState(); SelectedPageChanged?.Invoke(this, new LayoutTabPageChangedEventArgs(old, value)); } }
         }
         public int SelectedTabPageIndex { get { return TabPages.IndexOf(SelectedTabPage); } set { SelectedTabPage = value >= 0 && value < TabPages.Count ? TabPages[value] : null; } }
         public DevExpress.Utils.DefaultBoolean ShowTabHeader { get; set; }

@@ -10,6 +10,9 @@ namespace DevExpress.XtraLayout
 {
     public class TabbedGroupPages : List<LayoutGroup>
     {
+        readonly TabbedGroup owner;
+        public TabbedGroupPages(TabbedGroup owner) { this.owner = owner; }
+        public new void Add(LayoutGroup page) { page.Container = owner; base.Add(page); }
         public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) if (i is LayoutGroup g) Add(g); }
     }
 }
