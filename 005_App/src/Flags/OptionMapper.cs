@@ -17,7 +17,7 @@ namespace Flags
         public IEnumerable<SubjectCategory> GetAll()
         {
             return from meta in (IEnumerable<SubjectCategoryMeta>)Result.OpenedConnection.Table<SubjectCategoryMeta>()
-                   select this.Delete2222222222222222222(meta);
+                   select this.CreateEntity(meta);
         }
 
         public SubjectCategory FindOption(int classId, int subjectId, int categoryId)
@@ -40,7 +40,7 @@ namespace Flags
             x.sc_msid = item.Sc_msid;
         }
 
-        protected override SubjectCategory Delete2222222222222222222(SubjectCategoryMeta meta)
+        protected override SubjectCategory CreateEntity(SubjectCategoryMeta meta)
         {
             return new SubjectCategory()
             {
@@ -55,5 +55,14 @@ namespace Flags
                 Sc_msid = meta.sc_msid
             };
         }
+
+        // The names callers use for the methods above. Find gives an entry of Type -1 where
+        // no option is stored, which its callers test for.
+        public SubjectCategory A(int classId, int subjectId, int categoryId) => FindOption(classId, subjectId, categoryId);
+        public SubjectCategory Find(int classId, int subjectId, int categoryId) => FindOption(classId, subjectId, categoryId) ?? new SubjectCategory { Id = -1, Type = -1f };
+        public IEnumerable<SubjectCategory> listSubjectCategorys(System.Linq.Expressions.Expression<Func<SubjectCategoryMeta, bool>> predicate) => FindAll(predicate);
+        public IEnumerable<SubjectCategory> GetAllEnumerable(System.Linq.Expressions.Expression<Func<SubjectCategoryMeta, bool>> predicate) => FindAll(predicate);
+        public int RecordNewSubjectCategory(SubjectCategory option) => Save(option);
+        public int Delete(SubjectCategory option) => Delete2222222222222222222(option);
     }
 }

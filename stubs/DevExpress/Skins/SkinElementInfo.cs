@@ -1,17 +1,16 @@
-// Stand-in for DevExpress.Skins.SkinElementInfo: the members the parts call.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
+// Stand-in for DevExpress.Skins.SkinElementInfo: an element with bounds and drawing state.
 using System.Drawing;
-using System.Windows.Forms;
+using DevExpress.Utils.Drawing;
 namespace DevExpress.Skins {
-    using DevExpress.Utils.Drawing;
-    public class SkinElementInfo : ObjectInfoArgs {
-        public SkinElementInfo(SkinElement element) : this(element, Rectangle.Empty) { }
-        public SkinElementInfo(SkinElement element, Rectangle bounds) { Element = element; Bounds = bounds; }
-        public SkinElement Element { get; }
-        public int ImageIndex { get; set; } = -1;
-        public SkinImagePart AllowedParts { get; set; } = SkinImagePart.All;
-    }
+	public class SkinElementInfo : ObjectInfoArgs {
+		public SkinElementInfo(SkinElement element) : this(element, Rectangle.Empty) { }
+		public SkinElementInfo(SkinElement element, Rectangle bounds) { Element = element; Bounds = bounds; }
+		public SkinElement Element { get; private set; }
+		public int ImageIndex { get; set; } = -1;
+		public SkinImagePart AllowedParts { get; set; } = SkinImagePart.All;
+		public bool RightToLeft { get; set; }
+		public bool UseBorderLeft { get; set; } = true;
+		public bool UseBorderRight { get; set; } = true;
+		public Color BackColor { get; set; }
+	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraBars.BarCheckItem: the members 005_App calls.
+// Stand-in for DevExpress.XtraBars.BarCheckItem: the members the parts call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -30,6 +30,6 @@ namespace DevExpress.XtraBars
         }
         public bool BindableChecked { get { return Checked; } set { Checked = value; } }
         public event ItemClickEventHandler CheckedChanged;
-        protected override void OnClick() { Checked = GroupIndex != 0 ? true : !Checked; base.OnClick(); }
+        protected override void OnClick(BarItemLink link) { Checked = GroupIndex != 0 ? true : !Checked; }
     }
 }

@@ -9,27 +9,25 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraBars
 {
-    /// <summary>A command item of a bar or ribbon: caption, id, and a click event; the tool-strip items showing it follow its state.</summary>
     public class BarItem : Component, IBindableComponent
     {
+        ControlBindingsCollection bindings;
+        public ControlBindingsCollection DataBindings => bindings ?? (bindings = new ControlBindingsCollection(this));
+        public BindingContext BindingContext { get; set; } = new BindingContext();
         string caption;
         bool enabled = true;
         BarItemVisibility visibility;
-        BarItemLink clickedLink;
-        ControlBindingsCollection bindings;
         internal readonly List<ToolStripItem> Views = new List<ToolStripItem>();
-        public ControlBindingsCollection DataBindings => bindings ?? (bindings = new ControlBindingsCollection(this));
-        public BindingContext BindingContext { get; set; } = new BindingContext();
         public string Name { get; set; }
         public int Id { get; set; }
         public string Caption { get { return caption; } set { caption = value; Refresh(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; Refresh(); } }
         public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Refresh(); } }
-        public object ContextSpecifier { get; set; }
         public string Hint { get; set; }
         public string Description { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public object Tag { get; set; }
+        public object ContextSpecifier { get; set; }
         public BarManager Manager { get; set; }
         public bool CausesValidation { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
@@ -46,18 +44,15 @@ namespace DevExpress.XtraBars
         public event ItemClickEventHandler ItemClick;
         public List<BarItemLink> Links { get; } = new List<BarItemLink>();
         /// <summary>Raises ItemClick as a click on the item does.</summary>
-        public void PerformClick() { PerformClick(Links.Count > 0 ? Links[0] : null); }
-        internal void PerformClick(BarItemLink link)
+        public virtual void PerformClick() { PerformClick(Links.Count > 0 ? Links[0] : null); }
+        internal virtual void PerformClick(BarItemLink link)
         {
             if (!enabled) return;
-            clickedLink = link;
-            try { OnClick(); } finally { clickedLink = null; }
+            OnClick(link);
+            ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
+            Manager?.RaiseItemClick(this, link);
         }
-        protected virtual void OnClick()
-        {
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this, clickedLink));
-            Manager?.RaiseItemClick(this, clickedLink);
-        }
+        protected virtual void OnClick(BarItemLink link) { }
         /// <summary>Brings the shown tool-strip items up to date.</summary>
         public virtual void Refresh()
         {

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraBars.BarItemLinkCollection: the members 005_App calls.
+// Stand-in for DevExpress.XtraBars.BarItemLinkCollection: the members the parts call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -10,12 +10,12 @@ namespace DevExpress.XtraBars
 {
     public class BarItemLinkCollection : List<BarItemLink>
     {
-        public BarItemLinkCollection() { }
+        public BarItemLinkCollection() : this(null) { }
         public BarItemLinkCollection(object owner) { Owner = owner; }
         public object Owner { get; }
         public event EventHandler Changed;
         public BarItemLink Add(BarItem item) { return Add(item, false); }
-        public BarItemLink Add(BarItem item, bool beginGroup) { var l = BarItemLink.Create(item, beginGroup); item?.Links.Add(l); base.Add(l); Changed?.Invoke(this, EventArgs.Empty); return l; }
+        public BarItemLink Add(BarItem item, bool beginGroup) { var l = BarItemLink.Create(item, beginGroup); base.Add(l); Changed?.Invoke(this, EventArgs.Empty); return l; }
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
         public new void Clear() { base.Clear(); Changed?.Invoke(this, EventArgs.Empty); }
     }

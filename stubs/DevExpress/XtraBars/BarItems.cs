@@ -5,8 +5,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-namespace DevExpress.XtraBars {
-    public class BarItems : List<BarItem> {
+
+namespace DevExpress.XtraBars
+{
+    public class BarItems : List<BarItem>
+    {
         public void AddRange(BarItem[] items) { base.AddRange(items); }
         public BarItem this[string name] => Find(i => i.Name == name);
     }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraBars.BarManager: the members 005_App calls.
+// Stand-in for DevExpress.XtraBars.BarManager: the members the parts call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -15,7 +15,7 @@ namespace DevExpress.XtraBars
         int initializing;
         public BarManager() { }
         public BarManager(IContainer container) { container?.Add(this); }
-        public List<Bar> Bars { get; } = new List<Bar>();
+        public Bars Bars { get; } = new Bars();
         public BarItems Items { get; } = new BarItems();
         public BarDockControls DockControls { get; } = new BarDockControls();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
@@ -48,10 +48,8 @@ namespace DevExpress.XtraBars
                 var strip = BarStrips.Create(bar.ItemLinks, bar == StatusBar);
                 strip.Visible = bar.Visible;
                 bar.Strip = strip;
-            var b = bar;
-            bar.ItemLinks.Changed += (s, e) => { b.Strip.Items.Clear(); BarStrips.Fill(b.Strip.Items, b.ItemLinks); };
                 host.Controls.Add(strip);
-                if (host.Height < strip.PreferredSize.Height && bar.DockStyle != BarDockStyle.Standalone) host.Height = strip.PreferredSize.Height;
+                if (host.Height < 10 && bar.DockStyle != BarDockStyle.Standalone) host.Height = Math.Min(strip.PreferredSize.Height, 32);
             }
         }
         static DockStyle ToDock(BarDockStyle s)

@@ -1,20 +1,17 @@
-// Stand-in for DevExpress.XtraBars.BarSubItem: the members 005_App calls.
+// Stand-in for DevExpress.XtraBars.BarSubItem: the members the parts call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-
-namespace DevExpress.XtraBars
-{
+namespace DevExpress.XtraBars {
     using DevExpress.XtraBars.Commands;
-    public class BarSubItem : BarCustomContainerItem, IBarSubItem
-    {
-        public void AddItem(BarItem item) { LinksPersistInfo.Add(new LinkPersistInfo(item)); }
-        void IBarSubItem.AddBarItem(BarItem item) { AddItem(item); }
+    public class BarSubItem : BarCustomContainerItem, IBarSubItem {
         public MenuDrawMode MenuDrawMode { get; set; }
-        public void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
+        public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
+        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
+        void IBarSubItem.AddBarItem(BarItem item) { AddItem(item); }
         public event EventHandler Popup;
         internal void RaisePopup() { Popup?.Invoke(this, EventArgs.Empty); }
         public DevExpress.Utils.DefaultBoolean AllowSerializeChildren { get; set; }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraSplashScreen.SplashScreenManager: the members 005_App calls.
+// Stand-in for DevExpress.XtraSplashScreen.SplashScreenManager: the members the parts call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,10 +8,11 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraSplashScreen
 {
-    /// <summary>Shows a form of the given type as a non-modal wait form.</summary>
+    /// <summary>Shows a form of the given type as a non-modal wait form; shows a wait overlay over a control while work runs (here: a wait cursor).</summary>
     public class SplashScreenManager : Component
     {
-        sealed class OverlayHandle : IOverlaySplashScreenHandle {
+        sealed class OverlayHandle : IOverlaySplashScreenHandle
+        {
             readonly Control control;
             readonly Cursor cursor;
             public OverlayHandle(Control control) { this.control = control; cursor = control.Cursor; control.Cursor = Cursors.WaitCursor; }

@@ -6,7 +6,7 @@ namespace App.Records
     /// <summary>
     /// Verbindet alle Controller.
     /// </summary>
-    public class ControllerHub
+    public partial class ControllerHub
     {
         public ControllerHub(AppSession aa)
         {
@@ -18,7 +18,7 @@ namespace App.Records
             MarkschemaController = new MarkSchemaMapper(aa);
             MarkController = new MarkRepository(aa);
             FinalmarkController = new GradeRepository(aa);
-            ClassController = new ClassController(aa);
+            ClassController = new ClassRepository(aa);
             PersonController = new PersonMapper(aa);
             UserAttachmentController = new RecordRepository(aa);
             PictureController = new ImageHelper(aa.Paths, aa.CryptoProvider);
@@ -43,7 +43,7 @@ namespace App.Records
 
         public GradeRepository FinalmarkController { get; }
 
-        public ClassController ClassController { get; }
+        public ClassRepository ClassController { get; }
 
         public MarkRepository MarkController { get; }
 
@@ -86,5 +86,11 @@ namespace App.Records
             var retVal = new T { Id = -1 };
             return retVal;
         }
+
+        // The names callers use for CreateEntity.
+        public T CreateNew<T>() where T : IIdentified, new() => CreateEntity<T>();
+        public T CreateNewItem<T>() where T : IIdentified, new() => CreateEntity<T>();
+        public T GetNewObject<T>() where T : IIdentified, new() => CreateEntity<T>();
+        public T createInitializedCEntity<T>() where T : IIdentified, new() => CreateEntity<T>();
     }
 }

@@ -38,7 +38,7 @@ namespace App.Records
 
         public IEnumerable<ClassPlacement> GetAll()
         {
-            return Result.OpenedConnection.Table<Sprite>().Select(this.Delete2222222222222222222).AsEnumerable();
+            return Result.OpenedConnection.Table<Sprite>().Select(this.CreateEntity).AsEnumerable();
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace App.Records
         /// </summary>
         /// <param name="data">Datenbank Objekt</param>
         /// <returns>Business Objekt</returns>
-        protected override ClassPlacement Delete2222222222222222222(Sprite data)
+        protected override ClassPlacement CreateEntity(Sprite data)
         {
             return new ClassPlacement()
             {
@@ -86,5 +86,9 @@ namespace App.Records
             };
         }
         // auto generated! >
+
+        // The names callers use for the methods above.
+        public IEnumerable<ClassPlacement> GetSeatingplans(int classId) => Delete2222222222222222222(classId);
+        public int upsertSeatingplan(ClassPlacement plan) => Save(plan);
     }
 }

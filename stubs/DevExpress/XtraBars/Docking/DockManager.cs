@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraBars.Docking.DockManager: the members 005_App calls.
+// Stand-in for DevExpress.XtraBars.Docking.DockManager: the members the parts call.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraBars.Docking.DockPanel: the members 005_App calls.
+// Stand-in for DevExpress.XtraBars.Docking.DockPanel: the members the parts call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -27,8 +27,8 @@ namespace DevExpress.XtraBars.Docking
             caption.Click += (s, e) => OnClick(e);
             Controls.Add(header);
         }
-        public DockManager DockManager { get; set; }
         public Guid ID { get; set; }
+        public DockManager DockManager { get; set; }
         public override string Text { get { return base.Text; } set { base.Text = value; caption.Text = value; } }
         public new DockingStyle Dock
         {

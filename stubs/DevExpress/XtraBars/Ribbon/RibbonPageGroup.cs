@@ -5,17 +5,20 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-namespace DevExpress.XtraBars.Ribbon {
-    public class RibbonPageGroup : Component {
-        public RibbonPageGroup() { }
-        public RibbonPageGroup(string text) { Text = text; }
-        public virtual string Text { get; set; }
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public class RibbonPageGroup : Component
+    {
+        public RibbonPageGroup() { ItemLinks = new BarItemLinkCollection(this); }
+        public RibbonPageGroup(string text) : this() { Text = text; }
         public string Name { get; set; }
-        public bool ShowCaptionButton { get; set; } = true;
-        public bool AllowTextClipping { get; set; } = true;
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public virtual string Text { get; set; }
         public bool Visible { get; set; } = true;
-        public int MergeOrder { get; set; }
+        public bool AllowTextClipping { get; set; } = true;
+        public bool ShowCaptionButton { get; set; } = true;
+        public BarItemLinkCollection ItemLinks { get; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
+        public int MergeOrder { get; set; }
     }
 }

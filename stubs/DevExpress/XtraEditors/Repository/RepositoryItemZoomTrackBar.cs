@@ -5,11 +5,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-namespace DevExpress.XtraEditors.Repository {
-    public class RepositoryItemZoomTrackBar : RepositoryItem {
-        public int Minimum { get; set; }
-        public int Maximum { get; set; } = 100;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemZoomTrackBar : RepositoryItemTrackBar
+    {
         public DevExpress.Utils.VertAlignment Alignment { get; set; }
-        public int LargeChange { get; set; }
     }
 }
