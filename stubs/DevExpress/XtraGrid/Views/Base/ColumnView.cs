@@ -169,6 +169,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetRowCellDisplayText(rowHandle, c);
         }
         public GridColumn FocusedColumn { get; set; }
+        public DevExpress.XtraGrid.Views.Grid.GridOptionsFind OptionsFind { get; } = new DevExpress.XtraGrid.Views.Grid.GridOptionsFind();
         /// <summary>Writes a value typed into the shown table back to the row, converted to the field's type.</summary>
         internal void SetCellValueFromGrid(int rowHandle, int shownColumn, object value)
         {

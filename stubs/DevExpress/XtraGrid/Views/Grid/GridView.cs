@@ -72,7 +72,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void HideCustomization() { }
         public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
-        public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
         public ViewInfo.GridViewInfo GetViewInfo() { var i = new ViewInfo.GridViewInfo(); var cols = GetShownColumns(); i.ColumnsInfo.FirstColumnInfo = cols.Count > 0 ? new ViewInfo.GridColumnInfoArgs(cols[0]) : null; return i; }
     }
 }
