@@ -11,6 +11,7 @@ namespace DevExpress.XtraEditors
 {
     public class LabelControl : Label
     {
+        protected override void OnCreateControl() { base.OnCreateControl(); ControlAppearance.Apply(this, Appearance); }
         public LabelControl() { AutoSize = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LabelAutoSizeMode AutoSizeMode { get; set; }

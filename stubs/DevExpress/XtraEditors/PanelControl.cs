@@ -11,6 +11,7 @@ namespace DevExpress.XtraEditors
 {
     public class PanelControl : Panel, ISupportInitialize
     {
+        protected override void OnCreateControl() { base.OnCreateControl(); ControlAppearance.Apply(this, Appearance); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public new Controls.BorderStyles BorderStyle { get; set; }
         public void BeginInit() { }

@@ -25,6 +25,7 @@ namespace DevExpress.XtraEditors
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
+            ControlAppearance.Apply(this, Appearance);
             if (Image == null && ImageOptions.Image != null) { Image = ImageOptions.Image; ImageAlign = ContentAlignment.MiddleLeft; TextImageRelation = TextImageRelation.ImageBeforeText; }
         }
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();

@@ -18,6 +18,16 @@ namespace DevExpress.XtraEditors
             SetInner(box);
         }
         protected virtual TextBox CreateTextBox() { return new TextBox(); }
+        /// <summary>Takes the password, length, read-only and appearance settings of the properties into the text box.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            TextBox.UseSystemPasswordChar = Properties.UseSystemPasswordChar;
+            if (Properties.PasswordChar != '\0') TextBox.PasswordChar = Properties.PasswordChar;
+            if (Properties.MaxLength > 0) TextBox.MaxLength = Properties.MaxLength;
+            TextBox.ReadOnly = Properties.ReadOnly;
+            DevExpress.Utils.ControlAppearance.Apply(TextBox, Properties.Appearance);
+        }
         protected TextBox TextBox => (TextBox)Inner;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit(); }
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
