@@ -3,6 +3,8 @@ namespace DevExpress.XtraEditors
 {
     public enum SplitFixedPanel
     {
+        None,
+        Panel1,
         Panel2
     }
 }

@@ -3,6 +3,8 @@ namespace DevExpress.XtraEditors
 {
     public enum SplitPanelVisibility
     {
-        Panel1
+        Both,
+        Panel1,
+        Panel2
     }
 }

@@ -58,7 +58,7 @@ namespace DevExpress.XtraGrid
         public bool UseEmbeddedNavigator { get; set; }
         public bool ShowOnlyPredefinedDetails { get; set; }
         public void BeginUpdate() { updating++; }
-        public void EndUpdate() { if (--updating == 0) RefreshDataSource(); }
+        public void EndUpdate() { if (updating > 0 && --updating == 0) RefreshDataSource(); }
         /// <summary>Reads the data source again and shows the main view's columns and rows.</summary>
         public void RefreshDataSource()
         {
@@ -102,7 +102,7 @@ namespace DevExpress.XtraGrid
         public void Print() { mainView?.Print(); }
         public void ShowRibbonPrintPreview() { mainView?.ShowPrintPreview(); }
         public void BeginInit() { updating++; }
-        public void EndInit() { updating--; RefreshDataSource(); }
+        public void EndInit() { if (updating > 0) updating--; RefreshDataSource(); }
         public DevExpress.XtraBars.BarManager MenuManager { get; set; }
         public event PaintExEventHandler PaintEx;
         public event System.Windows.Forms.KeyEventHandler ProcessGridKey;

@@ -32,6 +32,7 @@ namespace DevExpress.XtraLayout
             tabHeaders.Clear();
             tabOwners.Clear();
             if (root != null) Apply(root, true);
+        foreach (var i in HiddenItems) if (i is LayoutControlItem li && li.Control != null) li.Control.Visible = false;
             Invalidate();
         }
         void Apply(LayoutGroup group, bool visible)
