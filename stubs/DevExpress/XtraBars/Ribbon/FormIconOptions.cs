@@ -8,5 +8,8 @@ using System.Windows.Forms;
 namespace DevExpress.XtraBars.Ribbon {
     public class FormIconOptions {
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+        public Icon Icon { get; set; }
+        public Image Image { get; set; }
+        public bool ShowIcon { get; set; } = true;
     }
 }
