@@ -1,21 +1,34 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-
+/*
+ * Small sequence helpers the program calls by short names: emptiness test (A / IsNullOrEmpty),
+ * apply an action to each item (A with an action), distinct by key (A with a key selector: the
+ * mark scheme lookup indexes the result by the positions of the distinct values) and filter (B).
+ */
 namespace App.PupilMarks
 {
-    /// <summary>Small sequence helpers under the names the program calls them by.</summary>
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+
     public static class DataCommands
     {
-        /// <summary>True for null or a sequence without items (a string is a sequence of chars).</summary>
+        /// <summary>True for null or an empty sequence (for a string: null or "").</summary>
         public static bool IsNullOrEmpty<T>(IEnumerable<T> items)
         {
             return items == null || !items.Any();
         }
 
-        /// <summary>Runs the action on each item.</summary>
+        public static bool A<T>(IEnumerable<T> items)
+        {
+            return IsNullOrEmpty(items);
+        }
+
+        /// <summary>Runs the action on every item; the items are copied first, so the action may change the source.</summary>
         public static void A<T>(IEnumerable<T> items, Action<T> action)
         {
+            if (items == null)
+            {
+                return;
+            }
             foreach (T item in items.ToList())
             {
                 action(item);
@@ -25,6 +38,10 @@ namespace App.PupilMarks
         /// <summary>The first item of each key, in order (distinct by key).</summary>
         public static IEnumerable<T> A<T, TKey>(IEnumerable<T> items, Func<T, TKey> keySelector)
         {
+            if (items == null)
+            {
+                yield break;
+            }
             HashSet<TKey> seen = new HashSet<TKey>();
             foreach (T item in items)
             {
@@ -35,10 +52,9 @@ namespace App.PupilMarks
             }
         }
 
-        /// <summary>The items that pass the test (Where).</summary>
         public static IEnumerable<T> B<T>(IEnumerable<T> items, Func<T, bool> predicate)
         {
-            return items.Where(predicate);
+            return items == null ? Enumerable.Empty<T>() : items.Where(predicate);
         }
     }
 }
