@@ -7,7 +7,6 @@
  */
 using App.Records;
 using Entities;
-using Category = Entities.Category;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
