@@ -6,6 +6,8 @@ namespace DevExpress.Utils {
 	public class ToolTipController : Component {
 		static ToolTipController defaultController;
 		readonly List<Control> clients = new List<Control>();
+		public ToolTipController() { }
+		public ToolTipController(IContainer container) { container?.Add(this); }
 		public static ToolTipController DefaultController {
 			get { return defaultController ?? (defaultController = new ToolTipController()); }
 		}

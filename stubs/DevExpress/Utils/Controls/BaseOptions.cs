@@ -6,13 +6,17 @@ namespace DevExpress.Utils.Controls {
 		public event BaseOptionChangedEventHandler Changed;
 		public virtual void Assign(BaseOptions options) { }
 		public void BeginUpdate() { lockUpdate++; }
-		public void EndUpdate() { if(--lockUpdate == 0) OnChanged(new BaseOptionChangedEventArgs()); }
-		protected bool IsLockUpdate { get { return lockUpdate > 0; } }
+		public void EndUpdate() {
+			if(lockUpdate == 0) return;
+			if(--lockUpdate == 0) OnChanged(new BaseOptionChangedEventArgs());
+		}
+		public bool IsLockUpdate { get { return lockUpdate > 0; } }
 		protected virtual void OnChanged(BaseOptionChangedEventArgs e) {
 			if(!IsLockUpdate && Changed != null) Changed(this, e);
 		}
 		protected virtual void OnChanged(string name, object oldValue, object newValue) { OnChanged(new BaseOptionChangedEventArgs(name, oldValue, newValue)); }
 		protected virtual bool ShouldSerialize(IComponent owner) { return false; }
-		public virtual void Reset() { }
+		public virtual void Reset() { BeginUpdate(); try { ResetCore(); } finally { EndUpdate(); } }
+		protected internal virtual void ResetCore() { }
 	}
 }

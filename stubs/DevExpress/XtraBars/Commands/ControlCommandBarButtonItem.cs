@@ -12,6 +12,6 @@ namespace DevExpress.XtraBars.Commands {
         protected abstract TCommandId CommandId { get; }
         public TControl Control { get; set; }
         void ICommandBarItem.SetControl(object control) { Control = (TControl)control; }
-        protected override void OnClick() { (Control as ICommandAwareControl<TCommandId>)?.CreateCommand(CommandId)?.Execute(); base.OnClick(); }
+        protected override void OnClick(BarItemLink link) { (Control as ICommandAwareControl<TCommandId>)?.CreateCommand(CommandId)?.Execute(); base.OnClick(link); }
     }
 }

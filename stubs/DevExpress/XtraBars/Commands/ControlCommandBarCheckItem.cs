@@ -13,9 +13,9 @@ namespace DevExpress.XtraBars.Commands {
         public TControl Control { get; set; }
         void ICommandBarItem.SetControl(object control) { Control = (TControl)control; }
         /// <summary>Runs the command with the check state before the click, then takes the state the command leaves.</summary>
-        protected override void OnClick() {
+        protected override void OnClick(BarItemLink link) {
             Command command = (Control as ICommandAwareControl<TCommandId>)?.CreateCommand(CommandId);
-            if(command == null) { base.OnClick(); return; }
+            if(command == null) { base.OnClick(link); return; }
             var state = new DefaultCommandUIState { Checked = Checked };
             command.ForceExecute(state);
             command.UpdateUIState(state);

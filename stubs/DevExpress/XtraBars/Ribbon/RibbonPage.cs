@@ -5,12 +5,19 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-namespace DevExpress.XtraBars.Ribbon {
-    public class RibbonPage : Component {
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public class RibbonPage : Component
+    {
         public RibbonPage() { }
         public RibbonPage(string text) { Text = text; }
-        public virtual string Text { get; set; }
         public string Name { get; set; }
+        public virtual string Text { get; set; }
+        public bool Visible { get; set; } = true;
         public RibbonPageGroupCollection Groups { get; } = new RibbonPageGroupCollection();
+        public int MergeOrder { get; set; }
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+        public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
     }
 }

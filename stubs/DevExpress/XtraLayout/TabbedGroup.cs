@@ -1,0 +1,25 @@
+// Stand-in for DevExpress.XtraLayout.TabbedGroup: the members 005_App calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraLayout
+{
+    public class TabbedGroup : BaseLayoutItem
+    {
+        LayoutGroup selected;
+        public TabbedGroupPages TabPages { get; } = new TabbedGroupPages();
+        public LayoutGroup SelectedTabPage
+        {
+            get { return selected ?? (TabPages.Count > 0 ? TabPages[0] : null); }
+            set { var old = SelectedTabPage; selected = value; if (old != value) SelectedPageChanged?.Invoke(this, new LayoutTabPageChangedEventArgs(old, value)); }
+        }
+        public int SelectedTabPageIndex { get { return TabPages.IndexOf(SelectedTabPage); } set { SelectedTabPage = value >= 0 && value < TabPages.Count ? TabPages[value] : null; } }
+        public DevExpress.Utils.DefaultBoolean ShowTabHeader { get; set; }
+        public event LayoutTabPageChangedEventHandler SelectedPageChanged;
+        public DevExpress.XtraTab.PageAppearance AppearanceTabPage { get; } = new DevExpress.XtraTab.PageAppearance();
+    }
+}
