@@ -8,6 +8,7 @@ using Category = Entities.Category;
 using App.Pupils;
 using App.Records;
 using Selriro.Core;
+using Category = Entities.Category;
 
 
 namespace App.PupilMarks

@@ -15,11 +15,12 @@ namespace ClassBook.Forms
 
     using DevExpress.LookAndFeel;
     using DevExpress.Skins;
+    using Category = Entities.Category;
 
     /// <summary>
     /// ReportItem class for Category reports
     /// </summary>
-    public class PupilMarkRow : GradeRowBase
+    public class PupilMarkRow : PupilRowBase
     {
         private Color valueColor;
         private Color nameColor;
