@@ -12,7 +12,6 @@ using DevExpress.XtraLayout;
 
 using AppContext = ClassBook.Forms.AppContext;
 using CategoryBindingList = SeatingPlans.CategoryBindingList;
-using Category = Entities.Category;
 using Entities;
 using SeatingPlans;
 using App.PupilMarks;

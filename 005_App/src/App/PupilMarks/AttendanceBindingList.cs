@@ -7,7 +7,6 @@ using Entities;
 using App.Pupils;
 using App.Records;
 using Selriro.Core;
-using Category = Entities.Category;
 
 
 namespace App.PupilMarks

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
-using Category = Entities.Category;
 
 namespace App.PupilMarks
 {

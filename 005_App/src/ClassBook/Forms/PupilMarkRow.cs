@@ -14,7 +14,6 @@ namespace ClassBook.Forms
 
     using DevExpress.LookAndFeel;
     using DevExpress.Skins;
-    using Category = Entities.Category;
 
     /// <summary>
     /// ReportItem class for Category reports
