@@ -11,6 +11,7 @@ namespace DevExpress.LookAndFeel {
 		public UserLookAndFeel ParentLookAndFeel { get; set; }
 		public bool UseDefaultLookAndFeel { get; set; } = true;
 		public event EventHandler StyleChanged;
+		public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
 		public LookAndFeelStyle Style {
 			get { return style; }
 			set { if(style != value) { style = value; OnStyleChanged(); } }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Skins.SkinElement: a named part of a skin with its border, colors, image, margins and properties.
+// Stand-in for DevExpress.Skins.SkinElement: a named part of a skin with its border, colors, image, sizes, margins and properties.
 using System.Drawing;
 namespace DevExpress.Skins {
 	public class SkinElement {
@@ -16,7 +16,10 @@ namespace DevExpress.Skins {
 		public SkinProperties Properties { get; private set; }
 		public SkinPaddingEdges ContentMargins { get; set; }
 		public SkinImage Image { get; set; } = new SkinImage();
+		public bool HasImage { get { return Image != null && Image.Image != null; } }
 		public SkinOffset Offset { get; } = new SkinOffset();
 		public Size Size { get; set; }
+		public Size MinSize { get; set; }
+		public bool AllowCacheRenderImage { get; set; }
 	}
 }

@@ -13,6 +13,7 @@ using DevExpress.XtraLayout;
 using AppContext = ClassBook.Forms.AppContext;
 using CategoryBindingList = SeatingPlans.CategoryBindingList;
 using Entities;
+using Category = Entities.Category;
 using SeatingPlans;
 using App.PupilMarks;
 using App.Records;

@@ -1,47 +1,44 @@
-/*
- * Small sequence helpers the program calls by short names: emptiness test (A / IsNullOrEmpty),
- * apply an action to each item (A with an action), projection (A with a selector) and filter (B).
- */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
 namespace App.PupilMarks
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-
+    /// <summary>Small sequence helpers under the names the program calls them by.</summary>
     public static class DataCommands
     {
-        /// <summary>True for null or an empty sequence (for a string: null or "").</summary>
+        /// <summary>True for null or a sequence without items (a string is a sequence of chars).</summary>
         public static bool IsNullOrEmpty<T>(IEnumerable<T> items)
         {
             return items == null || !items.Any();
         }
 
-        public static bool A<T>(IEnumerable<T> items)
-        {
-            return IsNullOrEmpty(items);
-        }
-
-        /// <summary>Runs the action on every item; the items are copied first, so the action may change the source.</summary>
+        /// <summary>Runs the action on each item.</summary>
         public static void A<T>(IEnumerable<T> items, Action<T> action)
         {
-            if (items == null)
-            {
-                return;
-            }
             foreach (T item in items.ToList())
             {
                 action(item);
             }
         }
 
-        public static IEnumerable<TResult> A<T, TResult>(IEnumerable<T> items, Func<T, TResult> selector)
+        /// <summary>The first item of each key, in order (distinct by key).</summary>
+        public static IEnumerable<T> A<T, TKey>(IEnumerable<T> items, Func<T, TKey> keySelector)
         {
-            return items == null ? Enumerable.Empty<TResult>() : items.Select(selector);
+            HashSet<TKey> seen = new HashSet<TKey>();
+            foreach (T item in items)
+            {
+                if (seen.Add(keySelector(item)))
+                {
+                    yield return item;
+                }
+            }
         }
 
+        /// <summary>The items that pass the test (Where).</summary>
         public static IEnumerable<T> B<T>(IEnumerable<T> items, Func<T, bool> predicate)
         {
-            return items == null ? Enumerable.Empty<T>() : items.Where(predicate);
+            return items.Where(predicate);
         }
     }
 }

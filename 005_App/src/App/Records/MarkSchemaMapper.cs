@@ -7,6 +7,7 @@ using Flags;
 using Localization;
 
 using App.Pupils;
+using e = Entities.MarkEntry2;
 
 namespace App.Records
 {
@@ -662,6 +663,10 @@ namespace App.Records
                 {
                     return marks[0].Markname;
                 }
+                if (idx == marks.Count - 1)
+                {
+                    return marks[idx].Markname;
+                }
 
                 var lower = marks[idx];
                 var upper = marks[idx + 1];
@@ -691,7 +696,7 @@ namespace App.Records
             b.markschema = a.Markschema;
         }
 
-        protected override e Delete2222222222222222222(P entity)
+        protected override e CreateEntity(P entity)
         {
             return new e
             {
@@ -704,5 +709,14 @@ namespace App.Records
         }
 
         public static string NotAvailableMarkName => nV;
+
+        // The names callers use for the methods above.
+        public string A(int schemaId, double value) => CopyEntityToRow(schemaId, value);
+        public string GetMarkLetter(int schemaId, double value) => CopyEntityToRow(schemaId, value);
+        public string CalculateMark(int schemaId, double value) => CopyEntityToRow(schemaId, value);
+        public IEnumerable<e> Get(int schema) => Delete2222222222222222222(schema);
+        public IEnumerable<e> GetCurrentMarkschemaEntries(int schema) => Save(schema);
+        public IEnumerable<e> readMarkschemaMarks(int schema) => Save(schema);
+        public int a(e entry) => Save(entry);
     }
 }
