@@ -215,9 +215,9 @@ namespace Selriro
         }
     }
 
-    sealed class App : SelriroApplication
+    sealed class SelriroApp : SelriroApplication
     {
-        protected App() : base(null)
+        protected SelriroApp() : base(null)
         {
         }
     }

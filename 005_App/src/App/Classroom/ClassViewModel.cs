@@ -18,7 +18,7 @@ namespace App.Classroom
         private string _formCaption;
         private Contact _classTeacher;
         private Contact _teacher;
-        private List<Markschema> markSchemaVieModels = new List<Markschema>();
+        private List<MarkSchema> markSchemaVieModels = new List<MarkSchema>();
         private BindingList<SubjectInfo> _subjects = new BindingList<SubjectInfo>();
 
         public ClassViewModel(ControllerHub controllerManager_)
@@ -277,7 +277,7 @@ namespace App.Classroom
 
         public ControllerHub ControllerManager => controllerManager;
 
-        public List<Markschema> MarkSchemaVieModels
+        public List<MarkSchema> MarkSchemaVieModels
         {
             get => markSchemaVieModels;
             set => markSchemaVieModels = value;

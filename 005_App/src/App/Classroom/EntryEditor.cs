@@ -9,7 +9,6 @@ using Category = Entities.Category;
 using Localization;
 using SeatingPlans;
 using Selriro.Core;
-using Category = Entities.Category;
 
 
 namespace App.Classroom {

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Selriro.Core;
-using Category = Entities.Category;
 
 namespace App.Classroom
 {

@@ -11,7 +11,6 @@ using Category = Entities.Category;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using Category = Entities.Category;
 
 namespace App.Grades
 {
