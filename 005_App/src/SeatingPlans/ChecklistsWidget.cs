@@ -17,6 +17,7 @@ using System.Linq;
 using System.Windows.Forms;
 using App.Classroom;
 using App.PupilMarks;
+using PupilViewModel = App.PupilMarks.PupilViewModel;
 using ClassBook.Forms;
 using DevExpress.Utils.Serializing;
 using DevExpress.XtraBars;

@@ -622,7 +622,7 @@ namespace SeatingPlans
 					// The second flag is the inverse of IncludePictures. Both temp files are
 					// deleted only after a successful upload; if the upload throws, they are left
 					// in place.
-					HandyDatabaseManager.UploadDatabase(targetUri, targetFinishedUri, sessionDb, !editValue.IncludePictures, System.Threading.CancellationToken.None);
+					HandyDatabaseManager.UploadDatabase(targetUri, targetFinishedUri, sessionDb, System.Threading.CancellationToken.None);
 					File.Delete(tempCopyFile);
 					File.Delete(sessionDb);
 					// The address is remembered only when the upload returns without an exception.

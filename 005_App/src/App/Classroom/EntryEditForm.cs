@@ -1,6 +1,7 @@
 using App.PupilMarks;
 using App.Records;
 using Entities;
+using Category = Entities.Category;
 using Flags;
 using Localization;
 using SeatingPlans;

@@ -184,7 +184,7 @@ namespace App.Classroom
         }
         public float Weight 
         {
-            get => mark.Weight;
+            get => (float)mark.Weight;
 
             set 
             {

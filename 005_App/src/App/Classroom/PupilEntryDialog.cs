@@ -214,7 +214,7 @@ namespace App.Classroom
                 nameof(EntryEditor2.Date), true));
 
             this.txtTargetDate.DataBindings.Add(new System.Windows.Forms.Binding(nameof(DevExpress.XtraEditors.DateEdit.EditValue), SourceHost,
-                nameof(EntryEditor2.TargetDate), true));
+                nameof(EntryEditor2.ReminderTargetDate), true));
 
             this.txtToDate.DataBindings.Add(new System.Windows.Forms.Binding(nameof(DevExpress.XtraEditors.DateEdit.EditValue), SourceHost,
                 nameof(EntryEditor2.EndDate), true));
@@ -228,15 +228,15 @@ namespace App.Classroom
 
             // Combobox
             this.cboSubject.DataBindings.Add(new System.Windows.Forms.Binding(nameof(DevExpress.XtraEditors.ImageComboBoxEdit.EditValue), SourceHost,
-                nameof(EntryEditor2.Subject_id), true));
+                nameof(EntryEditor2.SubjectId), true));
 
 
             this.cboCategory.DataBindings.Add(new System.Windows.Forms.Binding(nameof(DevExpress.XtraEditors.ImageComboBoxEdit.EditValue), SourceHost,
-                nameof(EntryEditor2.Type), true));
+                nameof(EntryEditor2.CategoryId), true));
 
 
             this.txtValue.DataBindings.Add(new System.Windows.Forms.Binding(nameof(DevExpress.XtraEditors.TextEdit.EditValue), SourceHost,
-                nameof(EntryEditor2.Value), true));
+                nameof(EntryEditor2.Val), true));
 
 
             this.chkExcused.DataBindings.Add(new System.Windows.Forms.Binding(nameof(DevExpress.XtraEditors.CheckEdit.EditValue), SourceHost,

@@ -7,6 +7,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.ViewInfo;
 using Localization;
 using System.ComponentModel;
+using Category = App.PupilMarks.MarkCategory;
 
 namespace App.PupilMarks
 {

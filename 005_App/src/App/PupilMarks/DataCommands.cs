@@ -13,6 +13,12 @@ namespace App.PupilMarks
             return items == null || !items.Any();
         }
 
+        /// <summary>True for null or an empty sequence (the short name of IsNullOrEmpty).</summary>
+        public static bool A<T>(IEnumerable<T> items)
+        {
+            return IsNullOrEmpty(items);
+        }
+
         /// <summary>Runs the action on each item.</summary>
         public static void A<T>(IEnumerable<T> items, Action<T> action)
         {

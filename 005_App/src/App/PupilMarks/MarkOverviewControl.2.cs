@@ -119,7 +119,7 @@ namespace App.PupilMarks
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                ReminderEditor.Append(1, editValue.SelectedClassId, editValue.SelectedPupil.Id, editValue.MainDataSource, this);
+                ReminderEditor.AddReminder(1, editValue.SelectedClassId, editValue.SelectedPupil.Id, editValue.MainDataSource, this);
                 Cursor.Current = Cursors.Default;
             }
             catch(Exception ex)

@@ -99,7 +99,7 @@ namespace ClassBook.Forms
                     e.Cache.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
                     Brush cc = e.Cache.GetSolidBrush(cl.BackgroundColor);
                     e.Cache.FillRectangle(cc, bb);
-                    this.drawNumericInfos(13, 14, 15, 16, new Rectangle(bb.X, bb.Y + 2, bb.Width, bb.Height - 2), e.Cache, e.Item.AppearanceCaption.Normal.Font, this.ribbonButtonTextFormat);
+                    drawNumericInfos(13, 14, 15, 16, new Rectangle(bb.X, bb.Y + 2, bb.Width, bb.Height - 2), e.Cache, e.Item.AppearanceCaption.Normal.Font, this.ribbonButtonTextFormat);
                     e.Handled = true;
                     return;
                 }
@@ -114,7 +114,7 @@ namespace ClassBook.Forms
 
         private void classListVisibleBarCheckItem_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            this.switchPanelVisible(this.classListVisibleBarCheckItem.Checked, this.classListDockPanel);
+            switchPanelVisible(this.classListVisibleBarCheckItem.Checked, this.classListDockPanel);
         }
 
         private void dockManagerDocking(object sender, DockingEventArgs e)
@@ -446,7 +446,7 @@ namespace ClassBook.Forms
 
         private void pupilGradesOverviewVisibleBarCheckItem_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            this.switchPanelVisible(this.pupilGradesOverviewVisibleBarCheckItem.Checked, this.pupilGradesOverviewDockPanel);
+            switchPanelVisible(this.pupilGradesOverviewVisibleBarCheckItem.Checked, this.pupilGradesOverviewDockPanel);
         }
 
         private void pupilListDockPanel_ClosedPanel(object sender, DevExpress.XtraBars.Docking.DockPanelEventArgs e)

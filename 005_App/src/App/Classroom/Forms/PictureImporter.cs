@@ -3,7 +3,7 @@
  * last name in either order, separated by space, underscore, comma or dot; case ignored) becomes
  * that pupil's picture. A summary says how many pictures were taken and which pupils got none.
  */
-namespace App.Classroom
+namespace App.PupilMarks
 {
     using System;
     using System.Collections.Generic;

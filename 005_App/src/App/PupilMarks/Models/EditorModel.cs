@@ -177,7 +177,7 @@ namespace App.PupilMarks
         public ChecklistBindingList ListOfChecklists
         {
             get { return listOfChecklists; }
-            private set { listOfChecklists = value; OnPropertyChanged(); }
+            set { listOfChecklists = value; OnPropertyChanged(); }
         }
 
         public Checklist SelectedChecklist

@@ -42,6 +42,10 @@ namespace App.PupilMarks
             }
         }
 
+        /// <summary>Kept for the designer; a check list always allows several ticks.</summary>
+        [DefaultValue(true)]
+        public bool IsMultiSelect { get; set; } = true;
+
         [Bindable(true), DefaultValue(true)]
         public bool ShowCheckedPupils
         {

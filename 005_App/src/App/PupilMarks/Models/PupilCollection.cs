@@ -89,6 +89,29 @@ namespace App.PupilMarks
             return pupil != null && checkedValues.TryGetValue(pupil.Id, out value) && value;
         }
 
+        public void A(Pupil2 pupil, bool isChecked)
+        {
+            SetValue(pupil, isChecked);
+        }
+
+        /// <summary>The checked pupils.</summary>
+        public List<Pupil2> A()
+        {
+            return GetCheckedValues();
+        }
+
+        public bool A(Pupil2 pupil)
+        {
+            return GetValue(pupil);
+        }
+
+        /// <summary>Whether the pupil with this id is checked.</summary>
+        public bool A(int pupilId)
+        {
+            bool value;
+            return checkedValues.TryGetValue(pupilId, out value) && value;
+        }
+
         public void SetWrappedValue(Pupil2 pupil, bool isChecked)
         {
             SetValue(pupil, isChecked);

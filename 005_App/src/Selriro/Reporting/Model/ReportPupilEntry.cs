@@ -36,8 +36,8 @@ namespace Selriro.Reporting
 
         public bool IsEntry { get; }
 
-        public List<ReportUserAttachment> Notes { get; } = new List<ReportUserAttachment>();
+        public List<ReportUserAttachment> Notes { get; set; } = new List<ReportUserAttachment>();
 
-        public List<ReportUserAttachment> Attachments { get; } = new List<ReportUserAttachment>();
+        public List<ReportUserAttachment> Attachments { get; set; } = new List<ReportUserAttachment>();
     }
 }
