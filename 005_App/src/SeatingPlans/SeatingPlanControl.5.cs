@@ -141,7 +141,7 @@ namespace SeatingPlans
                                 if (entrycat.Fraction == 2.0f) //single entry
                                     sitz.OnetimeEntryMap.Remove(entrycat);
                                 else //count type entries
-                                    sitz.SinglePupilEntriesMap[entrycat].RemoveAt(0);
+                                    sitz.SinglePupilEntriesMap[entrycat].RemoveAll(removed => removed.Id == e.Id);
 
                                 updateDiagram(sitz);
                                 break;
@@ -480,7 +480,7 @@ namespace SeatingPlans
                     entry.Value = 1;
                     entry.Type = cat.Id;
                     entry.Subject_id = EditValue.SelectedSubject.Id;
-                    entry.Pupil_id = EditValue.SelectedPupil.Id;
+                    entry.Pupil_id = sitz.Pupil.Id;
                     entry.E_cid = EditValue.SelectedClassId;
                     entry.Date = EditValue.SelectedDate;
                     entry.Excused = false;
@@ -516,7 +516,7 @@ namespace SeatingPlans
 
                     entry.Type = cat.Id;
                     entry.Subject_id = EditValue.SelectedSubject.Id;
-                    entry.Pupil_id = EditValue.SelectedPupil.Id;
+                    entry.Pupil_id = sitz.Pupil.Id;
                     entry.E_cid = EditValue.SelectedClassId;
                     entry.Date = EditValue.SelectedDate;
                     entry.Excused = false;
@@ -532,7 +532,7 @@ namespace SeatingPlans
 
             entry.Type = m_SelectedMultientryCategory.Id;
             entry.Subject_id = EditValue.SelectedSubject.Id;
-            entry.Pupil_id = EditValue.SelectedPupil.Id;
+            entry.Pupil_id = sitz.Pupil.Id;
             entry.E_cid = EditValue.SelectedClassId;
             entry.Date = EditValue.SelectedDate;
 

@@ -468,6 +468,7 @@ namespace SeatingPlans
             for (var i = 0; i < editValue.SchoolClasses.Count; i++)
             {
                 editValue.SchoolClasses[i].SortIndex = current;
+                editValue.ControllerManager.ClassController.UpdateSorting(editValue.SchoolClasses[i]);
                 current += 100;
             }
         }

@@ -44,7 +44,7 @@ namespace SeatingPlans
                 }
                 else
                 {
-                    return null;
+                    return Enumerable.Empty<CaselessName>();
                 }
             }
         }
