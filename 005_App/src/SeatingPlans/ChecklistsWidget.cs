@@ -194,7 +194,7 @@ namespace SeatingPlans
 			var columnView = gridControl.MainView as ColumnView;
 			if (columnView != null)
 			{
-				var view = columnView.GetRow(columnView.FocusedRowHandle) as Checklist;
+				var view = (columnView.GetRow(columnView.FocusedRowHandle) as Checklist)?.NewInitialized();
 				if (view == null) return;
 				// The original id is kept because the focused Checklist instance itself is turned
 				// into the new record: Id -1 and fresh timestamps are written into the object the

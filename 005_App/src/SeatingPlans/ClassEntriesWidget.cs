@@ -306,7 +306,7 @@ namespace SeatingPlans {
         /// </summary>
         void barButtonItemCopy_ItemClick(object sender, ItemClickEventArgs e) {
 
-            PupilEntry entryWrapper = ControlHelper.GetFocusedRowObject<PupilEntry>(this.gridControl.MainView, null);
+            PupilEntry entryWrapper = ControlHelper.GetFocusedRowObject<PupilEntry>(this.gridControl.MainView, null)?.NewInitialized();
             if (entryWrapper == null) {
                 return;
             }
