@@ -8,7 +8,6 @@ using Entities;
 using Localization;
 using SeatingPlans;
 using Selriro.Core;
-using Category = Entities.Category;
 
 
 namespace App.Classroom {

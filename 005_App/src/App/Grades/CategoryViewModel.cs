@@ -10,7 +10,6 @@ using Entities;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using Category = Entities.Category;
 
 namespace App.Grades
 {
