@@ -24,9 +24,11 @@ namespace DevExpress.XtraBars.Docking
         public DockPanelCollection Panels { get { var all = new DockPanelCollection(); all.AddRange(RootPanels); all.AddRange(HiddenPanels); return all; } }
         internal bool RaiseDocking(DockPanel panel) { var e = new DockingEventArgs(panel); Docking?.Invoke(this, e); return !e.Cancel; }
         public void BeginInit() { }
+        void Own(DockPanel panel) { panel.DockManager = this; foreach (Control c in panel.Controls) if (c is DockPanel child) Own(child); }
         public void EndInit()
         {
-            foreach (var p in HiddenPanels) p.Visibility = DockVisibility.Hidden;
+            foreach (var p in RootPanels) Own(p);
+            foreach (var p in HiddenPanels) { Own(p); p.Visibility = DockVisibility.Hidden; }
             Load?.Invoke(this, EventArgs.Empty);
         }
         public void SaveLayoutToXml(string path) { }

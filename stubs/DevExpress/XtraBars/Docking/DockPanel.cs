@@ -47,7 +47,22 @@ namespace DevExpress.XtraBars.Docking
                 }
             }
         }
-        public DockVisibility Visibility { get { return visibility; } set { visibility = value; Visible = value != DockVisibility.Hidden; } }
+        public DockVisibility Visibility
+        {
+            get { return visibility; }
+            set
+            {
+                visibility = value;
+                if (value != DockVisibility.Hidden && Parent == null)
+                {
+                    // A hidden panel belongs to no control yet: it docks back into its saved container or onto the form.
+                    Control target = (Control)SavedParent ?? DockManager?.Form;
+                    target?.Controls.Add(this);
+                    if (target is DockPanel container) container.ActiveChild = this;
+                }
+                Visible = value != DockVisibility.Hidden;
+            }
+        }
         public DockPanelOptions Options { get; } = new DockPanelOptions();
         public DockPanelImageOptions ImageOptions { get; } = new DockPanelImageOptions();
         public CustomHeaderButtonCollection CustomHeaderButtons { get; } = new CustomHeaderButtonCollection();
