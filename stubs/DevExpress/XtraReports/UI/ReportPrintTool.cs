@@ -20,12 +20,7 @@ namespace DevExpress.XtraReports.UI
             foreach (var row in Report.GetRows())
             {
                 if (row == null) continue;
-                foreach (PropertyDescriptor p in TypeDescriptor.GetProperties(row))
-                {
-                    object v;
-                    try { v = p.GetValue(row); } catch (Exception) { continue; }
-                    if (v is string || v == null || v.GetType().IsPrimitive || v is DateTime || v is decimal) lines.Add(p.DisplayName + ": " + v);
-                }
+                Describe(row, string.Empty, 0, lines);
                 lines.Add(string.Empty);
             }
             var doc = new System.Drawing.Printing.PrintDocument();
@@ -41,7 +36,22 @@ namespace DevExpress.XtraReports.UI
             };
             return doc;
         }
-        public void ShowPreviewDialog() { using (var d = new PrintPreviewDialog { Document = CreateDocument() }) d.ShowDialog(); }
+        /// <summary>Adds a line per simple property of the object; lists (up to two levels down) are listed item by item, indented.</summary>
+    static void Describe(object row, string indent, int depth, List<string> lines)
+    {
+        foreach (PropertyDescriptor p in TypeDescriptor.GetProperties(row))
+        {
+            object v;
+            try { v = p.GetValue(row); } catch (Exception) { continue; }
+            if (v is string || v == null || v.GetType().IsPrimitive || v is DateTime || v is decimal || v is Enum) lines.Add(indent + p.DisplayName + ": " + v);
+            else if (v is IEnumerable items && depth < 2)
+            {
+                lines.Add(indent + p.DisplayName + ":");
+                foreach (var item in items) { if (item == null) continue; Describe(item, indent + "    ", depth + 1, lines); lines.Add(string.Empty); }
+            }
+        }
+    }
+    public void ShowPreviewDialog() { using (var d = new PrintPreviewDialog { Document = CreateDocument() }) d.ShowDialog(); }
         public void ShowRibbonPreviewDialog() { ShowPreviewDialog(); }
         public void ShowPreview() { ShowPreviewDialog(); }
         public void Print() { CreateDocument().Print(); }
