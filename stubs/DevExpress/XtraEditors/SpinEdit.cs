@@ -21,7 +21,17 @@ namespace DevExpress.XtraEditors
         NumericUpDown Box => (NumericUpDown)Inner;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(); }
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
-        protected override void UpdateInner() { Box.Value = EditValue == null ? 0m : Convert.ToDecimal(EditValue); }
+        protected override void UpdateInner() { Box.Value = Math.Max(Box.Minimum, Math.Min(Box.Maximum, EditValue == null ? 0m : Convert.ToDecimal(EditValue))); }
+        /// <summary>Takes the range, step and decimals of the properties into the spin box.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (Properties.MaxValue > Properties.MinValue) { Box.Minimum = Properties.MinValue; Box.Maximum = Properties.MaxValue; }
+            if (Properties.Increment > 0) Box.Increment = Properties.Increment;
+            Box.DecimalPlaces = Properties.IsFloatValue ? 2 : 0;
+            Box.ReadOnly = Properties.ReadOnly;
+            UpdateInner();
+        }
         public decimal Value { get { return Convert.ToDecimal(EditValue ?? 0m); } set { EditValue = value; } }
     }
 }

@@ -49,6 +49,7 @@ namespace DevExpress.XtraBars.Ribbon
         void Build()
         {
             tabs.TabPages.Clear();
+            foreach (var item in Items) if (item.Manager == null) item.Manager = Manager;
             foreach (var page in Pages)
             {
                 var tab = new TabPage(page.Text ?? page.Name) { Tag = page, Visible = page.Visible };
