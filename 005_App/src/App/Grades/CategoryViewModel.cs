@@ -7,11 +7,9 @@
  */
 using App.Records;
 using Entities;
-using Category = Entities.Category;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using Category = Entities.Category;
 
 namespace App.Grades
 {
