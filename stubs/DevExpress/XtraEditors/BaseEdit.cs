@@ -18,11 +18,17 @@ namespace DevExpress.XtraEditors
         protected Control Inner { get; private set; }
         public BaseEdit()
         {
-            properties = CreateRepositoryItem();
+            properties = CreateRegisteredItem() ?? CreateRepositoryItem();
             properties.OwnerEdit = this;
             Size = new Size(100, 20);
         }
         protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
+        /// <summary>The properties of an editor class registered with EditorRegistrationInfo (a custom editor names its own repository item there).</summary>
+        RepositoryItem CreateRegisteredItem()
+        {
+            var info = DevExpress.XtraEditors.Registrator.EditorRegistrationInfo.Default.Editors.FindLast(e => e.EditorType == GetType());
+            return info?.PropertiesType != null && typeof(RepositoryItem).IsAssignableFrom(info.PropertiesType) ? (RepositoryItem)Activator.CreateInstance(info.PropertiesType) : null;
+        }
         protected void SetInner(Control inner)
         {
             Inner = inner;
