@@ -37,7 +37,11 @@ namespace DevExpress.XtraGrid.Views.Base
                     if (p.IsBrowsable) Columns.AddVisible(p.Name, p.DisplayName);
             order = new List<int>();
             for (int i = 0; i < list.Count; i++) order.Add(i);
-            var sorts = new List<GridColumnSortInfo>(SortInfo);
+            var sorts = new List<GridColumnSortInfo>();
+            var grouped = Columns.FindAll(c => c.GroupIndex >= 0);
+            grouped.Sort((a, b) => a.GroupIndex.CompareTo(b.GroupIndex));
+            foreach (var g in grouped) sorts.Add(new GridColumnSortInfo(g, g.SortOrder == DevExpress.Data.ColumnSortOrder.Descending ? g.SortOrder : DevExpress.Data.ColumnSortOrder.Ascending));
+            foreach (var si in SortInfo) if (!sorts.Exists(x => x.Column == si.Column)) sorts.Add(si);
             foreach (var c in Columns) if (c.SortOrder != DevExpress.Data.ColumnSortOrder.None && !sorts.Exists(s => s.Column == c)) sorts.Add(new GridColumnSortInfo(c, c.SortOrder));
             if (sorts.Count > 0)
             {
