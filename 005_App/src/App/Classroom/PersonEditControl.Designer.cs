@@ -1,7 +1,7 @@
 namespace App.Classroom {
     public class PersonEditControl : DevExpress.XtraEditors.XtraUserControl {
         private System.Windows.Forms.BindingSource bindingSource;
-        private Entities.Pupil2 editValue;
+        private PupilViewModel editValue;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.LabelControl imageHeaderLabelControl;
         private DevExpress.XtraEditors.PictureEdit imagePictureEdit;
@@ -54,7 +54,7 @@ namespace App.Classroom {
         [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Hidden)]
         [System.ComponentModel.Browsable(false)]
         [System.ComponentModel.Bindable(true)]
-        public Entities.Pupil2 EditValue {
+        public PupilViewModel EditValue {
             get => editValue;
             set {
                 if (editValue != value && value != null) {

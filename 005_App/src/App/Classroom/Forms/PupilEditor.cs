@@ -1,6 +1,6 @@
 /*
- * Edits a pupil in the pupil panel (PersonEditControl) inside an OK/Cancel dialog. The panel edits
- * a copy; OK copies it back and saves. A new pupil is created with the class's defaults, saved on
+ * Edits a pupil in the pupil panel (PersonEditControl, through a PupilViewModel) inside an OK/Cancel
+ * dialog. The panel edits a copy (a new picture is stored at once); OK copies it back and saves. A new pupil is created with the class's defaults, saved on
  * OK and added to the class.
  */
 namespace App.Classroom
@@ -15,7 +15,7 @@ namespace App.Classroom
     {
         private readonly PersonEditControl editor = new PersonEditControl { Dock = DockStyle.Fill };
 
-        private PupilEditor(string caption, Pupil2 pupil)
+        private PupilEditor(string caption, PupilViewModel pupil)
         {
             Text = caption;
             StartPosition = FormStartPosition.CenterParent;
@@ -42,7 +42,7 @@ namespace App.Classroom
             }
             var copy = new Pupil2();
             pupil.Export(copy);
-            using (var form = new PupilEditor("Schüler/in bearbeiten", copy))
+            using (var form = new PupilEditor("Schüler/in bearbeiten", new PupilViewModel(context.ControllerManager, copy)))
             {
                 if (form.ShowDialog(owner) == DialogResult.OK)
                 {
@@ -60,7 +60,7 @@ namespace App.Classroom
         public static void ShowCreateNewPupilForm(AppContext context, int classId, IWin32Window owner)
         {
             var pupil = new Pupil2 { Id = -1, Birthday = DateTime.Today.AddYears(-10), ClassId = classId };
-            using (var form = new PupilEditor("Neue/r Schüler/in", pupil))
+            using (var form = new PupilEditor("Neue/r Schüler/in", new PupilViewModel(context.ControllerManager, pupil)))
             {
                 if (form.ShowDialog(owner) != DialogResult.OK)
                 {
