@@ -1,7 +1,7 @@
 /*
  * The class entries report. Its data source is a ClassEntryMainReportDatasource; the report's
  * band layout was designer-made and is not part of this repository, so the report defines no
- * bands of its own.
+ * bands of its own; it carries its title.
  */
 namespace Selriro.Reporting
 {
@@ -9,5 +9,9 @@ namespace Selriro.Reporting
 
     public class ClassEntryMainReport2 : XtraReport
     {
+        public ClassEntryMainReport2()
+        {
+            DisplayName = "Klasseneinträge";
+        }
     }
 }

@@ -1,6 +1,7 @@
 /*
  * The pupil report. Its data source is a list of PupilreportViewModel; the report's band layout
- * was designer-made and is not part of this repository, so the report defines no bands of its own.
+ * was designer-made and is not part of this repository, so the report has no bands of its own,
+ * only its title.
  */
 namespace Selriro.Reporting.Pupil
 {
@@ -8,5 +9,9 @@ namespace Selriro.Reporting.Pupil
 
     public class PupilReport : XtraReport
     {
+        public PupilReport()
+        {
+            DisplayName = "Schülerbericht";
+        }
     }
 }
