@@ -3,7 +3,8 @@
  * opens the default database (or asks for a new one). The open MainForm child is the selected
  * document; the menu passes each file action to the DocumentManager with this window as owner.
  * Only one document is open at a time: before another is opened, the open one is closed, and
- * MainForm asks itself whether to save.
+ * MainForm asks itself whether to save (also when the window closes: WinForms closes the MDI
+ * children first, and a cancelled child keeps the window open).
  */
 namespace SeatingPlans
 {
@@ -149,15 +150,6 @@ namespace SeatingPlans
             else if (MdiChildren.Length == 0)
             {
                 documentManager.SelectedDocument = null;
-            }
-        }
-
-        protected override void OnFormClosing(FormClosingEventArgs e)
-        {
-            base.OnFormClosing(e);
-            if (!e.Cancel && !SaveDocumentAskIfCancel())
-            {
-                e.Cancel = true;
             }
         }
 
