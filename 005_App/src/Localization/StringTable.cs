@@ -1,6 +1,6 @@
 namespace Localization {
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
-    internal class StringTable {
+    internal partial class StringTable {
         internal static byte[] EncodedData;
         internal static string[] Cache;
         private static string DecodeAndCache(int index, int offset, int length) {
