@@ -1,15 +1,14 @@
-// Accessors the callers use that the first commit does not define, and the initialiser of the
-// table. The text itself stays hidden: EncodedData is a blank placeholder (spaces) of the table's
-// full size, so every accessor returns spaces. Ranges of the added accessors fill the gaps between
-// the known runs, split evenly; indices of the named accessors are unused ones inside those gaps.
 namespace Localization
 {
+	// The accessors that code calls and that were absent, laid into the free entry numbers and byte
+	// ranges between the given ones; and the initialiser. The encoded data is not part of the sources:
+	// the placeholder holds blanks of the table's full size, so every entry reads as spaces.
 	internal partial class StringTable
 	{
 		static StringTable()
 		{
 			EncodedData = new byte[84667];
-			for (int i = 0; i < EncodedData.Length; i++) EncodedData[i] = 0x20;
+			for (int i = 0; i < EncodedData.Length; i++) EncodedData[i] = (byte)' ';
 			Cache = new string[4453];
 		}
 		public static string CachedString355() { return Cache[355] ?? DecodeAndCache(355, 5469, 20); }
@@ -64,95 +63,95 @@ namespace Localization
 		public static string CachedString404() { return Cache[404] ?? DecodeAndCache(404, 6401, 19); }
 		public static string CachedString405() { return Cache[405] ?? DecodeAndCache(405, 6420, 19); }
 		public static string CachedString406() { return Cache[406] ?? DecodeAndCache(406, 6439, 19); }
-		public static string aAa() { return Cache[407] ?? DecodeAndCache(407, 6458, 19); }
-		public static string aAb() { return Cache[408] ?? DecodeAndCache(408, 6477, 19); }
-		public static string aBE() { return Cache[409] ?? DecodeAndCache(409, 6496, 19); }
-		public static string acA() { return Cache[410] ?? DecodeAndCache(410, 6515, 19); }
-		public static string aca() { return Cache[411] ?? DecodeAndCache(411, 6534, 19); }
+		public static string AllTimePeriodName() { return Cache[407] ?? DecodeAndCache(407, 6458, 19); }
+		public static string AllTimePeriodRemark() { return Cache[408] ?? DecodeAndCache(408, 6477, 19); }
+		public static string BackColorField() { return Cache[409] ?? DecodeAndCache(409, 6496, 19); }
+		public static string ChecklistsDataMember() { return Cache[410] ?? DecodeAndCache(410, 6515, 19); }
+		public static string ClassEntriesDataMember() { return Cache[411] ?? DecodeAndCache(411, 6534, 19); }
 		public static string CachedString412() { return Cache[412] ?? DecodeAndCache(412, 6553, 19); }
-		public static string acB() { return Cache[413] ?? DecodeAndCache(413, 6572, 19); }
-		public static string acb() { return Cache[414] ?? DecodeAndCache(414, 6591, 19); }
+		public static string ClassInfoDataMember() { return Cache[413] ?? DecodeAndCache(413, 6572, 19); }
+		public static string ClassSelectedDataMember() { return Cache[414] ?? DecodeAndCache(414, 6591, 19); }
 		public static string CachedString415() { return Cache[415] ?? DecodeAndCache(415, 6610, 19); }
 		public static string CachedString416() { return Cache[416] ?? DecodeAndCache(416, 6629, 19); }
 		public static string CachedString417() { return Cache[417] ?? DecodeAndCache(417, 6648, 19); }
 		public static string CachedString418() { return Cache[418] ?? DecodeAndCache(418, 6667, 19); }
-		public static string acC() { return Cache[419] ?? DecodeAndCache(419, 6686, 19); }
+		public static string Classlist_ColumnItem() { return Cache[419] ?? DecodeAndCache(419, 6686, 19); }
 		public static string CachedString420() { return Cache[420] ?? DecodeAndCache(420, 6705, 19); }
 		public static string CachedString421() { return Cache[421] ?? DecodeAndCache(421, 6724, 19); }
 		public static string CachedString422() { return Cache[422] ?? DecodeAndCache(422, 6743, 19); }
-		public static string acc() { return Cache[423] ?? DecodeAndCache(423, 6762, 19); }
-		public static string acD() { return Cache[424] ?? DecodeAndCache(424, 6781, 19); }
-		public static string acd() { return Cache[425] ?? DecodeAndCache(425, 6800, 19); }
-		public static string acE() { return Cache[426] ?? DecodeAndCache(426, 6819, 19); }
-		public static string ace() { return Cache[427] ?? DecodeAndCache(427, 6838, 19); }
-		public static string acF() { return Cache[428] ?? DecodeAndCache(428, 6857, 19); }
-		public static string acf() { return Cache[429] ?? DecodeAndCache(429, 6876, 19); }
-		public static string aCy() { return Cache[430] ?? DecodeAndCache(430, 6895, 19); }
-		public static string aCZ() { return Cache[431] ?? DecodeAndCache(431, 6914, 19); }
+		public static string CurrentFilterPeriodTooltip() { return Cache[423] ?? DecodeAndCache(423, 6762, 19); }
+		public static string Data_BaseClassName() { return Cache[424] ?? DecodeAndCache(424, 6781, 19); }
+		public static string Data_Birthday() { return Cache[425] ?? DecodeAndCache(425, 6800, 19); }
+		public static string Data_CustomTextId() { return Cache[426] ?? DecodeAndCache(426, 6819, 19); }
+		public static string Data_DatabaseResult() { return Cache[427] ?? DecodeAndCache(427, 6838, 19); }
+		public static string Data_LanguageSeriesId() { return Cache[428] ?? DecodeAndCache(428, 6857, 19); }
+		public static string Data_LastChanged() { return Cache[429] ?? DecodeAndCache(429, 6876, 19); }
+		public static string Data_Psc_bp() { return Cache[430] ?? DecodeAndCache(430, 6895, 19); }
+		public static string Data_Psc_fo() { return Cache[431] ?? DecodeAndCache(431, 6914, 19); }
 		public static string CachedString432() { return Cache[432] ?? DecodeAndCache(432, 6933, 19); }
-		public static string aCz() { return Cache[433] ?? DecodeAndCache(433, 6952, 19); }
-		public static string ahp() { return Cache[434] ?? DecodeAndCache(434, 6971, 19); }
+		public static string Data_Psc_lc() { return Cache[433] ?? DecodeAndCache(433, 6952, 19); }
+		public static string Data_Psc_ppr() { return Cache[434] ?? DecodeAndCache(434, 6971, 19); }
 		public static string CachedString435() { return Cache[435] ?? DecodeAndCache(435, 6990, 19); }
-		public static string ahQ() { return Cache[436] ?? DecodeAndCache(436, 7009, 19); }
-		public static string ahq() { return Cache[437] ?? DecodeAndCache(437, 7028, 19); }
+		public static string Data_Psc_sn() { return Cache[436] ?? DecodeAndCache(436, 7009, 19); }
+		public static string Data_Psc_t() { return Cache[437] ?? DecodeAndCache(437, 7028, 19); }
 		public static string CachedString438() { return Cache[438] ?? DecodeAndCache(438, 7047, 19); }
-		public static string ahR() { return Cache[439] ?? DecodeAndCache(439, 7066, 19); }
-		public static string ahr() { return Cache[440] ?? DecodeAndCache(440, 7085, 19); }
+		public static string Data_Psc_tt() { return Cache[439] ?? DecodeAndCache(439, 7066, 19); }
+		public static string Data_Sortindex() { return Cache[440] ?? DecodeAndCache(440, 7085, 19); }
 		public static string CachedString441() { return Cache[441] ?? DecodeAndCache(441, 7104, 19); }
-		public static string ahS() { return Cache[442] ?? DecodeAndCache(442, 7123, 19); }
-		public static string ahs() { return Cache[443] ?? DecodeAndCache(443, 7142, 19); }
+		public static string DatabaseFileName() { return Cache[442] ?? DecodeAndCache(442, 7123, 19); }
+		public static string DeliveryOption_Pupil_id() { return Cache[443] ?? DecodeAndCache(443, 7142, 19); }
 		public static string CachedString444() { return Cache[444] ?? DecodeAndCache(444, 7161, 19); }
 		public static string CachedString445() { return Cache[445] ?? DecodeAndCache(445, 7180, 19); }
-		public static string ahT() { return Cache[446] ?? DecodeAndCache(446, 7199, 19); }
-		public static string aht() { return Cache[447] ?? DecodeAndCache(447, 7218, 19); }
-		public static string ahU() { return Cache[448] ?? DecodeAndCache(448, 7237, 19); }
-		public static string ahu() { return Cache[449] ?? DecodeAndCache(449, 7256, 19); }
-		public static string ahV() { return Cache[450] ?? DecodeAndCache(450, 7275, 19); }
-		public static string ahv() { return Cache[451] ?? DecodeAndCache(451, 7294, 19); }
-		public static string ahW() { return Cache[452] ?? DecodeAndCache(452, 7313, 19); }
-		public static string ahw() { return Cache[453] ?? DecodeAndCache(453, 7332, 19); }
+		public static string EncryptionModeColumn() { return Cache[446] ?? DecodeAndCache(446, 7199, 19); }
+		public static string EntirePeriodFilterCaption() { return Cache[447] ?? DecodeAndCache(447, 7218, 19); }
+		public static string FileNameAttribute() { return Cache[448] ?? DecodeAndCache(448, 7237, 19); }
+		public static string FilterPeriodTitle() { return Cache[449] ?? DecodeAndCache(449, 7256, 19); }
+		public static string FormBindingProperty() { return Cache[450] ?? DecodeAndCache(450, 7275, 19); }
+		public static string GenderField() { return Cache[451] ?? DecodeAndCache(451, 7294, 19); }
+		public static string GetAchievementsDateKey() { return Cache[452] ?? DecodeAndCache(452, 7313, 19); }
+		public static string GetAchievementsKey() { return Cache[453] ?? DecodeAndCache(453, 7332, 19); }
 		public static string CachedString454() { return Cache[454] ?? DecodeAndCache(454, 7351, 19); }
 		public static string CachedString455() { return Cache[455] ?? DecodeAndCache(455, 7370, 19); }
 		public static string CachedString456() { return Cache[456] ?? DecodeAndCache(456, 7389, 19); }
 		public static string CachedString457() { return Cache[457] ?? DecodeAndCache(457, 7408, 19); }
-		public static string ahX() { return Cache[458] ?? DecodeAndCache(458, 7427, 19); }
-		public static string ahx() { return Cache[459] ?? DecodeAndCache(459, 7446, 19); }
-		public static string ahY() { return Cache[460] ?? DecodeAndCache(460, 7465, 19); }
-		public static string ahy() { return Cache[461] ?? DecodeAndCache(461, 7484, 19); }
-		public static string ahZ() { return Cache[462] ?? DecodeAndCache(462, 7503, 19); }
-		public static string ahz() { return Cache[463] ?? DecodeAndCache(463, 7522, 19); }
-		public static string aIA() { return Cache[464] ?? DecodeAndCache(464, 7541, 19); }
-		public static string aIa() { return Cache[465] ?? DecodeAndCache(465, 7560, 19); }
-		public static string aiA() { return Cache[466] ?? DecodeAndCache(466, 7579, 19); }
-		public static string aia() { return Cache[467] ?? DecodeAndCache(467, 7598, 19); }
-		public static string aIB() { return Cache[468] ?? DecodeAndCache(468, 7617, 19); }
-		public static string aIb() { return Cache[469] ?? DecodeAndCache(469, 7636, 19); }
-		public static string aiB() { return Cache[470] ?? DecodeAndCache(470, 7655, 19); }
-		public static string aib() { return Cache[471] ?? DecodeAndCache(471, 7674, 19); }
-		public static string aIC() { return Cache[472] ?? DecodeAndCache(472, 7693, 19); }
-		public static string aIc() { return Cache[473] ?? DecodeAndCache(473, 7712, 19); }
-		public static string aiC() { return Cache[474] ?? DecodeAndCache(474, 7731, 19); }
-		public static string aic() { return Cache[475] ?? DecodeAndCache(475, 7750, 19); }
+		public static string GetAchievementsNameKey() { return Cache[458] ?? DecodeAndCache(458, 7427, 19); }
+		public static string GetAchievementsNoteKey() { return Cache[459] ?? DecodeAndCache(459, 7446, 19); }
+		public static string GetAttachmentsDateKey() { return Cache[460] ?? DecodeAndCache(460, 7465, 19); }
+		public static string GetAttachmentsKey() { return Cache[461] ?? DecodeAndCache(461, 7484, 19); }
+		public static string GetAttachmentsNameKey() { return Cache[462] ?? DecodeAndCache(462, 7503, 19); }
+		public static string GetAttachmentsNoteKey() { return Cache[463] ?? DecodeAndCache(463, 7522, 19); }
+		public static string GetCollapseButtonToolTip() { return Cache[464] ?? DecodeAndCache(464, 7541, 19); }
+		public static string GetContactsAnredeKey() { return Cache[465] ?? DecodeAndCache(465, 7560, 19); }
+		public static string GetContactsCityKey() { return Cache[466] ?? DecodeAndCache(466, 7579, 19); }
+		public static string GetContactsEMailKey() { return Cache[467] ?? DecodeAndCache(467, 7598, 19); }
+		public static string GetContactsFirstnameKey() { return Cache[468] ?? DecodeAndCache(468, 7617, 19); }
+		public static string GetContactsHouseNoKey() { return Cache[469] ?? DecodeAndCache(469, 7636, 19); }
+		public static string GetContactsKey() { return Cache[470] ?? DecodeAndCache(470, 7655, 19); }
+		public static string GetContactsLastnameKey() { return Cache[471] ?? DecodeAndCache(471, 7674, 19); }
+		public static string GetContactsPhoneNo1Key() { return Cache[472] ?? DecodeAndCache(472, 7693, 19); }
+		public static string GetContactsPhoneNo2Key() { return Cache[473] ?? DecodeAndCache(473, 7712, 19); }
+		public static string GetContactsPhoneNo3Key() { return Cache[474] ?? DecodeAndCache(474, 7731, 19); }
+		public static string GetContactsStreetKey() { return Cache[475] ?? DecodeAndCache(475, 7750, 19); }
 		public static string CachedString476() { return Cache[476] ?? DecodeAndCache(476, 7769, 19); }
 		public static string CachedString477() { return Cache[477] ?? DecodeAndCache(477, 7788, 19); }
-		public static string aID() { return Cache[478] ?? DecodeAndCache(478, 7807, 19); }
+		public static string GetContactsZipKey() { return Cache[478] ?? DecodeAndCache(478, 7807, 19); }
 		public static string CachedString479() { return Cache[479] ?? DecodeAndCache(479, 7826, 19); }
-		public static string aId() { return Cache[480] ?? DecodeAndCache(480, 7845, 19); }
-		public static string aiD() { return Cache[481] ?? DecodeAndCache(481, 7864, 19); }
-		public static string aid() { return Cache[482] ?? DecodeAndCache(482, 7883, 19); }
-		public static string aIE() { return Cache[483] ?? DecodeAndCache(483, 7902, 19); }
-		public static string aIe() { return Cache[484] ?? DecodeAndCache(484, 7921, 19); }
-		public static string aiE() { return Cache[485] ?? DecodeAndCache(485, 7940, 19); }
-		public static string aie() { return Cache[486] ?? DecodeAndCache(486, 7959, 19); }
-		public static string aIF() { return Cache[487] ?? DecodeAndCache(487, 7978, 19); }
-		public static string aIf() { return Cache[488] ?? DecodeAndCache(488, 7997, 19); }
-		public static string aiF() { return Cache[489] ?? DecodeAndCache(489, 8016, 19); }
-		public static string aif() { return Cache[490] ?? DecodeAndCache(490, 8035, 19); }
-		public static string aIG() { return Cache[491] ?? DecodeAndCache(491, 8054, 19); }
-		public static string aIg() { return Cache[492] ?? DecodeAndCache(492, 8073, 19); }
-		public static string aiG() { return Cache[493] ?? DecodeAndCache(493, 8092, 19); }
-		public static string aig() { return Cache[494] ?? DecodeAndCache(494, 8111, 19); }
-		public static string aIH() { return Cache[495] ?? DecodeAndCache(495, 8130, 19); }
+		public static string GetDefaultCategoryName() { return Cache[480] ?? DecodeAndCache(480, 7845, 19); }
+		public static string GetDockArrangementFileName() { return Cache[481] ?? DecodeAndCache(481, 7864, 19); }
+		public static string GetListNameKey() { return Cache[482] ?? DecodeAndCache(482, 7883, 19); }
+		public static string GetMaleFemaleKey() { return Cache[483] ?? DecodeAndCache(483, 7902, 19); }
+		public static string GetNoCategoryName() { return Cache[484] ?? DecodeAndCache(484, 7921, 19); }
+		public static string GetNoCategoryShortCut() { return Cache[485] ?? DecodeAndCache(485, 7940, 19); }
+		public static string GetNotesDateKey() { return Cache[486] ?? DecodeAndCache(486, 7959, 19); }
+		public static string GetNotesKey() { return Cache[487] ?? DecodeAndCache(487, 7978, 19); }
+		public static string GetNotesNameKey() { return Cache[488] ?? DecodeAndCache(488, 7997, 19); }
+		public static string GetNotesNoteKey() { return Cache[489] ?? DecodeAndCache(489, 8016, 19); }
+		public static string GetPopButtonToolTip() { return Cache[490] ?? DecodeAndCache(490, 8035, 19); }
+		public static string GetPromotionsDateKey() { return Cache[491] ?? DecodeAndCache(491, 8054, 19); }
+		public static string GetPromotionsKey() { return Cache[492] ?? DecodeAndCache(492, 8073, 19); }
+		public static string GetPromotionsNameKey() { return Cache[493] ?? DecodeAndCache(493, 8092, 19); }
+		public static string GetPromotionsNoteKey() { return Cache[494] ?? DecodeAndCache(494, 8111, 19); }
+		public static string GetPupilReportFemale() { return Cache[495] ?? DecodeAndCache(495, 8130, 19); }
 		public static string CachedString496() { return Cache[496] ?? DecodeAndCache(496, 8149, 19); }
 		public static string CachedString497() { return Cache[497] ?? DecodeAndCache(497, 8168, 19); }
 		public static string CachedString498() { return Cache[498] ?? DecodeAndCache(498, 8187, 19); }
@@ -160,70 +159,70 @@ namespace Localization
 		public static string CachedString500() { return Cache[500] ?? DecodeAndCache(500, 8225, 19); }
 		public static string CachedString501() { return Cache[501] ?? DecodeAndCache(501, 8244, 19); }
 		public static string CachedString502() { return Cache[502] ?? DecodeAndCache(502, 8263, 19); }
-		public static string aIh() { return Cache[503] ?? DecodeAndCache(503, 8282, 19); }
+		public static string GetPupilReportMale() { return Cache[503] ?? DecodeAndCache(503, 8282, 19); }
 		public static string CachedString504() { return Cache[504] ?? DecodeAndCache(504, 8301, 19); }
-		public static string aiH() { return Cache[505] ?? DecodeAndCache(505, 8320, 19); }
-		public static string aih() { return Cache[506] ?? DecodeAndCache(506, 8339, 19); }
-		public static string aII() { return Cache[507] ?? DecodeAndCache(507, 8358, 19); }
-		public static string aIi() { return Cache[508] ?? DecodeAndCache(508, 8377, 19); }
+		public static string GetPupilReportNotSpecified() { return Cache[505] ?? DecodeAndCache(505, 8320, 19); }
+		public static string GetSpace() { return Cache[506] ?? DecodeAndCache(506, 8339, 19); }
+		public static string GetStammklasseKey() { return Cache[507] ?? DecodeAndCache(507, 8358, 19); }
+		public static string GetSubjectGeneral() { return Cache[508] ?? DecodeAndCache(508, 8377, 19); }
 		public static string CachedString509() { return Cache[509] ?? DecodeAndCache(509, 8396, 19); }
 		public static string CachedString510() { return Cache[510] ?? DecodeAndCache(510, 8415, 19); }
-		public static string aiI() { return Cache[511] ?? DecodeAndCache(511, 8434, 19); }
-		public static string aii() { return Cache[512] ?? DecodeAndCache(512, 8453, 19); }
+		public static string GetTrainingKey() { return Cache[511] ?? DecodeAndCache(511, 8434, 19); }
+		public static string GetWorkspaceName() { return Cache[512] ?? DecodeAndCache(512, 8453, 19); }
 		public static string CachedString513() { return Cache[513] ?? DecodeAndCache(513, 8472, 19); }
-		public static string aIJ() { return Cache[514] ?? DecodeAndCache(514, 8491, 19); }
+		public static string HomePageGroupName() { return Cache[514] ?? DecodeAndCache(514, 8491, 19); }
 		public static string CachedString515() { return Cache[515] ?? DecodeAndCache(515, 8510, 19); }
 		public static string CachedString516() { return Cache[516] ?? DecodeAndCache(516, 8529, 19); }
-		public static string aIj() { return Cache[517] ?? DecodeAndCache(517, 8548, 19); }
-		public static string aiJ() { return Cache[518] ?? DecodeAndCache(518, 8567, 19); }
+		public static string IdColumnName() { return Cache[517] ?? DecodeAndCache(517, 8548, 19); }
+		public static string IdField() { return Cache[518] ?? DecodeAndCache(518, 8567, 19); }
 		public static string CachedString519() { return Cache[519] ?? DecodeAndCache(519, 8586, 19); }
-		public static string aij() { return Cache[520] ?? DecodeAndCache(520, 8605, 19); }
+		public static string ImageField() { return Cache[520] ?? DecodeAndCache(520, 8605, 19); }
 		public static string CachedString521() { return Cache[521] ?? DecodeAndCache(521, 8624, 19); }
-		public static string aIK() { return Cache[522] ?? DecodeAndCache(522, 8643, 19); }
+		public static string IsOkEnabledPropertyName() { return Cache[522] ?? DecodeAndCache(522, 8643, 19); }
 		public static string CachedString523() { return Cache[523] ?? DecodeAndCache(523, 8662, 19); }
-		public static string aIk() { return Cache[524] ?? DecodeAndCache(524, 8681, 19); }
+		public static string LanguagesField() { return Cache[524] ?? DecodeAndCache(524, 8681, 19); }
 		public static string CachedString525() { return Cache[525] ?? DecodeAndCache(525, 8700, 19); }
-		public static string aiK() { return Cache[526] ?? DecodeAndCache(526, 8719, 19); }
+		public static string LineBreak() { return Cache[526] ?? DecodeAndCache(526, 8719, 19); }
 		public static string CachedString527() { return Cache[527] ?? DecodeAndCache(527, 8738, 19); }
 		public static string CachedString528() { return Cache[528] ?? DecodeAndCache(528, 8757, 19); }
 		public static string CachedString529() { return Cache[529] ?? DecodeAndCache(529, 8776, 19); }
-		public static string aik() { return Cache[530] ?? DecodeAndCache(530, 8795, 19); }
+		public static string MarcField() { return Cache[530] ?? DecodeAndCache(530, 8795, 19); }
 		public static string CachedString531() { return Cache[531] ?? DecodeAndCache(531, 8814, 19); }
 		public static string CachedString532() { return Cache[532] ?? DecodeAndCache(532, 8833, 19); }
-		public static string aIL() { return Cache[533] ?? DecodeAndCache(533, 8852, 19); }
-		public static string aIl() { return Cache[534] ?? DecodeAndCache(534, 8871, 19); }
-		public static string aiL() { return Cache[535] ?? DecodeAndCache(535, 8890, 19); }
-		public static string ail() { return Cache[536] ?? DecodeAndCache(536, 8909, 19); }
-		public static string aIM() { return Cache[537] ?? DecodeAndCache(537, 8928, 19); }
-		public static string aIm() { return Cache[538] ?? DecodeAndCache(538, 8947, 19); }
+		public static string NY() { return Cache[533] ?? DecodeAndCache(533, 8852, 19); }
+		public static string NoClassCaption() { return Cache[534] ?? DecodeAndCache(534, 8871, 19); }
+		public static string NotePropertyName() { return Cache[535] ?? DecodeAndCache(535, 8890, 19); }
+		public static string Ny() { return Cache[536] ?? DecodeAndCache(536, 8909, 19); }
+		public static string OC() { return Cache[537] ?? DecodeAndCache(537, 8928, 19); }
+		public static string OX() { return Cache[538] ?? DecodeAndCache(538, 8947, 19); }
 		public static string CachedString539() { return Cache[539] ?? DecodeAndCache(539, 8966, 19); }
-		public static string aiM() { return Cache[540] ?? DecodeAndCache(540, 8985, 19); }
-		public static string aim() { return Cache[541] ?? DecodeAndCache(541, 9004, 19); }
-		public static string aIN() { return Cache[542] ?? DecodeAndCache(542, 9023, 19); }
-		public static string aIn() { return Cache[543] ?? DecodeAndCache(543, 9042, 19); }
+		public static string Oa() { return Cache[540] ?? DecodeAndCache(540, 8985, 19); }
+		public static string Oe() { return Cache[541] ?? DecodeAndCache(541, 9004, 19); }
+		public static string Ot() { return Cache[542] ?? DecodeAndCache(542, 9023, 19); }
+		public static string PeriodNameColumn() { return Cache[543] ?? DecodeAndCache(543, 9042, 19); }
 		public static string CachedString544() { return Cache[544] ?? DecodeAndCache(544, 9061, 19); }
-		public static string aiN() { return Cache[545] ?? DecodeAndCache(545, 9080, 19); }
-		public static string ain() { return Cache[546] ?? DecodeAndCache(546, 9099, 19); }
-		public static string aIO() { return Cache[547] ?? DecodeAndCache(547, 9118, 19); }
-		public static string aIo() { return Cache[548] ?? DecodeAndCache(548, 9137, 19); }
-		public static string aiO() { return Cache[549] ?? DecodeAndCache(549, 9156, 19); }
-		public static string aio() { return Cache[550] ?? DecodeAndCache(550, 9175, 19); }
-		public static string aIP() { return Cache[551] ?? DecodeAndCache(551, 9194, 19); }
-		public static string aIp() { return Cache[552] ?? DecodeAndCache(552, 9213, 19); }
-		public static string aiP() { return Cache[553] ?? DecodeAndCache(553, 9232, 19); }
-		public static string aip() { return Cache[554] ?? DecodeAndCache(554, 9251, 19); }
-		public static string aIQ() { return Cache[555] ?? DecodeAndCache(555, 9270, 19); }
-		public static string aIq() { return Cache[556] ?? DecodeAndCache(556, 9289, 19); }
-		public static string aiQ() { return Cache[557] ?? DecodeAndCache(557, 9308, 19); }
-		public static string aiq() { return Cache[558] ?? DecodeAndCache(558, 9327, 19); }
-		public static string aIR() { return Cache[559] ?? DecodeAndCache(559, 9346, 19); }
-		public static string aIr() { return Cache[560] ?? DecodeAndCache(560, 9365, 19); }
-		public static string aiR() { return Cache[561] ?? DecodeAndCache(561, 9384, 19); }
-		public static string air() { return Cache[562] ?? DecodeAndCache(562, 9403, 19); }
-		public static string aIS() { return Cache[563] ?? DecodeAndCache(563, 9422, 19); }
-		public static string aIs() { return Cache[564] ?? DecodeAndCache(564, 9441, 19); }
+		public static string PeriodShortNameColumn() { return Cache[545] ?? DecodeAndCache(545, 9080, 19); }
+		public static string PictureContainerExtension() { return Cache[546] ?? DecodeAndCache(546, 9099, 19); }
+		public static string Privileges_ClassId() { return Cache[547] ?? DecodeAndCache(547, 9118, 19); }
+		public static string PupilGradesOverviewDataMember() { return Cache[548] ?? DecodeAndCache(548, 9137, 19); }
+		public static string PupilNamePropertyName() { return Cache[549] ?? DecodeAndCache(549, 9156, 19); }
+		public static string PupilSelectedDataMember() { return Cache[550] ?? DecodeAndCache(550, 9175, 19); }
+		public static string PupilViewDataMember() { return Cache[551] ?? DecodeAndCache(551, 9194, 19); }
+		public static string PupilWidgetDataMember() { return Cache[552] ?? DecodeAndCache(552, 9213, 19); }
+		public static string Pupil_ActiveNoteScheme() { return Cache[553] ?? DecodeAndCache(553, 9232, 19); }
+		public static string Pupil_Age() { return Cache[554] ?? DecodeAndCache(554, 9251, 19); }
+		public static string Pupil_Confession() { return Cache[555] ?? DecodeAndCache(555, 9270, 19); }
+		public static string Pupil_ConfessionId() { return Cache[556] ?? DecodeAndCache(556, 9289, 19); }
+		public static string Pupil_ContactId1() { return Cache[557] ?? DecodeAndCache(557, 9308, 19); }
+		public static string Pupil_ContactId2() { return Cache[558] ?? DecodeAndCache(558, 9327, 19); }
+		public static string Pupil_ContactId3() { return Cache[559] ?? DecodeAndCache(559, 9346, 19); }
+		public static string Pupil_CustomId() { return Cache[560] ?? DecodeAndCache(560, 9365, 19); }
+		public static string Pupil_EncryptionMode() { return Cache[561] ?? DecodeAndCache(561, 9384, 19); }
+		public static string Pupil_Gender() { return Cache[562] ?? DecodeAndCache(562, 9403, 19); }
+		public static string Pupil_Id() { return Cache[563] ?? DecodeAndCache(563, 9422, 19); }
+		public static string Pupil_Language() { return Cache[564] ?? DecodeAndCache(564, 9441, 19); }
 		public static string CachedString565() { return Cache[565] ?? DecodeAndCache(565, 9460, 19); }
-		public static string aiS() { return Cache[566] ?? DecodeAndCache(566, 9479, 19); }
+		public static string Pupil_LanguageSeriesId() { return Cache[566] ?? DecodeAndCache(566, 9479, 19); }
 		public static string CachedString567() { return Cache[567] ?? DecodeAndCache(567, 9498, 19); }
 		public static string CachedString568() { return Cache[568] ?? DecodeAndCache(568, 9517, 19); }
 		public static string CachedString569() { return Cache[569] ?? DecodeAndCache(569, 9536, 19); }
@@ -274,137 +273,137 @@ namespace Localization
 		public static string CachedString614() { return Cache[614] ?? DecodeAndCache(614, 10391, 19); }
 		public static string CachedString615() { return Cache[615] ?? DecodeAndCache(615, 10410, 19); }
 		public static string CachedString616() { return Cache[616] ?? DecodeAndCache(616, 10429, 19); }
-		public static string ais() { return Cache[617] ?? DecodeAndCache(617, 10448, 19); }
-		public static string aIT() { return Cache[618] ?? DecodeAndCache(618, 10467, 19); }
+		public static string Pupil_NoteSchemeToReplace() { return Cache[617] ?? DecodeAndCache(617, 10448, 19); }
+		public static string Pupil_P_h() { return Cache[618] ?? DecodeAndCache(618, 10467, 19); }
 		public static string CachedString619() { return Cache[619] ?? DecodeAndCache(619, 10486, 19); }
-		public static string aIt() { return Cache[620] ?? DecodeAndCache(620, 10505, 19); }
+		public static string Pupil_P_ht() { return Cache[620] ?? DecodeAndCache(620, 10505, 19); }
 		public static string CachedString621() { return Cache[621] ?? DecodeAndCache(621, 10524, 19); }
 		public static string CachedString622() { return Cache[622] ?? DecodeAndCache(622, 10543, 19); }
-		public static string aiT() { return Cache[623] ?? DecodeAndCache(623, 10562, 19); }
-		public static string ait() { return Cache[624] ?? DecodeAndCache(624, 10581, 19); }
-		public static string aIU() { return Cache[625] ?? DecodeAndCache(625, 10600, 19); }
-		public static string aIu() { return Cache[626] ?? DecodeAndCache(626, 10619, 19); }
-		public static string aiU() { return Cache[627] ?? DecodeAndCache(627, 10638, 19); }
-		public static string aiu() { return Cache[628] ?? DecodeAndCache(628, 10657, 19); }
-		public static string aIV() { return Cache[629] ?? DecodeAndCache(629, 10676, 19); }
-		public static string aIv() { return Cache[630] ?? DecodeAndCache(630, 10695, 19); }
-		public static string aiV() { return Cache[631] ?? DecodeAndCache(631, 10714, 19); }
-		public static string aiv() { return Cache[632] ?? DecodeAndCache(632, 10733, 19); }
-		public static string aIW() { return Cache[633] ?? DecodeAndCache(633, 10752, 19); }
-		public static string aIw() { return Cache[634] ?? DecodeAndCache(634, 10771, 19); }
-		public static string aiW() { return Cache[635] ?? DecodeAndCache(635, 10790, 19); }
-		public static string aiw() { return Cache[636] ?? DecodeAndCache(636, 10809, 19); }
-		public static string aIX() { return Cache[637] ?? DecodeAndCache(637, 10828, 19); }
-		public static string aIx() { return Cache[638] ?? DecodeAndCache(638, 10847, 19); }
-		public static string aiX() { return Cache[639] ?? DecodeAndCache(639, 10866, 19); }
-		public static string aix() { return Cache[640] ?? DecodeAndCache(640, 10885, 19); }
-		public static string aIY() { return Cache[641] ?? DecodeAndCache(641, 10904, 19); }
-		public static string aIy() { return Cache[642] ?? DecodeAndCache(642, 10923, 19); }
-		public static string aiY() { return Cache[643] ?? DecodeAndCache(643, 10942, 19); }
-		public static string aiy() { return Cache[644] ?? DecodeAndCache(644, 10961, 19); }
-		public static string aIZ() { return Cache[645] ?? DecodeAndCache(645, 10980, 19); }
-		public static string aIz() { return Cache[646] ?? DecodeAndCache(646, 10999, 19); }
-		public static string aiZ() { return Cache[647] ?? DecodeAndCache(647, 11018, 19); }
-		public static string aiz() { return Cache[648] ?? DecodeAndCache(648, 11037, 19); }
-		public static string aJA() { return Cache[649] ?? DecodeAndCache(649, 11056, 19); }
-		public static string aJa() { return Cache[650] ?? DecodeAndCache(650, 11075, 19); }
-		public static string aJB() { return Cache[651] ?? DecodeAndCache(651, 11094, 19); }
-		public static string aJb() { return Cache[652] ?? DecodeAndCache(652, 11113, 19); }
-		public static string aJC() { return Cache[653] ?? DecodeAndCache(653, 11132, 19); }
-		public static string aJc() { return Cache[654] ?? DecodeAndCache(654, 11151, 19); }
-		public static string aJD() { return Cache[655] ?? DecodeAndCache(655, 11170, 19); }
-		public static string aJd() { return Cache[656] ?? DecodeAndCache(656, 11189, 19); }
-		public static string aJE() { return Cache[657] ?? DecodeAndCache(657, 11208, 19); }
-		public static string aJe() { return Cache[658] ?? DecodeAndCache(658, 11227, 19); }
-		public static string aJF() { return Cache[659] ?? DecodeAndCache(659, 11246, 19); }
-		public static string aJf() { return Cache[660] ?? DecodeAndCache(660, 11265, 19); }
-		public static string aJG() { return Cache[661] ?? DecodeAndCache(661, 11284, 19); }
-		public static string aJg() { return Cache[662] ?? DecodeAndCache(662, 11303, 19); }
-		public static string aJH() { return Cache[663] ?? DecodeAndCache(663, 11322, 19); }
-		public static string aJh() { return Cache[664] ?? DecodeAndCache(664, 11341, 19); }
-		public static string aJI() { return Cache[665] ?? DecodeAndCache(665, 11360, 19); }
+		public static string Pupil_P_nv() { return Cache[623] ?? DecodeAndCache(623, 10562, 19); }
+		public static string Pupil_P_w() { return Cache[624] ?? DecodeAndCache(624, 10581, 19); }
+		public static string Pupil_PupilRole() { return Cache[625] ?? DecodeAndCache(625, 10600, 19); }
+		public static string Pupil_Training() { return Cache[626] ?? DecodeAndCache(626, 10619, 19); }
+		public static string Pupil_Visibility() { return Cache[627] ?? DecodeAndCache(627, 10638, 19); }
+		public static string RemarksField() { return Cache[628] ?? DecodeAndCache(628, 10657, 19); }
+		public static string Reminder_Class_id() { return Cache[629] ?? DecodeAndCache(629, 10676, 19); }
+		public static string Reminder_Priority() { return Cache[630] ?? DecodeAndCache(630, 10695, 19); }
+		public static string Reminder_R_si() { return Cache[631] ?? DecodeAndCache(631, 10714, 19); }
+		public static string Reminder_Reminder_value() { return Cache[632] ?? DecodeAndCache(632, 10733, 19); }
+		public static string RemindersDataMember() { return Cache[633] ?? DecodeAndCache(633, 10752, 19); }
+		public static string SJ() { return Cache[634] ?? DecodeAndCache(634, 10771, 19); }
+		public static string ST() { return Cache[635] ?? DecodeAndCache(635, 10790, 19); }
+		public static string SaveChangesPromptEnd() { return Cache[636] ?? DecodeAndCache(636, 10809, 19); }
+		public static string SaveChangesPromptStart() { return Cache[637] ?? DecodeAndCache(637, 10828, 19); }
+		public static string SaveChangesPromptTitle() { return Cache[638] ?? DecodeAndCache(638, 10847, 19); }
+		public static string SeatingPlanDataMember() { return Cache[639] ?? DecodeAndCache(639, 10866, 19); }
+		public static string SelectClassItemName() { return Cache[640] ?? DecodeAndCache(640, 10885, 19); }
+		public static string SeriesDataMember() { return Cache[641] ?? DecodeAndCache(641, 10904, 19); }
+		public static string SharedBindingName() { return Cache[642] ?? DecodeAndCache(642, 10923, 19); }
+		public static string SortIndexField() { return Cache[643] ?? DecodeAndCache(643, 10942, 19); }
+		public static string SortOrderValueMinus10Description() { return Cache[644] ?? DecodeAndCache(644, 10961, 19); }
+		public static string SortOrderValueMinus11Description() { return Cache[645] ?? DecodeAndCache(645, 10980, 19); }
+		public static string SortOrderValueMinus12Description() { return Cache[646] ?? DecodeAndCache(646, 10999, 19); }
+		public static string SortOrderValueMinus13Description() { return Cache[647] ?? DecodeAndCache(647, 11018, 19); }
+		public static string SortOrderValueMinus14Description() { return Cache[648] ?? DecodeAndCache(648, 11037, 19); }
+		public static string SortOrderValueMinus15Description() { return Cache[649] ?? DecodeAndCache(649, 11056, 19); }
+		public static string SortOrderValueMinus1Description() { return Cache[650] ?? DecodeAndCache(650, 11075, 19); }
+		public static string SortOrderValueMinus2Description() { return Cache[651] ?? DecodeAndCache(651, 11094, 19); }
+		public static string SortOrderValueMinus3Description() { return Cache[652] ?? DecodeAndCache(652, 11113, 19); }
+		public static string SortOrderValueMinus4Description() { return Cache[653] ?? DecodeAndCache(653, 11132, 19); }
+		public static string SortOrderValueMinus5Description() { return Cache[654] ?? DecodeAndCache(654, 11151, 19); }
+		public static string SortOrderValueMinus6Description() { return Cache[655] ?? DecodeAndCache(655, 11170, 19); }
+		public static string SortOrderValueMinus7Description() { return Cache[656] ?? DecodeAndCache(656, 11189, 19); }
+		public static string SortOrderValueMinus8Description() { return Cache[657] ?? DecodeAndCache(657, 11208, 19); }
+		public static string SortOrderValueMinus9Description() { return Cache[658] ?? DecodeAndCache(658, 11227, 19); }
+		public static string StudentFloatScore_Psc_agn() { return Cache[659] ?? DecodeAndCache(659, 11246, 19); }
+		public static string StudentFloatScore_Psc_bpf() { return Cache[660] ?? DecodeAndCache(660, 11265, 19); }
+		public static string StudentFloatScore_Psc_ftt() { return Cache[661] ?? DecodeAndCache(661, 11284, 19); }
+		public static string StudentFloatScore_Psc_mp() { return Cache[662] ?? DecodeAndCache(662, 11303, 19); }
+		public static string StudentFloatScore_Psc_n() { return Cache[663] ?? DecodeAndCache(663, 11322, 19); }
+		public static string StudentFloatScore_Psc_ps() { return Cache[664] ?? DecodeAndCache(664, 11341, 19); }
+		public static string StudentFloatScore_Psc_r() { return Cache[665] ?? DecodeAndCache(665, 11360, 19); }
 		public static string CachedString666() { return Cache[666] ?? DecodeAndCache(666, 11379, 19); }
-		public static string aJi() { return Cache[667] ?? DecodeAndCache(667, 11398, 19); }
-		public static string aJJ() { return Cache[668] ?? DecodeAndCache(668, 11417, 19); }
-		public static string aJj() { return Cache[669] ?? DecodeAndCache(669, 11436, 19); }
-		public static string aJK() { return Cache[670] ?? DecodeAndCache(670, 11455, 19); }
-		public static string aJk() { return Cache[671] ?? DecodeAndCache(671, 11474, 19); }
-		public static string aJL() { return Cache[672] ?? DecodeAndCache(672, 11493, 19); }
-		public static string aJl() { return Cache[673] ?? DecodeAndCache(673, 11512, 19); }
-		public static string AllTimePeriodName() { return Cache[674] ?? DecodeAndCache(674, 11531, 19); }
-		public static string AllTimePeriodRemark() { return Cache[675] ?? DecodeAndCache(675, 11550, 19); }
-		public static string amg() { return Cache[676] ?? DecodeAndCache(676, 11569, 19); }
-		public static string amu() { return Cache[677] ?? DecodeAndCache(677, 11588, 19); }
-		public static string amV() { return Cache[678] ?? DecodeAndCache(678, 11607, 19); }
-		public static string amv() { return Cache[679] ?? DecodeAndCache(679, 11626, 19); }
-		public static string amW() { return Cache[680] ?? DecodeAndCache(680, 11645, 19); }
-		public static string amw() { return Cache[681] ?? DecodeAndCache(681, 11664, 19); }
-		public static string amX() { return Cache[682] ?? DecodeAndCache(682, 11683, 19); }
-		public static string amx() { return Cache[683] ?? DecodeAndCache(683, 11702, 19); }
-		public static string amY() { return Cache[684] ?? DecodeAndCache(684, 11721, 19); }
-		public static string amy() { return Cache[685] ?? DecodeAndCache(685, 11740, 19); }
-		public static string amZ() { return Cache[686] ?? DecodeAndCache(686, 11759, 19); }
-		public static string amz() { return Cache[687] ?? DecodeAndCache(687, 11778, 19); }
-		public static string aNA() { return Cache[688] ?? DecodeAndCache(688, 11797, 19); }
-		public static string aNa() { return Cache[689] ?? DecodeAndCache(689, 11816, 19); }
-		public static string aNB() { return Cache[690] ?? DecodeAndCache(690, 11835, 19); }
-		public static string aNb() { return Cache[691] ?? DecodeAndCache(691, 11854, 19); }
-		public static string aNC() { return Cache[692] ?? DecodeAndCache(692, 11873, 19); }
-		public static string aNc() { return Cache[693] ?? DecodeAndCache(693, 11892, 19); }
-		public static string aND() { return Cache[694] ?? DecodeAndCache(694, 11911, 19); }
-		public static string aNd() { return Cache[695] ?? DecodeAndCache(695, 11930, 19); }
-		public static string aNE() { return Cache[696] ?? DecodeAndCache(696, 11949, 19); }
-		public static string aNe() { return Cache[697] ?? DecodeAndCache(697, 11968, 19); }
-		public static string aNF() { return Cache[698] ?? DecodeAndCache(698, 11987, 19); }
-		public static string aom() { return Cache[699] ?? DecodeAndCache(699, 12006, 19); }
-		public static string aoN() { return Cache[700] ?? DecodeAndCache(700, 12025, 19); }
-		public static string aor() { return Cache[701] ?? DecodeAndCache(701, 12044, 19); }
-		public static string BackColorField() { return Cache[702] ?? DecodeAndCache(702, 12063, 19); }
-		public static string ChecklistsDataMember() { return Cache[703] ?? DecodeAndCache(703, 12082, 19); }
-		public static string ClassEntriesDataMember() { return Cache[704] ?? DecodeAndCache(704, 12101, 19); }
-		public static string ClassInfoDataMember() { return Cache[705] ?? DecodeAndCache(705, 12120, 19); }
-		public static string Classlist_ColumnItem() { return Cache[706] ?? DecodeAndCache(706, 12139, 19); }
-		public static string ClassSelectedDataMember() { return Cache[707] ?? DecodeAndCache(707, 12158, 19); }
-		public static string CurrentFilterPeriodTooltip() { return Cache[708] ?? DecodeAndCache(708, 12177, 19); }
-		public static string Data_BaseClassName() { return Cache[1060] ?? DecodeAndCache(1060, 18663, 28); }
-		public static string Data_Birthday() { return Cache[1061] ?? DecodeAndCache(1061, 18691, 28); }
+		public static string Tabview_BackColor() { return Cache[667] ?? DecodeAndCache(667, 11398, 19); }
+		public static string Tabview_Note() { return Cache[668] ?? DecodeAndCache(668, 11417, 19); }
+		public static string Tabview_TextColor() { return Cache[669] ?? DecodeAndCache(669, 11436, 19); }
+		public static string TrainingCompanyField() { return Cache[670] ?? DecodeAndCache(670, 11455, 19); }
+		public static string VisibilityField() { return Cache[671] ?? DecodeAndCache(671, 11474, 19); }
+		public static string WeightPropertyName() { return Cache[672] ?? DecodeAndCache(672, 11493, 19); }
+		public static string XC() { return Cache[673] ?? DecodeAndCache(673, 11512, 19); }
+		public static string Xk() { return Cache[674] ?? DecodeAndCache(674, 11531, 19); }
+		public static string Xn() { return Cache[675] ?? DecodeAndCache(675, 11550, 19); }
+		public static string Xo() { return Cache[676] ?? DecodeAndCache(676, 11569, 19); }
+		public static string Xp() { return Cache[677] ?? DecodeAndCache(677, 11588, 19); }
+		public static string Xq() { return Cache[678] ?? DecodeAndCache(678, 11607, 19); }
+		public static string Xr() { return Cache[679] ?? DecodeAndCache(679, 11626, 19); }
+		public static string Xs() { return Cache[680] ?? DecodeAndCache(680, 11645, 19); }
+		public static string Xt() { return Cache[681] ?? DecodeAndCache(681, 11664, 19); }
+		public static string Xu() { return Cache[682] ?? DecodeAndCache(682, 11683, 19); }
+		public static string Xv() { return Cache[683] ?? DecodeAndCache(683, 11702, 19); }
+		public static string Xw() { return Cache[684] ?? DecodeAndCache(684, 11721, 19); }
+		public static string Xx() { return Cache[685] ?? DecodeAndCache(685, 11740, 19); }
+		public static string Xy() { return Cache[686] ?? DecodeAndCache(686, 11759, 19); }
+		public static string Xz() { return Cache[687] ?? DecodeAndCache(687, 11778, 19); }
+		public static string ZK() { return Cache[688] ?? DecodeAndCache(688, 11797, 19); }
+		public static string aAa() { return Cache[689] ?? DecodeAndCache(689, 11816, 19); }
+		public static string aAb() { return Cache[690] ?? DecodeAndCache(690, 11835, 19); }
+		public static string aBE() { return Cache[691] ?? DecodeAndCache(691, 11854, 19); }
+		public static string aCZ() { return Cache[692] ?? DecodeAndCache(692, 11873, 19); }
+		public static string aCy() { return Cache[693] ?? DecodeAndCache(693, 11892, 19); }
+		public static string aCz() { return Cache[694] ?? DecodeAndCache(694, 11911, 19); }
+		public static string aIA() { return Cache[695] ?? DecodeAndCache(695, 11930, 19); }
+		public static string aIB() { return Cache[696] ?? DecodeAndCache(696, 11949, 19); }
+		public static string aIC() { return Cache[697] ?? DecodeAndCache(697, 11968, 19); }
+		public static string aID() { return Cache[698] ?? DecodeAndCache(698, 11987, 19); }
+		public static string aIE() { return Cache[699] ?? DecodeAndCache(699, 12006, 19); }
+		public static string aIF() { return Cache[700] ?? DecodeAndCache(700, 12025, 19); }
+		public static string aIG() { return Cache[701] ?? DecodeAndCache(701, 12044, 19); }
+		public static string aIH() { return Cache[702] ?? DecodeAndCache(702, 12063, 19); }
+		public static string aII() { return Cache[703] ?? DecodeAndCache(703, 12082, 19); }
+		public static string aIJ() { return Cache[704] ?? DecodeAndCache(704, 12101, 19); }
+		public static string aIK() { return Cache[705] ?? DecodeAndCache(705, 12120, 19); }
+		public static string aIL() { return Cache[706] ?? DecodeAndCache(706, 12139, 19); }
+		public static string aIM() { return Cache[707] ?? DecodeAndCache(707, 12158, 19); }
+		public static string aIN() { return Cache[708] ?? DecodeAndCache(708, 12177, 19); }
+		public static string aIO() { return Cache[1060] ?? DecodeAndCache(1060, 18663, 28); }
+		public static string aIP() { return Cache[1061] ?? DecodeAndCache(1061, 18691, 28); }
 		public static string GetString1062() { return Cache[1062] ?? DecodeAndCache(1062, 18719, 28); }
-		public static string Data_CustomTextId() { return Cache[1063] ?? DecodeAndCache(1063, 18747, 28); }
-		public static string Data_DatabaseResult() { return Cache[1064] ?? DecodeAndCache(1064, 18775, 28); }
-		public static string Data_LanguageSeriesId() { return Cache[1065] ?? DecodeAndCache(1065, 18803, 28); }
-		public static string Data_LastChanged() { return Cache[1066] ?? DecodeAndCache(1066, 18831, 28); }
-		public static string Data_Psc_bp() { return Cache[1067] ?? DecodeAndCache(1067, 18859, 28); }
-		public static string Data_Psc_fo() { return Cache[1068] ?? DecodeAndCache(1068, 18887, 28); }
-		public static string Data_Psc_lc() { return Cache[1069] ?? DecodeAndCache(1069, 18915, 28); }
-		public static string Data_Psc_ppr() { return Cache[1070] ?? DecodeAndCache(1070, 18943, 28); }
-		public static string Data_Psc_sn() { return Cache[1071] ?? DecodeAndCache(1071, 18971, 28); }
-		public static string Data_Psc_t() { return Cache[1072] ?? DecodeAndCache(1072, 18999, 28); }
-		public static string Data_Psc_tt() { return Cache[1073] ?? DecodeAndCache(1073, 19027, 28); }
+		public static string aIQ() { return Cache[1063] ?? DecodeAndCache(1063, 18747, 28); }
+		public static string aIR() { return Cache[1064] ?? DecodeAndCache(1064, 18775, 28); }
+		public static string aIS() { return Cache[1065] ?? DecodeAndCache(1065, 18803, 28); }
+		public static string aIT() { return Cache[1066] ?? DecodeAndCache(1066, 18831, 28); }
+		public static string aIU() { return Cache[1067] ?? DecodeAndCache(1067, 18859, 28); }
+		public static string aIV() { return Cache[1068] ?? DecodeAndCache(1068, 18887, 28); }
+		public static string aIW() { return Cache[1069] ?? DecodeAndCache(1069, 18915, 28); }
+		public static string aIX() { return Cache[1070] ?? DecodeAndCache(1070, 18943, 28); }
+		public static string aIY() { return Cache[1071] ?? DecodeAndCache(1071, 18971, 28); }
+		public static string aIZ() { return Cache[1072] ?? DecodeAndCache(1072, 18999, 28); }
+		public static string aIa() { return Cache[1073] ?? DecodeAndCache(1073, 19027, 28); }
 		public static string GetString1074() { return Cache[1074] ?? DecodeAndCache(1074, 19055, 28); }
 		public static string GetString1075() { return Cache[1075] ?? DecodeAndCache(1075, 19083, 28); }
-		public static string Data_Sortindex() { return Cache[1076] ?? DecodeAndCache(1076, 19111, 28); }
-		public static string DatabaseFileName() { return Cache[1077] ?? DecodeAndCache(1077, 19139, 28); }
-		public static string DeliveryOption_Pupil_id() { return Cache[1078] ?? DecodeAndCache(1078, 19167, 28); }
-		public static string EncryptionModeColumn() { return Cache[1079] ?? DecodeAndCache(1079, 19195, 28); }
-		public static string EntirePeriodFilterCaption() { return Cache[1080] ?? DecodeAndCache(1080, 19223, 28); }
-		public static string FileNameAttribute() { return Cache[1081] ?? DecodeAndCache(1081, 19251, 28); }
-		public static string FilterPeriodTitle() { return Cache[1082] ?? DecodeAndCache(1082, 19279, 28); }
-		public static string FormBindingProperty() { return Cache[1083] ?? DecodeAndCache(1083, 19307, 28); }
-		public static string GenderField() { return Cache[1084] ?? DecodeAndCache(1084, 19335, 28); }
-		public static string GetAchievementsDateKey() { return Cache[1085] ?? DecodeAndCache(1085, 19363, 28); }
-		public static string GetAchievementsKey() { return Cache[1086] ?? DecodeAndCache(1086, 19391, 28); }
-		public static string GetAchievementsNameKey() { return Cache[1087] ?? DecodeAndCache(1087, 19419, 28); }
-		public static string GetAchievementsNoteKey() { return Cache[1088] ?? DecodeAndCache(1088, 19447, 28); }
+		public static string aIb() { return Cache[1076] ?? DecodeAndCache(1076, 19111, 28); }
+		public static string aIc() { return Cache[1077] ?? DecodeAndCache(1077, 19139, 28); }
+		public static string aId() { return Cache[1078] ?? DecodeAndCache(1078, 19167, 28); }
+		public static string aIe() { return Cache[1079] ?? DecodeAndCache(1079, 19195, 28); }
+		public static string aIf() { return Cache[1080] ?? DecodeAndCache(1080, 19223, 28); }
+		public static string aIg() { return Cache[1081] ?? DecodeAndCache(1081, 19251, 28); }
+		public static string aIh() { return Cache[1082] ?? DecodeAndCache(1082, 19279, 28); }
+		public static string aIi() { return Cache[1083] ?? DecodeAndCache(1083, 19307, 28); }
+		public static string aIj() { return Cache[1084] ?? DecodeAndCache(1084, 19335, 28); }
+		public static string aIk() { return Cache[1085] ?? DecodeAndCache(1085, 19363, 28); }
+		public static string aIl() { return Cache[1086] ?? DecodeAndCache(1086, 19391, 28); }
+		public static string aIm() { return Cache[1087] ?? DecodeAndCache(1087, 19419, 28); }
+		public static string aIn() { return Cache[1088] ?? DecodeAndCache(1088, 19447, 28); }
 		public static string GetString1089() { return Cache[1089] ?? DecodeAndCache(1089, 19475, 28); }
-		public static string GetAttachmentsDateKey() { return Cache[1090] ?? DecodeAndCache(1090, 19503, 28); }
-		public static string GetAttachmentsKey() { return Cache[1091] ?? DecodeAndCache(1091, 19531, 28); }
-		public static string GetAttachmentsNameKey() { return Cache[1092] ?? DecodeAndCache(1092, 19559, 28); }
-		public static string GetAttachmentsNoteKey() { return Cache[1093] ?? DecodeAndCache(1093, 19587, 28); }
+		public static string aIo() { return Cache[1090] ?? DecodeAndCache(1090, 19503, 28); }
+		public static string aIp() { return Cache[1091] ?? DecodeAndCache(1091, 19531, 28); }
+		public static string aIq() { return Cache[1092] ?? DecodeAndCache(1092, 19559, 28); }
+		public static string aIr() { return Cache[1093] ?? DecodeAndCache(1093, 19587, 28); }
 		public static string GetString1094() { return Cache[1094] ?? DecodeAndCache(1094, 19615, 28); }
 		public static string GetString1095() { return Cache[1095] ?? DecodeAndCache(1095, 19643, 28); }
 		public static string GetString1096() { return Cache[1096] ?? DecodeAndCache(1096, 19671, 28); }
-		public static string GetCollapseButtonToolTip() { return Cache[1097] ?? DecodeAndCache(1097, 19699, 28); }
-		public static string GetContactsAnredeKey() { return Cache[1098] ?? DecodeAndCache(1098, 19727, 28); }
+		public static string aIs() { return Cache[1097] ?? DecodeAndCache(1097, 19699, 28); }
+		public static string aIt() { return Cache[1098] ?? DecodeAndCache(1098, 19727, 28); }
 		public static string GetString1099() { return Cache[1099] ?? DecodeAndCache(1099, 19755, 28); }
 		public static string GetString1100() { return Cache[1100] ?? DecodeAndCache(1100, 19783, 28); }
 		public static string GetString1101() { return Cache[1101] ?? DecodeAndCache(1101, 19811, 28); }
@@ -432,28 +431,28 @@ namespace Localization
 		public static string GetString1123() { return Cache[1123] ?? DecodeAndCache(1123, 20427, 28); }
 		public static string GetString1124() { return Cache[1124] ?? DecodeAndCache(1124, 20455, 28); }
 		public static string GetString1125() { return Cache[1125] ?? DecodeAndCache(1125, 20483, 28); }
-		public static string GetContactsCityKey() { return Cache[1126] ?? DecodeAndCache(1126, 20511, 28); }
-		public static string GetContactsEMailKey() { return Cache[1127] ?? DecodeAndCache(1127, 20539, 28); }
-		public static string GetContactsFirstnameKey() { return Cache[1128] ?? DecodeAndCache(1128, 20567, 28); }
-		public static string GetContactsHouseNoKey() { return Cache[1129] ?? DecodeAndCache(1129, 20595, 28); }
-		public static string GetContactsKey() { return Cache[1130] ?? DecodeAndCache(1130, 20623, 28); }
-		public static string GetContactsLastnameKey() { return Cache[1131] ?? DecodeAndCache(1131, 20651, 28); }
-		public static string GetContactsPhoneNo1Key() { return Cache[1132] ?? DecodeAndCache(1132, 20679, 28); }
-		public static string GetContactsPhoneNo2Key() { return Cache[1133] ?? DecodeAndCache(1133, 20707, 28); }
-		public static string GetContactsPhoneNo3Key() { return Cache[1134] ?? DecodeAndCache(1134, 20735, 28); }
-		public static string GetContactsStreetKey() { return Cache[1135] ?? DecodeAndCache(1135, 20763, 28); }
-		public static string GetContactsZipKey() { return Cache[1136] ?? DecodeAndCache(1136, 20791, 28); }
-		public static string GetDefaultCategoryName() { return Cache[1137] ?? DecodeAndCache(1137, 20819, 28); }
-		public static string GetDockArrangementFileName() { return Cache[1138] ?? DecodeAndCache(1138, 20847, 28); }
-		public static string GetListNameKey() { return Cache[1139] ?? DecodeAndCache(1139, 20875, 28); }
-		public static string GetMaleFemaleKey() { return Cache[1140] ?? DecodeAndCache(1140, 20903, 28); }
-		public static string GetNoCategoryName() { return Cache[1141] ?? DecodeAndCache(1141, 20931, 28); }
-		public static string GetNoCategoryShortCut() { return Cache[1142] ?? DecodeAndCache(1142, 20959, 28); }
-		public static string GetNotesDateKey() { return Cache[1143] ?? DecodeAndCache(1143, 20987, 28); }
-		public static string GetNotesKey() { return Cache[1144] ?? DecodeAndCache(1144, 21015, 28); }
-		public static string GetNotesNameKey() { return Cache[1145] ?? DecodeAndCache(1145, 21043, 28); }
-		public static string GetNotesNoteKey() { return Cache[1146] ?? DecodeAndCache(1146, 21071, 28); }
-		public static string GetPopButtonToolTip() { return Cache[1147] ?? DecodeAndCache(1147, 21099, 28); }
+		public static string aIu() { return Cache[1126] ?? DecodeAndCache(1126, 20511, 28); }
+		public static string aIv() { return Cache[1127] ?? DecodeAndCache(1127, 20539, 28); }
+		public static string aIw() { return Cache[1128] ?? DecodeAndCache(1128, 20567, 28); }
+		public static string aIx() { return Cache[1129] ?? DecodeAndCache(1129, 20595, 28); }
+		public static string aIy() { return Cache[1130] ?? DecodeAndCache(1130, 20623, 28); }
+		public static string aIz() { return Cache[1131] ?? DecodeAndCache(1131, 20651, 28); }
+		public static string aJA() { return Cache[1132] ?? DecodeAndCache(1132, 20679, 28); }
+		public static string aJB() { return Cache[1133] ?? DecodeAndCache(1133, 20707, 28); }
+		public static string aJC() { return Cache[1134] ?? DecodeAndCache(1134, 20735, 28); }
+		public static string aJD() { return Cache[1135] ?? DecodeAndCache(1135, 20763, 28); }
+		public static string aJE() { return Cache[1136] ?? DecodeAndCache(1136, 20791, 28); }
+		public static string aJF() { return Cache[1137] ?? DecodeAndCache(1137, 20819, 28); }
+		public static string aJG() { return Cache[1138] ?? DecodeAndCache(1138, 20847, 28); }
+		public static string aJH() { return Cache[1139] ?? DecodeAndCache(1139, 20875, 28); }
+		public static string aJI() { return Cache[1140] ?? DecodeAndCache(1140, 20903, 28); }
+		public static string aJJ() { return Cache[1141] ?? DecodeAndCache(1141, 20931, 28); }
+		public static string aJK() { return Cache[1142] ?? DecodeAndCache(1142, 20959, 28); }
+		public static string aJL() { return Cache[1143] ?? DecodeAndCache(1143, 20987, 28); }
+		public static string aJa() { return Cache[1144] ?? DecodeAndCache(1144, 21015, 28); }
+		public static string aJb() { return Cache[1145] ?? DecodeAndCache(1145, 21043, 28); }
+		public static string aJc() { return Cache[1146] ?? DecodeAndCache(1146, 21071, 28); }
+		public static string aJd() { return Cache[1147] ?? DecodeAndCache(1147, 21099, 28); }
 		public static string GetString1148() { return Cache[1148] ?? DecodeAndCache(1148, 21127, 28); }
 		public static string GetString1149() { return Cache[1149] ?? DecodeAndCache(1149, 21155, 28); }
 		public static string GetString1150() { return Cache[1150] ?? DecodeAndCache(1150, 21183, 28); }
@@ -472,188 +471,185 @@ namespace Localization
 		public static string GetString1163() { return Cache[1163] ?? DecodeAndCache(1163, 21547, 28); }
 		public static string GetString1164() { return Cache[1164] ?? DecodeAndCache(1164, 21575, 28); }
 		public static string GetString1165() { return Cache[1165] ?? DecodeAndCache(1165, 21603, 28); }
-		public static string GetString1166() { return Cache[1166] ?? DecodeAndCache(1166, 21631, 27); }
-		public static string GetString1167() { return Cache[1167] ?? DecodeAndCache(1167, 21658, 27); }
-		public static string GetString1168() { return Cache[1168] ?? DecodeAndCache(1168, 21685, 27); }
-		public static string GetString1169() { return Cache[1169] ?? DecodeAndCache(1169, 21712, 27); }
-		public static string GetString1170() { return Cache[1170] ?? DecodeAndCache(1170, 21739, 27); }
-		public static string GetString1171() { return Cache[1171] ?? DecodeAndCache(1171, 21766, 27); }
-		public static string GetString1172() { return Cache[1172] ?? DecodeAndCache(1172, 21793, 27); }
-		public static string GetString1173() { return Cache[1173] ?? DecodeAndCache(1173, 21820, 27); }
-		public static string GetString1174() { return Cache[1174] ?? DecodeAndCache(1174, 21847, 27); }
-		public static string GetString1175() { return Cache[1175] ?? DecodeAndCache(1175, 21874, 27); }
-		public static string GetString1176() { return Cache[1176] ?? DecodeAndCache(1176, 21901, 27); }
-		public static string GetString1177() { return Cache[1177] ?? DecodeAndCache(1177, 21928, 27); }
-		public static string GetString1178() { return Cache[1178] ?? DecodeAndCache(1178, 21955, 27); }
-		public static string GetString1179() { return Cache[1179] ?? DecodeAndCache(1179, 21982, 27); }
-		public static string GetString1180() { return Cache[1180] ?? DecodeAndCache(1180, 22009, 27); }
-		public static string GetString1181() { return Cache[1181] ?? DecodeAndCache(1181, 22036, 27); }
-		public static string GetString1182() { return Cache[1182] ?? DecodeAndCache(1182, 22063, 27); }
-		public static string GetPromotionsDateKey() { return Cache[1183] ?? DecodeAndCache(1183, 22090, 27); }
-		public static string GetPromotionsKey() { return Cache[1184] ?? DecodeAndCache(1184, 22117, 27); }
-		public static string GetPromotionsNameKey() { return Cache[1185] ?? DecodeAndCache(1185, 22144, 27); }
-		public static string GetPromotionsNoteKey() { return Cache[1186] ?? DecodeAndCache(1186, 22171, 27); }
-		public static string GetPupilReportFemale() { return Cache[1187] ?? DecodeAndCache(1187, 22198, 27); }
-		public static string GetPupilReportMale() { return Cache[1188] ?? DecodeAndCache(1188, 22225, 27); }
-		public static string GetPupilReportNotSpecified() { return Cache[1189] ?? DecodeAndCache(1189, 22252, 27); }
-		public static string GetSpace() { return Cache[1190] ?? DecodeAndCache(1190, 22279, 27); }
-		public static string GetStammklasseKey() { return Cache[1191] ?? DecodeAndCache(1191, 22306, 27); }
-		public static string GetSubjectGeneral() { return Cache[1192] ?? DecodeAndCache(1192, 22333, 27); }
-		public static string GetTrainingKey() { return Cache[1193] ?? DecodeAndCache(1193, 22360, 27); }
-		public static string GetWorkspaceName() { return Cache[1194] ?? DecodeAndCache(1194, 22387, 27); }
-		public static string HomePageGroupName() { return Cache[1195] ?? DecodeAndCache(1195, 22414, 27); }
-		public static string IdColumnName() { return Cache[1196] ?? DecodeAndCache(1196, 22441, 27); }
-		public static string IdField() { return Cache[1197] ?? DecodeAndCache(1197, 22468, 27); }
-		public static string ImageField() { return Cache[1198] ?? DecodeAndCache(1198, 22495, 27); }
-		public static string IsOkEnabledPropertyName() { return Cache[1199] ?? DecodeAndCache(1199, 22522, 27); }
-		public static string LanguagesField() { return Cache[1200] ?? DecodeAndCache(1200, 22549, 27); }
-		public static string LineBreak() { return Cache[1201] ?? DecodeAndCache(1201, 22576, 27); }
-		public static string MarcField() { return Cache[1202] ?? DecodeAndCache(1202, 22603, 27); }
-		public static string NoClassCaption() { return Cache[1203] ?? DecodeAndCache(1203, 22630, 27); }
-		public static string NotePropertyName() { return Cache[1204] ?? DecodeAndCache(1204, 22657, 27); }
-		public static string nT() { return Cache[1205] ?? DecodeAndCache(1205, 22684, 27); }
-		public static string nu() { return Cache[1206] ?? DecodeAndCache(1206, 22711, 27); }
-		public static string nv() { return Cache[1207] ?? DecodeAndCache(1207, 22738, 27); }
-		public static string nx() { return Cache[1208] ?? DecodeAndCache(1208, 22765, 27); }
-		public static string NY() { return Cache[1209] ?? DecodeAndCache(1209, 22792, 27); }
-		public static string Ny() { return Cache[1210] ?? DecodeAndCache(1210, 22819, 27); }
-		public static string Oa() { return Cache[1211] ?? DecodeAndCache(1211, 22846, 27); }
-		public static string OC() { return Cache[1212] ?? DecodeAndCache(1212, 22873, 27); }
-		public static string Oe() { return Cache[1213] ?? DecodeAndCache(1213, 22900, 27); }
-		public static string Ot() { return Cache[1214] ?? DecodeAndCache(1214, 22927, 27); }
-		public static string OX() { return Cache[1215] ?? DecodeAndCache(1215, 22954, 27); }
-		public static string PeriodNameColumn() { return Cache[1216] ?? DecodeAndCache(1216, 22981, 27); }
-		public static string PeriodShortNameColumn() { return Cache[1217] ?? DecodeAndCache(1217, 23008, 27); }
-		public static string PictureContainerExtension() { return Cache[1218] ?? DecodeAndCache(1218, 23035, 27); }
-		public static string Privileges_ClassId() { return Cache[1219] ?? DecodeAndCache(1219, 23062, 27); }
-		public static string Pupil_ActiveNoteScheme() { return Cache[1220] ?? DecodeAndCache(1220, 23089, 27); }
-		public static string Pupil_Age() { return Cache[1221] ?? DecodeAndCache(1221, 23116, 27); }
-		public static string Pupil_Confession() { return Cache[1222] ?? DecodeAndCache(1222, 23143, 27); }
-		public static string Pupil_ConfessionId() { return Cache[1223] ?? DecodeAndCache(1223, 23170, 27); }
-		public static string Pupil_ContactId1() { return Cache[1224] ?? DecodeAndCache(1224, 23197, 27); }
-		public static string Pupil_ContactId2() { return Cache[1225] ?? DecodeAndCache(1225, 23224, 27); }
-		public static string Pupil_ContactId3() { return Cache[1226] ?? DecodeAndCache(1226, 23251, 27); }
-		public static string Pupil_CustomId() { return Cache[1227] ?? DecodeAndCache(1227, 23278, 27); }
-		public static string Pupil_EncryptionMode() { return Cache[1228] ?? DecodeAndCache(1228, 23305, 27); }
-		public static string Pupil_Gender() { return Cache[1229] ?? DecodeAndCache(1229, 23332, 27); }
-		public static string Pupil_Id() { return Cache[1230] ?? DecodeAndCache(1230, 23359, 27); }
-		public static string Pupil_Language() { return Cache[1231] ?? DecodeAndCache(1231, 23386, 27); }
-		public static string Pupil_LanguageSeriesId() { return Cache[1232] ?? DecodeAndCache(1232, 23413, 27); }
-		public static string Pupil_NoteSchemeToReplace() { return Cache[1233] ?? DecodeAndCache(1233, 23440, 27); }
-		public static string Pupil_P_h() { return Cache[1234] ?? DecodeAndCache(1234, 23467, 27); }
-		public static string Pupil_P_ht() { return Cache[1235] ?? DecodeAndCache(1235, 23494, 27); }
-		public static string Pupil_P_nv() { return Cache[1236] ?? DecodeAndCache(1236, 23521, 27); }
-		public static string Pupil_P_w() { return Cache[1237] ?? DecodeAndCache(1237, 23548, 27); }
-		public static string Pupil_PupilRole() { return Cache[1238] ?? DecodeAndCache(1238, 23575, 27); }
-		public static string Pupil_Training() { return Cache[1239] ?? DecodeAndCache(1239, 23602, 27); }
-		public static string Pupil_Visibility() { return Cache[1240] ?? DecodeAndCache(1240, 23629, 27); }
-		public static string PupilGradesOverviewDataMember() { return Cache[1241] ?? DecodeAndCache(1241, 23656, 27); }
-		public static string PupilNamePropertyName() { return Cache[1242] ?? DecodeAndCache(1242, 23683, 27); }
-		public static string PupilSelectedDataMember() { return Cache[1243] ?? DecodeAndCache(1243, 23710, 27); }
-		public static string PupilViewDataMember() { return Cache[1244] ?? DecodeAndCache(1244, 23737, 27); }
-		public static string PupilWidgetDataMember() { return Cache[1245] ?? DecodeAndCache(1245, 23764, 27); }
-		public static string qn() { return Cache[1246] ?? DecodeAndCache(1246, 23791, 27); }
-		public static string qO() { return Cache[1247] ?? DecodeAndCache(1247, 23818, 27); }
-		public static string qo() { return Cache[1248] ?? DecodeAndCache(1248, 23845, 27); }
-		public static string qP() { return Cache[1249] ?? DecodeAndCache(1249, 23872, 27); }
-		public static string qp() { return Cache[1250] ?? DecodeAndCache(1250, 23899, 27); }
-		public static string qQ() { return Cache[1251] ?? DecodeAndCache(1251, 23926, 27); }
-		public static string qq() { return Cache[1252] ?? DecodeAndCache(1252, 23953, 27); }
-		public static string qR() { return Cache[1253] ?? DecodeAndCache(1253, 23980, 27); }
-		public static string qr() { return Cache[1254] ?? DecodeAndCache(1254, 24007, 27); }
-		public static string qS() { return Cache[1255] ?? DecodeAndCache(1255, 24034, 27); }
-		public static string qs() { return Cache[1256] ?? DecodeAndCache(1256, 24061, 27); }
-		public static string qT() { return Cache[1257] ?? DecodeAndCache(1257, 24088, 27); }
-		public static string qt() { return Cache[1258] ?? DecodeAndCache(1258, 24115, 27); }
-		public static string ra() { return Cache[1259] ?? DecodeAndCache(1259, 24142, 27); }
-		public static string re() { return Cache[1260] ?? DecodeAndCache(1260, 24169, 27); }
-		public static string RemarksField() { return Cache[1261] ?? DecodeAndCache(1261, 24196, 27); }
-		public static string Reminder_Class_id() { return Cache[1262] ?? DecodeAndCache(1262, 24223, 27); }
-		public static string Reminder_Priority() { return Cache[1263] ?? DecodeAndCache(1263, 24250, 27); }
-		public static string Reminder_R_si() { return Cache[1264] ?? DecodeAndCache(1264, 24277, 27); }
-		public static string Reminder_Reminder_value() { return Cache[1265] ?? DecodeAndCache(1265, 24304, 27); }
-		public static string RemindersDataMember() { return Cache[1266] ?? DecodeAndCache(1266, 24331, 27); }
-		public static string SaveChangesPromptEnd() { return Cache[1267] ?? DecodeAndCache(1267, 24358, 27); }
-		public static string SaveChangesPromptStart() { return Cache[1268] ?? DecodeAndCache(1268, 24385, 27); }
-		public static string SaveChangesPromptTitle() { return Cache[1269] ?? DecodeAndCache(1269, 24412, 27); }
-		public static string SeatingPlanDataMember() { return Cache[1270] ?? DecodeAndCache(1270, 24439, 27); }
-		public static string SelectClassItemName() { return Cache[1271] ?? DecodeAndCache(1271, 24466, 27); }
-		public static string SeriesDataMember() { return Cache[1272] ?? DecodeAndCache(1272, 24493, 27); }
-		public static string SharedBindingName() { return Cache[1273] ?? DecodeAndCache(1273, 24520, 27); }
-		public static string SJ() { return Cache[1274] ?? DecodeAndCache(1274, 24547, 27); }
-		public static string SK() { return Cache[1275] ?? DecodeAndCache(1275, 24574, 27); }
-		public static string SortIndexField() { return Cache[1276] ?? DecodeAndCache(1276, 24601, 27); }
-		public static string SortOrderValueMinus10Description() { return Cache[1277] ?? DecodeAndCache(1277, 24628, 27); }
-		public static string SortOrderValueMinus11Description() { return Cache[1278] ?? DecodeAndCache(1278, 24655, 27); }
-		public static string SortOrderValueMinus12Description() { return Cache[1279] ?? DecodeAndCache(1279, 24682, 27); }
-		public static string SortOrderValueMinus13Description() { return Cache[1280] ?? DecodeAndCache(1280, 24709, 27); }
-		public static string SortOrderValueMinus14Description() { return Cache[1281] ?? DecodeAndCache(1281, 24736, 27); }
-		public static string SortOrderValueMinus15Description() { return Cache[1282] ?? DecodeAndCache(1282, 24763, 27); }
-		public static string SortOrderValueMinus1Description() { return Cache[1283] ?? DecodeAndCache(1283, 24790, 27); }
-		public static string SortOrderValueMinus2Description() { return Cache[1284] ?? DecodeAndCache(1284, 24817, 27); }
-		public static string SortOrderValueMinus3Description() { return Cache[1285] ?? DecodeAndCache(1285, 24844, 27); }
-		public static string SortOrderValueMinus4Description() { return Cache[1286] ?? DecodeAndCache(1286, 24871, 27); }
-		public static string SortOrderValueMinus5Description() { return Cache[1287] ?? DecodeAndCache(1287, 24898, 27); }
-		public static string SortOrderValueMinus6Description() { return Cache[1288] ?? DecodeAndCache(1288, 24925, 27); }
-		public static string SortOrderValueMinus7Description() { return Cache[1289] ?? DecodeAndCache(1289, 24952, 27); }
-		public static string SortOrderValueMinus8Description() { return Cache[1290] ?? DecodeAndCache(1290, 24979, 27); }
-		public static string SortOrderValueMinus9Description() { return Cache[1291] ?? DecodeAndCache(1291, 25006, 27); }
-		public static string ST() { return Cache[1292] ?? DecodeAndCache(1292, 25033, 27); }
-		public static string StudentFloatScore_Psc_agn() { return Cache[1293] ?? DecodeAndCache(1293, 25060, 27); }
-		public static string StudentFloatScore_Psc_bpf() { return Cache[1294] ?? DecodeAndCache(1294, 25087, 27); }
-		public static string StudentFloatScore_Psc_ftt() { return Cache[1295] ?? DecodeAndCache(1295, 25114, 27); }
-		public static string StudentFloatScore_Psc_mp() { return Cache[1296] ?? DecodeAndCache(1296, 25141, 27); }
-		public static string StudentFloatScore_Psc_n() { return Cache[1297] ?? DecodeAndCache(1297, 25168, 27); }
-		public static string StudentFloatScore_Psc_ps() { return Cache[1298] ?? DecodeAndCache(1298, 25195, 27); }
-		public static string StudentFloatScore_Psc_r() { return Cache[1299] ?? DecodeAndCache(1299, 25222, 27); }
-		public static string Tabview_BackColor() { return Cache[1300] ?? DecodeAndCache(1300, 25249, 27); }
-		public static string Tabview_Note() { return Cache[1301] ?? DecodeAndCache(1301, 25276, 27); }
-		public static string Tabview_TextColor() { return Cache[1302] ?? DecodeAndCache(1302, 25303, 27); }
-		public static string tf() { return Cache[1303] ?? DecodeAndCache(1303, 25330, 27); }
-		public static string tG() { return Cache[1304] ?? DecodeAndCache(1304, 25357, 27); }
-		public static string TrainingCompanyField() { return Cache[1305] ?? DecodeAndCache(1305, 25384, 27); }
-		public static string tV() { return Cache[1306] ?? DecodeAndCache(1306, 25411, 27); }
-		public static string tv() { return Cache[1307] ?? DecodeAndCache(1307, 25438, 27); }
-		public static string VisibilityField() { return Cache[1308] ?? DecodeAndCache(1308, 25465, 27); }
-		public static string WeightPropertyName() { return Cache[1309] ?? DecodeAndCache(1309, 25492, 27); }
-		public static string ws() { return Cache[1310] ?? DecodeAndCache(1310, 25519, 27); }
-		public static string xa() { return Cache[1311] ?? DecodeAndCache(1311, 25546, 27); }
-		public static string xb() { return Cache[1312] ?? DecodeAndCache(1312, 25573, 27); }
-		public static string XC() { return Cache[1313] ?? DecodeAndCache(1313, 25600, 27); }
-		public static string xc() { return Cache[1314] ?? DecodeAndCache(1314, 25627, 27); }
-		public static string xd() { return Cache[1315] ?? DecodeAndCache(1315, 25654, 27); }
-		public static string xe() { return Cache[1316] ?? DecodeAndCache(1316, 25681, 27); }
-		public static string xf() { return Cache[1317] ?? DecodeAndCache(1317, 25708, 27); }
-		public static string xg() { return Cache[1318] ?? DecodeAndCache(1318, 25735, 27); }
-		public static string xh() { return Cache[1319] ?? DecodeAndCache(1319, 25762, 27); }
-		public static string xi() { return Cache[1320] ?? DecodeAndCache(1320, 25789, 27); }
-		public static string xj() { return Cache[1321] ?? DecodeAndCache(1321, 25816, 27); }
-		public static string Xk() { return Cache[1322] ?? DecodeAndCache(1322, 25843, 27); }
-		public static string xk() { return Cache[1323] ?? DecodeAndCache(1323, 25870, 27); }
-		public static string xl() { return Cache[1324] ?? DecodeAndCache(1324, 25897, 27); }
-		public static string xm() { return Cache[1325] ?? DecodeAndCache(1325, 25924, 27); }
-		public static string Xn() { return Cache[1326] ?? DecodeAndCache(1326, 25951, 27); }
-		public static string xn() { return Cache[1327] ?? DecodeAndCache(1327, 25978, 27); }
-		public static string Xo() { return Cache[1328] ?? DecodeAndCache(1328, 26005, 27); }
-		public static string xo() { return Cache[1329] ?? DecodeAndCache(1329, 26032, 27); }
-		public static string Xp() { return Cache[1330] ?? DecodeAndCache(1330, 26059, 27); }
-		public static string xp() { return Cache[1331] ?? DecodeAndCache(1331, 26086, 27); }
-		public static string Xq() { return Cache[1332] ?? DecodeAndCache(1332, 26113, 27); }
-		public static string xq() { return Cache[1333] ?? DecodeAndCache(1333, 26140, 27); }
-		public static string Xr() { return Cache[1334] ?? DecodeAndCache(1334, 26167, 27); }
-		public static string xr() { return Cache[1335] ?? DecodeAndCache(1335, 26194, 27); }
-		public static string Xs() { return Cache[1336] ?? DecodeAndCache(1336, 26221, 27); }
-		public static string xs() { return Cache[1337] ?? DecodeAndCache(1337, 26248, 27); }
-		public static string Xt() { return Cache[1338] ?? DecodeAndCache(1338, 26275, 27); }
-		public static string Xu() { return Cache[1339] ?? DecodeAndCache(1339, 26302, 27); }
-		public static string Xv() { return Cache[1340] ?? DecodeAndCache(1340, 26329, 27); }
-		public static string Xw() { return Cache[1341] ?? DecodeAndCache(1341, 26356, 27); }
-		public static string Xx() { return Cache[1342] ?? DecodeAndCache(1342, 26383, 27); }
-		public static string Xy() { return Cache[1343] ?? DecodeAndCache(1343, 26410, 27); }
-		public static string Xz() { return Cache[1344] ?? DecodeAndCache(1344, 26437, 27); }
-		public static string zF() { return Cache[1345] ?? DecodeAndCache(1345, 26464, 27); }
-		public static string ZK() { return Cache[1346] ?? DecodeAndCache(1346, 26491, 27); }
-		public static string zY() { return Cache[1347] ?? DecodeAndCache(1347, 26518, 27); }
+		public static string GetString1166() { return Cache[1166] ?? DecodeAndCache(1166, 21631, 28); }
+		public static string GetString1167() { return Cache[1167] ?? DecodeAndCache(1167, 21659, 28); }
+		public static string GetString1168() { return Cache[1168] ?? DecodeAndCache(1168, 21687, 28); }
+		public static string GetString1169() { return Cache[1169] ?? DecodeAndCache(1169, 21715, 28); }
+		public static string GetString1170() { return Cache[1170] ?? DecodeAndCache(1170, 21743, 28); }
+		public static string GetString1171() { return Cache[1171] ?? DecodeAndCache(1171, 21771, 28); }
+		public static string GetString1172() { return Cache[1172] ?? DecodeAndCache(1172, 21799, 28); }
+		public static string GetString1173() { return Cache[1173] ?? DecodeAndCache(1173, 21827, 28); }
+		public static string GetString1174() { return Cache[1174] ?? DecodeAndCache(1174, 21855, 28); }
+		public static string GetString1175() { return Cache[1175] ?? DecodeAndCache(1175, 21883, 28); }
+		public static string GetString1176() { return Cache[1176] ?? DecodeAndCache(1176, 21911, 28); }
+		public static string GetString1177() { return Cache[1177] ?? DecodeAndCache(1177, 21939, 28); }
+		public static string GetString1178() { return Cache[1178] ?? DecodeAndCache(1178, 21967, 28); }
+		public static string GetString1179() { return Cache[1179] ?? DecodeAndCache(1179, 21995, 28); }
+		public static string GetString1180() { return Cache[1180] ?? DecodeAndCache(1180, 22023, 28); }
+		public static string GetString1181() { return Cache[1181] ?? DecodeAndCache(1181, 22051, 28); }
+		public static string GetString1182() { return Cache[1182] ?? DecodeAndCache(1182, 22079, 28); }
+		public static string aJe() { return Cache[1183] ?? DecodeAndCache(1183, 22107, 28); }
+		public static string aJf() { return Cache[1184] ?? DecodeAndCache(1184, 22135, 28); }
+		public static string aJg() { return Cache[1185] ?? DecodeAndCache(1185, 22163, 28); }
+		public static string aJh() { return Cache[1186] ?? DecodeAndCache(1186, 22191, 28); }
+		public static string aJi() { return Cache[1187] ?? DecodeAndCache(1187, 22219, 28); }
+		public static string aJj() { return Cache[1188] ?? DecodeAndCache(1188, 22247, 28); }
+		public static string aJk() { return Cache[1189] ?? DecodeAndCache(1189, 22275, 28); }
+		public static string aJl() { return Cache[1190] ?? DecodeAndCache(1190, 22303, 28); }
+		public static string aNA() { return Cache[1191] ?? DecodeAndCache(1191, 22331, 28); }
+		public static string aNB() { return Cache[1192] ?? DecodeAndCache(1192, 22359, 28); }
+		public static string aNC() { return Cache[1193] ?? DecodeAndCache(1193, 22387, 28); }
+		public static string aND() { return Cache[1194] ?? DecodeAndCache(1194, 22415, 28); }
+		public static string aNE() { return Cache[1195] ?? DecodeAndCache(1195, 22443, 28); }
+		public static string aNF() { return Cache[1196] ?? DecodeAndCache(1196, 22471, 28); }
+		public static string aNa() { return Cache[1197] ?? DecodeAndCache(1197, 22499, 28); }
+		public static string aNb() { return Cache[1198] ?? DecodeAndCache(1198, 22527, 28); }
+		public static string aNc() { return Cache[1199] ?? DecodeAndCache(1199, 22555, 28); }
+		public static string aNd() { return Cache[1200] ?? DecodeAndCache(1200, 22583, 28); }
+		public static string aNe() { return Cache[1201] ?? DecodeAndCache(1201, 22611, 28); }
+		public static string acA() { return Cache[1202] ?? DecodeAndCache(1202, 22639, 28); }
+		public static string acB() { return Cache[1203] ?? DecodeAndCache(1203, 22667, 28); }
+		public static string acC() { return Cache[1204] ?? DecodeAndCache(1204, 22695, 28); }
+		public static string acD() { return Cache[1205] ?? DecodeAndCache(1205, 22723, 28); }
+		public static string acE() { return Cache[1206] ?? DecodeAndCache(1206, 22751, 28); }
+		public static string acF() { return Cache[1207] ?? DecodeAndCache(1207, 22779, 28); }
+		public static string aca() { return Cache[1208] ?? DecodeAndCache(1208, 22807, 28); }
+		public static string acb() { return Cache[1209] ?? DecodeAndCache(1209, 22835, 28); }
+		public static string acc() { return Cache[1210] ?? DecodeAndCache(1210, 22863, 28); }
+		public static string acd() { return Cache[1211] ?? DecodeAndCache(1211, 22891, 28); }
+		public static string ace() { return Cache[1212] ?? DecodeAndCache(1212, 22919, 28); }
+		public static string acf() { return Cache[1213] ?? DecodeAndCache(1213, 22947, 28); }
+		public static string ahQ() { return Cache[1214] ?? DecodeAndCache(1214, 22975, 28); }
+		public static string ahR() { return Cache[1215] ?? DecodeAndCache(1215, 23003, 28); }
+		public static string ahS() { return Cache[1216] ?? DecodeAndCache(1216, 23031, 28); }
+		public static string ahT() { return Cache[1217] ?? DecodeAndCache(1217, 23059, 28); }
+		public static string ahU() { return Cache[1218] ?? DecodeAndCache(1218, 23087, 28); }
+		public static string ahV() { return Cache[1219] ?? DecodeAndCache(1219, 23115, 28); }
+		public static string ahW() { return Cache[1220] ?? DecodeAndCache(1220, 23143, 28); }
+		public static string ahX() { return Cache[1221] ?? DecodeAndCache(1221, 23171, 28); }
+		public static string ahY() { return Cache[1222] ?? DecodeAndCache(1222, 23199, 28); }
+		public static string ahZ() { return Cache[1223] ?? DecodeAndCache(1223, 23227, 28); }
+		public static string ahp() { return Cache[1224] ?? DecodeAndCache(1224, 23255, 28); }
+		public static string ahq() { return Cache[1225] ?? DecodeAndCache(1225, 23283, 28); }
+		public static string ahr() { return Cache[1226] ?? DecodeAndCache(1226, 23311, 28); }
+		public static string ahs() { return Cache[1227] ?? DecodeAndCache(1227, 23339, 28); }
+		public static string aht() { return Cache[1228] ?? DecodeAndCache(1228, 23367, 28); }
+		public static string ahu() { return Cache[1229] ?? DecodeAndCache(1229, 23395, 28); }
+		public static string ahv() { return Cache[1230] ?? DecodeAndCache(1230, 23423, 28); }
+		public static string ahw() { return Cache[1231] ?? DecodeAndCache(1231, 23451, 28); }
+		public static string ahx() { return Cache[1232] ?? DecodeAndCache(1232, 23479, 28); }
+		public static string ahy() { return Cache[1233] ?? DecodeAndCache(1233, 23507, 28); }
+		public static string ahz() { return Cache[1234] ?? DecodeAndCache(1234, 23535, 28); }
+		public static string aiA() { return Cache[1235] ?? DecodeAndCache(1235, 23563, 28); }
+		public static string aiB() { return Cache[1236] ?? DecodeAndCache(1236, 23591, 28); }
+		public static string aiC() { return Cache[1237] ?? DecodeAndCache(1237, 23619, 28); }
+		public static string aiD() { return Cache[1238] ?? DecodeAndCache(1238, 23647, 28); }
+		public static string aiE() { return Cache[1239] ?? DecodeAndCache(1239, 23675, 28); }
+		public static string aiF() { return Cache[1240] ?? DecodeAndCache(1240, 23703, 28); }
+		public static string aiG() { return Cache[1241] ?? DecodeAndCache(1241, 23731, 28); }
+		public static string aiH() { return Cache[1242] ?? DecodeAndCache(1242, 23759, 28); }
+		public static string aiI() { return Cache[1243] ?? DecodeAndCache(1243, 23787, 28); }
+		public static string aiJ() { return Cache[1244] ?? DecodeAndCache(1244, 23815, 28); }
+		public static string aiK() { return Cache[1245] ?? DecodeAndCache(1245, 23843, 28); }
+		public static string aiL() { return Cache[1246] ?? DecodeAndCache(1246, 23871, 28); }
+		public static string aiM() { return Cache[1247] ?? DecodeAndCache(1247, 23899, 27); }
+		public static string aiN() { return Cache[1248] ?? DecodeAndCache(1248, 23926, 27); }
+		public static string aiO() { return Cache[1249] ?? DecodeAndCache(1249, 23953, 27); }
+		public static string aiP() { return Cache[1250] ?? DecodeAndCache(1250, 23980, 27); }
+		public static string aiQ() { return Cache[1251] ?? DecodeAndCache(1251, 24007, 27); }
+		public static string aiR() { return Cache[1252] ?? DecodeAndCache(1252, 24034, 27); }
+		public static string aiS() { return Cache[1253] ?? DecodeAndCache(1253, 24061, 27); }
+		public static string aiT() { return Cache[1254] ?? DecodeAndCache(1254, 24088, 27); }
+		public static string aiU() { return Cache[1255] ?? DecodeAndCache(1255, 24115, 27); }
+		public static string aiV() { return Cache[1256] ?? DecodeAndCache(1256, 24142, 27); }
+		public static string aiW() { return Cache[1257] ?? DecodeAndCache(1257, 24169, 27); }
+		public static string aiX() { return Cache[1258] ?? DecodeAndCache(1258, 24196, 27); }
+		public static string aiY() { return Cache[1259] ?? DecodeAndCache(1259, 24223, 27); }
+		public static string aiZ() { return Cache[1260] ?? DecodeAndCache(1260, 24250, 27); }
+		public static string aia() { return Cache[1261] ?? DecodeAndCache(1261, 24277, 27); }
+		public static string aib() { return Cache[1262] ?? DecodeAndCache(1262, 24304, 27); }
+		public static string aic() { return Cache[1263] ?? DecodeAndCache(1263, 24331, 27); }
+		public static string aid() { return Cache[1264] ?? DecodeAndCache(1264, 24358, 27); }
+		public static string aie() { return Cache[1265] ?? DecodeAndCache(1265, 24385, 27); }
+		public static string aif() { return Cache[1266] ?? DecodeAndCache(1266, 24412, 27); }
+		public static string aig() { return Cache[1267] ?? DecodeAndCache(1267, 24439, 27); }
+		public static string aih() { return Cache[1268] ?? DecodeAndCache(1268, 24466, 27); }
+		public static string aii() { return Cache[1269] ?? DecodeAndCache(1269, 24493, 27); }
+		public static string aij() { return Cache[1270] ?? DecodeAndCache(1270, 24520, 27); }
+		public static string aik() { return Cache[1271] ?? DecodeAndCache(1271, 24547, 27); }
+		public static string ail() { return Cache[1272] ?? DecodeAndCache(1272, 24574, 27); }
+		public static string aim() { return Cache[1273] ?? DecodeAndCache(1273, 24601, 27); }
+		public static string ain() { return Cache[1274] ?? DecodeAndCache(1274, 24628, 27); }
+		public static string aio() { return Cache[1275] ?? DecodeAndCache(1275, 24655, 27); }
+		public static string aip() { return Cache[1276] ?? DecodeAndCache(1276, 24682, 27); }
+		public static string aiq() { return Cache[1277] ?? DecodeAndCache(1277, 24709, 27); }
+		public static string air() { return Cache[1278] ?? DecodeAndCache(1278, 24736, 27); }
+		public static string ais() { return Cache[1279] ?? DecodeAndCache(1279, 24763, 27); }
+		public static string ait() { return Cache[1280] ?? DecodeAndCache(1280, 24790, 27); }
+		public static string aiu() { return Cache[1281] ?? DecodeAndCache(1281, 24817, 27); }
+		public static string aiv() { return Cache[1282] ?? DecodeAndCache(1282, 24844, 27); }
+		public static string aiw() { return Cache[1283] ?? DecodeAndCache(1283, 24871, 27); }
+		public static string aix() { return Cache[1284] ?? DecodeAndCache(1284, 24898, 27); }
+		public static string aiy() { return Cache[1285] ?? DecodeAndCache(1285, 24925, 27); }
+		public static string aiz() { return Cache[1286] ?? DecodeAndCache(1286, 24952, 27); }
+		public static string amV() { return Cache[1287] ?? DecodeAndCache(1287, 24979, 27); }
+		public static string amW() { return Cache[1288] ?? DecodeAndCache(1288, 25006, 27); }
+		public static string amX() { return Cache[1289] ?? DecodeAndCache(1289, 25033, 27); }
+		public static string amY() { return Cache[1290] ?? DecodeAndCache(1290, 25060, 27); }
+		public static string amZ() { return Cache[1291] ?? DecodeAndCache(1291, 25087, 27); }
+		public static string amg() { return Cache[1292] ?? DecodeAndCache(1292, 25114, 27); }
+		public static string amu() { return Cache[1293] ?? DecodeAndCache(1293, 25141, 27); }
+		public static string amv() { return Cache[1294] ?? DecodeAndCache(1294, 25168, 27); }
+		public static string amw() { return Cache[1295] ?? DecodeAndCache(1295, 25195, 27); }
+		public static string amx() { return Cache[1296] ?? DecodeAndCache(1296, 25222, 27); }
+		public static string amy() { return Cache[1297] ?? DecodeAndCache(1297, 25249, 27); }
+		public static string amz() { return Cache[1298] ?? DecodeAndCache(1298, 25276, 27); }
+		public static string aoN() { return Cache[1299] ?? DecodeAndCache(1299, 25303, 27); }
+		public static string aom() { return Cache[1300] ?? DecodeAndCache(1300, 25330, 27); }
+		public static string aor() { return Cache[1301] ?? DecodeAndCache(1301, 25357, 27); }
+		public static string nT() { return Cache[1302] ?? DecodeAndCache(1302, 25384, 27); }
+		public static string nu() { return Cache[1303] ?? DecodeAndCache(1303, 25411, 27); }
+		public static string nv() { return Cache[1304] ?? DecodeAndCache(1304, 25438, 27); }
+		public static string nx() { return Cache[1305] ?? DecodeAndCache(1305, 25465, 27); }
+		public static string qO() { return Cache[1306] ?? DecodeAndCache(1306, 25492, 27); }
+		public static string qP() { return Cache[1307] ?? DecodeAndCache(1307, 25519, 27); }
+		public static string qQ() { return Cache[1308] ?? DecodeAndCache(1308, 25546, 27); }
+		public static string qR() { return Cache[1309] ?? DecodeAndCache(1309, 25573, 27); }
+		public static string qS() { return Cache[1310] ?? DecodeAndCache(1310, 25600, 27); }
+		public static string qT() { return Cache[1311] ?? DecodeAndCache(1311, 25627, 27); }
+		public static string qn() { return Cache[1312] ?? DecodeAndCache(1312, 25654, 27); }
+		public static string qo() { return Cache[1313] ?? DecodeAndCache(1313, 25681, 27); }
+		public static string qp() { return Cache[1314] ?? DecodeAndCache(1314, 25708, 27); }
+		public static string qq() { return Cache[1315] ?? DecodeAndCache(1315, 25735, 27); }
+		public static string qr() { return Cache[1316] ?? DecodeAndCache(1316, 25762, 27); }
+		public static string qs() { return Cache[1317] ?? DecodeAndCache(1317, 25789, 27); }
+		public static string qt() { return Cache[1318] ?? DecodeAndCache(1318, 25816, 27); }
+		public static string ra() { return Cache[1319] ?? DecodeAndCache(1319, 25843, 27); }
+		public static string re() { return Cache[1320] ?? DecodeAndCache(1320, 25870, 27); }
+		public static string tG() { return Cache[1321] ?? DecodeAndCache(1321, 25897, 27); }
+		public static string tf() { return Cache[1322] ?? DecodeAndCache(1322, 25924, 27); }
+		public static string ws() { return Cache[1323] ?? DecodeAndCache(1323, 25951, 27); }
+		public static string xa() { return Cache[1324] ?? DecodeAndCache(1324, 25978, 27); }
+		public static string xb() { return Cache[1325] ?? DecodeAndCache(1325, 26005, 27); }
+		public static string xc() { return Cache[1326] ?? DecodeAndCache(1326, 26032, 27); }
+		public static string xd() { return Cache[1327] ?? DecodeAndCache(1327, 26059, 27); }
+		public static string xe() { return Cache[1328] ?? DecodeAndCache(1328, 26086, 27); }
+		public static string xf() { return Cache[1329] ?? DecodeAndCache(1329, 26113, 27); }
+		public static string xg() { return Cache[1330] ?? DecodeAndCache(1330, 26140, 27); }
+		public static string xh() { return Cache[1331] ?? DecodeAndCache(1331, 26167, 27); }
+		public static string xi() { return Cache[1332] ?? DecodeAndCache(1332, 26194, 27); }
+		public static string xj() { return Cache[1333] ?? DecodeAndCache(1333, 26221, 27); }
+		public static string xk() { return Cache[1334] ?? DecodeAndCache(1334, 26248, 27); }
+		public static string xl() { return Cache[1335] ?? DecodeAndCache(1335, 26275, 27); }
+		public static string xm() { return Cache[1336] ?? DecodeAndCache(1336, 26302, 27); }
+		public static string xn() { return Cache[1337] ?? DecodeAndCache(1337, 26329, 27); }
+		public static string xo() { return Cache[1338] ?? DecodeAndCache(1338, 26356, 27); }
+		public static string xp() { return Cache[1339] ?? DecodeAndCache(1339, 26383, 27); }
+		public static string xq() { return Cache[1340] ?? DecodeAndCache(1340, 26410, 27); }
+		public static string xr() { return Cache[1341] ?? DecodeAndCache(1341, 26437, 27); }
+		public static string xs() { return Cache[1342] ?? DecodeAndCache(1342, 26464, 27); }
+		public static string zF() { return Cache[1343] ?? DecodeAndCache(1343, 26491, 27); }
+		public static string zY() { return Cache[1344] ?? DecodeAndCache(1344, 26518, 27); }
 		public static string CachedString1742() { return Cache[1742] ?? DecodeAndCache(1742, 31890, 99); }
 		public static string GetString1743() { return Cache[1743] ?? DecodeAndCache(1743, 31989, 99); }
 		public static string GetString1744() { return Cache[1744] ?? DecodeAndCache(1744, 32088, 99); }
