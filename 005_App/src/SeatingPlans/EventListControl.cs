@@ -102,7 +102,7 @@ namespace SeatingPlans
         {
             try
             {
-                PupilEntry diaryEntry = ControlHelper.GetSelectedRow<PupilEntry>(sender, e.Item.RowHandle);
+                PupilEntry diaryEntry = ControlHelper.GetFocusedRowObject<PupilEntry>(sender, e.Item.RowHandle);
                 if (diaryEntry != null)
                 {
                     EntryEditForm.ShowEntryEditor(editValue.ControllerManager, diaryEntry, this);
@@ -118,7 +118,7 @@ namespace SeatingPlans
         {
             try
             {
-                PupilEntry diaryEntry = ControlHelper.GetSelectedRow<PupilEntry>(sender, null);
+                PupilEntry diaryEntry = ControlHelper.GetFocusedRowObject<PupilEntry>(sender, null);
                 if (diaryEntry != null)
                 {
                     EntryEditForm.ShowEntryEditor(editValue.ControllerManager, diaryEntry, this);

@@ -62,7 +62,7 @@ namespace Selriro
 
         public static void ReportError(Exception ex, IWin32Window ownerWindow = null)
         {
-            ErrorLogger.Log(ex);
+            ErrorLogger.WriteException(ex);
 
             if (ex is OperationCanceledException)
             {
@@ -132,7 +132,7 @@ namespace Selriro
 
         private void initializeLoggingTarget()
         {
-            ErrorLogger.SetTarget(new FileLogger(Path.Combine(getLocalAppDataPath(Localization.StringTable.GetString56(), true), DateTime.Now.ToString(Localization.StringTable.GetString57()) + Localization.StringTable.GetString58())));
+            ErrorLogger.SetSink(new FileLogger(Path.Combine(getLocalAppDataPath(Localization.StringTable.GetString56(), true), DateTime.Now.ToString(Localization.StringTable.GetString57()) + Localization.StringTable.GetString58())));
         }
 
         [STAThread]
@@ -178,7 +178,7 @@ namespace Selriro
                 return ArchiveSettings.CreateDefault();
             }
 
-            return SerializationHelper.Load<ArchiveSettings>(fileName, ArchiveSettings.CreateDefault);
+            return SerializationHelper.LoadFromFile<ArchiveSettings>(fileName, ArchiveSettings.CreateDefault);
         }
 
         public static string GetDefaultDatabasePath()
@@ -201,17 +201,17 @@ namespace Selriro
                 return null;
             }
 
-            return SerializationHelper.Load<DatabaseSettings>(fileName);
+            return SerializationHelper.LoadFromFile<DatabaseSettings>(fileName);
         }
 
         public static void SaveDatabaseSettings(DatabaseSettings databaseSettings)
         {
-            SerializationHelper.Save(databaseSettings, getDatabaseSettingsFileName());
+            SerializationHelper.SaveToFile(databaseSettings, getDatabaseSettingsFileName());
         }
 
         public static void SaveArchiveSettings(ArchiveSettings archiveSettings)
         {
-            SerializationHelper.Save(archiveSettings, getArchiveSettingsFileName());
+            SerializationHelper.SaveToFile(archiveSettings, getArchiveSettingsFileName());
         }
     }
 

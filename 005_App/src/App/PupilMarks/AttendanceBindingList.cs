@@ -139,7 +139,7 @@ namespace App.PupilMarks
                 }
                 catch(Exception e)
                 {
-                    ErrorLogger.A(e, null);
+                    ErrorLogger.WriteException(e, null);
                 }
                 return null;
             }

@@ -132,7 +132,7 @@ namespace App.PupilMarks
         {
             try
             {
-                var reminder = ControlHelper.GetFocusedRow<PupilReminder>(gridViewReminder, null);
+                var reminder = ControlHelper.GetFocusedRowObject<PupilReminder>(gridViewReminder, null);
                 if (reminder == null)
                 {
                     return;
@@ -156,7 +156,7 @@ namespace App.PupilMarks
             List<PupilReminder> RemindersToDelete = new List<PupilReminder>();
             foreach (var r in rows)
             {
-                PupilReminder rem = ControlHelper.GetFocusedRow<PupilReminder>(gridViewReminder, r);
+                PupilReminder rem = ControlHelper.GetFocusedRowObject<PupilReminder>(gridViewReminder, r);
                 RemindersToDelete.Add(rem);
             }
             if (RemindersToDelete.Count == 0)
@@ -277,7 +277,7 @@ namespace App.PupilMarks
         {
             try
             {
-                PupilEntryWrapper entry = ControlHelper.GetFocusedRow<PupilEntryWrapper>(gridViewEntries, null);
+                PupilEntryWrapper entry = ControlHelper.GetFocusedRowObject<PupilEntryWrapper>(gridViewEntries, null);
                 if (entry != null)
                 {
                     Cursor.Current = Cursors.WaitCursor;
@@ -321,7 +321,7 @@ namespace App.PupilMarks
             List<PupilEntryWrapper> EntriesToDelete = new List<PupilEntryWrapper>();
             foreach (var r in rows)
             {
-                PupilEntryWrapper entry = ControlHelper.GetFocusedRow<PupilEntryWrapper>(gridViewEntries, r);
+                PupilEntryWrapper entry = ControlHelper.GetFocusedRowObject<PupilEntryWrapper>(gridViewEntries, r);
                 EntriesToDelete.Add(entry);
             }
             if (EntriesToDelete.Count == 0)

@@ -566,7 +566,7 @@ namespace ClassBook.Forms {
 
             // Internal mode reuses the session's own password; any other mode encrypts with the
             // static password from the settings.
-            string password = settings.ArchivePasswordMode == ArchivePasswordMode.Internal ? session.InternalEncryptionPassword : settings.StaticPassword;
+            string password = settings.ArchivePasswordMode == global::App.Grades.Scope.Value0 ? session.InternalEncryptionPassword : settings.StaticPassword;
             var encryptedData = session.CryptoProvider.Encrypt(pData, password);
             var sTempFilename = Path.GetTempFileName();
             File.Delete(sTempFilename);

@@ -40,5 +40,11 @@ namespace Selriro.Core {
 
             component.DataBindings.Add(new AutoUpdateBinding(propertyName, dataSource, dataMember, nullValue));
         }
+
+        // The names the callers use for BindComponent.
+        public static void Bind(this System.Windows.Forms.IBindableComponent component, string propertyName, object dataSource, string dataMember, object nullValue = null) => BindComponent(component, propertyName, dataSource, dataMember, nullValue);
+        public static void AddBinding(this System.Windows.Forms.IBindableComponent component, string propertyName, object dataSource, string dataMember, object nullValue = null) => BindComponent(component, propertyName, dataSource, dataMember, nullValue);
+        public static void AddDataBinding(this System.Windows.Forms.IBindableComponent component, string propertyName, object dataSource, string dataMember, object nullValue = null) => BindComponent(component, propertyName, dataSource, dataMember, nullValue);
+        public static void datenbindung(this System.Windows.Forms.IBindableComponent component, string propertyName, object dataSource, string dataMember, object nullValue = null) => BindComponent(component, propertyName, dataSource, dataMember, nullValue);
     }
 }

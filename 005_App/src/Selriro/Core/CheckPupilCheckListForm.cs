@@ -91,7 +91,7 @@ namespace Selriro.Core
             this.cmdCancel = new DevExpress.XtraEditors.SimpleButton();
             this.CheckPupilCheckListFormlayoutControl1ConvertedLayout = new DevExpress.XtraLayout.LayoutControl();
             this.cmd_Ok = new DevExpress.XtraEditors.SimpleButton();
-            this.checkPupilCheckListUsercontrol = new App.PupilMarks.PupilCheckListControl();
+            this.checkPupilCheckListUsercontrol = new global::App.PupilMarks.PupilCheckListControl();
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
             this.CheckPupilCheckListUsercontrolitem = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();

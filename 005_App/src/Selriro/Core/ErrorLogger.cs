@@ -29,7 +29,7 @@ namespace Selriro.Core
         {
             // A null exception adds nothing to the text, and the message is appended with no
             // separator.
-            Write(Level.Error, exception?.ToString() + (!DataCommands.IsNullOrEmpty<char>(message) ? message : string.Empty));
+            Write(Level.Value2, exception?.ToString() + (!DataCommands.IsNullOrEmpty<char>(message) ? message : string.Empty));
         }
 
         public static void Write(Level level, string group, Exception exception)

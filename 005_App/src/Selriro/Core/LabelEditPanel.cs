@@ -1,6 +1,6 @@
 namespace Selriro.Core {
     using Selriro.Core;
-    using App.PupilMarks;
+    using global::App.PupilMarks;
     using DevExpress.XtraLayout;
     using DevExpress.XtraLayout.Utils;
     using System.Windows.Forms;

@@ -4,7 +4,7 @@ namespace Selriro.Core {
     using System.Net.Http.Headers;
     using System.IO;
     using Selriro;
-    using App.PupilMarks;
+    using global::App.PupilMarks;
 
     public static class LicenseDialogs {
         public static OpenFileDialog CreateOpenFileDialog(string fileName = null, bool includeJson = false) {
@@ -48,7 +48,7 @@ namespace Selriro.Core {
                     } catch {
                     }
                 } else if (string.IsNullOrEmpty(preselectedText) && !Directory.Exists(preselectedText)) {
-                    RegSettings settings = SelriroApplication.Instance.RegSettings;
+                    RegistrySettings settings = SelriroApplication.Instance.RegSettings;
                     //preselect a valid filepath for convenience
 
                     if (!string.IsNullOrEmpty(settings.AndroClassDatabasePath)) {

@@ -10,7 +10,7 @@ namespace Selriro.Core {
     using DevExpress.Utils.Design;
     using System.Reflection;
     using System.ComponentModel;
-    using App.PupilMarks;
+    using global::App.PupilMarks;
     using System.IO;
 
     public static class SerializationHelper {

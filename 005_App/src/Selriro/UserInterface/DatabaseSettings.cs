@@ -21,16 +21,16 @@ namespace Selriro.UserInterface
         public DatabaseSettings() { }
         protected DatabaseSettings(SerializationInfo info, StreamingContext context)
         {
-            if (SerializationHelper.a<string>(info, ("PasswordOLD")))
-                Password = SerializationHelper.a<string>(info, ("PasswordOLD"), null);
-            if (SerializationHelper.a<string>(info, ("Password")))
+            if (SerializationHelper.HasValue<string>(info, ("PasswordOLD")))
+                Password = SerializationHelper.GetValueOrDefault<string>(info, ("PasswordOLD"), null);
+            if (SerializationHelper.HasValue<string>(info, ("Password")))
             {
-                string encryptedPassword = SerializationHelper.a<string>(info, ("Password"), null);
+                string encryptedPassword = SerializationHelper.GetValueOrDefault<string>(info, ("Password"), null);
                 if (encryptedPassword != null)
                     Password = AesStringCipher.Decrypt(encryptedPassword, Encoding.Default.GetString(errorCode));
             }
-            DatabaseFileName = SerializationHelper.a<string>(info, ("DatabaseFileName"), null);
-            UseStoredPassword = SerializationHelper.a<bool>(info, ("UseStoredPassword"), false);
+            DatabaseFileName = SerializationHelper.GetValueOrDefault<string>(info, ("DatabaseFileName"), null);
+            UseStoredPassword = SerializationHelper.GetValueOrDefault<bool>(info, ("UseStoredPassword"), false);
         }
 
         public static string GetDefaultPath()

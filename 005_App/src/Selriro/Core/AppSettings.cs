@@ -1,0 +1,53 @@
+// The user's program settings (update check, handheld addresses), kept in the settings file of the
+// local application data folder; values absent from the file take their [DefaultValue].
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using App.PupilMarks;
+
+namespace Selriro.Core
+{
+    [Serializable]
+    public sealed class AppSettings : ISerializable
+    {
+        private static AppSettings defaultInstance;
+
+        public AppSettings()
+        {
+        }
+
+        private AppSettings(SerializationInfo info, StreamingContext context)
+        {
+            LastUpdateCheck = SerializationHelper.ReadValue<DateTime>(info, nameof(LastUpdateCheck));
+            LastSelectedHandyIps = SerializationHelper.ReadValue<List<string>>(info, nameof(LastSelectedHandyIps)) ?? new List<string>();
+            UpdateInterval = SerializationHelper.ReadValue<PupilStatus>(info, nameof(UpdateInterval));
+        }
+
+        public static AppSettings Default
+        {
+            get
+            {
+                if (defaultInstance == null)
+                {
+                    defaultInstance = SerializationHelper.LoadFromFile(SelriroApplication.GetSettingsFileName(), () => new AppSettings());
+                }
+                return defaultInstance;
+            }
+        }
+
+        public DateTime LastUpdateCheck { get; set; }
+
+        public List<string> LastSelectedHandyIps { get; set; } = new List<string>();
+
+        [DefaultValue(PupilStatus.Value0)]
+        public PupilStatus UpdateInterval { get; set; }
+
+        public void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            SerializationHelper.WriteValue(info, nameof(LastUpdateCheck), LastUpdateCheck);
+            SerializationHelper.WriteValue(info, nameof(LastSelectedHandyIps), LastSelectedHandyIps);
+            SerializationHelper.WriteValue(info, nameof(UpdateInterval), UpdateInterval);
+        }
+    }
+}
