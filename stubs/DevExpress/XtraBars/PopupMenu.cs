@@ -42,6 +42,7 @@ namespace DevExpress.XtraBars
         public void ShowPopup(BarManager manager, Point screenPoint) { Manager = manager; ShowPopup(screenPoint); }
         public void HidePopup() { shown?.Close(); shown = null; }
         public void BeginInit() { }
-        public void EndInit() { }
+        /// <summary>Takes the designed links into ItemLinks, so that callers can walk them.</summary>
+        public void EndInit() { if (ItemLinks.Count == 0) foreach (var i in LinksPersistInfo) ItemLinks.Add(i.Item, i.BeginGroup); }
     }
 }

@@ -1,14 +1,12 @@
 using App.PupilMarks;
 using App.Records;
 using Entities;
-using Category = Entities.Category;
 using Localization;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Selriro.Core;
-using Category = Entities.Category;
 
 namespace App.Classroom
 {
