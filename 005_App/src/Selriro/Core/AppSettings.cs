@@ -3,8 +3,10 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Runtime.Serialization;
 using App.PupilMarks;
+using Localization;
 
 namespace Selriro.Core
 {
@@ -30,11 +32,15 @@ namespace Selriro.Core
             {
                 if (defaultInstance == null)
                 {
-                    defaultInstance = SerializationHelper.LoadFromFile(SelriroApplication.GetSettingsFileName(), () => new AppSettings());
+                    defaultInstance = SerializationHelper.LoadFromFile(FileName, () => new AppSettings());
                 }
                 return defaultInstance;
             }
         }
+
+        // The file of SelriroApplication.GetSettingsFileName.
+        private static string FileName => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
+            StringTable.GetString55(), StringTable.GetString48(), StringTable.GetString49());
 
         public DateTime LastUpdateCheck { get; set; }
 

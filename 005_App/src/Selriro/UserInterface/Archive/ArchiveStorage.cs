@@ -1,7 +1,8 @@
 // Where archive copies are stored: the custom folder of the settings, else the Archive folder of
-// the local application data; each archive is named after the time it was made.
+// the program's local application data folder; each archive is named after the time it was made.
 using System;
 using System.IO;
+using Localization;
 
 namespace Selriro.UserInterface.Archive
 {
@@ -11,7 +12,7 @@ namespace Selriro.UserInterface.Archive
         {
             string folder = settings.UseCustomStoragePath && !string.IsNullOrEmpty(settings.ArchiveStoragePath)
                 ? settings.ArchiveStoragePath
-                : SelriroApplication.GetLocalAppDataPath("Archive");
+                : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), StringTable.GetString55(), "Archive");
             Directory.CreateDirectory(folder);
             return folder;
         }
