@@ -7,7 +7,7 @@ namespace Localization
 	{
 		static StringTable()
 		{
-			EncodedData = new byte[84667];
+			EncodedData = new byte[84703];
 			for (int i = 0; i < EncodedData.Length; i++) EncodedData[i] = (byte)' ';
 			Cache = new string[4453];
 		}
@@ -1007,5 +1007,9 @@ namespace Localization
 		public static string GetString4304() { return Cache[4304] ?? DecodeAndCache(4304, 83385, 304); }
 		public static string GetString4305() { return Cache[4305] ?? DecodeAndCache(4305, 83689, 304); }
 		public static string GetString4306() { return Cache[4306] ?? DecodeAndCache(4306, 83993, 304); }
+		// Called by App/Grades/B.cs (through its alias Strings): free entry numbers, ranges appended after the table's end.
+		public static string SK() { return Cache[4396] ?? DecodeAndCache(4396, 84667, 12); }
+		public static string tV() { return Cache[4397] ?? DecodeAndCache(4397, 84679, 12); }
+		public static string tv() { return Cache[4398] ?? DecodeAndCache(4398, 84691, 12); }
 	}
 }

@@ -302,7 +302,7 @@ namespace ClassBook.Forms
                 else
                 {
                     reportData.MaleFemale = StringTable.GetPupilReportNotSpecified();
-                    reportData.Image = Properties.Resources.noimage;
+                    reportData.Image = LehrKraft.Properties.Resources.noimage;
                 }
                 reportData.Image = pupil.Image;
                 bool isDefaultPicture;
