@@ -31,6 +31,7 @@ namespace SeatingPlans
 	using Selriro;
 	using Selriro.Core;
 	using Selriro.UserInterface;
+	using Selriro.UserInterface.Archive;
 	using Selriro.Tools;
 	using AppContext = ClassBook.Forms.AppContext;
 	using LicenseManager = Selriro.Core.LicenseProvider;
