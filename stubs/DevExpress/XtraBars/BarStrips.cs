@@ -32,7 +32,7 @@ namespace DevExpress.XtraBars
             if (item is BarSubItem sub)
             {
                 var dd = new ToolStripDropDownButton();
-                dd.DropDownOpening += (s, e) => { sub.RaisePopup(); dd.DropDownItems.Clear(); Fill(dd.DropDownItems, Links(sub.ItemLinks, sub.LinksPersistInfo)); };
+                dd.DropDownOpening += (s, e) => { sub.RaisePopup(); dd.DropDownItems.Clear(); Fill(dd.DropDownItems, sub.ItemLinks); };
                 dd.DropDownItems.Add(new ToolStripMenuItem());
                 view = dd;
             }
@@ -45,6 +45,7 @@ namespace DevExpress.XtraBars
                 view = split;
             }
             else if (item is BarStaticItem) view = new ToolStripLabel();
+            else if (item is BarEditItem edit) view = EditorHost.Create(edit);
             else
             {
                 var b = new ToolStripButton();
@@ -61,7 +62,7 @@ namespace DevExpress.XtraBars
         {
             if (links.Count > 0 || infos.Count == 0) return links;
             var l = new List<BarItemLink>();
-            foreach (var i in infos) l.Add(new BarItemLink(i.Item) { BeginGroup = i.BeginGroup });
+            foreach (var i in infos) l.Add(BarItemLink.Create(i.Item, i.BeginGroup));
             return l;
         }
         /// <summary>Menu items for a context menu: clicking one raises the bar item's ItemClick.</summary>
@@ -75,7 +76,7 @@ namespace DevExpress.XtraBars
                 var mi = new ToolStripMenuItem(item.Caption) { Enabled = item.Enabled, Image = item.ImageOptions.Image };
                 if (item is BarCheckItem c) mi.Checked = c.Checked;
                 if (item is BarButtonItem b && b.ButtonStyle == BarButtonStyle.Check) mi.Checked = b.Down;
-                if (item is BarSubItem sub) FillMenu(mi.DropDownItems, Links(sub.ItemLinks, sub.LinksPersistInfo));
+                if (item is BarSubItem sub) FillMenu(mi.DropDownItems, sub.ItemLinks);
                 else mi.Click += (s, e) => item.PerformClick(link);
                 target.Add(mi);
             }
