@@ -1,8 +1,20 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
+// Own type of DashboardCommon, missing from the fragment: base of the per-item exporters (export mode, item data, the printable component).
 using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+using DevExpress.DashboardCommon.Printing;
+using DevExpress.XtraPrinting;
 namespace DevExpress.DashboardCommon {
-	public class DashboardItemExporter {
+	public abstract class DashboardItemExporter : IDisposable {
+		protected DashboardItemExporter(DashboardExportMode mode, DashboardItemExportData data) {
+			Mode = mode;
+			Data = data;
+		}
+		public DashboardExportMode Mode { get; }
+		public DashboardItemExportData Data { get; }
+		public abstract IPrintable PrintableComponent { get; }
+		protected virtual void Dispose(bool disposing) { }
+		public void Dispose() {
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
 	}
 }
