@@ -1,8 +1,7 @@
-// Stand-in for DevExpress.Data.Filtering.IQueryCriteriaVisitor: the members the parts call.
-using System;
-using System.Collections.Generic;
+// Stand-in for DevExpress.Data.Filtering.IQueryCriteriaVisitor: visits expressions of queries (columns of nodes and sub-queries too).
 namespace DevExpress.Data.Filtering {
-	public interface IQueryCriteriaVisitor<T> {
-		CriteriaOperator Visit(QueryOperand theOperand);
+	public interface IQueryCriteriaVisitor<T> : ICriteriaVisitor<T> {
+		T Visit(QueryOperand theOperand);
+		T Visit(QuerySubQueryContainer theOperand);
 	}
 }

@@ -1,0 +1,4 @@
+// Stand-in for DevExpress.Data.Filtering.UnaryOperatorType: unary operators.
+namespace DevExpress.Data.Filtering {
+	public enum UnaryOperatorType { BitwiseNot, Plus, Minus, Not, IsNull }
+}
