@@ -8,6 +8,10 @@ namespace DevExpress.Data.Filtering {
 			OperatorType = type;
 			Operands.AddRange(operands);
 		}
+		public FunctionOperator(FunctionOperatorType type, IEnumerable<CriteriaOperator> operands) {
+			OperatorType = type;
+			Operands.AddRange(operands);
+		}
 		public FunctionOperator(string customFunctionName, params object[] operands) {
 			OperatorType = FunctionOperatorType.Custom;
 			Operands.Add(new OperandValue(customFunctionName));

@@ -4,7 +4,14 @@ using System.Linq;
 namespace DevExpress.Data.Filtering {
 	public class QuerySubQueryContainer : CriteriaOperator {
 		public QuerySubQueryContainer() { }
+		public QuerySubQueryContainer(object node, CriteriaOperator aggregateProperty, Aggregate aggregateType) {
+			Node = node;
+			AggregateProperty = aggregateProperty;
+			AggregateType = aggregateType;
+		}
+		public object Node { get; set; }
+		public Aggregate AggregateType { get; set; }
 		public CriteriaOperator AggregateProperty { get; set; }
-		public override string ToString() { return "SubQuery(" + CriteriaOperator.ToString(AggregateProperty) + ")"; }
+		public override string ToString() { return AggregateType + "(" + CriteriaOperator.ToString(AggregateProperty) + ")"; }
 	}
 }
