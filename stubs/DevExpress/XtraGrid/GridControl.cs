@@ -30,7 +30,16 @@ namespace DevExpress.XtraGrid
             table.CellValuePushed += (s, e) => (mainView as ColumnView)?.SetCellValueFromGrid(e.RowIndex, e.ColumnIndex, e.Value);
             table.CurrentCellChanged += (s, e) => { if (updating == 0 && table.CurrentCell != null) (mainView as ColumnView)?.SetFocusedRowFromGrid(table.CurrentCell.RowIndex); };
             table.SelectionChanged += (s, e) => { if (updating == 0) (mainView as ColumnView)?.OnGridSelectionChanged(); };
-            table.CellClick += (s, e) => { if (e.RowIndex >= 0) mainView?.OnRowClick(e.RowIndex); };
+            table.CellFormatting += (s, e) =>
+        {
+            if (!(mainView is DevExpress.XtraGrid.Views.Tile.TileView tile) || e.RowIndex < 0) return;
+            Color[] colors;
+            try { colors = tile.RowColors(e.RowIndex); } catch (Exception) { return; }
+            if (colors == null) return;
+            if (!colors[0].IsEmpty) e.CellStyle.BackColor = colors[0];
+            if (!colors[1].IsEmpty) e.CellStyle.ForeColor = colors[1];
+        };
+        table.CellClick += (s, e) => { if (e.RowIndex >= 0) mainView?.OnRowClick(e.RowIndex); };
             table.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) mainView?.OnRowDoubleClick(e.RowIndex); OnDoubleClick(EventArgs.Empty); };
             table.MouseDown += (s, e) => { mainView?.OnMouseDown(e); OnMouseDown(e); };
             table.MouseUp += (s, e) => { mainView?.OnMouseUp(e); OnMouseUp(e); };

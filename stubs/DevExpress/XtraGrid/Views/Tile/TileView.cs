@@ -41,6 +41,13 @@ namespace DevExpress.XtraGrid.Views.Tile
             ItemCustomize?.Invoke(this, new TileViewItemCustomizeEventArgs(rowHandle, item));
             return item;
         }
+        /// <summary>The colours ItemCustomize gives a row's tile (empty when it sets none).</summary>
+        internal Color[] RowColors(int rowHandle)
+        {
+            if (ItemCustomize == null) return null;
+            var a = ItemOf(rowHandle).AppearanceItem.Normal;
+            return new[] { a.BackColor, a.ForeColor };
+        }
         internal override void OnRowClick(int rowHandle) { ItemClick?.Invoke(this, new TileViewItemClickEventArgs(ItemOf(rowHandle))); base.OnRowClick(rowHandle); }
         internal override void OnRowDoubleClick(int rowHandle) { ItemDoubleClick?.Invoke(this, new TileViewItemClickEventArgs(ItemOf(rowHandle))); base.OnRowDoubleClick(rowHandle); }
         internal override void OnMouseUp(MouseEventArgs e)
