@@ -39,6 +39,28 @@ namespace DevExpress.XtraGrid
             if (!colors[0].IsEmpty) e.CellStyle.BackColor = colors[0];
             if (!colors[1].IsEmpty) e.CellStyle.ForeColor = colors[1];
         };
+        int dragRow = -1;
+        Point dragStart = Point.Empty;
+        table.AllowDrop = true;
+        table.MouseDown += (s, e) => { dragRow = (mainView as DevExpress.XtraGrid.Views.Tile.TileView)?.AllowDragRows == true ? RowAt(e.Location) : -1; dragStart = e.Location; };
+        table.MouseMove += (s, e) =>
+        {
+            if (dragRow < 0 || e.Button != MouseButtons.Left) return;
+            if (Math.Abs(e.X - dragStart.X) < SystemInformation.DragSize.Width && Math.Abs(e.Y - dragStart.Y) < SystemInformation.DragSize.Height) return;
+            int row = dragRow;
+            dragRow = -1;
+            table.DoDragDrop(row, DragDropEffects.Move);
+        };
+        table.DragOver += (s, e) => e.Effect = e.Data.GetDataPresent(typeof(int)) ? DragDropEffects.Move : DragDropEffects.None;
+        table.DragDrop += (s, e) =>
+        {
+            var tile = mainView as DevExpress.XtraGrid.Views.Tile.TileView;
+            if (tile == null || !e.Data.GetDataPresent(typeof(int))) return;
+            int from = (int)e.Data.GetData(typeof(int)), to = RowAt(table.PointToClient(new Point(e.X, e.Y)));
+            if (to < 0 || !tile.MoveRow(from, to)) return;
+            RefreshDataSource();
+            tile.RaiseItemDrop(from, to);
+        };
         table.CellClick += (s, e) => { if (e.RowIndex >= 0) mainView?.OnRowClick(e.RowIndex); };
             table.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) mainView?.OnRowDoubleClick(e.RowIndex); OnDoubleClick(EventArgs.Empty); };
             table.MouseDown += (s, e) => { mainView?.OnMouseDown(e); OnMouseDown(e); };

@@ -79,6 +79,16 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         internal List<GridColumn> GetShownColumns() { var l = Columns.FindAll(c => c.Visible); l.Sort((a, b) => a.VisibleIndex.CompareTo(b.VisibleIndex)); return l; }
         public int RowCount => order.Count;
+        /// <summary>Moves a row's object in the data source list to the place of another row.</summary>
+        internal bool MoveRow(int fromHandle, int toHandle)
+        {
+            if (!IsValidRowHandle(fromHandle) || !IsValidRowHandle(toHandle) || fromHandle == toHandle || list.IsReadOnly || list.IsFixedSize) return false;
+            int from = order[fromHandle], to = order[toHandle];
+            var row = list[from];
+            list.RemoveAt(from);
+            list.Insert(to, row);
+            return true;
+        }
         public int DataRowCount => order.Count;
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < order.Count; }
         public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }

@@ -48,6 +48,8 @@ namespace DevExpress.XtraGrid.Views.Tile
             var a = ItemOf(rowHandle).AppearanceItem.Normal;
             return new[] { a.BackColor, a.ForeColor };
         }
+        internal bool AllowDragRows => OptionsDragDrop.AllowDrag;
+        internal void RaiseItemDrop(int prevRowHandle, int newRowHandle) { ItemDrop?.Invoke(this, new ItemDropEventArgs(prevRowHandle, newRowHandle)); }
         internal override void OnRowClick(int rowHandle) { ItemClick?.Invoke(this, new TileViewItemClickEventArgs(ItemOf(rowHandle))); base.OnRowClick(rowHandle); }
         internal override void OnRowDoubleClick(int rowHandle) { ItemDoubleClick?.Invoke(this, new TileViewItemClickEventArgs(ItemOf(rowHandle))); base.OnRowDoubleClick(rowHandle); }
         internal override void OnMouseUp(MouseEventArgs e)
