@@ -14,5 +14,12 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemGridLookUpEdit(); }
         public new RepositoryItemGridLookUpEdit Properties => (RepositoryItemGridLookUpEdit)base.Properties;
         public event DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler CustomDisplayText;
+        protected override string DisplayTextOf(object value, string text)
+        {
+            if (CustomDisplayText == null) return text;
+            var e = new DevExpress.XtraEditors.Controls.CustomDisplayTextEventArgs(value, text);
+            CustomDisplayText(this, e);
+            return e.DisplayText;
+        }
     }
 }

@@ -25,6 +25,8 @@ namespace DevExpress.XtraEditors
         IList Rows => ListBindingHelper.GetList(Properties.DataSource) as IList ?? new object[0];
         object Member(object row, string member) { return string.IsNullOrEmpty(member) ? row : TypeDescriptor.GetProperties(row)[member]?.GetValue(row); }
         object ValueOf(int index) { var rows = Rows; return index >= 0 && index < rows.Count ? Member(rows[index], Properties.ValueMember) : null; }
+        /// <summary>The text shown for a row's value; a grid look-up lets CustomDisplayText change it.</summary>
+        protected virtual string DisplayTextOf(object value, string text) { return text; }
         void Fill()
         {
             filling = true;
@@ -34,7 +36,7 @@ namespace DevExpress.XtraEditors
                 int sel = -1, n = 0;
                 foreach (var row in Rows)
                 {
-                    Box.Items.Add(Member(row, Properties.DisplayMember)?.ToString() ?? string.Empty);
+                    Box.Items.Add(DisplayTextOf(Member(row, Properties.ValueMember), Member(row, Properties.DisplayMember)?.ToString() ?? string.Empty));
                     if (Equals(Member(row, Properties.ValueMember), EditValue)) sel = n;
                     n++;
                 }
