@@ -16,7 +16,20 @@ namespace DevExpress.XtraToolbox
         public ToolboxControl()
         {
             list.LargeImageList = images;
-            list.ItemDrag += (s, e) => { var item = (e.Item as ListViewItem)?.Tag as ToolboxItem; if (item == null) return; var a = new ToolboxDragItemStartEventArgs(item); DragItemStart?.Invoke(this, a); if (!a.Cancel) DoDragDrop(item, DragDropEffects.Move); };
+            list.ItemDrag += (s, e) =>
+            {
+                var item = (e.Item as ListViewItem)?.Tag as ToolboxItem;
+                if (item == null) return;
+                var start = new ToolboxDragItemStartEventArgs(item);
+                DragItemStart?.Invoke(this, start);
+                if (start.Cancel) return;
+                // The move event reports the pointer on the screen while the item is dragged; the drop event follows the drag.
+                QueryContinueDragEventHandler move = (o, q) => DragItemMove?.Invoke(this, new ToolboxDragItemMoveEventArgs(item) { Location = Control.MousePosition });
+                list.QueryContinueDrag += move;
+                try { list.DoDragDrop(item, DragDropEffects.Copy | DragDropEffects.Move); }
+                finally { list.QueryContinueDrag -= move; }
+                RaiseDragItemDrop(item, ControlAt(Control.MousePosition));
+            };
             list.DoubleClick += (s, e) => { if (list.SelectedItems.Count > 0) ItemDoubleClick?.Invoke(this, new ToolboxItemDoubleClickEventArgs((ToolboxItem)list.SelectedItems[0].Tag)); };
             Controls.Add(list);
             Groups.Changed += (s, e) => Rebuild();
@@ -35,6 +48,17 @@ namespace DevExpress.XtraToolbox
         /// <summary>Raises DragItemDrop for an item dropped on a control of the form.</summary>
         public void RaiseDragItemDrop(ToolboxItem item, Control target) { DragItemDrop?.Invoke(this, new ToolboxDragItemDropEventArgs(item, target)); }
         public void RaiseDragItemMove(ToolboxItem item) { DragItemMove?.Invoke(this, new ToolboxDragItemMoveEventArgs(item)); }
+        Control ControlAt(Point screen)
+        {
+            Control c = FindForm();
+            while (c != null)
+            {
+                var child = c.GetChildAtPoint(c.PointToClient(screen), GetChildAtPointSkip.Invisible);
+                if (child == null) break;
+                c = child;
+            }
+            return c;
+        }
         internal void Rebuild()
         {
             list.Items.Clear();
