@@ -40,6 +40,7 @@ namespace DevExpress.XtraEditors.Repository
                 var fs = DisplayFormat.FormatString;
                 return fs.Contains("{") ? string.Format(fs, value) : f.ToString(fs, null);
             }
+            if (value is DateTime d) return d.TimeOfDay == TimeSpan.Zero ? d.ToShortDateString() : d.ToString("g");
             return value.ToString();
         }
         public virtual void Assign(RepositoryItem item) { if (item == null) return; Name = item.Name; ReadOnly = item.ReadOnly; NullText = item.NullText; Appearance.Assign(item.Appearance); }
