@@ -62,6 +62,17 @@ namespace DevExpress.XtraGrid
             tile.RaiseItemDrop(from, to);
         };
         table.CellClick += (s, e) => { if (e.RowIndex >= 0) mainView?.OnRowClick(e.RowIndex); };
+        table.ColumnHeaderMouseClick += (s, e) =>
+        {
+            // A header click sorts by that column (again: the other way round), as the DevExpress grid does.
+            var view = mainView as ColumnView;
+            var cols = view?.GetShownColumns();
+            if (cols == null || e.ColumnIndex < 0 || e.ColumnIndex >= cols.Count || !cols[e.ColumnIndex].OptionsColumn.AllowSort) return;
+            var c = cols[e.ColumnIndex];
+            var old = view.SortInfo.Find(x => x.Column == c);
+            var order = old != null && old.SortOrder == DevExpress.Data.ColumnSortOrder.Ascending ? DevExpress.Data.ColumnSortOrder.Descending : DevExpress.Data.ColumnSortOrder.Ascending;
+            view.SortInfo.ClearAndAddRange(new[] { new DevExpress.XtraGrid.Columns.GridColumnSortInfo(c, order) });
+        };
             table.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) mainView?.OnRowDoubleClick(e.RowIndex); OnDoubleClick(EventArgs.Empty); };
             table.MouseDown += (s, e) => { mainView?.OnMouseDown(e); OnMouseDown(e); };
             table.MouseUp += (s, e) => { mainView?.OnMouseUp(e); OnMouseUp(e); };
@@ -106,6 +117,9 @@ namespace DevExpress.XtraGrid
                     DataGridViewColumn dc = c.IsImageColumn() ? (DataGridViewColumn)new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom }
                         : c.IsCheckColumn() ? new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                     dc.ReadOnly = !(view?.Editable ?? false) || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || c.IsImageColumn();
+                    dc.SortMode = DataGridViewColumnSortMode.Programmatic;
+                    var sort = view.SortInfo.Find(x => x.Column == c);
+                    if (sort != null) dc.HeaderCell.SortGlyphDirection = sort.SortOrder == DevExpress.Data.ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.Ascending;
                     dc.HeaderText = c.GetCaption();
                     if (c.Width > 0) dc.Width = c.Width;
                     table.Columns.Add(dc);
