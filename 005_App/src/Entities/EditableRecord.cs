@@ -70,8 +70,13 @@ namespace Entities
             }
         }
 
-        /// <summary>The name some callers use for Export.</summary>
+        /// <summary>The names some callers use for Export.</summary>
         public void A(T target, CloneOptions options = default)
+        {
+            Export(target, options);
+        }
+
+        public void CopyTo(T target, CloneOptions options = default)
         {
             Export(target, options);
         }

@@ -12,6 +12,7 @@ using System.Linq;
 using App.PupilMarks;
 using ClassBook.Forms;
 using Entities;
+using f = Entities.ChecklistPupil;
 
 namespace App.Classroom
 {

@@ -20,6 +20,7 @@ using App.Classroom;
 using Selriro.Core;
 using ClassBook.Forms;
 using Entities;
+using f = Entities.ChecklistPupil;
 using Localization;
 
 namespace App.Classroom

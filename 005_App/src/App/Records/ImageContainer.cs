@@ -6,10 +6,14 @@ namespace App.Records
     /// <summary>
     /// The image container beside a database file: all files of the images folder packed into
     /// one file (count, then name, length and bytes of each file), encrypted as a whole through
-    /// IImageStore.Encrypt.
+    /// IImageStore.Encrypt, behind the 4 bytes "SLRC". Write never replaces a file without that
+    /// marker, so a container name that comes out equal to the database's own name cannot
+    /// overwrite the database.
     /// </summary>
     public static class ImageContainer
     {
+        private static readonly byte[] Marker = Encoding.ASCII.GetBytes("SLRC");
+
         /// <summary>
         /// True when the container is missing or older than the images folder (a file added or
         /// removed) or than a file in it. The crypto service is not needed for this check.
@@ -37,6 +41,10 @@ namespace App.Records
 
         public static void Write(IImageStore store, string containerFileName, string imagesFolder, string password)
         {
+            if (File.Exists(containerFileName) && !IsContainer(containerFileName))
+            {
+                throw new IOException("Not replaced, the file is no image container: " + containerFileName);
+            }
             string[] files = Directory.GetFiles(imagesFolder);
             using (MemoryStream buffer = new MemoryStream())
             {
@@ -51,14 +59,26 @@ namespace App.Records
                         writer.Write(content);
                     }
                 }
-                File.WriteAllBytes(containerFileName, store.Encrypt(buffer.ToArray(), password));
+                byte[] body = store.Encrypt(buffer.ToArray(), password);
+                using (FileStream output = File.Create(containerFileName))
+                {
+                    output.Write(Marker, 0, Marker.Length);
+                    output.Write(body, 0, body.Length);
+                }
             }
         }
 
         /// <summary>Unpacks a container written by Write into the images folder.</summary>
         public static void Extract(string containerFileName, string imagesFolder, string password)
         {
-            byte[] plain = new DatabaseEncryptor(password, false).Decrypt(File.ReadAllBytes(containerFileName));
+            byte[] content = File.ReadAllBytes(containerFileName);
+            if (!StartsWithMarker(content))
+            {
+                throw new InvalidDataException("The file is no image container: " + containerFileName);
+            }
+            byte[] body = new byte[content.Length - Marker.Length];
+            System.Buffer.BlockCopy(content, Marker.Length, body, 0, body.Length);
+            byte[] plain = new DatabaseEncryptor(password, false).Decrypt(body);
             Directory.CreateDirectory(imagesFolder);
             using (BinaryReader reader = new BinaryReader(new MemoryStream(plain), Encoding.UTF8))
             {
@@ -70,6 +90,28 @@ namespace App.Records
                     File.WriteAllBytes(Path.Combine(imagesFolder, name), reader.ReadBytes(length));
                 }
             }
+        }
+
+        public static bool IsContainer(string fileName)
+        {
+            byte[] head = new byte[Marker.Length];
+            using (FileStream input = File.OpenRead(fileName))
+            {
+                return input.Read(head, 0, head.Length) == head.Length && StartsWithMarker(head);
+            }
+        }
+
+        private static bool StartsWithMarker(byte[] content)
+        {
+            if (content.Length < Marker.Length)
+            {
+                return false;
+            }
+            for (int i = 0; i < Marker.Length; i++)
+            {
+                if (content[i] != Marker[i]) return false;
+            }
+            return true;
         }
     }
 }

@@ -111,5 +111,6 @@ namespace App.Records{
         public IEnumerable<MarkEntry> GetMarksBySubcategory(int pupilId, int subjectId, int categoryId, FilterPeriodRange dateFilter = null) => GetByPupilSubjectCategory(pupilId, subjectId, categoryId, dateFilter);
         public MarkEntry FetchById(int markId) => GetMarkById(markId);
         public int SendData(MarkEntry mark) => Save(mark);
+        public IEnumerable<MarkEntry> GetAll(int serialEntryId, int subjectId) => CopyEntityToRow(serialEntryId, subjectId);
     }
 }

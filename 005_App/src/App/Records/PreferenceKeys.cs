@@ -16,7 +16,17 @@ namespace App.Records {
 			UpperE,
 			LowerE,
 			UpperF,
-			LowerF
+			LowerF,
+
+			// The names callers use. a: averages shown as mark names (LowerA, as GradeDisplaySettings
+			// reads it); final marks shown as mark names (LowerB). The report switches have no
+			// key that the code names; they take the next free keys.
+			a = LowerA,
+			ShowTotalMarkValueWithMarkschema = LowerA,
+			MarkschemaEnabled = LowerB,
+			ShowAverage = UpperC,
+			ShowOralMarks = LowerC,
+			ShowWrittenMarks = UpperD
 			
 		}
 		

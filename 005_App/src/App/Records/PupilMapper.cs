@@ -168,6 +168,7 @@ namespace App.Records
         public IEnumerable<Pupil2> GetPupilsFromClass(int classId) => Save(classId);
         public IEnumerable<Pupil2> GetPupilsOfClass(int classId) => Save(classId);
         public IEnumerable<Pupil2> GetAllForClass(int classId) => Save(classId);
+        public IEnumerable<Pupil2> GetPupilsByClassId(int classId) => Save(classId);
         public IEnumerable<Pupil2> EnumerateAll() => GetAll();
         public int SaveChanges(Pupil2 pupil) => Save(pupil);
         public int SaveItem(Pupil2 pupil) => Save(pupil);

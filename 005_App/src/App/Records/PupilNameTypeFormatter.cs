@@ -58,7 +58,8 @@ namespace App.Records
             return (Category)ReadInt(RoundingKey, profile, (int)defaultValue);
         }
 
-        public Category Get(int profile) => A(profile, Category.Value1);
+        /// <summary>The number format for averages, as A(profile).</summary>
+        public string Get(int profile) => A(profile);
 
         public void A(Category roundingMethod, int profile)
         {
@@ -110,13 +111,24 @@ namespace App.Records
         /// </summary>
         public string A(string firstName, string lastName)
         {
-            firstName = firstName ?? string.Empty;
-            lastName = lastName ?? string.Empty;
             if (nameType == null)
             {
                 nameType = LoadPupilNameType();
             }
-            switch (nameType.Value)
+            return FormatAs(nameType.Value, firstName, lastName);
+        }
+
+        /// <summary>The caption of a name type: how it shows the words Firstname and Lastname.</summary>
+        public static string Format(Layer nameType) => FormatAs(nameType, "Firstname", "Lastname");
+
+        /// <summary>The caption of a rounding method: its name.</summary>
+        public static string GetDescription(Category roundingMethod) => roundingMethod.ToString();
+
+        private static string FormatAs(Layer nameType, string firstName, string lastName)
+        {
+            firstName = firstName ?? string.Empty;
+            lastName = lastName ?? string.Empty;
+            switch (nameType)
             {
                 case Layer.Value0: return (firstName + " " + lastName).Trim();
                 case Layer.Value1: return (lastName + " " + firstName).Trim();

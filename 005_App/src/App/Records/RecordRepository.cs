@@ -60,6 +60,7 @@ namespace App.Records {
         public IEnumerable<UserAttachment> b(int entryId) => FindByAltEntryId(entryId);
         public IEnumerable<UserAttachment> GetEntryPlanAttachment(int entryId) => FindByAltEntryId(entryId);
         public IEnumerable<UserAttachment> GetPupilAttachment(int pupilId) => Delete2222222222222222222(pupilId);
+        public IEnumerable<UserAttachment> GetAllAttachmentsByClassId(int schoolclassId) => Save(schoolclassId);
         public int a(UserAttachment attachment) => Save(attachment);
         public int RecordNewAttachment(UserAttachment attachment) => Save(attachment);
         public int A(UserAttachment attachment) => Delete2222222222222222222(attachment);

@@ -62,7 +62,7 @@ namespace App.Records
 
             AppSession session = CreateSession(fileName, password, tempFileName, readOnly);
             session.IsDefaultDatabase = isDefaultDatabase;
-            if (File.Exists(session.ImageContainerFileName))
+            if (File.Exists(session.ImageContainerFileName) && ImageContainer.IsContainer(session.ImageContainerFileName))
             {
                 ImageContainer.Extract(session.ImageContainerFileName, session.Paths.EncryptedImagesPath, password);
             }

@@ -147,21 +147,35 @@ namespace ClassBook.Forms
             this.RaisePropertyChanged(new PropertyChangedEventArgs(propName));
         }
 
-        // Names callers use: a/Init/UpdatePropertyValues start an edit (Save), C/DataHasChanged
-        // re-announce the dirty properties (Cancel).
+        // Names callers use: a/Init/Initialize/UpdatePropertyValues/Wipe start an edit (Save),
+        // SaveDataToDatabase/ApplyChanges keep the changes (GetWarnings), C/DataHasChanged/
+        // Update/Sync re-announce the dirty properties (Cancel).
         public void a() { this.Save(); }
 
         public void Init() { this.Save(); }
 
+        public void Initialize() { this.Save(); }
+
         public void UpdatePropertyValues() { this.Save(); }
+
+        public void Wipe() { this.Save(); }
+
+        public void SaveDataToDatabase() { this.GetWarnings(); }
+
+        public void ApplyChanges() { this.GetWarnings(); }
 
         public void C() { this.Cancel(); }
 
         public void DataHasChanged() { this.Cancel(); }
 
-        protected void OnPropertyChanged(string propName)
+        public void Update() { this.Cancel(); }
+
+        public void Sync() { this.Cancel(); }
+
+        /// <summary>Without a name it announces that every property may have changed.</summary>
+        public void OnPropertyChanged(string propName = null)
         {
-            this.RaisePropertyChanged(propName);
+            this.RaisePropertyChanged(new PropertyChangedEventArgs(propName));
         }
 
         protected virtual IList<string> GetAdditionalReverts()
