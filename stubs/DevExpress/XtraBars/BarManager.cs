@@ -49,7 +49,7 @@ namespace DevExpress.XtraBars
                 strip.Visible = bar.Visible;
                 bar.Strip = strip;
                 host.Controls.Add(strip);
-                if (host.Height < strip.PreferredSize.Height && bar.DockStyle != BarDockStyle.Standalone) host.Height = strip.PreferredSize.Height;
+                if (host.Height < 10 && bar.DockStyle != BarDockStyle.Standalone) host.Height = Math.Min(strip.PreferredSize.Height, 32);
             }
         }
         static DockStyle ToDock(BarDockStyle s)
