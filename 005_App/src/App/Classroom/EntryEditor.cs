@@ -5,6 +5,7 @@ using System.Linq;
 using App.PupilMarks;
 using App.Records;
 using Entities;
+using Category = Entities.Category;
 using Localization;
 using SeatingPlans;
 using Selriro.Core;

@@ -1,6 +1,7 @@
 using App.PupilMarks;
 using App.Records;
 using Entities;
+using Category = Entities.Category;
 using Localization;
 using System;
 using System.Collections.Generic;

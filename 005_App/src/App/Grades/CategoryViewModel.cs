@@ -7,6 +7,7 @@
  */
 using App.Records;
 using Entities;
+using Category = Entities.Category;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
