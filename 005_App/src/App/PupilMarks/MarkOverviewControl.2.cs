@@ -140,7 +140,7 @@ namespace App.PupilMarks
                 Cursor.Current = Cursors.WaitCursor;
                 if (reminder != null)
                 {
-                    ReminderEditor.Append(reminder, this, editValue.MainDataSource.ControllerManager);
+                    ReminderEditor.EditReminder(reminder, this, editValue.MainDataSource.ControllerManager);
                 }
                 Cursor.Current = Cursors.Default;
             }

@@ -17,6 +17,18 @@ namespace Selriro.Reporting
             MarkSystem = markSystem;
         }
 
+        /// <summary>
+        /// Settings from the preferences: whether averages show, oral and written marks show, how the
+        /// average is shown (a preference value) and the mark system; averages use two decimals.
+        /// </summary>
+        public ReportMarkSettings(bool checkValidity, bool hightestIsBest, bool roundValues, MarkSystem averageMode, MarkSystem markSystem)
+            : this(checkValidity, hightestIsBest, roundValues, "0.00", markSystem)
+        {
+            AverageMode = averageMode;
+        }
+
+        public MarkSystem AverageMode { get; }
+
         public bool CheckValidity { get; }
 
         public bool HighestIsBest { get; }
