@@ -39,6 +39,13 @@ namespace Selriro.Core
                 catch (UnauthorizedAccessException)
                 {
                 }
+                catch (ArgumentException)
+                {
+                    // An invalid file name (the log's name parts are hidden strings) leaves the entry in memory too.
+                }
+                catch (NotSupportedException)
+                {
+                }
             }
         }
     }
