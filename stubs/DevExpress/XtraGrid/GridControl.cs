@@ -30,7 +30,49 @@ namespace DevExpress.XtraGrid
             table.CellValuePushed += (s, e) => (mainView as ColumnView)?.SetCellValueFromGrid(e.RowIndex, e.ColumnIndex, e.Value);
             table.CurrentCellChanged += (s, e) => { if (updating == 0 && table.CurrentCell != null) (mainView as ColumnView)?.SetFocusedRowFromGrid(table.CurrentCell.RowIndex); };
             table.SelectionChanged += (s, e) => { if (updating == 0) (mainView as ColumnView)?.OnGridSelectionChanged(); };
-            table.CellClick += (s, e) => { if (e.RowIndex >= 0) mainView?.OnRowClick(e.RowIndex); };
+            table.CellFormatting += (s, e) =>
+        {
+            if (!(mainView is DevExpress.XtraGrid.Views.Tile.TileView tile) || e.RowIndex < 0) return;
+            Color[] colors;
+            try { colors = tile.RowColors(e.RowIndex); } catch (Exception) { return; }
+            if (colors == null) return;
+            if (!colors[0].IsEmpty) e.CellStyle.BackColor = colors[0];
+            if (!colors[1].IsEmpty) e.CellStyle.ForeColor = colors[1];
+        };
+        int dragRow = -1;
+        Point dragStart = Point.Empty;
+        table.AllowDrop = true;
+        table.MouseDown += (s, e) => { dragRow = (mainView as DevExpress.XtraGrid.Views.Tile.TileView)?.AllowDragRows == true ? RowAt(e.Location) : -1; dragStart = e.Location; };
+        table.MouseMove += (s, e) =>
+        {
+            if (dragRow < 0 || e.Button != MouseButtons.Left) return;
+            if (Math.Abs(e.X - dragStart.X) < SystemInformation.DragSize.Width && Math.Abs(e.Y - dragStart.Y) < SystemInformation.DragSize.Height) return;
+            int row = dragRow;
+            dragRow = -1;
+            table.DoDragDrop(row, DragDropEffects.Move);
+        };
+        table.DragOver += (s, e) => e.Effect = e.Data.GetDataPresent(typeof(int)) ? DragDropEffects.Move : DragDropEffects.None;
+        table.DragDrop += (s, e) =>
+        {
+            var tile = mainView as DevExpress.XtraGrid.Views.Tile.TileView;
+            if (tile == null || !e.Data.GetDataPresent(typeof(int))) return;
+            int from = (int)e.Data.GetData(typeof(int)), to = RowAt(table.PointToClient(new Point(e.X, e.Y)));
+            if (to < 0 || !tile.MoveRow(from, to)) return;
+            RefreshDataSource();
+            tile.RaiseItemDrop(from, to);
+        };
+        table.CellClick += (s, e) => { if (e.RowIndex >= 0) mainView?.OnRowClick(e.RowIndex); };
+        table.ColumnHeaderMouseClick += (s, e) =>
+        {
+            // A header click sorts by that column (again: the other way round), as the DevExpress grid does.
+            var view = mainView as ColumnView;
+            var cols = view?.GetShownColumns();
+            if (cols == null || e.ColumnIndex < 0 || e.ColumnIndex >= cols.Count || !cols[e.ColumnIndex].OptionsColumn.AllowSort) return;
+            var c = cols[e.ColumnIndex];
+            var old = view.SortInfo.Find(x => x.Column == c);
+            var order = old != null && old.SortOrder == DevExpress.Data.ColumnSortOrder.Ascending ? DevExpress.Data.ColumnSortOrder.Descending : DevExpress.Data.ColumnSortOrder.Ascending;
+            view.SortInfo.ClearAndAddRange(new[] { new DevExpress.XtraGrid.Columns.GridColumnSortInfo(c, order) });
+        };
             table.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) mainView?.OnRowDoubleClick(e.RowIndex); OnDoubleClick(EventArgs.Empty); };
             table.MouseDown += (s, e) => { mainView?.OnMouseDown(e); OnMouseDown(e); };
             table.MouseUp += (s, e) => { mainView?.OnMouseUp(e); OnMouseUp(e); };
@@ -75,6 +117,9 @@ namespace DevExpress.XtraGrid
                     DataGridViewColumn dc = c.IsImageColumn() ? (DataGridViewColumn)new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom }
                         : c.IsCheckColumn() ? new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                     dc.ReadOnly = !(view?.Editable ?? false) || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || c.IsImageColumn();
+                    dc.SortMode = DataGridViewColumnSortMode.Programmatic;
+                    var sort = view.SortInfo.Find(x => x.Column == c);
+                    if (sort != null) dc.HeaderCell.SortGlyphDirection = sort.SortOrder == DevExpress.Data.ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.Ascending;
                     dc.HeaderText = c.GetCaption();
                     if (c.Width > 0) dc.Width = c.Width;
                     table.Columns.Add(dc);
