@@ -26,7 +26,7 @@ namespace ClassBook.Forms
             try
             {
                 this.workspaceManager.CaptureWorkspace(originalWorkspaceName, true);
-                var dbFullPath = System.IO.Path.Combine(SelriroApplication.GetLocalAppDataPath(StringTable.CachedString412(), true), StringTable.DatabaseFileName());
+                var dbFullPath = System.IO.Path.Combine(SelriroApplication.GetLocalAppDataPath(StringTable.CachedString412(), true), StringTable.GetDockArrangementFileName());
                 var loaded = this.workspaceManager.LoadWorkspace(this.workspaceName, dbFullPath);
                 if (loaded)
                 {

@@ -114,6 +114,7 @@ namespace SeatingPlans
                     return;
                 }
                 model.Save(plan);
+                hub.SeatingplanController.Save(plan);
                 foreach (StationRecord seat in model.Seats)
                 {
                     seat.StationSpacing = plan.Id;

@@ -1,0 +1,69 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using Entities;
+using Category = Entities.Category;
+using Xunit;
+
+namespace Tests.App
+{
+    public class ReportTests
+    {
+        private static object call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        }
+
+        private static void setField(object target, string field, object value)
+        {
+            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
+        }
+
+        private static SchoolClass saveClass(AppDatabase db)
+        {
+            var cls = new SchoolClass { Id = -1, Name = "5a", Room = "R1", Year = "2026" };
+            db.Hub.ClassController.Save(cls);
+            return cls;
+        }
+
+        private static SubjectInfo saveSubject(AppDatabase db, int classId, string name)
+        {
+            var subject = new SubjectInfo { Id = -1, Schoolclass = classId, Subject = name };
+            db.Hub.SubjectController.Save(subject);
+            return subject;
+        }
+
+        private static PupilEntry saveEntry(AppDatabase db, int classId, int pupilId, int subjectId, string title, DateTime date, int type = 0)
+        {
+            var entry = new PupilEntry { Id = -1, E_cid = classId, Pupil_id = pupilId, Subject_id = subjectId, Title = title, Date = date, Description = "", Type = type };
+            db.Hub.EntryController.Save(entry);
+            return entry;
+        }
+
+        [Fact]
+        public void ClassEntriesReportTreeIsClassSubjectEntries()
+        {
+            using (var db = new AppDatabase())
+            {
+                SchoolClass cls = saveClass(db);
+                SubjectInfo math = saveSubject(db, cls.Id, "Mathe");
+                var kind = new Category { Id = -1, Name = "Klassenarbeit", ShortText = "KA", Type = 3, OnFirstIndex = 1 };
+                db.Hub.CategoryController.Save(kind);
+                saveEntry(db, cls.Id, -1, math.Id, "Test", DateTime.Today, kind.Id);
+                var model = db.Context.ClassEntriesWidgetControlDataSource;
+                model.SelectedClassId = cls.Id;
+
+                // ClassEntriesWidget.createReportData as its print button calls it (the widget's bindings name blank strings).
+                var widget = (SeatingPlans.ClassEntriesWidget)FormatterServices.GetUninitializedObject(typeof(SeatingPlans.ClassEntriesWidget));
+                setField(widget, "editValue", model);
+                var report = (Selriro.Reporting.ClassEntryMainReportDatasource)call(widget, "createReportData");
+
+                Assert.Equal("5a", report.Course.Name);
+                Selriro.Reporting.ClassEntrySubject subject = report.Course.Subjects.Single();
+                Assert.Equal("Mathe", subject.Name);
+                Assert.Equal("Test", subject.ClassEntryCategories.Single().ClassEntries.Single().Title);
+            }
+        }
+    }
+}

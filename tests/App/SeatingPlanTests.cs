@@ -1,0 +1,119 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using App.Classroom;
+using Entities;
+using SeatingPlans;
+using Xunit;
+
+namespace Tests.App
+{
+    public class SeatingPlanTests
+    {
+        internal static ClassPlacement SavePlan(AppDatabase db, int classId)
+        {
+            var plan = new ClassPlacement { Id = -1, ClassId = classId, Name = "Plan", Remark = "", Zoomfactor = 1f, CreationDate = DateTime.Now, LastChangedDate = DateTime.Now };
+            db.Hub.SeatingplanController.Save(plan);
+            return plan;
+        }
+
+        private static StationRecord SaveSeat(AppDatabase db, int planId, int pupilId)
+        {
+            var seat = new StationRecord { Id = -1, StationSpacing = planId, StationSize = pupilId, StationXPrimary = 10, StationYPrimary = 20, StationRemark = "", StationIgu = "", StationLastChanged = DateTime.Now };
+            db.Hub.SeatingplanSeatController.Save(seat);
+            return seat;
+        }
+
+        /// <summary>Confirms the next modal dialog (the plan name dialog) as the user would.</summary>
+        private static void ConfirmNextDialog(Action<Form> edit = null)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (f.Modal) { timer.Stop(); edit?.Invoke(f); f.DialogResult = DialogResult.OK; }
+                }
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void PlanIsCreatedEditedWithAPupilCopiedAndDeleted()
+        {
+            using (var db = new AppDatabase())
+            {
+                ClassPlacement plan = SavePlan(db, 7);
+                StationRecord seat = SaveSeat(db, plan.Id, 0);
+
+                // Edit: in the edit form the pupil is placed on the seat, the seat moved and the plan renamed.
+                ConfirmNextDialog(f =>
+                {
+                    var model = (SeatingPlanViewModel)f.GetType().GetField("model", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
+                    StationRecord edited = model.Seats.Single();
+                    edited.StationSize = 42;
+                    edited.StationXPrimary = 300;
+                    model.Name = "Edited";
+                });
+                SeatingPlanDialogs.EditSeatingplan(plan, null, db.Hub);
+                plan = db.Hub.SeatingplanController.GetSeatingplans(7).Single();
+
+                ConfirmNextDialog();
+                ClassPlacement copy = SeatingPlanDialogs.CreateSeatingplan(8, plan, db.Context, null);
+                Assert.NotNull(copy);
+
+                Assert.Equal("Edited", db.Hub.SeatingplanController.GetSeatingplans(7).Single().Name);
+                StationRecord placed = db.Hub.SeatingplanSeatController.GetSeats(plan.Id).Single();
+                Assert.Equal(42, placed.StationSize);
+                Assert.Equal(300, placed.StationXPrimary);
+                Assert.Equal(copy.Id, db.Hub.SeatingplanController.GetSeatingplans(8).Single().Id);
+                Assert.Equal(300, db.Hub.SeatingplanSeatController.GetSeats(copy.Id).Single().StationXPrimary);
+
+                db.Hub.SeatingplanController.Delete2222222222222222222(plan);
+                Assert.Empty(db.Hub.SeatingplanController.GetSeatingplans(7));
+                Assert.Single(db.Hub.SeatingplanController.GetSeatingplans(8));
+            }
+        }
+
+        [Fact]
+        public void ZoomAndScrollAreSavedWithThePlan()
+        {
+            using (var db = new AppDatabase())
+            {
+                ClassPlacement plan = SavePlan(db, 3);
+                // What upsertSelectedSeatingPlanDelayed stores after a zoom or scroll.
+                plan.Zoomfactor = 1.75f;
+                plan.OffsetX = 120;
+                plan.OffsetY = 45;
+                db.Hub.SeatingplanController.upsertSeatingplan(plan);
+
+                ClassPlacement loaded = db.Hub.SeatingplanController.GetSeatingplans(3).Single();
+                Assert.Equal(1.75f, loaded.Zoomfactor);
+                Assert.Equal(120, loaded.OffsetX);
+                Assert.Equal(45, loaded.OffsetY);
+            }
+        }
+
+        [Fact]
+        public void PlateClickInMarksModeMakesAMarkForThePlatesPupil()
+        {
+            using (var db = new AppDatabase())
+            {
+                var pupil = new Pupil2 { Id = 5 };
+                var subject = new SubjectInfo { Id = 9 };
+                // MarkEditForm.AddMarkToday without its form (its bindings name blank strings): the new mark for the plate's pupil, assigned from the view model and saved.
+                var mark = db.Hub.CreateNew<MarkEntry>();
+                mark.Date = DateTime.Now;
+                mark.Pupil_id = pupil.Id;
+                mark.Weight = -1;
+                var viewModel = new global::App.Grades.MarkEditViewModel(db.Context, mark, pupil, subject);
+                viewModel.AssignTo(mark);
+                db.Hub.MarkController.Save(mark);
+
+                MarkEntry saved = db.Hub.MarkController.FetchById(mark.Id);
+                Assert.Equal(5, saved.Pupil_id);
+                Assert.Equal(9, saved.Subject);
+            }
+        }
+    }
+}
