@@ -290,7 +290,7 @@ namespace SeatingPlans
 							AppSession result = SqliteConnectionProvider.CreateSqLiteDatabase(e.NewDatabasePath, e.Password);
 							dbSettings = new DatabaseSettings()
 							{
-								DatabaseFileName = e.NewDatabasePath
+								DatabaseFileName = e.NewDatabasePath, Password = e.Password
 							};
 							q = new AppContext(result);
 						}
@@ -919,7 +919,7 @@ namespace SeatingPlans
 			{
 				// Hands the selection's current internal encryption password to the password
 				// change dialog.
-				PasswordChangeDialog.Create(selriroMainForm, this.selectedDocument.DatabaseResult.InternalEncryptionPassword);
+				this.selectedDocument.DatabaseResult.InternalEncryptionPassword = PasswordChangeDialog.Create(selriroMainForm, this.selectedDocument.DatabaseResult.InternalEncryptionPassword) ?? this.selectedDocument.DatabaseResult.InternalEncryptionPassword;
 			}
 			catch (Exception ex)
 			{

@@ -50,6 +50,12 @@ namespace App.Records
             byte[] content = File.ReadAllBytes(fileName);
             if (DatabaseEncryptor.IsEncrypted(content))
             {
+                // The open paths pass an empty password: the database's password is the one kept
+                // in the database settings (NewDocument, PasswordChangeDialog store it there).
+                if (string.IsNullOrEmpty(password))
+                {
+                    password = Selriro.SelriroApplication.GetDatabasePassword();
+                }
                 content = new DatabaseEncryptor(password, false).Decrypt(content);
             }
             else if (!IsPlainSqlite(content))
