@@ -125,6 +125,7 @@ namespace DevExpress.XtraGrid
                     table.Columns.Add(dc);
                 }
                 table.ReadOnly = !(view?.Editable ?? false);
+            table.MultiSelect = (view as DevExpress.XtraGrid.Views.Grid.GridView)?.OptionsSelection.MultiSelect ?? (view as DevExpress.XtraGrid.Views.Tile.TileView)?.OptionsSelection.MultiSelect ?? false;
                 table.RowCount = cols.Count == 0 ? 0 : (view?.RowCount ?? 0);
                 if (view != null && view.FocusedRowHandle >= 0 && view.FocusedRowHandle < table.RowCount && cols.Count > 0)
                     table.CurrentCell = table.Rows[view.FocusedRowHandle].Cells[0];
