@@ -65,5 +65,30 @@ namespace Tests.App
                 Assert.Equal("Test", subject.ClassEntryCategories.Single().ClassEntries.Single().Title);
             }
         }
+
+        [Fact]
+        public void PupilReportDataHasThePupilsSubjectsAndEntries()
+        {
+            using (var db = new AppDatabase())
+            {
+                SchoolClass cls = saveClass(db);
+                SubjectInfo math = saveSubject(db, cls.Id, "Mathe");
+                saveEntry(db, cls.Id, 5, math.Id, "Hausaufgabe", DateTime.Today);
+                var oral = new Category { Id = -1, Name = "Muendlich", ShortText = "M", Type = 1, Option1 = 1, CategoryValue = 1 };
+                db.Hub.CategoryController.Save(oral);
+                db.Hub.MarkController.Save(new MarkEntry { Id = -1, Name = "2", Mark_value = 2, Pupil_id = 5, Subject = math.Id, Kind = oral.Id, Weight = 1, Date = DateTime.Today, Description = "", Note = "" });
+                db.Context.SelectedClass = cls;
+
+                // MainForm.4 createReportData as the pupil report button calls it (MainForm itself cannot open: its bindings name blank strings).
+                var form = (ClassBook.Forms.MainForm)FormatterServices.GetUninitializedObject(typeof(ClassBook.Forms.MainForm));
+                setField(form, "editValue", db.Context);
+                var pupils = new global::App.PupilMarks.PupilCollection(new[] { new Pupil2 { Id = 5, LastName = "Muster", FirstName = "Max", ClassId = cls.Id } }.ToList(), db.Hub.PictureController, db.Hub.PreferenceController);
+                var report = (System.Collections.Generic.IEnumerable<Selriro.Reporting.PupilreportViewModel>)call(form, "createReportData", pupils);
+
+                Selriro.Reporting.ReportSubject mathReport = report.Single().Subjects.Single(s => s.Id == math.Id);
+                Assert.Equal(2f, (float)mathReport.MarkCategories.Single(c => c.Name == "Muendlich").Marks.Single().MarkValue);
+                Assert.Equal("Hausaufgabe", mathReport.PupilEntryCategories.Single().PupilEntries.Single().Title);
+            }
+        }
     }
 }

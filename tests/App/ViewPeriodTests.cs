@@ -25,7 +25,7 @@ namespace Tests.App
                 db.Context.SetDateFilter(db.Hub.TimeperiodController.GetAll().Single());
                 Assert.Equal(new DateTime(2026, 3, 10), widget.Classentries.Single().Date);
 
-                db.Context.SetDateFilter(null);
+                db.Context.SetDateFilter(new TimeperiodEntity { Id = 0 }); // the popup's "all" entry
                 Assert.Equal(2, widget.Classentries.Count);
             }
         }
