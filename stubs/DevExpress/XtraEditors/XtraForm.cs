@@ -11,6 +11,12 @@ namespace DevExpress.XtraEditors
 {
     public class XtraForm : Form
     {
+        /// <summary>The screen's DPI (Control.DeviceDpi is missing on Mono's WinForms).</summary>
+        public new int DeviceDpi
+        {
+            get { using (var g = System.Drawing.Graphics.FromHwnd(System.IntPtr.Zero)) return (int)System.Math.Round(g.DpiX); }
+        }
+
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public Utils.Svg.SvgImage IconOptionsSvgImage { get; set; }
         public FormIconOptions IconOptions { get; } = new FormIconOptions();

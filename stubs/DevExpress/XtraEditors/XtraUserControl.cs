@@ -11,6 +11,12 @@ namespace DevExpress.XtraEditors
 {
     public class XtraUserControl : UserControl
     {
+        /// <summary>The screen's DPI (Control.DeviceDpi is missing on Mono's WinForms).</summary>
+        public new int DeviceDpi
+        {
+            get { using (var g = System.Drawing.Graphics.FromHwnd(System.IntPtr.Zero)) return (int)System.Math.Round(g.DpiX); }
+        }
+
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 }

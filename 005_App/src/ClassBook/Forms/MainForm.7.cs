@@ -26,7 +26,7 @@ namespace ClassBook.Forms
     public partial class MainForm : DevExpress.XtraBars.Ribbon.RibbonForm, IDocumentView
     {
         #region static fields
-        static readonly Guid classInfoButtonId = new Guid("_f6c00990-f3fb-4881-9b6d-6fdc8af16ec6");
+        static readonly Guid classInfoButtonId = new Guid("f6c00990-f3fb-4881-9b6d-6fdc8af16ec6");
         static string originalWorkspaceName = "Finstatt9999";
         #endregion
 
