@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using Strings = Localization.StringTable;
 using mmjBase = Entities.Category;
 using mmjSport = Entities.DatedItem;
-using mmjSchoolclass = App.Records.MarkCalculator;
+using mmjSchoolclass = App.PupilMarks.MarkCalculator;
 
 namespace App.Grades
 {
