@@ -10,6 +10,10 @@ using DevExpress.XtraScheduler.Commands;
 using DevExpress.XtraScheduler.Drawing;
 using DevExpress.XtraScheduler.Drawing.Internal;
 using DevExpress.XtraScheduler.Native;
+using DevExpress.XtraScheduler.Internal;
+using DevExpress.XtraScheduler.Services;
+using DevExpress.XtraScheduler.Services.Internal.Implementation;
+using DevExpress.Utils.Drawing;
 using Xunit;
 
 namespace Tests.Library001 {
@@ -82,6 +86,209 @@ namespace Tests.Library001 {
 			Assert.Equal(Monday.AddDays(1), visible[0].Start);
 			new AgendaViewMovePrevInterval(control).Execute();
 			Assert.Equal(Monday.AddDays(6), control.Selection.Interval.Start);
+		}
+
+		static AgendaViewInfo AgendaWeek(SchedulerControl control, params Appointment[] appointments) {
+			AgendaViewInfo viewInfo = new AgendaViewInfo(control.AgendaView);
+			viewInfo.PreliminaryLayoutResult.CellContainers.Add(new SchedulerViewCellContainer());
+			AppointmentBaseCollection collection = new AppointmentBaseCollection();
+			collection.AddRange(appointments);
+			new AgendaViewAppointmentsCalculator().CalculateAppointmentViewInfos(collection, new TimeInterval(Monday, Monday.AddDays(7)), new TimeZoneHelper(), viewInfo, viewInfo.PreliminaryLayoutResult);
+			return viewInfo;
+		}
+
+		[Fact]
+		public void AgendaAppointmentCommandsWalkTheRowsOneByOne() {
+			SchedulerControl control = new SchedulerControl();
+			AgendaViewInfo viewInfo = AgendaWeek(control, new Appointment(Monday.AddHours(8), Monday.AddHours(9), "one day"),
+				new Appointment(Monday.AddDays(1).AddHours(14), Monday.AddDays(4).AddHours(12), "trip"));
+			new AgendaViewSelectNextAppointmentCommand(control).Execute();
+			Assert.Equal("one day", control.SelectedAppointments[0].Subject);
+			new AgendaViewSelectNextAppointmentCommand(control).Execute();
+			new AgendaViewSelectNextAppointmentCommand(control).Execute();
+			Assert.Equal(4, viewInfo.SelectedRow.Date.Day);
+			new AgendaViewSelectPrevAppointment(control).Execute();
+			Assert.Equal("trip", control.SelectedAppointments[0].Subject);
+			Assert.Equal(3, viewInfo.SelectedRow.Date.Day);
+		}
+
+		class EditFormState : ISchedulerStateService {
+			public bool IsModalFormOpened { get; set; }
+		}
+
+		[Fact]
+		public void OpenNextAppointmentMovesOnlyWhileTheEditFormIsOpen() {
+			SchedulerControl control = new SchedulerControl();
+			SchedulerDataStorage storage = new SchedulerDataStorage();
+			storage.Appointments.Items.AddRange(new[] {
+				new Appointment(Monday.AddHours(8), Monday.AddHours(9), "first"),
+				new Appointment(Monday.AddDays(1).AddHours(10), Monday.AddDays(1).AddHours(11), "second"),
+			});
+			control.DataStorage = storage;
+			AgendaWeek(control, storage.Appointments.Items.ToArray());
+			control.SelectedAppointments.Add(storage.Appointments.Items[0]);
+			EditFormState form = new EditFormState();
+			control.AddService<ISchedulerStateService>(form);
+			new OpenNextAppointmentCommand(control).Execute();
+			Assert.Equal("first", control.SelectedAppointments[0].Subject);
+			Assert.False(control.ShowAnotherEditAppointmentForm);
+			form.IsModalFormOpened = true;
+			new OpenNextAppointmentCommand(control).Execute();
+			Assert.Equal("second", control.SelectedAppointments[0].Subject);
+			Assert.True(control.ShowAnotherEditAppointmentForm);
+			new OpenPrevAppointmentCommand(control).Execute();
+			Assert.Equal("first", control.SelectedAppointments[0].Subject);
+		}
+
+		[Fact]
+		public void SwitchActiveTabMakesTheResourceActiveAndSelected() {
+			SchedulerControl control = new SchedulerControl();
+			Resource room = new Resource(12, "Room 12");
+			int changes = 0;
+			control.Changed += (s, e) => changes++;
+			new SwitchActiveTabCommand(control).ForceExecute(new SwitchActiveTabCommandUIState { ResourceCategoryId = "Rooms", Resource = room });
+			Assert.Same(room, control.ResourceCategoryController.GetActiveResource("Rooms"));
+			Assert.Same(room, control.Selection.Resource);
+			Assert.Equal(1, changes);
+		}
+
+		[Fact]
+		public void TimelineSelectionShiftsTheDatesOnlyWhenOutsideTheVisibleOnes() {
+			SchedulerControl control = new SchedulerControl();
+			Resource room = new Resource(12, "Room 12");
+			control.ActiveView = control.TimelineView;
+			TimeIntervalCollection visible = control.TimelineView.InnerView.InnerVisibleIntervals;
+			visible.Add(new TimeInterval(Monday, TimeSpan.FromDays(1)));
+			visible.Add(new TimeInterval(Monday.AddDays(2), TimeSpan.FromDays(1)));
+			TimelineViewSetSelectionWinCommand inside = new TimelineViewSetSelectionWinCommand(control, new TimeInterval(Monday.AddDays(1).AddHours(12), TimeSpan.FromHours(1)), room);
+			inside.Execute();
+			Assert.False(inside.DateChanged);
+			Assert.Equal(Monday, visible[0].Start);
+			TimelineViewSetSelectionWinCommand outside = new TimelineViewSetSelectionWinCommand(control, new TimeInterval(Monday.AddDays(9), TimeSpan.FromHours(1)), room);
+			outside.Execute();
+			Assert.True(outside.DateChanged);
+			Assert.Equal(Monday.AddDays(9), visible[0].Start);
+		}
+
+		[Fact]
+		public void TabAreaPainterDrawsTheVisibleTabs() {
+			BaseHeaderAppearance appearance = new BaseHeaderAppearance();
+			TabArea area = new TabArea(appearance) { Bounds = new Rectangle(0, 0, 200, 22) };
+			foreach (string caption in new[] { "Ms Berger", "Gym" })
+				area.HeaderTabs.Add(new Tab(appearance, caption));
+			TabAreaFlatPainter painter = new TabAreaFlatPainter(false, new SchedulerHeaderTabPainter(false));
+			area.CalcLayout(GraphicsCachePool.GetCache(), area.CalculateHeaderPreliminaryLayout(GraphicsCachePool.GetCache(), painter));
+			using (Bitmap bitmap = new Bitmap(200, 30)) {
+				using (Graphics graphics = Graphics.FromImage(bitmap)) {
+					graphics.Clear(Color.White);
+					painter.Draw(new GraphicsCache(graphics), area, null);
+				}
+				int inked = 0;
+				for (int x = 0; x < 200; x++)
+					for (int y = 0; y < 22; y++)
+						if (bitmap.GetPixel(x, y).ToArgb() != Color.White.ToArgb()) inked++;
+				Assert.True(inked > 100);
+				Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(100, 27).ToArgb());
+			}
+		}
+
+		static SchedulerViewCellContainer Row(Resource resource, DateTime start, TimeSpan step, int count, int cellWidth, int top, int height) {
+			SchedulerViewCellContainer row = new SchedulerViewCellContainer { Resource = resource, Bounds = new Rectangle(0, top, cellWidth * count, height), LastVisibleIndex = count - 1 };
+			for (int i = 0; i < count; i++)
+				row.Cells.Add(new SchedulerViewCellBase(new TimeInterval(start + TimeSpan.FromTicks(step.Ticks * i), step), new Rectangle(i * cellWidth, top, cellWidth, height)));
+			return row;
+		}
+
+		class MonthInfo : MonthViewInfo {
+			public MonthInfo(MonthView view) : base(view) { }
+			public override MoreButtonsCalculator CreateMoreButtonsCalculator() { return new MonthViewMoreButtonsCalculator(this); }
+		}
+
+		static SchedulerControl MonthWeek(out SchedulerViewCellContainer week) {
+			SchedulerControl control = new SchedulerControl();
+			SchedulerDataStorage storage = new SchedulerDataStorage();
+			storage.Appointments.Items.AddRange(new[] {
+				new Appointment(Monday.AddDays(1).AddHours(9), Monday.AddDays(3).AddHours(15), "trip"),
+				new Appointment(Monday.AddDays(2).AddHours(8), Monday.AddDays(2).AddHours(9), "a"),
+				new Appointment(Monday.AddDays(2).AddHours(10), Monday.AddDays(2).AddHours(11), "b"),
+				new Appointment(Monday.AddDays(2).AddHours(14), Monday.AddDays(2).AddHours(15), "c"),
+			});
+			control.DataStorage = storage;
+			MonthInfo viewInfo = new MonthInfo(control.MonthView);
+			week = Row(null, Monday, TimeSpan.FromDays(1), 7, 100, 0, 62);
+			viewInfo.PreliminaryLayoutResult.CellContainers.Add(week);
+			new MonthViewAppointmentPreliminaryLayoutCalculator(viewInfo).CalculateLayout();
+			new MonthViewAppointmentFinalLayoutCalculator(viewInfo, GraphicsCachePool.GetCache()).CalculateLayout();
+			return control;
+		}
+
+		[Fact]
+		public void MonthLayoutStacksAppointmentsAndPutsTheOverflowInAMoreButton() {
+			MonthWeek(out SchedulerViewCellContainer week);
+			AppointmentViewInfo trip = week.AppointmentViewInfos.Single(v => v.Appointment.Subject == "trip");
+			Assert.Equal(new Rectangle(101, 1, 298, 18), trip.Bounds);
+			Assert.Equal(new[] { "trip", "a", "b" }, week.AppointmentViewInfos.OrderBy(v => v.Bounds.Top).Select(v => v.Appointment.Subject).ToArray());
+			Assert.Equal(new[] { Monday.AddDays(2) }, week.MoreButtons.SelectMany(x => x.Value).Select(b => b.ViewStart.Date).ToArray());
+		}
+
+		[Fact]
+		public void TimelineAutoHeightLayoutLeavesOutWhatDoesNotFitTheRow() {
+			SchedulerControl control = new SchedulerControl();
+			Resource room = new Resource(12, "Room 12");
+			SchedulerDataStorage storage = new SchedulerDataStorage();
+			storage.Appointments.Items.AddRange(new[] {
+				new Appointment(Monday.AddHours(8), Monday.AddHours(10), "Maths") { ResourceId = 12 },
+				new Appointment(Monday.AddHours(9.5), Monday.AddHours(11), "Physics") { ResourceId = 12 },
+				new Appointment(Monday.AddHours(9), Monday.AddHours(12.5), "Exam") { ResourceId = 12 },
+			});
+			control.DataStorage = storage;
+			SchedulerViewInfoBase viewInfo = new SchedulerViewInfoBase(control.TimelineView) { AutoHeightCells = true };
+			viewInfo.PreliminaryLayoutResult.CellContainers.Add(Row(room, Monday.AddHours(8), TimeSpan.FromHours(1), 6, 60, 0, 50));
+			new AppointmentPreliminaryLayoutCalculator(viewInfo).CalculateLayout();
+			new TimelineViewAppointmentAutoHeightFinalLayoutCalculator(viewInfo, GraphicsCachePool.GetCache()).CalculateLayout();
+			var shown = viewInfo.CellContainers[0].AppointmentViewInfos;
+			Assert.Equal(new[] { "Maths", "Exam" }, shown.OrderBy(v => v.Bounds.Top).Select(v => v.Appointment.Subject).ToArray());
+			Assert.Equal(new Rectangle(61, 19, 208, 18), shown.Single(v => v.Appointment.Subject == "Exam").Bounds);
+		}
+
+		[Fact]
+		public void DragDropServiceDragsAndCommitsAndOneUnlockFreesAnimations() {
+			SchedulerControl control = MonthWeek(out _);
+			control.ActiveView = control.MonthView;
+			SchedulerDragDropTestService drag = new SchedulerDragDropTestService(control);
+			drag.StartDrag(control.DataStorage.Appointments.Items[0]);
+			Assert.True(control.DragDropBehaviorAttached);
+			Assert.Equal("trip", control.MouseHandler.DraggedAppointment.Subject);
+			drag.DoDrag(new Point(100, 0));
+			Assert.Equal(new Point(350, 10), control.MouseHandler.LastDragPoint);
+			drag.CommitDrag();
+			Assert.False(control.DragDropBehaviorAttached);
+			Assert.False(control.MouseHandler.IsInternalDrag);
+			AnimationService animations = new AnimationService(control);
+			animations.Lock();
+			animations.Lock();
+			Assert.False(animations.CanRun());
+			animations.Unlock();
+			Assert.True(animations.CanRun());
+		}
+
+		[Fact]
+		public void OptionsNotifyChangesFallBackOnBadValuesResetAndAssign() {
+			SchedulerOptionsBehavior behavior = new SchedulerOptionsBehavior();
+			var names = new System.Collections.Generic.List<string>();
+			behavior.Changed += (s, e) => names.Add(e.Name);
+			behavior.UseAsyncMode = false;
+			behavior.TimeRegionValidationInterval = TimeSpan.FromDays(-1);
+			Assert.Equal(3650, behavior.TimeRegionValidationInterval.TotalDays);
+			behavior.TimeRegionValidationInterval = TimeSpan.FromDays(30);
+			behavior.Reset();
+			Assert.Equal(3650, behavior.TimeRegionValidationInterval.TotalDays);
+			Assert.Equal(new[] { "UseAsyncMode", "TimeRegionValidationInterval", "TimeRegionValidationInterval" }, names.Take(3).ToArray());
+			TimelineViewAppointmentDisplayOptionsEx copy = new TimelineViewAppointmentDisplayOptionsEx();
+			copy.Assign(new TimelineViewAppointmentDisplayOptionsEx { AutoAdjustForeColor = AdjustColorMode.True, ShowClippedText = true });
+			Assert.True((bool)copy.AutoAdjustForeColor);
+			Assert.True(copy.ShowClippedText);
+			Assert.Equal(new[] { "Dependency", "SelectedDependency" }, new GanttViewAppearance().Names);
 		}
 	}
 }
