@@ -421,9 +421,9 @@ namespace DevExpress.XtraGantt {
         }
 
         private TaskSchedulingStrategyBase CreateSchedulingStrategy(string startDateFieldName, string finishDateFieldName, string durationFieldName) {
-            var startDateColumnInfo = Data.Columns[ChartMappings.StartDateFieldName];
-            var durationColumnInfo = Data.Columns[ChartMappings.DurationFieldName];
-            var finishDateColumnInfo = Data.Columns[ChartMappings.FinishDateFieldName];
+            var startDateColumnInfo = Data.Columns[startDateFieldName];
+            var durationColumnInfo = Data.Columns[durationFieldName];
+            var finishDateColumnInfo = Data.Columns[finishDateFieldName];
             if (startDateColumnInfo != null) {
                 if (durationColumnInfo != null) {
                     if (finishDateColumnInfo != null)
