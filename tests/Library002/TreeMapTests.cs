@@ -238,7 +238,7 @@ namespace Tests.Library002 {
         }
 
         [Fact]
-        public void ToolTipFollowsTheLeafPattern() {
+        public void ToolTipsFollowTheLeafAndGroupPatterns() {
             TreeMapItemStorage storage = Countries();
             using(TreeMapControl treeMap = new TreeMapControl { Size = new Size(400, 300), DataAdapter = storage }) {
                 Rectangle r = treeMap.GetItemBounds(storage.Items[1].Children[1]);
@@ -246,6 +246,8 @@ namespace Tests.Library002 {
                 Assert.Equal("Japan: 25", ((IToolTipControlClient)treeMap).GetObjectInfo(point).Text);
                 treeMap.ToolTipLeafPattern = "{L} has {V}";
                 Assert.Equal("Japan has 25", ((IToolTipControlClient)treeMap).GetObjectInfo(point).Text);
+                Rectangle europe = treeMap.GetItemBounds(storage.Items[0]);
+                Assert.Equal("Europe: 50", ((IToolTipControlClient)treeMap).GetObjectInfo(new Point(europe.X + 10, europe.Y + 10)).Text);
             }
         }
 

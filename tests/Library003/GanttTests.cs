@@ -205,5 +205,26 @@ namespace Tests.Library003 {
             Assert.Equal(new[] { 3, 2, 6 }, new[] { pages.Columns, pages.Rows, pages.TotalPageCount });
             Assert.Equal(new RectangleF(960, 768, 960, 768), pages.Pages[4]);
         }
+            [Fact]
+        public void TimescaleRulersCoarsenOnZoomOutAndUseTheDisplayFormats() {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+            try {
+                using(var gantt = new Gantt(new List<Planned> { new Planned { ID = 1, StartDate = Tuesday, FinishDate = Tuesday.AddDays(29) } }) { Size = new System.Drawing.Size(900, 400) }) {
+                    var units = new List<string>();
+                    for(int step = 0; step < 5; step++) {
+                        if(step > 0) gantt.ZoomOut();
+                        gantt.ViewInfo.CalcViewInfo();
+                        var rulers = gantt.ViewInfo.ChartViewInfo.Rulers;
+                        units.Add(rulers[0].Unit + "/" + rulers[1].Unit);
+                        if(step == 0) Assert.Equal(new[] { "2025 July", "1" }, new[] { rulers[0].Columns[0].Text, rulers[1].Columns[0].Text });
+                        if(step == 2) Assert.Equal(TimeSpan.FromDays(7), rulers[1].Columns[2].StartDate - rulers[1].Columns[1].StartDate);
+                        if(step == 4) Assert.Equal(new[] { "2025", "Q2", "Q3" }, new[] { rulers[0].Columns[0].Text, rulers[1].Columns[0].Text, rulers[1].Columns[1].Text });
+                    }
+                    Assert.Equal(new[] { "Month/Day", "Month/Day", "Month/Week", "Year/Month", "Year/Quarter" }, units);
+                }
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
     }
 }
