@@ -39,6 +39,11 @@ namespace Tests.Library001 {
 			Assert.Equal(new[] { 0, 1, 2, 3, 4, 5, 22, 23 }, night);
 			Assert.False(new TimeScaleWorkDay(control).IsDateVisible(Monday.AddDays(5)));
 			Assert.True(new TimeScaleWorkDay(null).IsDateVisible(Monday.AddDays(5)));
+			Assert.Equal(Monday.AddHours(22), scale.GetNextDate(Monday.AddHours(5)));
+			TimeScaleWorkDay days = new TimeScaleWorkDay(control);
+			Assert.Equal(Monday.AddDays(7), days.GetNextDate(Monday.AddDays(4)));
+			control.WorkDays.Add(WeekDays.Saturday);
+			Assert.Equal(Monday.AddDays(5), days.GetNextDate(Monday.AddDays(4)));
 		}
 
 		[Fact]
@@ -71,6 +76,11 @@ namespace Tests.Library001 {
 			Assert.Equal(new[] { 8 }, rows.Where(r => r.Appointment.Subject == "past the week").Select(r => r.Date.Day).ToArray());
 			Assert.Equal(Monday.AddDays(2), rows.First(r => r.Date.Day == 4).Interval.Start);
 			Assert.Equal(6, viewInfo.CellContainers[0].AppointmentViewInfos.Count);
+			AgendaAppointmentContentLayoutCalculator content = new AgendaAppointmentContentLayoutCalculator(viewInfo, new AppointmentPainter(false));
+			foreach (AgendaAppointmentViewInfo row in rows) content.CalculateContentLayout(row);
+			Assert.Equal(new[] { "08:00 - 09:00", "14:00", "All day", "All day", "12:00", "18:00" }, rows.Select(r => r.Time).ToArray());
+			Assert.Equal(new[] { false, false, true, true, true, false }, rows.Select(r => r.HasStartContinueItem).ToArray());
+			Assert.Equal(new[] { false, true, true, true, false, true }, rows.Select(r => r.HasEndContinueItem).ToArray());
 		}
 		[Fact]
 		public void AgendaDayCommandsMoveTheSelectionAndShiftTheVisibleWeek() {
