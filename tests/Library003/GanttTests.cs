@@ -96,6 +96,21 @@ namespace Tests.Library003 {
             var calculator = new ScheduleCalculator(new WorkWeekRule(), exceptions);
             Assert.True(calculator.CheckNonWorkDay(new DateTime(2025, 2, 7)));
             Assert.Equal(TimeSpan.FromHours(32), calculator.CalcDuration(new DateTime(2025, 2, 3), new DateTime(2025, 2, 8)).Value);
+            var lastFriday = new MonthlyDayOfWeekExceptionRule { StartDate = new DateTime(2025, 1, 1), DayOfWeek = DayOfWeek.Friday, WeekOfMonth = WeekOfMonth.Last, Occurrences = 3 };
+            DateTime[] fridays = { new DateTime(2025, 1, 24), new DateTime(2025, 1, 31), new DateTime(2025, 2, 28), new DateTime(2025, 3, 28), new DateTime(2025, 4, 25) };
+            Assert.Equal(new[] { false, true, true, true, false }, fridays.Select(lastFriday.Includes).ToArray());
+        }
+
+        [Fact]
+        public void WeeklyExceptionWithWorkTimesReplacesTheHoursEveryOtherWeek() {
+            var rule = new WeeklyExceptionRule { StartDate = new DateTime(2025, 7, 1), DayOfWeek = DayOfWeek.Wednesday, Occurrences = 2, Interval = 1 };
+            rule.WorkTimes.Add(new WorkTime(10, 12));
+            var exceptions = new ExceptionRuleCollection();
+            exceptions.Add(rule);
+            var calculator = new ScheduleCalculator(new WorkWeekRule(), exceptions);
+            int[] wednesdays = { 2, 9, 16, 23 };
+            Assert.Equal(new[] { 2.0, 8, 2, 8 }, wednesdays.Select(d => calculator.CalcDuration(new DateTime(2025, 7, d), new DateTime(2025, 7, d + 1)).Value.TotalHours).ToArray());
+            Assert.True(calculator.CheckNonWorkTime(new DateTime(2025, 7, 16, 9, 0, 0)));
         }
 
         public class Job {
