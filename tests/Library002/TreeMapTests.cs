@@ -281,13 +281,17 @@ namespace Tests.Library002 {
         }
 
         [Fact]
-        public void EmptyTreeMapHitsNothingAndStillExports() {
-            using(TreeMapControl treeMap = new TreeMapControl { Size = new Size(200, 100), DataAdapter = new TreeMapItemStorage() })
-            using(MemoryStream stream = new MemoryStream()) {
-                Assert.False(treeMap.CalcHitInfo(new Point(100, 50)).InTreeMapItem);
-                treeMap.ExportToImage(stream, ImageFormat.Png);
-                Assert.True(stream.Length > 0);
-            }
+        public void EmptyOrAllZeroTreeMapHitsNothingAndStillExports() {
+            TreeMapItemStorage zeros = new TreeMapItemStorage();
+            zeros.Items.Add(new TreeMapItem { Label = "A", Value = 0 });
+            zeros.Items.Add(new TreeMapItem { Label = "B", Value = 0 });
+            foreach(TreeMapItemStorage storage in new[] { new TreeMapItemStorage(), zeros })
+                using(TreeMapControl treeMap = new TreeMapControl { Size = new Size(200, 100), DataAdapter = storage })
+                using(MemoryStream stream = new MemoryStream()) {
+                    treeMap.ExportToImage(stream, ImageFormat.Png);
+                    Assert.True(stream.Length > 0);
+                    Assert.False(treeMap.CalcHitInfo(new Point(100, 50)).InTreeMapItem);
+                }
         }
 
         [Fact]
