@@ -154,6 +154,20 @@ namespace Tests.Library003 {
             }
         }
 
+        public class TextLinked { public int ID { get; set; } public DateTime StartDate { get; set; } public DateTime FinishDate { get; set; } public string Predecessors { get; set; } }
+
+        [Fact]
+        public void PredecessorTextSkipsSelfLinksAndUnknownKeys() {
+            using(var gantt = new Gantt(new List<TextLinked> {
+                new TextLinked { ID = 1, StartDate = Tuesday, FinishDate = Tuesday.AddHours(9) },
+                new TextLinked { ID = 2, StartDate = Tuesday, FinishDate = Tuesday.AddHours(9), Predecessors = "1; 2, 99" },
+                new TextLinked { ID = 3, StartDate = Tuesday, FinishDate = Tuesday.AddHours(9), Predecessors = " ,99" },
+            })) {
+                Assert.Equal(3, gantt.AllTasks.Count);
+                Assert.Equal(1, gantt.DependencyCount);
+            }
+        }
+
         [Fact]
         public void SchedulingStrategyComputesTheMissingColumnThroughTheCalendar() {
             using(var gantt = new Gantt(new List<ByDuration> { new ByDuration { ID = 1, StartDate = new DateTime(2025, 7, 3, 9, 0, 0), Duration = TimeSpan.FromHours(16) } })) {
