@@ -61,6 +61,26 @@ namespace Tests.Library001 {
 		}
 
 		[Fact]
+		public void TabAreaGivesWideTabsOneShareKeepsNarrowOnesAndRaisesTheSelectedOne() {
+			BaseHeaderAppearance appearance = new BaseHeaderAppearance();
+			TabArea area = new TabArea(appearance) { Bounds = new Rectangle(0, 0, 240, 22) };
+			foreach (string caption in new[] { "Ms Berger", "Mr Okafor", "Room 12", "Gym" })
+				area.HeaderTabs.Add(new Tab(appearance, caption));
+			area.HeaderTabs[1].IsSelected = true;
+			TabAreaFlatPainter painter = new TabAreaFlatPainter(false, new SchedulerHeaderTabPainter(false));
+			GraphicsCache cache = GraphicsCachePool.GetCache();
+			TabAreaPreliminaryLayoutResult preliminary = (TabAreaPreliminaryLayoutResult)area.CalculateHeaderPreliminaryLayout(cache, painter);
+			area.CalcLayout(cache, preliminary);
+			int[] desired = area.HeaderTabs.Select((t, i) => t.CalcDesiredWidth(cache, preliminary.TabsPreliminaryResults[i])).ToArray();
+			Assert.True(area.HeaderTabs.All(t => t.IsVisible));
+			Assert.Equal(desired[3], area.HeaderTabs[3].Bounds.Width);
+			Assert.True(area.HeaderTabs[0].Bounds.Width < desired[0]);
+			Assert.True(Math.Abs(area.HeaderTabs[0].Bounds.Width - area.HeaderTabs[2].Bounds.Width) <= 1);
+			Assert.True(area.HeaderTabs[1].Bounds.Top < area.HeaderTabs[0].Bounds.Top);
+			Assert.InRange(area.HeaderTabs[3].Bounds.Right, 236, 240);
+		}
+
+		[Fact]
 		public void AgendaGivesAMultiDayAppointmentOneRowPerDay() {
 			SchedulerControl control = new SchedulerControl();
 			AgendaViewInfo viewInfo = new AgendaViewInfo(control.AgendaView);
