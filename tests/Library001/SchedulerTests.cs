@@ -81,6 +81,20 @@ namespace Tests.Library001 {
 		}
 
 		[Fact]
+		public void TabAreaFillsTheRowAlsoWhenATabIsExactlyItsShare() {
+			// "Room 12" is exactly one share wide somewhere in this range (63 px at 190); it must still take its part.
+			for (int width = 150; width <= 200; width++) {
+				BaseHeaderAppearance appearance = new BaseHeaderAppearance();
+				TabArea area = new TabArea(appearance) { Bounds = new Rectangle(0, 0, width, 22) };
+				foreach (string caption in new[] { "Ms Berger", "Room 12", "Gym" })
+					area.HeaderTabs.Add(new Tab(appearance, caption));
+				TabAreaFlatPainter painter = new TabAreaFlatPainter(false, new SchedulerHeaderTabPainter(false));
+				area.CalcLayout(GraphicsCachePool.GetCache(), area.CalculateHeaderPreliminaryLayout(GraphicsCachePool.GetCache(), painter));
+				Assert.InRange(area.HeaderTabs[2].Bounds.Right, width - 4, width);
+			}
+		}
+
+		[Fact]
 		public void AgendaGivesAMultiDayAppointmentOneRowPerDay() {
 			SchedulerControl control = new SchedulerControl();
 			AgendaViewInfo viewInfo = new AgendaViewInfo(control.AgendaView);

@@ -117,7 +117,7 @@ namespace DevExpress.XtraScheduler.Drawing {
                 int delta = totalDelta / needDelta;
                 int rem = totalDelta % needDelta;
                 for (int i = 0; i < bounds.Length; i++) {
-                    if (result[i] != 0) {
+                    if (avgBounds[i].Width <= bounds[i].Width) {
                         result[i] += delta;
                         if (rem > 0)
                             result[i]++;
