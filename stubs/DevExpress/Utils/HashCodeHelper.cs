@@ -5,5 +5,6 @@ namespace DevExpress.Utils {
 		public static int Combine(int hash1, int hash2) {
 			unchecked { return (hash2 ^ hash1) * 16777619; }
 		}
+		public static int Calculate(int hash1, int hash2) { unchecked { return (hash1 * 397) ^ hash2; } }
 	}
 }

@@ -29,7 +29,7 @@ namespace App.Records
             row.pu_cl_lc = link.AddedAt;
         }
 
-        protected override PupilClassLink Delete2222222222222222222(PupilClassRow row)
+        protected override PupilClassLink CreateEntity(PupilClassRow row)
         {
             return new PupilClassLink
             {
@@ -39,5 +39,9 @@ namespace App.Records
                 AddedAt = row.pu_cl_lc
             };
         }
+
+        // The names callers use for the base methods.
+        public int SaveItem(PupilClassLink link) => Save(link);
+        public System.Collections.Generic.IEnumerable<PupilClassLink> listSchoolClasses(System.Linq.Expressions.Expression<System.Func<PupilClassRow, bool>> predicate) => FindAll(predicate);
     }
 }
