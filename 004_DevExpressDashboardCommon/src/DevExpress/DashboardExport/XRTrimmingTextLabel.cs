@@ -1,4 +1,5 @@
 namespace DevExpress.DashboardExport {
+    using DevExpress.Utils;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.UI;
     using System.Drawing;
