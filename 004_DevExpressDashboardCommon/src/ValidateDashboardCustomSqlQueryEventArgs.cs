@@ -1,8 +1,9 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
+// Own type of DashboardCommon, missing from the fragment: asks whether a custom SQL query may run.
 using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+using DevExpress.DataAccess.Sql;
 namespace DevExpress.DashboardCommon {
-	public class ValidateDashboardCustomSqlQueryEventArgs {
+	public class ValidateDashboardCustomSqlQueryEventArgs : EventArgs {
+		public SqlQuery CustomSqlQuery { get; set; }
+		public bool Valid { get; set; }
 	}
 }

@@ -1,7 +1,13 @@
-// Stand-in for DevExpress.Data.Filtering.BeforeLoadCustomAssemblyEventArgs: the members the parts call.
+// Stand-in for DevExpress.Data.Filtering.BeforeLoadCustomAssemblyEventArgs: asks whether a custom assembly may be loaded.
 using System;
-using System.Collections.Generic;
 namespace DevExpress.Data.Filtering {
-	public class BeforeLoadCustomAssemblyEventArgs {
+	public class BeforeLoadCustomAssemblyEventArgs : EventArgs {
+		public BeforeLoadCustomAssemblyEventArgs(string assemblyPath, string contextName) {
+			AssemblyPath = assemblyPath;
+			ContextName = contextName;
+		}
+		public string AssemblyPath { get; set; }
+		public string ContextName { get; set; }
+		public bool AllowLoading { get; set; }
 	}
 }

@@ -1,7 +1,7 @@
-// Stand-in for DevExpress.Data.Filtering.CustomFilterExpressionEventArgs: the members the parts call.
+// Stand-in for DevExpress.Data.Filtering.CustomFilterExpressionEventArgs: lets a handler replace a filter expression.
 using System;
-using System.Collections.Generic;
 namespace DevExpress.Data.Filtering {
-	public class CustomFilterExpressionEventArgs {
+	public class CustomFilterExpressionEventArgs : EventArgs {
+		public CriteriaOperator FilterExpression { get; set; }
 	}
 }

@@ -3,5 +3,6 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.Sql {
 	public class SqlQuery {
+		public string Name { get; set; }
 	}
 }
