@@ -2,7 +2,20 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
+using DevExpress.DashboardCommon.Viewer;
+using DevExpress.DashboardExport;
+using DevExpress.XtraCharts;
+using DevExpress.XtraCharts.Native;
+using DevExpress.XtraEditors;
+using DevExpress.XtraPrinting;
+using System.Collections;
+using System.Drawing;
+using System.Linq;
 namespace DevExpress.DashboardCommon {
 	public interface IDashboardChartControl {
+		IDashboardChartLegend Legend { get; }
+		Size Size { get; set; }
+		event EventHandler<CustomDrawCrosshairEventArgs> CustomDrawCrosshair;
+		event EventHandler<AxisRangeChangedEventArgs> AxisRangeChanged;
 	}
 }

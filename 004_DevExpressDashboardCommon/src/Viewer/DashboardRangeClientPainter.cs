@@ -16,7 +16,7 @@ namespace DevExpress.DashboardCommon.Viewer {
 
         bool IDashboardChartBase.BorderVisible { get; set; }
 
-        Diagram IDashboardChartBase.Diagram {
+        XtraCharts.Diagram IDashboardChartBase.Diagram {
             get { return chartContainer.Diagram; }
             set { chartContainer.Diagram = value; }
         }

@@ -1,0 +1,5 @@
+// Stand-in for DevExpress.XtraCharts.Diagram: the plotting area of a chart.
+namespace DevExpress.XtraCharts {
+	public class Diagram {
+	}
+}
