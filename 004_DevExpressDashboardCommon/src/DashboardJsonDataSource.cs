@@ -19,6 +19,7 @@ using DevExpress.DataAccess.Native;
 using DevExpress.DataAccess.Native.Data;
 using DevExpress.DataAccess.Native.DataFederation;
 using DevExpress.DataProcessing;
+using DevExpress.Utils;
 using DevExpress.PivotGrid.CriteriaVisitors;
 using DevExpress.PivotGrid.CustomFunctions;
 using DevExpress.XtraPivotGrid.Data;
@@ -42,6 +43,7 @@ namespace DevExpress.DashboardCommon {
         IEnumerable<IParameter> parameters;
 
         CriteriaOperator filterCriteria;
+        IDataFlowStorage storage;
 
         [DescriptionAttribute("Provides access to a data source’s calculated fields."),
         CategoryAttribute("Data"),

@@ -2,10 +2,20 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.Design;
+using System.Collections.Generic;
+using System.Xml.Linq;
+using DevExpress.Data;
 namespace DevExpress.DataAccess.Json {
 	public class JsonDataSource : Component, IServiceContainer {
 		readonly ServiceContainer services = new ServiceContainer();
 		public virtual string Name { get; set; }
+		public string RootElement { get; set; }
+		public virtual XElement SaveToXml() { throw new NotSupportedException(); }
+		public virtual void LoadFromXml(XElement element) { throw new NotSupportedException(); }
+		protected virtual void OnAfterFill(IEnumerable<IParameter> parameters) { }
+		public void Fill(IEnumerable<IParameter> parameters) { FillInternal(parameters, null); }
+		protected FillResult FillInternal(IEnumerable<IParameter> parameters, string dataMember) { throw new NotSupportedException(); }
+		public void Invalidate() { }
 		public new object GetService(Type serviceType) { return services.GetService(serviceType); }
 		void IServiceContainer.AddService(Type serviceType, object serviceInstance) { services.AddService(serviceType, serviceInstance); }
 		void IServiceContainer.AddService(Type serviceType, object serviceInstance, bool promote) { services.AddService(serviceType, serviceInstance, promote); }
