@@ -1,0 +1,10 @@
+// Stand-in for DevExpress.DataProcessing.DXContract: argument checks the parts call.
+using System;
+namespace DevExpress.DataProcessing {
+	public static class DXContract {
+		public static void Requires(bool condition) {
+			if(!condition)
+				throw new ArgumentException("A required condition is not met.");
+		}
+	}
+}
