@@ -1,8 +1,15 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
+// Own type of DashboardCommon, missing from the fragment: holds an object for a using block and disposes it (when disposable) at the end.
 using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
 namespace DevExpress.DashboardCommon {
-	public class DisposableContainer<T> {
+	public class DisposableContainer<T> : IDisposable {
+		public T Inner { get; private set; }
+		public DisposableContainer(T inner) {
+			Inner = inner;
+		}
+		public void Dispose() {
+			IDisposable disposable = Inner as IDisposable;
+			if(disposable != null)
+				disposable.Dispose();
+		}
 	}
 }

@@ -1,8 +1,7 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+// Own type of DashboardCommon, missing from the fragment: a data session that answers slice queries (its callers call GetData and GetUnderlyingData on it).
+using DevExpress.DashboardCommon.DataProcessing;
+using DevExpress.DataProcessing;
 namespace DevExpress.DashboardCommon {
-	public interface IDataSession {
+	public interface IDataSession : DataProcessing.IDataProcessor<SliceDataQuery> {
 	}
 }

@@ -4,6 +4,8 @@ namespace DevExpress.DashboardCommon.Native {
 	using System.Threading;
 	using DevExpress.DashboardCommon.Viewer;
 	using DevExpress.DataProcessing;
+	using IDataSourceBroker = DevExpress.DashboardCommon.Native.DashboardRestfulService.IDataSourceBroker;
+	using IFillDataSourceEventsProvider = DevExpress.DashboardCommon.Native.DashboardRestfulService.IFillDataSourceEventsProvider;
 	class BufferedBroker : IDataSourceBroker {
 		class RefCounterHolder : IHolder<IDashboardDataSource> {
 			readonly IHolder<IDashboardDataSource> innerHolder;
