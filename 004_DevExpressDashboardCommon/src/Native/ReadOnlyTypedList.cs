@@ -4,8 +4,8 @@ using System.Collections;
 using System.ComponentModel;
 namespace DevExpress.DashboardCommon.Native {
 	public abstract class ReadOnlyTypedList : ITypedList, IList {
-		readonly PropertyDescriptorCollection properties = new PropertyDescriptorCollection(null);
-		public PropertyDescriptorCollection Properties { get { return properties; } }
+		readonly PropertiesRepository properties = new PropertiesRepository();
+		public PropertiesRepository Properties { get { return properties; } }
 		public int Count { get { return GetItemsCount(); } }
 		public object this[int index] {
 			get { return GetItemValue(index); }
@@ -29,7 +29,7 @@ namespace DevExpress.DashboardCommon.Native {
 			for(int i = 0; i < Count; i++)
 				yield return GetItemValue(i);
 		}
-		PropertyDescriptorCollection ITypedList.GetItemProperties(PropertyDescriptor[] listAccessors) { return properties; }
+		PropertyDescriptorCollection ITypedList.GetItemProperties(PropertyDescriptor[] listAccessors) { return ((IPropertyDescriptorCollectionOwner)properties).Properties; }
 		string ITypedList.GetListName(PropertyDescriptor[] listAccessors) { return string.Empty; }
 		bool IList.IsFixedSize { get { return true; } }
 		bool IList.IsReadOnly { get { return true; } }
