@@ -2,7 +2,13 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
+using DevExpress.DashboardCommon;
+using DevExpress.DashboardCommon.Viewer;
+using DevExpress.DashboardExport;
+using DevExpress.XtraPrinting;
+using System.Drawing;
 namespace DevExpress.DashboardCommon.Printing {
-	public class DashboardExportPrinter {
+	public abstract class DashboardExportPrinter {
+		protected abstract void CreateDetail(IBrickGraphics graph);
 	}
 }
