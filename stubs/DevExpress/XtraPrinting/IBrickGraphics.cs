@@ -1,5 +1,7 @@
 // Stand-in for DevExpress.XtraPrinting.IBrickGraphics.
+using System.Drawing;
 namespace DevExpress.XtraPrinting {
 	public interface IBrickGraphics {
+		Brick DrawBrick(Brick brick, RectangleF rect);
 	}
 }

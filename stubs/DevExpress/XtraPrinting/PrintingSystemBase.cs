@@ -5,6 +5,7 @@ namespace DevExpress.XtraPrinting {
 	public class PrintingSystemBase {
 		readonly Dictionary<PrintingSystemCommand, CommandVisibility> visibility = new Dictionary<PrintingSystemCommand, CommandVisibility>();
 		public Margins PageMargins { get; set; }
+		public ITextBrick CreateTextBrick() { return new TextBrick(); }
 		public void SetCommandVisibility(PrintingSystemCommand command, CommandVisibility value) { visibility[command] = value; }
 		public void SetCommandVisibility(PrintingSystemCommand[] commands, CommandVisibility value) { foreach(var c in commands) visibility[c] = value; }
 		public CommandVisibility GetCommandVisibility(PrintingSystemCommand command) { CommandVisibility v; return visibility.TryGetValue(command, out v) ? v : CommandVisibility.All; }
