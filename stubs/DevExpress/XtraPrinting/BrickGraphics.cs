@@ -9,5 +9,9 @@ namespace DevExpress.XtraPrinting {
 			brick.Rect = rect;
 			return brick;
 		}
+		Brick IBrickGraphics.DrawBrick(IVisualBrick brick, RectangleF rect) {
+			brick.Rect = rect;
+			return brick as Brick;
+		}
 	}
 }

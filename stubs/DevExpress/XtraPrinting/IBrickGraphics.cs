@@ -2,6 +2,6 @@
 using System.Drawing;
 namespace DevExpress.XtraPrinting {
 	public interface IBrickGraphics {
-		Brick DrawBrick(Brick brick, RectangleF rect);
+		Brick DrawBrick(IVisualBrick brick, RectangleF rect);
 	}
 }
