@@ -31,8 +31,23 @@ namespace DevExpress.XtraGantt {
         public const string OptShouldClipTaskProgress = "ShouldClipTaskProgress";
         public const string OptTaskDependencyColor = "TaskDependencyColor";
         public const string OptTaskTextLabelIndent = "TaskTextLabelIndent";
-        public static Skin GetSkin(ISkinProvider provider) {
-            return SkinManager.Default.GetSkin(SkinProductId.WinFormsGantt, provider?.SkinName);
-        }
+        static readonly Dictionary<string, Skin> skins = new Dictionary<string, Skin>();
+    static Skin plainSkin;
+    /// <summary>Makes a skin the Gantt skin of the look and feels whose skin name is the skin's name.</summary>
+    public static void Register(Skin skin) { skins[skin.Name] = skin; }
+    /// <summary>The registered Gantt skin of the look and feel's skin, else a plain skin: every Gantt element present (drawn as plain blocks), dependency lines in a dark system color.</summary>
+    public static Skin GetSkin(ISkinProvider provider) {
+        Skin skin;
+        if(provider != null && provider.SkinName != null && skins.TryGetValue(provider.SkinName, out skin))
+            return skin;
+        return plainSkin ?? (plainSkin = CreatePlainSkin());
+    }
+    static Skin CreatePlainSkin() {
+        var skin = new Skin(string.Empty);
+        foreach(string name in new[] { SkinTask, SkinSummaryTask, SkinMilestone, SkinTaskTextLabel, SkinTaskDependency, SkinTaskProgress, SkinTaskBaseline, SkinSummaryTaskBaseline, SkinMilestoneBaseline, SkinChartFocusedRow, SkinTimescaleHeader })
+            skin.AddElement(name);
+        skin.Colors[OptTaskDependencyColor] = SystemColors.ControlDarkDark;
+        return skin;
+    }
     }
 }

@@ -1,10 +1,9 @@
-// Own type of DashboardCommon, missing from the fragment: reports data loading errors to the user (members as its implementers and callers use them).
+// Own type of DashboardCommon, missing from the fragment: where data loading errors and confirmations are shown.
 using System.Collections.Generic;
 using DevExpress.DashboardCommon.Native;
-using DevExpress.DataAccess.Sql;
 namespace DevExpress.DashboardCommon {
 	public interface IErrorHandler {
-		bool ConfirmQueryExecutionForRebuildResultSchema(IEnumerable<SqlQuery> queries);
+		bool ConfirmQueryExecutionForRebuildResultSchema(IEnumerable<DevExpress.DataAccess.Sql.SqlQuery> queries);
 		void ShowDataSourceLoaderResultMessageBox(DataSourceLoadingResultType result);
 		void ShowDataSourceLoadingErrors(List<InternalDataLoadingError> errors);
 	}

@@ -4,14 +4,21 @@ using System.Linq;
 namespace DevExpress.DashboardCommon.ViewerData {
 	public class AxisPoint {
 		readonly List<AxisPoint> children = new List<AxisPoint>();
+		int pointCount;
 		public AxisPoint(DimensionDescriptor dimension, object value, string displayText, AxisPoint parent) {
 			Dimension = dimension;
 			Value = value;
 			DisplayText = displayText;
 			Parent = parent;
-			if(parent != null) parent.children.Add(this);
+			if(parent != null) {
+				AxisPoint root = parent;
+				while(root.Parent != null) root = root.Parent;
+				Index = root.pointCount++;
+				parent.children.Add(this);
+			}
 		}
 		public DimensionDescriptor Dimension { get; }
+		public int Index { get; }  // unique among the points under one root
 		public object Value { get; }
 		public object UniqueValue { get { return Value; } }
 		public string DisplayText { get; }
@@ -27,12 +34,32 @@ namespace DevExpress.DashboardCommon.ViewerData {
 						yield return leaf;
 			}
 		}
-		public IEnumerable<AxisPoint> GetAxisPointsByDimension(DimensionDescriptor dimension, bool includeSelf) {
-			if(includeSelf && Dimension == dimension)
-				yield return this;
+		public IList<AxisPoint> GetAxisPointsByDimension(DimensionDescriptor dimension, bool includeSelf) {
+			List<AxisPoint> result = new List<AxisPoint>();
+			CollectByDimension(dimension, includeSelf, result);
+			return result;
+		}
+		void CollectByDimension(DimensionDescriptor dimension, bool includeSelf, List<AxisPoint> result) {
+			if(includeSelf && Dimension == dimension && Dimension != null) {
+				result.Add(this);
+				return;
+			}
 			foreach(AxisPoint child in children)
-				foreach(AxisPoint point in child.GetAxisPointsByDimension(dimension, true))
-					yield return point;
+				child.CollectByDimension(dimension, true, result);
+		}
+		public IEnumerable<AxisPoint> RootPath {
+			get {
+				List<AxisPoint> path = new List<AxisPoint>();
+				for(AxisPoint point = this; point != null && point.Parent != null; point = point.Parent)
+					path.Insert(0, point);
+				return path;
+			}
+		}
+		public AxisPoint GetParentByDimensionID(string dimensionId) {
+			for(AxisPoint point = this; point != null; point = point.Parent)
+				if(point.Dimension != null && point.Dimension.ID == dimensionId)
+					return point;
+			return null;
 		}
 		public AxisPoint GetAxisPointByUniqueValues(object[] values) {
 			AxisPoint current = this;

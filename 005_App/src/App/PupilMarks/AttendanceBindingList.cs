@@ -8,7 +8,6 @@ using Category = Entities.Category;
 using App.Pupils;
 using App.Records;
 using Selriro.Core;
-using Category = Entities.Category;
 
 
 namespace App.PupilMarks
@@ -139,7 +138,7 @@ namespace App.PupilMarks
                 }
                 catch(Exception e)
                 {
-                    ErrorLogger.A(e, null);
+                    ErrorLogger.WriteException(e, null);
                 }
                 return null;
             }

@@ -1,7 +1,17 @@
-// Stand-in for DevExpress.Data.Filtering.QuerySubQueryContainer: the members the parts call.
-using System;
+// Stand-in for DevExpress.Data.Filtering.QuerySubQueryContainer: a sub-query inside an expression.
 using System.Collections.Generic;
+using System.Linq;
 namespace DevExpress.Data.Filtering {
-	public class QuerySubQueryContainer {
+	public class QuerySubQueryContainer : CriteriaOperator {
+		public QuerySubQueryContainer() { }
+		public QuerySubQueryContainer(object node, CriteriaOperator aggregateProperty, Aggregate aggregateType) {
+			Node = node;
+			AggregateProperty = aggregateProperty;
+			AggregateType = aggregateType;
+		}
+		public object Node { get; set; }
+		public Aggregate AggregateType { get; set; }
+		public CriteriaOperator AggregateProperty { get; set; }
+		public override string ToString() { return AggregateType + "(" + CriteriaOperator.ToString(AggregateProperty) + ")"; }
 	}
 }
