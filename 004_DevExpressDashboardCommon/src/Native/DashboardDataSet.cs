@@ -20,6 +20,8 @@ namespace DevExpress.DashboardCommon.Native {
 			return dataSource.GetItemProperties(listAccessors);
 		}
 		PropertyDescriptorCollection ITypedList.GetItemProperties(PropertyDescriptor[] listAccessors) { return GetItemPropertiesInternal(listAccessors); }
+		public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors) { return GetItemPropertiesInternal(listAccessors); }
+		public List<string> GetColumnNames() { return dataSource.GetColumnNames(); }
 		string ITypedList.GetListName(PropertyDescriptor[] listAccessors) { return string.Empty; }
 		public IEnumerator<TRow> GetEnumerator() { return ((IEnumerable<TRow>)rows).GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return rows.GetEnumerator(); }

@@ -36,7 +36,7 @@ namespace DevExpress.DashboardCommon.Native {
 					data.Add(rowData);
 				}
 				return new UnderlyingData { DataMembers = dataMembers.ToArray(), DataMembersDisplayNames = dataMembersDisplayNames.ToArray(), Data = data };
-			case UnderlyingDataFormat.List:
+			case UnderlyingDataFormat.DataSet:
 				// Data is the data set object itself, so rows are read from it lazily by the
 				// consumer.
 				return new UnderlyingData { Data = dataSet };

@@ -3,5 +3,6 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.ConnectionParameters {
 	public class JsonSourceBase {
+		public virtual JsonSourceBase Clone() { return (JsonSourceBase)MemberwiseClone(); }
 	}
 }

@@ -1,0 +1,9 @@
+// Stand-in for DevExpress.DataAccess.Json.UriJsonSource: a JSON source read from an address.
+using System;
+using DevExpress.DataAccess.ConnectionParameters;
+namespace DevExpress.DataAccess.Json {
+	public class UriJsonSource : JsonSourceBase {
+		public Uri Uri { get; set; }
+		public bool HasSensitiveInfo() { throw new NotSupportedException(); }
+	}
+}
