@@ -19,7 +19,9 @@ namespace DevExpress.DashboardCommon {
 		event EventHandler CaptionChanged;
 		event EventHandler<DataSourceChangedEventArgs> DataSourceFilterChanged;
 		IPivotGridDataSource GetPivotDataSource(string dataMember);
+		void CreateFileStorage(string queryName, string fileName, CreateFileStorageContext context);
 		IDataFlowStorage GetStorage(string dataMember);
+		IDataFlowStorage GetStoragePreview(string dataMember, CreateFileStorageContext context);
 		bool GetIsSqlServerMode(DataProcessingMode dataProcessingMode, string queryName);
 		string GetServerModeErrors(string dataMember);
 		InferredType ServerGetUnboundExpressionType(string expression, string queryName);

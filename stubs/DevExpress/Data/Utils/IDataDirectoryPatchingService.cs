@@ -3,5 +3,6 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.Data.Utils {
 	public interface IDataDirectoryPatchingService {
+		string PatchPath(string path);
 	}
 }

@@ -1,7 +1,9 @@
 // Stand-in for DevExpress.DataAccess.Wizard.Services.ExtractPreprocessingParameters: the members the parts call.
 using System;
 using System.Collections.Generic;
+using System.Threading;
 namespace DevExpress.DataAccess.Wizard.Services {
 	public class ExtractPreprocessingParameters {
+		public CancellationToken CancellationToken { get; set; }
 	}
 }
