@@ -3,5 +3,6 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.Native {
 	public class SelectStatementResultRow {
+		public object[] Values { get; set; }
 	}
 }

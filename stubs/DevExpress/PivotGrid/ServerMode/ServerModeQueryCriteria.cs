@@ -3,5 +3,9 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.PivotGrid.ServerMode {
 	public class ServerModeQueryCriteria {
+		readonly List<CriteriaColumn> grouping = new List<CriteriaColumn>();
+		readonly List<CriteriaColumn> aggregates = new List<CriteriaColumn>();
+		public List<CriteriaColumn> Grouping { get { return grouping; } }
+		public List<CriteriaColumn> Aggregates { get { return aggregates; } }
 	}
 }
