@@ -1,8 +1,7 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+// Own type of DashboardCommon, missing from the fragment: builds the criteria of a data item (members as its implementer declares them).
+using DevExpress.Data.Filtering;
 namespace DevExpress.DashboardCommon {
 	public interface IDataItemExpressionBuilder {
+		CriteriaOperator GetDimensionCriteria(Dimension dimension);
 	}
 }
