@@ -3,5 +3,6 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.XtraCharts {
 	public interface ISeries {
+		string ValueDataMember { get; }
 	}
 }

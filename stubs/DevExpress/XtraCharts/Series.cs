@@ -3,5 +3,6 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.XtraCharts {
 	public class Series {
+		public List<string> ValueDataMembers { get; } = new List<string>();
 	}
 }
