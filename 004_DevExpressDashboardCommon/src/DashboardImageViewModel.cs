@@ -1,8 +1,7 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+// Own type of DashboardCommon, missing from the fragment: an image given inline (Base64) or by URL.
 namespace DevExpress.DashboardCommon {
 	public class DashboardImageViewModel {
+		public string SourceBase64String { get; set; }
+		public string Url { get; set; }
 	}
 }

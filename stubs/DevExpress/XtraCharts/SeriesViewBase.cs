@@ -1,0 +1,5 @@
+// Stand-in for DevExpress.XtraCharts.SeriesViewBase: how a series is drawn.
+namespace DevExpress.XtraCharts {
+	public class SeriesViewBase {
+	}
+}
