@@ -1,7 +1,8 @@
-// Stand-in for DevExpress.XtraReports.UI.XRLabel: the members the parts call.
-using System;
-using System.Collections.Generic;
+// Stand-in for DevExpress.XtraReports.UI.XRLabel: a report control showing one text.
+using System.Drawing;
 namespace DevExpress.XtraReports.UI {
-	public class XRLabel {
+	public class XRLabel : XRControl {
+		public StringTrimming TextTrimming { get; set; }
+		public bool AllowMarkupText { get; set; }
 	}
 }
