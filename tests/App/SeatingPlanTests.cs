@@ -115,5 +115,25 @@ namespace Tests.App
                 Assert.Equal(9, saved.Subject);
             }
         }
+
+        [Fact]
+        public void SelectedClassShowsItsPlanWithSeats()
+        {
+            using (var db = new AppDatabase())
+            {
+                var cls = new SchoolClass { Id = -1, Name = "6b" };
+                db.Hub.ClassController.Save(cls);
+                ClassPlacement plan = SavePlan(db, cls.Id);
+                SaveSeat(db, plan.Id, 11);
+                SavePlan(db, cls.Id + 1);
+
+                db.Context.SelectedClass = cls;
+                var widget = db.Context.GetSeatingPlanDataSource();
+                widget.ReloadSeatingplans(); // as the control does after adding a plan
+                Assert.Equal(plan.Id, widget.Seatingplans.Single().Id);
+                Assert.Equal(plan.Id, widget.SelectedPlan.Id);
+                Assert.Equal(11, widget.SelectedPlanSeats.Single().StationSize);
+            }
+        }
     }
 }
