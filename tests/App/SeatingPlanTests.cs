@@ -135,5 +135,36 @@ namespace Tests.App
                 Assert.Equal(11, widget.SelectedPlanSeats.Single().StationSize);
             }
         }
+
+        [Fact]
+        public void PlateClickInOneTimeModeCreatesThenCountsUpThePupilsEntry()
+        {
+            using (var db = new AppDatabase())
+            {
+                var cls = new SchoolClass { Id = -1, Name = "6b" };
+                db.Hub.ClassController.Save(cls);
+                var subject = new SubjectInfo { Id = -1, Schoolclass = cls.Id, Subject = "Deutsch" };
+                db.Hub.SubjectController.Save(subject);
+                var homework = new Category { Id = -1, Name = "HA vergessen", ShortText = "HA", Type = 2, Fraction = 2.0f };
+                db.Hub.CategoryController.Save(homework);
+                var model = db.Context.GetSeatingPlanDataSource();
+                model.SelectedClassId = cls.Id;
+
+                // The control's own click handler; EditValue's setter cannot run (initializeDataBindings binds a blank property name).
+                var control = (SeatingPlanControl)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(SeatingPlanControl));
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(SeatingPlanControl).GetField("editValue", flags).SetValue(control, model);
+                typeof(SeatingPlanControl).GetField("m_SelectedOnetimeCategory", flags).SetValue(control, homework);
+                var plate = new Seatplate(new StationRecord { StationSize = 5 }) { Pupil = new Pupil2 { Id = 5 } };
+                var click = typeof(SeatingPlanControl).GetMethod("updateOrCreateOnetimeEntry", flags);
+                click.Invoke(control, new object[] { plate });
+                click.Invoke(control, new object[] { plate });
+
+                PupilEntry entry = db.Hub.EntryController.GetEntries(cls.Id, 5).Single();
+                Assert.Equal(homework.Id, entry.Type);
+                Assert.Equal(subject.Id, entry.Subject_id);
+                Assert.Equal(2f, entry.Value);
+            }
+        }
     }
 }
