@@ -54,7 +54,7 @@ namespace Tests.App
                 var model = db.Context.ClassEntriesWidgetControlDataSource;
                 model.SelectedClassId = cls.Id;
 
-                // ClassEntriesWidget.createReportData as its print button calls it (the widget's bindings name blank strings).
+                // ClassEntriesWidget.createReportData as its print button calls it; the widget itself is not built here.
                 var widget = (SeatingPlans.ClassEntriesWidget)FormatterServices.GetUninitializedObject(typeof(SeatingPlans.ClassEntriesWidget));
                 setField(widget, "editValue", model);
                 var report = (Selriro.Reporting.ClassEntryMainReportDatasource)call(widget, "createReportData");
