@@ -1,9 +1,7 @@
-// Stand-in for DevExpress.Data.IParameter: a named, typed parameter value.
+// Stand-in for DevExpress.Data.IParameter: a filter parameter (name and type, from IFilterParameter) with a settable value.
 using System;
 namespace DevExpress.Data {
-	public interface IParameter {
-		string Name { get; }
-		Type Type { get; }
+	public interface IParameter : DevExpress.XtraEditors.Filtering.IFilterParameter {
 		object Value { get; set; }
 	}
 }

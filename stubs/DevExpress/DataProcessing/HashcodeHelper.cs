@@ -9,6 +9,12 @@ namespace DevExpress.DataProcessing {
 				return hash;
 			}
 		}
+		public static string SHA256Hash(string text) {
+			using(var sha = System.Security.Cryptography.SHA256.Create()) {
+				byte[] hash = sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(text ?? string.Empty));
+				return System.BitConverter.ToString(hash).Replace("-", string.Empty);
+			}
+		}
 		public static int GetCompositeHashCode(params int[] values) {
 			return GetCompositeHashCode<int>(values);
 		}

@@ -1,7 +1,8 @@
-// Stand-in for DevExpress.DataAccess.Sql.ISessionUniqueProvider: the members the parts call.
+// Stand-in for DevExpress.DataAccess.Sql.ISessionUniqueProvider: the services that belong to one session.
 using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.Sql {
 	public interface ISessionUniqueProvider {
+		IDBSchemaProviderEx DbSchemaProviderEx { get; }
 	}
 }
