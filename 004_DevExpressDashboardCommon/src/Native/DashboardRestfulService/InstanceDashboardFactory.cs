@@ -11,6 +11,7 @@ using System.Linq;
 using System.Xml.Linq;
 using DevExpress.DataAccess.ObjectBinding;
 using DevExpress.DataAccess.Native.Data;
+using DevExpress.Data;
 using DevExpress.Data.Async.Helpers;
 using DevExpress.Utils;
 namespace DevExpress.DashboardCommon.Native.DashboardRestfulService { 

@@ -1,7 +1,17 @@
-// Stand-in for DevExpress.Data.Async.Helpers.ParametersProvider: the members the parts call.
-using System;
+// Stand-in for DevExpress.Data.Async.Helpers.ParametersProvider: holds the parameters a data session is given.
 using System.Collections.Generic;
+using System.Linq;
 namespace DevExpress.Data.Async.Helpers {
 	public class ParametersProvider {
+		readonly List<IParameter> parameters;
+		public ParametersProvider(IEnumerable<IParameter> parameters) {
+			this.parameters = parameters == null ? new List<IParameter>() : parameters.ToList();
+		}
+		public IEnumerable<IParameter> GetParameters() {
+			return parameters;
+		}
+		public IEnumerable<IParameter> GetActualParameters() {
+			return parameters;
+		}
 	}
 }
