@@ -109,6 +109,36 @@ namespace Tests.App {
         }
 
         [Fact]
+        public void SaveAs_ExportedCopyOpensWithThePassword_AndTheLiveFileStays() {
+            string path = Path.Combine(dir, "live.db3");
+            string copy = Path.Combine(dir, "export.db3");
+            AppContext context = NewDatabase(path, "geheim");
+            AddContact(context, "Exportiert");
+            byte[] originalBefore = File.ReadAllBytes(path);
+            byte[] workingBefore = File.ReadAllBytes(context.DatabaseResult.TempFileName);
+            // MainForm.FormatCaption -> AppContext.ExportDatabase: the save dialog gets the target name.
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) => {
+                var dialog = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => Flatten(f).OfType<System.Windows.Forms.ComboBox>().Any());
+                if (dialog == null) return;
+                timer.Stop();
+                Flatten(dialog).OfType<System.Windows.Forms.ComboBox>().First(c => c.Text.EndsWith("live.db3")).Text = copy;
+                Flatten(dialog).OfType<System.Windows.Forms.Button>().First(b => b.Text.Contains("Save") || b.Text.Contains("Speichern")).PerformClick();
+            };
+            timer.Start();
+            Assert.Equal(copy, context.ExportDatabase(null));
+
+            Assert.Equal(originalBefore, File.ReadAllBytes(path));
+            Assert.Equal(workingBefore, File.ReadAllBytes(context.DatabaseResult.TempFileName));
+            Assert.True(HasContact(context, "Exportiert"));
+            AppContext exported = AppContext.Create(null, copy, "geheim", false);
+            Assert.True(HasContact(exported, "Exportiert"));
+            exported.DiscardChanges();
+            context.DiscardChanges();
+            Assert.ThrowsAny<Exception>(() => AppContext.Create(null, copy, "falsch", false));
+        }
+
+        [Fact]
         public void ChangedPassword_OpensTheSavedDatabase_AndTheOldOneNoLonger() {
             string path = Path.Combine(dir, "change.db3");
             AppContext context = NewDatabase(path, "alt");
