@@ -70,6 +70,35 @@ namespace Tests.App {
         }
 
         [Fact]
+        public void OldDatabase_UploadedInTheAesCipherFormat_OpensAfterTheDownload() {
+            // A database below version 28: a plain file with the older user_version.
+            AppContext context = NewDatabase("new.db3", "Alt");
+            context.DatabaseResult.OpenedConnection.Execute("PRAGMA user_version = 27");
+            context.DatabaseResult.OpenedConnection.Close();
+            string old = Path.Combine(dir, "old.db3");
+            File.Copy(context.DatabaseResult.TempFileName, old);
+            AppContext.DeleteTempDatabase(context.DatabaseResult);
+            AppSession session = AppContext.Create(null, old, "", false).DatabaseResult;
+            Assert.True(session.SourceVersion.Major < 28);
+
+            using (var handheld = new HandheldServer())
+            using (var manager = new HandyDatabaseManager()) {
+                // DocumentManager.uploadDatabase for dbVersion < 28: AesCipher in CBC mode.
+                session.OpenedConnection.Close();
+                string sent = Path.Combine(dir, "sent.tmp");
+                File.WriteAllBytes(sent, new AesCipher("handy-pw", System.Security.Cryptography.CipherMode.CBC).EncryptBytes(File.ReadAllBytes(session.TempFileName)));
+                HandyDatabaseManager.UploadDatabase(HandyProtocol.GenerateProtocol(handheld.Address, session.SourceVersion.Major), HandyProtocol.GenerateProtocol(handheld.Address), sent, CancellationToken.None);
+                string received = manager.DownloadDatabase(handheld.Address, Path.Combine(dir, "received.db3"), CancellationToken.None, false).Result.LocalDatabaseFilePath;
+
+                AppContext opened = AppContext.Create(null, received, "handy-pw", false);
+                Assert.Contains(opened.ControllerManager.PersonController.EnumerateAll(), c => c.Lastname == "Alt");
+                opened.DiscardChanges();
+                Assert.ThrowsAny<Exception>(() => AppContext.Create(null, received, "falsch", false));
+            }
+            AppContext.DeleteTempDatabase(session);
+        }
+
+        [Fact]
         public void DownloadFromAHandheldWithoutDatabase_Fails() {
             using (var handheld = new HandheldServer())
             using (var manager = new HandyDatabaseManager()) {

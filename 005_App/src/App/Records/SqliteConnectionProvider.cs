@@ -30,7 +30,8 @@ namespace App.Records
         };
 
         /// <summary>
-        /// Opens an encrypted database file with the password. A file that is a plain SQLite
+        /// Opens an encrypted database file (or a bare AesCipher block, the older handheld format)
+        /// with the password. A file that is a plain SQLite
         /// database is taken as it is. A missing file is created when createIfMissing is set.
         /// Throws CryptographicException when the password does not fit.
         /// </summary>
@@ -60,7 +61,14 @@ namespace App.Records
             }
             else if (!IsPlainSqlite(content))
             {
-                throw new CryptographicException("The file is neither an encrypted nor a plain database: " + fileName);
+                // A bare AesCipher block (CBC) is the format DocumentManager.uploadDatabase sends
+                // for databases below version 28, and so the handheld download brings it back.
+                password = string.IsNullOrEmpty(password) ? Selriro.SelriroApplication.GetDatabasePassword() : password;
+                content = new AesCipher(password, CipherMode.CBC).DecryptBytes(content);
+                if (!IsPlainSqlite(content))
+                {
+                    throw new CryptographicException("The file is neither an encrypted nor a plain database: " + fileName);
+                }
             }
 
             string tempFileName = NewTempName();
