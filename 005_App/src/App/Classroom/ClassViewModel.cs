@@ -38,7 +38,7 @@ namespace App.Classroom
                 var newPerson = new Contact();
                 newPerson.Id = -1;
                 _classTeacher.Id = newPerson.Id;
-                _classTeacher.CopyPropertiesFrom(newPerson);
+                newPerson.CopyPropertiesFrom(_classTeacher);
 
                 schoolclass.ClassTeacherId = controllerManager.PersonController.RecordNewSchoolClassPerson(newPerson);
             }
@@ -48,7 +48,7 @@ namespace App.Classroom
                 var newPerson = new Contact();
                 newPerson.Id = -1;
                 _teacher.Id = newPerson.Id;
-                _teacher.CopyPropertiesFrom(newPerson);
+                newPerson.CopyPropertiesFrom(_teacher);
 
                 schoolclass._Class_tid = controllerManager.PersonController.RecordNewSchoolClassPerson(newPerson);
             }
@@ -143,7 +143,7 @@ namespace App.Classroom
                 },
                 (originalSubject, newSubject) =>
                 {
-                    originalSubject.Export(newSubject);
+                    newSubject.Export(originalSubject);
                     newSubject.Schoolclass = schoolclass.Id;
                     controllerManager.SubjectController.RecordSubject(newSubject);
                 },

@@ -120,7 +120,6 @@ namespace App.Classroom
                     if (FillEntryAsync == true)
                     {
                         mcontroller.EntryController.Add(parItem);
-                        dataSource.SaveEntry(parItem, true);
 
                         dataSource.SyncAttachments(parItem, true);
 

@@ -319,7 +319,7 @@ namespace App.Grades
 			using (var srcGray = new Mat())
 			{
 				Cv2.CvtColor(m_SrcImage, srcGray, ColorConversionCodes.BGRA2GRAY);
-				m_FaceRects = faceCascade.DetectMultiScale(m_SrcImage, 1.1, 3);
+				m_FaceRects = faceCascade.DetectMultiScale(srcGray, 1.1, 3);
 			}
 
 		}
@@ -418,10 +418,10 @@ namespace App.Grades
 
 		private void deleteSelection() {
 			foreach (GridCell cell in gridView1.GetSelectedCells()) {
-				if (cell.Column.Name == StringTable.GetString2401() && m_RowData[cell.RowHandle].Picture != null)
+				if (cell.Column.Name == StringTable.GetString2401() && m_RowData[gridView1.GetDataSourceRowIndex(cell.RowHandle)].Picture != null)
 				{
 					DevExpress.XtraToolbox.ToolboxItem item = new DevExpress.XtraToolbox.ToolboxItem();
-					item.ImageOptions.Image = m_RowData[cell.RowHandle].Picture;
+					item.ImageOptions.Image = m_RowData[gridView1.GetDataSourceRowIndex(cell.RowHandle)].Picture;
 					toolboxGroup1.Items.Add(item);
 				}
 				gridView1.SetRowCellValue(cell.RowHandle, cell.Column, null);

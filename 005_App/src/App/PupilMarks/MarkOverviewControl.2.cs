@@ -175,7 +175,7 @@ namespace App.PupilMarks
         {
             try
             {
-                GridViewExtensions.ApplyOwnerWindow(gridControl.MainView, this);
+                GridViewExtensions.ApplyOwnerWindow(gridControlReminder.MainView, this);
             }
             catch (Exception ex)
             {
@@ -212,7 +212,7 @@ namespace App.PupilMarks
         {
             try
             {
-                Checklist checkList = gridViewChecklists.GetRow(gridViewChecklists.GetFocusedDataSourceRowIndex()) as Checklist;
+                Checklist checkList = gridViewChecklists.GetRow(gridViewChecklists.FocusedRowHandle) as Checklist;
                 using (CheckPupilCheckListForm checkListForm = new CheckPupilCheckListForm())
                 {
                     IEnumerable<ChecklistPupil> checkListPupils = EditValue.MainDataSource.ControllerManager.ChecklistPupilController.GetByChecklistId(checkList.Id).Where(x => x.Chkl_pup_as == 1);

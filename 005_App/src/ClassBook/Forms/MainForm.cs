@@ -303,7 +303,7 @@ namespace ClassBook.Forms
                     BindingHelper.AddDataBinding(gridControlClasses, "DataSource", bindingSource, "ClassBySchoolyearGridItems", null);
                     BindingHelper.AddDataBinding(gridControlPupils, "DataSource", bindingSource, "Pupils", null);
                     BindingHelper.AddDataBinding(this, "SelectedPupilNameType", bindingSource, "SelectedPupilNameType", null);
-                    BindingHelper.AddDataBinding(this, "SelectedClassPupilSortOrder", bindingSource, "SelectedClassPupilSortOrder", null);
+                    BindingHelper.AddDataBinding(this, "SelectedClassPupilSortOrder", bindingSource, "SelectedClassSortOrder", null);
 
 
 

@@ -1,0 +1,143 @@
+using System.Drawing;
+using System.Linq;
+using App.Classroom;
+using App.PupilMarks;
+using App.Records;
+using Entities;
+using Xunit;
+
+namespace Tests.App
+{
+    /// <summary>
+    /// Classes and pupils (issue 9), driven below the dialogs: ClassDialogs.ShowNew/ShowEdit hand
+    /// the class to ClassViewModel.Load/Save, the other jobs go through the repositories the
+    /// handlers call. Pupil listing and saving run blank hidden SQL (PupilMapper), so the pupil
+    /// jobs are tested on their class links and preferences.
+    /// </summary>
+    public class ClassPupilTests
+    {
+        private static SchoolClass newClass(ControllerHub hub, string name)
+        {
+            var c = new SchoolClass { Id = -1, Name = name, MarkschemaId = 1, BackgroundColor = Color.White };
+            hub.ClassController.RecordSchoolClass(c);
+            return c;
+        }
+
+        [Fact]
+        public void ClassAdd_SavesTheClassAndTheTeacherTypedIn()
+        {
+            using (var db = new JobDb())
+            {
+                // As ClassDialogs.ShowNew: Load a new class, the dialog edits the view model, OK saves.
+                var schoolClass = new SchoolClass { Id = -1, MarkschemaId = 1, TotalCount = Color.Black.ToArgb(), BackgroundColor = Color.White };
+                var vm = new ClassViewModel(db.Hub);
+                vm.Load(schoolClass);
+                vm.Name = "7b";
+                vm.ClassTeacher.Lastname = "Meier";
+                vm.Save(schoolClass);
+
+                Assert.True(schoolClass.Id > 0);
+                Assert.Equal("7b", db.Hub.ClassController.GetById(schoolClass.Id).Name);
+                Contact teacher = db.Hub.PersonController.GetSchoolClassPersonById(schoolClass.ClassTeacherId);
+                Assert.Equal("Meier", teacher.Lastname);
+            }
+        }
+
+        [Fact]
+        public void ClassEdit_KeepsTheRenamedSubject()
+        {
+            using (var db = new JobDb())
+            {
+                SchoolClass c = newClass(db.Hub, "5a");
+                db.Hub.SubjectController.RecordSubject(new SubjectInfo { Id = -1, Subject = "Mathe", Schoolclass = c.Id });
+
+                var vm = new ClassViewModel(db.Hub);
+                vm.Load(c);
+                vm.Name = "5b";
+                vm.Subjects.Single().Subject = "Mathematik";
+                vm.Save(c);
+
+                Assert.Equal("5b", db.Hub.ClassController.GetById(c.Id).Name);
+                Assert.Equal("Mathematik", db.Hub.SubjectController.GetSubjectsByClass(c.Id).Single().Subject);
+            }
+        }
+
+        [Fact]
+        public void ClassDelete_RemovesTheClassAndItsSubjectCategories()
+        {
+            using (var db = new JobDb())
+            {
+                SchoolClass c = newClass(db.Hub, "5a");
+                SchoolClass other = newClass(db.Hub, "6a");
+                db.Hub.SubjectCategoryController.RecordNewSubjectCategory(new SubjectCategory { Id = -1, Option2 = c.Id, Option1 = -1 });
+                db.Hub.SubjectCategoryController.RecordNewSubjectCategory(new SubjectCategory { Id = -1, Option2 = other.Id, Option1 = -1 });
+
+                // As MainForm's delete-class handler after its prompts.
+                db.Hub.ClassController.Delete2222222222222222222(c);
+                foreach (SubjectCategory sc in db.Hub.SubjectCategoryController.FindAll(s => s.option2 == c.Id).ToList())
+                {
+                    db.Hub.SubjectCategoryController.Delete2222222222222222222(sc);
+                }
+
+                Assert.Null(db.Hub.ClassController.GetById(c.Id));
+                Assert.NotNull(db.Hub.ClassController.GetById(other.Id));
+                Assert.Empty(db.Hub.SubjectCategoryController.FindAll(s => s.option2 == c.Id));
+                Assert.Single(db.Hub.SubjectCategoryController.FindAll(s => s.option2 == other.Id));
+            }
+        }
+
+        [Fact]
+        public void ClassSelect_IsStoredAsPreference_AndSortOrderOnTheClass()
+        {
+            using (var db = new JobDb())
+            {
+                SchoolClass c = newClass(db.Hub, "5a");
+                db.Context.SelectedClass = c;
+                db.Context.SelectedClassSortOrder = (ErrorCode)1;
+
+                Assert.Equal(c.Id, db.Hub.PreferenceController.LoadSelectedClassId());
+                Assert.Equal(1, db.Hub.ClassController.GetById(c.Id).Sorting);
+            }
+        }
+
+        [Fact]
+        public void ClassReorder_SortIndexIsSaved()
+        {
+            using (var db = new JobDb())
+            {
+                SchoolClass c = newClass(db.Hub, "5a");
+                c.SortIndex = 300;
+                db.Hub.ClassController.UpdateSorting(c);
+                Assert.Equal(300, db.Hub.ClassController.GetById(c.Id).SortIndex);
+            }
+        }
+
+        [Fact]
+        public void PupilAddExistingAndRemoveFromClass_GoThroughTheClassLink()
+        {
+            using (var db = new JobDb())
+            {
+                SchoolClass a = newClass(db.Hub, "5a");
+                SchoolClass b = newClass(db.Hub, "6a");
+                db.Hub.PupilSchoolclassController.SaveItem(new PupilClassLink { Id = -1, ClassId = a.Id, PupilId = 42 });
+                db.Hub.PupilSchoolclassController.SaveItem(new PupilClassLink { Id = -1, ClassId = b.Id, PupilId = 42 });
+
+                // Remove from class a: only that link goes.
+                db.Hub.PupilSchoolclassController.CopyEntityToRow(42, a.Id);
+
+                Assert.Empty(db.Hub.PupilSchoolclassController.FindAll(l => l.pu_cl_c == a.Id));
+                Assert.Single(db.Hub.PupilSchoolclassController.FindAll(l => l.pu_cl_p == 42));
+            }
+        }
+
+        [Fact]
+        public void PupilNameType_IsStoredAsPreference()
+        {
+            using (var db = new JobDb())
+            {
+                db.Context.SelectedPupilNameType = Layer.Value1;
+                Assert.Equal(Layer.Value1, db.Hub.PreferenceController.LoadPupilNameType());
+            }
+        }
+    }
+}
