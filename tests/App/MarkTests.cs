@@ -1,0 +1,137 @@
+using System;
+using System.Drawing;
+using System.Globalization;
+using App.Grades;
+using App.PupilMarks;
+using App.Records;
+using Entities;
+using Selriro.UserInterface;
+using Xunit;
+using Category = Entities.Category;
+
+namespace Tests.App
+{
+    /// <summary>
+    /// Marks and grades (issue 10), driven below MarkEditForm and the overview controls: the
+    /// dialog's view model (MarkEditViewModel.AssignTo) and the MarkRepository it saves through,
+    /// the mark scheme mapper, and the weighted average the overviews show (MarkCalculator over
+    /// the context's cached mark tree).
+    /// </summary>
+    public class MarkTests
+    {
+        private static (SchoolClass, SubjectInfo, Pupil2) classWithSubject(JobDb db)
+        {
+            var c = new SchoolClass { Id = -1, Name = "5a", MarkschemaId = 1, BackgroundColor = Color.White };
+            db.Hub.ClassController.Save(c);
+            var s = new SubjectInfo { Id = -1, Subject = "Mathe", Schoolclass = c.Id };
+            db.Hub.SubjectController.Save(s);
+            db.Context.SelectedClass = c;
+            return (c, s, new Pupil2 { Id = 7, FirstName = "Ann", LastName = "Berg", ClassId = c.Id });
+        }
+
+        private static Category mainCategory(JobDb db, string name)
+        {
+            var cat = new Category { Id = -1, Name = name, Type = 1, Option1 = 1, CategoryParent = 0, CategoryValue = 1 };
+            db.Hub.CategoryController.Save(cat);
+            return cat;
+        }
+
+        [Fact]
+        public void AddMarkToday_StoresTheMarkChosenInTheDialog()
+        {
+            using (var db = new JobDb())
+            {
+                var (_, subject, pupil) = classWithSubject(db);
+                // As AddMarkToday: a new mark for today, the view model edited by the dialog, OK assigns and saves.
+                MarkEntry mark = db.Hub.CreateNew<MarkEntry>();
+                mark.Date = DateTime.Now;
+                mark.Pupil_id = pupil.Id;
+                mark.Weight = -1;
+                var vm = new MarkEditViewModel(db.Context, mark, pupil, subject);
+                vm.Markname = "2-";
+                vm.Mark_value = 2.3;
+                vm.Weight = 2;
+                vm.AssignTo(mark);
+                db.Hub.MarkController.Save(mark);
+
+                MarkEntry stored = db.Hub.MarkController.FetchById(mark.Id);
+                Assert.Equal("2-", stored.Name);
+                Assert.Equal(2.3f, stored.Mark_value);
+                Assert.Equal(2f, stored.Weight);
+                Assert.Equal(subject.Id, stored.Subject);
+                Assert.Equal(pupil.Id, stored.Pupil_id);
+            }
+        }
+
+        [Fact]
+        public void EditMarkById_SavesTheChangedValue_AndDeleteRemovesIt()
+        {
+            using (var db = new JobDb())
+            {
+                var (_, subject, pupil) = classWithSubject(db);
+                var mark = new MarkEntry { Id = -1, Name = "3", Mark_value = 3, Weight = 1, Subject = subject.Id, Pupil_id = pupil.Id, Date = DateTime.Today };
+                db.Hub.MarkController.Save(mark);
+
+                // As EditMarkById -> ShowMarkDialog: fetch, edit in the view model, save.
+                MarkEntry fetched = db.Hub.MarkController.FetchById(mark.Id);
+                var vm = new MarkEditViewModel(db.Context, fetched, pupil, subject);
+                vm.Markname = "1";
+                vm.Mark_value = 1;
+                vm.AssignTo(fetched);
+                db.Hub.MarkController.Save(fetched);
+                Assert.Equal(1f, db.Hub.MarkController.FetchById(mark.Id).Mark_value);
+
+                db.Hub.MarkController.Delete2222222222222222222(fetched);
+                Assert.Null(db.Hub.MarkController.FetchById(mark.Id));
+            }
+        }
+
+        [Fact]
+        public void MarkScheme_NamesTheNearestMark_AndClampsAtBothEnds()
+        {
+            using (var db = new JobDb())
+            {
+                const int schema = 100;
+                foreach (var (name, value) in new[] { ("A", 1f), ("B", 2f), ("C", 3f) })
+                {
+                    db.Hub.MarkschemaController.Save(new MarkEntry2(schema, name, value, "") { Id = -1 });
+                }
+                MarkSchemaMapper mapper = db.Hub.MarkschemaController;
+                Assert.Equal("B", mapper.GetMarkLetter(schema, 2.0));
+                Assert.Equal("A", mapper.GetMarkLetter(schema, 1.4));
+                Assert.Equal("B", mapper.GetMarkLetter(schema, 1.6));
+                Assert.Equal("A", mapper.GetMarkLetter(schema, 0.8));
+                Assert.Equal("C", mapper.GetMarkLetter(schema, 3.9));
+            }
+        }
+
+        [Fact]
+        public void Overview_WeightedAverage_UsesMarkWeightsAndCategoryWeightsOfTheClassSubject()
+        {
+            using (var db = new JobDb())
+            {
+                var (c, subject, pupil) = classWithSubject(db);
+                Category oral = mainCategory(db, "oral");
+                Category tests = mainCategory(db, "tests");
+                // The class and subject weigh tests three times as much as oral marks.
+                db.Hub.SubjectCategoryController.Save(new SubjectCategory { Id = -1, Option2 = c.Id, Option1 = subject.Id, CategoryValue = tests.Id, Type = 3 });
+                void mark(Category k, float value, float weight) => db.Hub.MarkController.Save(new MarkEntry
+                    { Id = -1, Kind = k.Id, Subkind = 0, Mark_value = value, Weight = weight, Subject = subject.Id, Pupil_id = pupil.Id, Date = DateTime.Today });
+                mark(oral, 1, 1);
+                mark(oral, 4, 2);   // oral: (1*1 + 4*2) / 3 = 3
+                mark(tests, 2, 1);  // tests: 2, weight 3
+
+                var calc = new MarkCalculator(db.Context, pupil.Id, subject.Id);
+                Assert.Equal((3.0 * 1 + 2.0 * 3) / 4, calc.Value, 6);
+            }
+        }
+
+        [Fact]
+        public void TermGradeCalculator_WeightsEachLine()
+        {
+            string result = TermGradeCalculatorForm.Calculate("2;1\r\n4;3\r\nx\r\n");
+            Assert.Equal(3.5.ToString("0.00", CultureInfo.CurrentCulture), result);
+            Assert.Equal(string.Empty, TermGradeCalculatorForm.Calculate("x"));
+        }
+    }
+}
