@@ -53,7 +53,7 @@ namespace Entities
         public DateTime EndDate { get; set; }
         public int Subject_id { get; set; }
         public int Reminder_id { get; set; }
-        public int Pupil_id { get; set; }
+        public int Pupil_id { get; set; } = -1; // -1: a class entry (EntryEditForm.ShowNewEntryForCategory sets no pupil)
         public bool Excused { get; set; }
         public int E_si { get; set; }
         public string Description { get; set; }

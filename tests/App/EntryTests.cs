@@ -1,0 +1,226 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using App.Classroom;
+using App.PupilMarks;
+using App.Records;
+using Entities;
+using Xunit;
+
+namespace Tests.App
+{
+    /// <summary>
+    /// Pupil entries, class entries, reminders, series entries and checklists (issue 11), driven
+    /// below their dialogs: the editors' view models (EntryEditor2, EntryEditor, ReminderViewModel,
+    /// SeriesEntryViewModel) and the repositories the widget handlers call.
+    /// </summary>
+    public class EntryTests
+    {
+        private static SchoolClass newClass(JobDb db, string name, params string[] subjects)
+        {
+            var c = new SchoolClass { Id = -1, Name = name, MarkschemaId = 1, BackgroundColor = Color.White };
+            db.Hub.ClassController.Save(c);
+            foreach (string s in subjects)
+            {
+                db.Hub.SubjectController.Save(new SubjectInfo { Id = -1, Subject = s, Schoolclass = c.Id });
+            }
+            return c;
+        }
+
+        [Fact]
+        public void PupilEntryAdd_SavesTheEntryWithOneReminder_AndDeleteRemovesIt()
+        {
+            using (var db = new JobDb())
+            {
+                SchoolClass c = newClass(db, "5a", "Mathe");
+                SubjectInfo subject = db.Hub.SubjectController.GetByClass(c.Id).Single();
+                var kind = new Entities.Category { Id = -1, Name = "Hausaufgabe", Type = 2 };
+                db.Hub.CategoryController.Save(kind);
+
+                // As PupilEntryDialog.AddEntry after OK.
+                PupilEntry entry = db.Hub.CreateEntity<PupilEntry>();
+                entry.Subject_id = subject.Id;
+                entry.Type = kind.Id;
+                entry.E_cid = c.Id;
+                entry.Pupil_id = 7;
+                entry.Date = DateTime.Now;
+                var editor = new EntryEditor2(db.Hub, c.Id, subject, kind, 7);
+                editor.LoadEntry(entry, false);
+                editor.Title = "vergessen";
+                editor.CreateReminder = true;
+                editor.ReminderTargetDate = DateTime.Today.AddDays(2);
+                editor.SaveEntry(entry, true);
+                db.Hub.EntryController.Add(entry);
+
+                PupilEntry stored = db.Hub.EntryController.GetEntries(c.Id, 7).Single();
+                Assert.Equal("vergessen", stored.Title);
+                PupilReminder reminder = db.Hub.ReminderController.A(c.Id).Single();
+                Assert.Equal(stored.Reminder_id, reminder.Id);
+                Assert.Equal(7, reminder.Pupil_id);
+
+                db.Hub.EntryController.Delete2222222222222222222(stored);
+                Assert.Empty(db.Hub.EntryController.GetEntries(c.Id, 7));
+            }
+        }
+
+        [Fact]
+        public void ClassEntryNew_IsListedForTheClass_AndCopyToOtherClassesMatchesTheSubjectByName()
+        {
+            using (var db = new JobDb())
+            {
+                SchoolClass a = newClass(db, "5a", "Mathe");
+                SchoolClass b = newClass(db, "6a", "Deutsch", " mathe");
+                db.Hub.CategoryController.Save(new Entities.Category { Id = -1, Name = "Elternabend", Type = 3 });
+
+                // As EntryEditForm.ShowNewEntryForCategory after OK.
+                PupilEntry entry = db.Hub.CreateEntity<PupilEntry>();
+                entry.E_cid = a.Id;
+                entry.Date = DateTime.Today;
+                entry.Type = db.Hub.CategoryController.GetByKind(ThemeKind.Value3).First().Id;
+                var editor = new EntryEditor(db.Hub);
+                editor.Load(entry, false);
+                editor.Title = "Wandertag";
+                editor.SubjectId = db.Hub.SubjectController.GetByClass(a.Id).Single().Id;
+                editor.Save(entry);
+
+                PupilEntry listed = db.Hub.EntryController.GetEntriesBy(a.Id).Single();
+                Assert.Equal("Wandertag", listed.Title);
+
+                // As ClassEntriesWidget's copy to classes: a copy per picked class, subject matched by name.
+                PupilEntry copy = listed.NewInitialized();
+                string subjectName = db.Hub.SubjectController.GetById(copy.Subject_id).Subject.ToLower().Trim();
+                copy.Id = -1;
+                copy.E_cid = b.Id;
+                copy.Subject_id = db.Hub.SubjectController.GetAllForClassId(b.Id).First(s => s.Subject.ToLower().Trim() == subjectName).Id;
+                db.Hub.EntryController.Save(copy);
+
+                Assert.Equal("Wandertag", db.Hub.EntryController.GetEntriesBy(b.Id).Single().Title);
+                Assert.Single(db.Hub.EntryController.GetEntriesBy(a.Id));
+            }
+        }
+
+        [Fact]
+        public void Reminders_AddEditDelete_AndTheOverdueDueOpenCounts()
+        {
+            using (var db = new JobDb())
+            {
+                SchoolClass c = newClass(db, "5a", "Mathe");
+                PupilReminder add(int days, int status)
+                {
+                    // As ReminderEditor.AddReminder after OK.
+                    var r = new PupilReminder { Id = -1, Type = 0, Class_id = c.Id, Pupil_id = -1, Date = DateTime.Now, Targetdate = DateTime.Now };
+                    var vm = new ReminderViewModel(db.Hub);
+                    vm.LoadReminder(r);
+                    vm.Title = "r" + days;
+                    vm.TargetDate = DateTime.Today.AddDays(days);
+                    vm.ApplyChanges(r);
+                    r.Status = status;
+                    db.Hub.ReminderController.Save(r);
+                    return r;
+                }
+                add(-3, 0);
+                add(-1, 0);
+                add(0, 0);
+                add(5, 0);
+                add(-2, 1);   // done: counted nowhere
+                PupilReminder edited = add(9, 0);
+
+                // As ReminderEditor.EditReminder: move it to today.
+                var evm = new ReminderViewModel(db.Hub);
+                evm.LoadReminder(edited);
+                evm.TargetDate = DateTime.Today;
+                evm.ApplyChanges(edited);
+                db.Hub.ReminderController.Save(edited);
+
+                var counts = new ReminderCollection(db.Hub.ReminderController.A(c.Id), db.Hub);
+                Assert.Equal(2, counts.OverdueCount);
+                Assert.Equal(2, counts.DueCount);
+                Assert.Equal(1, counts.OpenCount);
+
+                db.Hub.ReminderController.Delete(edited);
+                Assert.Equal(1, new ReminderCollection(db.Hub.ReminderController.A(c.Id), db.Hub).DueCount);
+            }
+        }
+
+        [Fact]
+        public void SeriesEntry_CopyWithMarks_LeavesTheSourceAndItsMarks_AndDeleteTakesTheMarksAlong()
+        {
+            using (var db = new JobDb())
+            {
+                SchoolClass c = newClass(db, "5a", "Mathe");
+                int subjectId = db.Hub.SubjectController.GetByClass(c.Id).Single().Id;
+                var series = new SubjectInstance { Id = -1, ClassIdRef = c.Id, SubjectId = subjectId, CategoryId = -1, SubCategoryId = -1 };
+                int sourceId = db.Hub.SerialInputController.SendData(series);
+                db.Hub.MarkController.Save(new MarkEntry { Id = -1, M_si = sourceId, Subject = subjectId, Pupil_id = 7, Mark_value = 2, Date = DateTime.Today });
+
+                // As SeriesWidget's "copy with marks".
+                int copyId = db.Hub.SerialInputController.SendData(series.CreateFor(series.ClassIdRef, db.Context));
+                foreach (MarkEntry m in db.Hub.MarkController.GetAll(sourceId, subjectId))
+                {
+                    m.Id = -1;
+                    m.M_si = copyId;
+                    db.Hub.MarkController.SendData(m);
+                }
+
+                Assert.NotEqual(sourceId, copyId);
+                Assert.Single(db.Hub.MarkController.GetAll(sourceId, subjectId));
+                Assert.Single(db.Hub.MarkController.GetAll(copyId, subjectId));
+
+                // As SeriesWidget's delete, answering "with its entries and marks".
+                db.Context.SeriesWidgetControlDataSource.DeleteSerialEntry(db.Hub.SerialInputController.A(copyId), true);
+                Assert.Null(db.Hub.SerialInputController.A(copyId));
+                Assert.Empty(db.Hub.MarkController.GetAll(copyId, subjectId));
+                Assert.Single(db.Hub.MarkController.GetAll(sourceId, subjectId));
+            }
+        }
+
+        [Fact]
+        public void Checklist_CreateCheckCopy_KeepsTheSourceUntouched()
+        {
+            using (var db = new JobDb())
+            {
+                SchoolClass c = newClass(db, "5a");
+                // As ChecklistEditor.CreateChecklist: the checklist, then a row per pupil.
+                Checklist list = db.Hub.CreateEntity<Checklist>();
+                list.Level = c.Id;
+                list.Title = "Sportzeug";
+                list.Chkl_uchke = 2;
+                int listId = db.Hub.ChecklistController.a(list);
+                foreach (int pupil in new[] { 7, 8 })
+                {
+                    ChecklistPupil row = db.Hub.CreateEntity<ChecklistPupil>();
+                    row.Chkl_pup_chkl = listId;
+                    row.Chkl_pup_p = pupil;
+                    row.Chkl_pup_as = 1;
+                    db.Hub.ChecklistPupilController.a(row);
+                }
+
+                // As ChecklistsWidget.checkChecklist after OK: pupil 7 ticked.
+                ChecklistPupil tick = db.Hub.ChecklistPupilController.GetItem(listId, 7);
+                tick.Chkl_pup_chks = 1;
+                db.Hub.ChecklistPupilController.Update(tick);
+
+                // As ChecklistsWidget's copy: a copy of the checklist with fresh pupil rows.
+                Checklist shown = db.Hub.ChecklistController.GetByClass(c.Id).Single();
+                Checklist copy = shown.NewInitialized();
+                copy.Id = -1;
+                int copyId = db.Hub.ChecklistController.Insert(copy);
+                foreach (ChecklistPupil row in db.Hub.ChecklistPupilController.GetItems(listId))
+                {
+                    row.Id = -1;
+                    row.Chkl_pup_chkl = copyId;
+                    row.Chkl_pup_chks = 0;
+                    db.Hub.ChecklistPupilController.Insert(row);
+                }
+
+                Assert.Equal(listId, shown.Id);
+                Assert.Equal(2, db.Hub.ChecklistController.GetByClass(c.Id).Count());
+                Assert.Equal(1, db.Hub.ChecklistPupilController.GetItem(listId, 7).Chkl_pup_chks);
+                Assert.Equal(0, db.Hub.ChecklistPupilController.GetItem(copyId, 7).Chkl_pup_chks);
+
+                db.Hub.ChecklistController.Delete(db.Hub.ChecklistController.GetByClass(c.Id).First(x => x.Id == copyId));
+                Assert.Single(db.Hub.ChecklistController.GetByClass(c.Id));
+            }
+        }
+    }
+}
