@@ -93,10 +93,10 @@ namespace Tests.App
             {
                 SchoolClass c = newClass(db.Hub, "5a");
                 db.Context.SelectedClass = c;
-                db.Context.SelectedClassSortOrder = (ErrorCode)1;
+                db.Context.SelectedClassSortOrder = ErrorCode.ValueMinus12;
 
                 Assert.Equal(c.Id, db.Hub.PreferenceController.LoadSelectedClassId());
-                Assert.Equal(1, db.Hub.ClassController.GetById(c.Id).Sorting);
+                Assert.Equal((int)ErrorCode.ValueMinus12, db.Hub.ClassController.GetById(c.Id).Sorting);
             }
         }
 
@@ -119,8 +119,18 @@ namespace Tests.App
             {
                 SchoolClass a = newClass(db.Hub, "5a");
                 SchoolClass b = newClass(db.Hub, "6a");
-                db.Hub.PupilSchoolclassController.SaveItem(new PupilClassLink { Id = -1, ClassId = a.Id, PupilId = 42 });
-                db.Hub.PupilSchoolclassController.SaveItem(new PupilClassLink { Id = -1, ClassId = b.Id, PupilId = 42 });
+                var pupils = new[] { new Pupil2 { Id = 41, LastName = "A" }, new Pupil2 { Id = 42, LastName = "B" } };
+                // As MainForm's add-existing handler: PupilSelectionForm ticks pupils in the picker model's collection.
+                var model = new PupilPickerModel { Pupils = new PupilCollection(pupils.ToList(), db.Hub.PictureController, db.Hub.PreferenceController) };
+                model.Pupils.SetValue(pupils[1], true);
+                foreach (int classId in new[] { a.Id, b.Id })
+                {
+                    foreach (Pupil2 picked in model.Pupils.GetSelection())
+                    {
+                        db.Hub.PupilSchoolclassController.Save(new PupilClassLink { Id = -1, ClassId = classId, PupilId = picked.Id });
+                    }
+                }
+                Assert.Single(db.Hub.PupilSchoolclassController.FindAll(l => l.pu_cl_c == a.Id && l.pu_cl_p == 42));
 
                 // Remove from class a: only that link goes.
                 db.Hub.PupilSchoolclassController.CopyEntityToRow(42, a.Id);
