@@ -156,5 +156,30 @@ namespace Tests.App
                 Assert.Equal(Layer.Value1, db.Hub.PreferenceController.LoadPupilNameType());
             }
         }
+
+        [Fact]
+        public void NameLearningGame_AsksEachPupilUntilRight_WithFourChoicesHoldingTheAnswer()
+        {
+            var persons = Enumerable.Range(1, 5).Select(i => new global::App.Grades.Person(i, "F" + i, "L" + i, null, "g")).ToList();
+            var quiz = new global::App.Grades.PersonQuiz(persons);
+            quiz.StartGame(global::App.Grades.Gender.Value0);
+            var first = quiz.CurrentPerson;
+            quiz.AdvanceTurn(false);   // a wrong answer puts the pupil back in the queue
+            Assert.Equal(5, quiz.NumberOfRemaining + 1);
+
+            var asked = new System.Collections.Generic.List<int>();
+            while (quiz.CurrentPerson != null)
+            {
+                Assert.Equal(4, quiz.ChoosablePersons.Count);
+                Assert.Contains(quiz.CurrentPerson, quiz.ChoosablePersons);
+                asked.Add(quiz.CurrentPerson.Id);
+                quiz.AdvanceTurn(true);
+            }
+            Assert.Equal(5, asked.Distinct().Count());
+            Assert.Equal(first.Id, asked.Last());
+            Assert.Equal(1, quiz.NumberOfWrong);
+            Assert.Equal(5, quiz.NumberOfCorrect);
+            Assert.False(quiz.IsRunning);
+        }
     }
 }
