@@ -148,6 +148,24 @@ namespace Tests.App
         }
 
         [Fact]
+        public void PupilDelete_RemovesThePupil()
+        {
+            using (var db = new JobDb())
+            {
+                // PupilMapper's save brackets the insert with blank hidden SQL (StringTable.ait/aiU),
+                // so the stored pupil row is put in directly.
+                db.Context.SelectedClass = newClass(db.Hub, "5a");
+                var row = new global::App.Pupils.PupilMapping { lastname = "Berg", firstname = "Ann", birthday = "01.02.2012" };
+                db.Context.DatabaseResult.OpenedConnection.Insert(row);
+                Pupil2 pupil = db.Hub.PupilController.GetPupil(row._id);
+                Assert.Equal("Ann", pupil.FirstName);
+
+                db.Hub.PupilController.Delete(pupil);
+                Assert.Null(db.Hub.PupilController.GetPupil(row._id));
+            }
+        }
+
+        [Fact]
         public void PupilNameType_IsStoredAsPreference()
         {
             using (var db = new JobDb())
