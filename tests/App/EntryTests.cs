@@ -222,5 +222,23 @@ namespace Tests.App
                 Assert.Single(db.Hub.ChecklistController.GetByClass(c.Id));
             }
         }
+
+        [Fact]
+        public void EntryKindsDialog_WritesTheEditedKindWhenClosed()
+        {
+            using (var db = new JobDb())
+            {
+                db.Hub.CategoryController.Save(new Entities.Category { Id = -1, Name = "Hausaufgabe", Type = 2 });
+                // As EditCategoryOverallWeights.ShowEditor (the pupil-entry kinds command).
+                var kinds = new System.ComponentModel.BindingList<Entities.Category>(db.Hub.CategoryController.GetCategoriesByType(ThemeKind.Value2).ToList());
+                using (var form = new global::App.Grades.EntryKindsForm(db.Hub, "kinds", kinds, ThemeKind.Value2))
+                {
+                    form.Show();
+                    kinds[0].Name = "Hausaufgabe vergessen";
+                    form.Close();
+                }
+                Assert.Equal("Hausaufgabe vergessen", db.Hub.CategoryController.GetCategoriesByType(ThemeKind.Value2).Single().Name);
+            }
+        }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using App.Grades;
 using App.PupilMarks;
 using App.Records;
@@ -31,7 +32,7 @@ namespace Tests.App
 
         private static Category mainCategory(JobDb db, string name)
         {
-            var cat = new Category { Id = -1, Name = name, Type = 1, Option1 = 1, CategoryParent = 0, CategoryValue = 1 };
+            var cat = new Category { Id = -1, Name = name, Type = 1, Option1 = 1, Option3 = 1, CategoryParent = 0, CategoryValue = 1 };
             db.Hub.CategoryController.Save(cat);
             return cat;
         }
@@ -132,6 +133,43 @@ namespace Tests.App
             string result = TermGradeCalculatorForm.Calculate("2;1\r\n4;3\r\nx\r\n");
             Assert.Equal(3.5.ToString("0.00", CultureInfo.CurrentCulture), result);
             Assert.Equal(string.Empty, TermGradeCalculatorForm.Calculate("x"));
+        }
+
+        [Fact]
+        public void CategoryWeightsDialog_WritesTheEditedClassSubjectWeightWhenClosed()
+        {
+            using (var db = new JobDb())
+            {
+                var (c, subject, _) = classWithSubject(db);
+                Category tests = mainCategory(db, "tests");
+                db.Hub.SubjectCategoryController.Save(new SubjectCategory { Id = -1, Option2 = c.Id, Option1 = subject.Id, CategoryValue = tests.Id, Type = -2 });
+
+                // EditCategoryGroupWeights.ShowEditor is modal: a timer types the weight into the grid and closes it.
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    var form = System.Windows.Forms.Application.OpenForms.OfType<EditCategoryGroupWeights>().Single();
+                    var list = all(form).OfType<System.Windows.Forms.ListBox>().Single();
+                    list.SelectedItem = list.Items.Cast<Category>().Single(k => k.Id == tests.Id);
+                    var grid = all(form).OfType<System.Windows.Forms.DataGridView>().Single();
+                    ((System.ComponentModel.BindingList<SubjectGradeView>)grid.DataSource).Single().Weight = 3;
+                    form.Close();
+                };
+                timer.Start();
+                EditCategoryGroupWeights.ShowEditor(db.Hub, null);
+
+                Assert.Equal(3f, db.Hub.SubjectCategoryController.FindOption(c.Id, subject.Id, tests.Id).Type);
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> all(System.Windows.Forms.Control parent)
+        {
+            foreach (System.Windows.Forms.Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (var c in all(child)) yield return c;
+            }
         }
     }
 }

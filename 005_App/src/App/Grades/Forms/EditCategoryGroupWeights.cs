@@ -51,6 +51,31 @@ namespace App.Grades
             weightsGrid.DataSource = model.SelectedCategorySubCatList;
         }
 
+        /// <summary>
+        /// The edits land in the categories and in the class/subject weights (SubjectGradeView over
+        /// the stored SubjectCategory: Type -1 unused, -2 used without weight, else the weight);
+        /// they are written when the editor closes.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            foreach (Category category in categories)
+            {
+                hub.CategoryController.Save(category);
+                model.SelectedCategory = category;
+                foreach (SubjectGradeView view in model.SelectedCategorySubCatList ?? new BindingList<SubjectGradeView>())
+                {
+                    SubjectCategory option = hub.SubjectCategoryController.FindOption(view.SchoolclassId, view.SubjectId, category.Id);
+                    if (option == null && !view.IsActive) continue;
+                    option = option ?? new SubjectCategory { Id = -1, Option1 = view.SubjectId, Option2 = view.SchoolclassId, CategoryValue = category.Id };
+                    option.Type = !view.IsActive ? -1 : view.Weight > 0 ? view.Weight : -2;
+                    option.IsGraded = view.Group;
+                    option.IsDigital = view.Decimalgrade;
+                    hub.SubjectCategoryController.Save(option);
+                }
+            }
+            base.OnFormClosed(e);
+        }
+
         protected override void AddNew()
         {
             Category parent = List.SelectedItem as Category;

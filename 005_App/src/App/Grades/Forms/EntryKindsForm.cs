@@ -38,6 +38,16 @@ namespace App.Grades
             model.SelectedCategory = item as Category;
         }
 
+        /// <summary>The edits land in the kinds themselves; they are written when the editor closes.</summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            foreach (Category category in kinds)
+            {
+                hub.CategoryController.Save(category);
+            }
+            base.OnFormClosed(e);
+        }
+
         protected override void AddNew()
         {
             var category = new Category { Name = "Neue Art", Type = (int)kind };
