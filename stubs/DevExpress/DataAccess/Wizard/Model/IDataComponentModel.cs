@@ -1,6 +1,4 @@
-// Stand-in for DevExpress.DataAccess.Wizard.Model.IDataComponentModel: the members the parts call.
-using System;
-using System.Collections.Generic;
+// Stand-in for DevExpress.DataAccess.Wizard.Model.IDataComponentModel: the data-source wizard model marker the parts extend.
 namespace DevExpress.DataAccess.Wizard.Model {
 	public interface IDataComponentModel {
 	}
