@@ -49,14 +49,18 @@ namespace Tests.App
                 editor.Title = "vergessen";
                 editor.CreateReminder = true;
                 editor.ReminderTargetDate = DateTime.Today.AddDays(2);
+                // An attachment made by the dialog's AttachmentControl (CreateUserAttachmentFunc).
+                editor.Attachments.Add(new UserAttachment { Id = -1, AttachmentType = Quality.Value2, Name = "brief.pdf", Date = DateTime.Now });
                 editor.SaveEntry(entry, true);
                 db.Hub.EntryController.Add(entry);
+                editor.SyncAttachments(entry, true);
 
                 PupilEntry stored = db.Hub.EntryController.GetEntries(c.Id, 7).Single();
                 Assert.Equal("vergessen", stored.Title);
                 PupilReminder reminder = db.Hub.ReminderController.A(c.Id).Single();
                 Assert.Equal(stored.Reminder_id, reminder.Id);
                 Assert.Equal(7, reminder.Pupil_id);
+                Assert.Equal("brief.pdf", db.Hub.UserAttachmentController.b(stored.Id).Single().Name);
 
                 db.Hub.EntryController.Delete2222222222222222222(stored);
                 Assert.Empty(db.Hub.EntryController.GetEntries(c.Id, 7));
