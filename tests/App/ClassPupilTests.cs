@@ -1,0 +1,203 @@
+using System.Drawing;
+using System.Linq;
+using App.Classroom;
+using App.PupilMarks;
+using App.Records;
+using Entities;
+using Xunit;
+
+namespace Tests.App
+{
+    /// <summary>
+    /// Classes and pupils (issue 9), driven below the dialogs: ClassDialogs.ShowNew/ShowEdit hand
+    /// the class to ClassViewModel.Load/Save, the other jobs go through the repositories the
+    /// handlers call. Pupil listing and saving run blank hidden SQL (PupilMapper), so the pupil
+    /// jobs are tested on their class links and preferences.
+    /// </summary>
+    public class ClassPupilTests
+    {
+        private static SchoolClass newClass(ControllerHub hub, string name)
+        {
+            var c = new SchoolClass { Id = -1, Name = name, MarkschemaId = 1, BackgroundColor = Color.White };
+            hub.ClassController.RecordSchoolClass(c);
+            return c;
+        }
+
+        [Fact]
+        public void ClassAdd_SavesTheClassAndTheTeacherTypedIn()
+        {
+            using (var db = new JobDb())
+            {
+                // As ClassDialogs.ShowNew: Load a new class, the dialog edits the view model, OK saves.
+                var schoolClass = new SchoolClass { Id = -1, MarkschemaId = 1, TotalCount = Color.Black.ToArgb(), BackgroundColor = Color.White };
+                var vm = new ClassViewModel(db.Hub);
+                vm.Load(schoolClass);
+                vm.Name = "7b";
+                vm.ClassTeacher.Lastname = "Meier";
+                // A subject picked in SubjectSelectionForm (ClassDialogs adds it to Subjects).
+                var marks = new Entities.Category { Id = -1, Name = "Klassenarbeiten", Type = 1, Option1 = 1 };
+                db.Hub.CategoryController.Save(marks);
+                vm.Subjects.Add(new SubjectInfo { Id = -1, Subject = "Kunst" });
+                vm.Save(schoolClass);
+
+                Assert.True(schoolClass.Id > 0);
+                Assert.Equal("7b", db.Hub.ClassController.GetById(schoolClass.Id).Name);
+                Contact teacher = db.Hub.PersonController.GetSchoolClassPersonById(schoolClass.ClassTeacherId);
+                Assert.Equal("Meier", teacher.Lastname);
+                SubjectInfo art = db.Hub.SubjectController.GetSubjectsByClass(schoolClass.Id).Single();
+                Assert.Equal("Kunst", art.Subject);
+                Assert.NotNull(db.Hub.SubjectCategoryController.FindOption(schoolClass.Id, art.Id, marks.Id));
+            }
+        }
+
+        [Fact]
+        public void ClassEdit_KeepsTheRenamedSubject()
+        {
+            using (var db = new JobDb())
+            {
+                SchoolClass c = newClass(db.Hub, "5a");
+                db.Hub.SubjectController.RecordSubject(new SubjectInfo { Id = -1, Subject = "Mathe", Schoolclass = c.Id });
+
+                var vm = new ClassViewModel(db.Hub);
+                vm.Load(c);
+                vm.Name = "5b";
+                vm.Subjects.Single().Subject = "Mathematik";
+                vm.Save(c);
+
+                Assert.Equal("5b", db.Hub.ClassController.GetById(c.Id).Name);
+                Assert.Equal("Mathematik", db.Hub.SubjectController.GetSubjectsByClass(c.Id).Single().Subject);
+            }
+        }
+
+        [Fact]
+        public void ClassDelete_RemovesTheClassAndItsSubjectCategories()
+        {
+            using (var db = new JobDb())
+            {
+                SchoolClass c = newClass(db.Hub, "5a");
+                SchoolClass other = newClass(db.Hub, "6a");
+                db.Hub.SubjectCategoryController.RecordNewSubjectCategory(new SubjectCategory { Id = -1, Option2 = c.Id, Option1 = -1 });
+                db.Hub.SubjectCategoryController.RecordNewSubjectCategory(new SubjectCategory { Id = -1, Option2 = other.Id, Option1 = -1 });
+
+                // As MainForm's delete-class handler after its prompts.
+                db.Hub.ClassController.Delete2222222222222222222(c);
+                foreach (SubjectCategory sc in db.Hub.SubjectCategoryController.FindAll(s => s.option2 == c.Id).ToList())
+                {
+                    db.Hub.SubjectCategoryController.Delete2222222222222222222(sc);
+                }
+
+                Assert.Null(db.Hub.ClassController.GetById(c.Id));
+                Assert.NotNull(db.Hub.ClassController.GetById(other.Id));
+                Assert.Empty(db.Hub.SubjectCategoryController.FindAll(s => s.option2 == c.Id));
+                Assert.Single(db.Hub.SubjectCategoryController.FindAll(s => s.option2 == other.Id));
+            }
+        }
+
+        [Fact]
+        public void ClassSelect_IsStoredAsPreference_AndSortOrderOnTheClass()
+        {
+            using (var db = new JobDb())
+            {
+                SchoolClass c = newClass(db.Hub, "5a");
+                db.Context.SelectedClass = c;
+                db.Context.SelectedClassSortOrder = ErrorCode.ValueMinus12;
+
+                Assert.Equal(c.Id, db.Hub.PreferenceController.LoadSelectedClassId());
+                Assert.Equal((int)ErrorCode.ValueMinus12, db.Hub.ClassController.GetById(c.Id).Sorting);
+            }
+        }
+
+        [Fact]
+        public void ClassReorder_SortIndexIsSaved()
+        {
+            using (var db = new JobDb())
+            {
+                SchoolClass c = newClass(db.Hub, "5a");
+                c.SortIndex = 300;
+                db.Hub.ClassController.UpdateSorting(c);
+                Assert.Equal(300, db.Hub.ClassController.GetById(c.Id).SortIndex);
+            }
+        }
+
+        [Fact]
+        public void PupilAddExistingAndRemoveFromClass_GoThroughTheClassLink()
+        {
+            using (var db = new JobDb())
+            {
+                SchoolClass a = newClass(db.Hub, "5a");
+                SchoolClass b = newClass(db.Hub, "6a");
+                var pupils = new[] { new Pupil2 { Id = 41, LastName = "A" }, new Pupil2 { Id = 42, LastName = "B" } };
+                // As MainForm's add-existing handler: PupilSelectionForm ticks pupils in the picker model's collection.
+                var model = new PupilPickerModel { Pupils = new PupilCollection(pupils.ToList(), db.Hub.PictureController, db.Hub.PreferenceController) };
+                model.Pupils.SetValue(pupils[1], true);
+                foreach (int classId in new[] { a.Id, b.Id })
+                {
+                    foreach (Pupil2 picked in model.Pupils.GetSelection())
+                    {
+                        db.Hub.PupilSchoolclassController.Save(new PupilClassLink { Id = -1, ClassId = classId, PupilId = picked.Id });
+                    }
+                }
+                Assert.Single(db.Hub.PupilSchoolclassController.FindAll(l => l.pu_cl_c == a.Id && l.pu_cl_p == 42));
+
+                // Remove from class a: only that link goes.
+                db.Hub.PupilSchoolclassController.CopyEntityToRow(42, a.Id);
+
+                Assert.Empty(db.Hub.PupilSchoolclassController.FindAll(l => l.pu_cl_c == a.Id));
+                Assert.Single(db.Hub.PupilSchoolclassController.FindAll(l => l.pu_cl_p == 42));
+            }
+        }
+
+        [Fact]
+        public void PupilDelete_RemovesThePupil()
+        {
+            using (var db = new JobDb())
+            {
+                // PupilMapper's save brackets the insert with blank hidden SQL (StringTable.ait/aiU),
+                // so the stored pupil row is put in directly.
+                db.Context.SelectedClass = newClass(db.Hub, "5a");
+                var row = new global::App.Pupils.PupilMapping { lastname = "Berg", firstname = "Ann", birthday = "01.02.2012" };
+                db.Context.DatabaseResult.OpenedConnection.Insert(row);
+                Pupil2 pupil = db.Hub.PupilController.GetPupil(row._id);
+                Assert.Equal("Ann", pupil.FirstName);
+
+                db.Hub.PupilController.Delete(pupil);
+                Assert.Null(db.Hub.PupilController.GetPupil(row._id));
+            }
+        }
+
+        [Fact]
+        public void PupilNameType_IsStoredAsPreference()
+        {
+            using (var db = new JobDb())
+            {
+                db.Context.SelectedPupilNameType = Layer.Value1;
+                Assert.Equal(Layer.Value1, db.Hub.PreferenceController.LoadPupilNameType());
+            }
+        }
+
+        [Fact]
+        public void NameLearningGame_AsksEachPupilUntilRight_WithFourChoicesHoldingTheAnswer()
+        {
+            var persons = Enumerable.Range(1, 5).Select(i => new global::App.Grades.Person(i, "F" + i, "L" + i, null, "g")).ToList();
+            var quiz = new global::App.Grades.PersonQuiz(persons);
+            quiz.StartGame(global::App.Grades.Gender.Value0);
+            var first = quiz.CurrentPerson;
+            quiz.AdvanceTurn(false);   // a wrong answer puts the pupil back in the queue
+            Assert.Equal(5, quiz.NumberOfRemaining + 1);
+
+            var asked = new System.Collections.Generic.List<int>();
+            while (quiz.CurrentPerson != null)
+            {
+                Assert.Equal(4, quiz.ChoosablePersons.Count);
+                Assert.Contains(quiz.CurrentPerson, quiz.ChoosablePersons);
+                asked.Add(quiz.CurrentPerson.Id);
+                quiz.AdvanceTurn(true);
+            }
+            Assert.Equal(5, asked.Distinct().Count());
+            Assert.Equal(first.Id, asked.Last());
+            Assert.Equal(1, quiz.NumberOfWrong);
+            Assert.Equal(5, quiz.NumberOfCorrect);
+            Assert.False(quiz.IsRunning);
+        }
+    }
+}
