@@ -19,5 +19,6 @@ namespace DevExpress.Data.Filtering {
 			string condition = ReferenceEquals(Condition, null) ? string.Empty : "[" + Condition + "]";
 			return string.Format("{0}{1}.{2}({3})", collection, condition, AggregateType, CriteriaOperator.ToString(AggregatedExpression));
 		}
+		public override T Accept<T>(ICriteriaVisitor<T> visitor) { return ((IClientCriteriaVisitor<T>)visitor).Visit(this); }
 	}
 }

@@ -31,5 +31,6 @@ namespace DevExpress.Data.Filtering {
 		public override string ToString() {
 			return string.Format("({0} {1} {2})", CriteriaOperator.ToString(LeftOperand), GetSign(OperatorType), CriteriaOperator.ToString(RightOperand));
 		}
+		public override T Accept<T>(ICriteriaVisitor<T> visitor) { return visitor.Visit(this); }
 	}
 }

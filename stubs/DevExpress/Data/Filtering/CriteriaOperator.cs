@@ -1,6 +1,8 @@
 // Stand-in for DevExpress.Data.Filtering.CriteriaOperator: an expression tree node that prints itself in the criteria language.
 namespace DevExpress.Data.Filtering {
 	public abstract class CriteriaOperator {
+		// Double dispatch: each node calls the visitor's Visit overload for its own kind (client and query nodes need the wider visitor interfaces).
+		public abstract T Accept<T>(ICriteriaVisitor<T> visitor);
 		public static implicit operator CriteriaOperator(int value) { return new OperandValue(value); }
 		public static CriteriaOperator operator +(CriteriaOperator left, CriteriaOperator right) { return new BinaryOperator(left, right, BinaryOperatorType.Plus); }
 		public static CriteriaOperator operator -(CriteriaOperator left, CriteriaOperator right) { return new BinaryOperator(left, right, BinaryOperatorType.Minus); }

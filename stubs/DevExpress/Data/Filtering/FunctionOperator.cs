@@ -27,5 +27,6 @@ namespace DevExpress.Data.Filtering {
 			}
 			return string.Format("{0}({1})", OperatorType, string.Join(", ", Operands.Select(o => CriteriaOperator.ToString(o))));
 		}
+		public override T Accept<T>(ICriteriaVisitor<T> visitor) { return visitor.Visit(this); }
 	}
 }

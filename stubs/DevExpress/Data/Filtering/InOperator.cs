@@ -13,5 +13,6 @@ namespace DevExpress.Data.Filtering {
 		public override string ToString() {
 			return CriteriaOperator.ToString(LeftOperand) + " In (" + string.Join(", ", Operands.Select(o => CriteriaOperator.ToString(o))) + ")";
 		}
+		public override T Accept<T>(ICriteriaVisitor<T> visitor) { return visitor.Visit(this); }
 	}
 }

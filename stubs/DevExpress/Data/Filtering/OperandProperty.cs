@@ -5,5 +5,6 @@ namespace DevExpress.Data.Filtering {
 		public OperandProperty(string propertyName) { PropertyName = propertyName; }
 		public string PropertyName { get; set; }
 		public override string ToString() { return "[" + PropertyName + "]"; }
+		public override T Accept<T>(ICriteriaVisitor<T> visitor) { return ((IClientCriteriaVisitor<T>)visitor).Visit(this); }
 	}
 }

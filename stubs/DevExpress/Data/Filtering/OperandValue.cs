@@ -14,5 +14,6 @@ namespace DevExpress.Data.Filtering {
 			IFormattable formattable = Value as IFormattable;
 			return formattable != null ? formattable.ToString(null, CultureInfo.InvariantCulture) : Value.ToString();
 		}
+		public override T Accept<T>(ICriteriaVisitor<T> visitor) { return visitor.Visit(this); }
 	}
 }

@@ -11,5 +11,6 @@ namespace DevExpress.Data.Filtering {
 		public string ColumnName { get; set; }
 		public string NodeAlias { get; set; }
 		public override string ToString() { return string.IsNullOrEmpty(NodeAlias) ? "[" + ColumnName + "]" : "[" + NodeAlias + "." + ColumnName + "]"; }
+		public override T Accept<T>(ICriteriaVisitor<T> visitor) { return ((IQueryCriteriaVisitor<T>)visitor).Visit(this); }
 	}
 }

@@ -13,5 +13,6 @@ namespace DevExpress.Data.Filtering {
 		public Aggregate AggregateType { get; set; }
 		public CriteriaOperator AggregateProperty { get; set; }
 		public override string ToString() { return AggregateType + "(" + CriteriaOperator.ToString(AggregateProperty) + ")"; }
+		public override T Accept<T>(ICriteriaVisitor<T> visitor) { return ((IQueryCriteriaVisitor<T>)visitor).Visit(this); }
 	}
 }

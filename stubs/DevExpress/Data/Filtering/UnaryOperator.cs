@@ -19,5 +19,6 @@ namespace DevExpress.Data.Filtering {
 				default: return "+" + CriteriaOperator.ToString(Operand);
 			}
 		}
+		public override T Accept<T>(ICriteriaVisitor<T> visitor) { return visitor.Visit(this); }
 	}
 }

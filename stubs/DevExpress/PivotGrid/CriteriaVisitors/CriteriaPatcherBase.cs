@@ -2,24 +2,15 @@
 using System.Linq;
 using DevExpress.Data.Filtering;
 namespace DevExpress.PivotGrid.CriteriaVisitors {
-	public abstract class CriteriaPatcherBase : ICriteriaVisitor<CriteriaOperator> {
-		protected CriteriaOperator Process(CriteriaOperator criteria) {
+	public abstract class CriteriaPatcherBase : IClientCriteriaVisitor<CriteriaOperator> {
+		public CriteriaOperator Process(CriteriaOperator criteria) {
 			if(ReferenceEquals(criteria, null)) return null;
-			BinaryOperator binary = criteria as BinaryOperator;
-			if(binary != null) return Visit(binary);
-			FunctionOperator function = criteria as FunctionOperator;
-			if(function != null) return Visit(function);
-			OperandProperty property = criteria as OperandProperty;
-			if(property != null) return Visit(property);
-			OperandValue value = criteria as OperandValue;
-			if(value != null) return Visit(value);
-			UnaryOperator unary = criteria as UnaryOperator;
-			if(unary != null) return Visit(unary);
-			InOperator inOperator = criteria as InOperator;
-			if(inOperator != null) return Visit(inOperator);
-			GroupOperator group = criteria as GroupOperator;
-			if(group != null) return Visit(group);
-			return criteria;
+			// Query nodes are left as they are unless this patcher also visits queries.
+			if((criteria is QueryOperand || criteria is QuerySubQueryContainer) && !(this is IQueryCriteriaVisitor<CriteriaOperator>)) return criteria;
+			return criteria.Accept(this);
+		}
+		public virtual CriteriaOperator Visit(AggregateOperand theOperand) {
+			return new AggregateOperand(theOperand.CollectionProperty, Process(theOperand.AggregatedExpression), theOperand.AggregateType, Process(theOperand.Condition));
 		}
 		public virtual CriteriaOperator Visit(OperandProperty theOperand) {
 			return theOperand;
