@@ -1,7 +1,5 @@
-// Stand-in for DevExpress.PivotGrid.OLAP.AdoWrappers.AdomdVersion: the members the parts call.
-using System;
-using System.Collections.Generic;
+// Stand-in for DevExpress.PivotGrid.OLAP.AdoWrappers.AdomdVersion: the version of the ADOMD client a data source talks to.
 namespace DevExpress.PivotGrid.OLAP.AdoWrappers {
-	public class AdomdVersion {
+	public struct AdomdVersion {
 	}
 }
