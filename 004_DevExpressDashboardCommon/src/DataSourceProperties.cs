@@ -1,9 +1,8 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+// Own type of DashboardCommon, missing from the fragment: the properties of a dashboard data source (its owner; OLAP sources say so through OlapDataSourceProperties).
 namespace DevExpress.DashboardCommon {
 	public class DataSourceProperties {
-		public virtual bool IsOlap { get { return default(bool); } }
+		public DataSourceProperties(IDashboardDataSource dataSource) { DataSource = dataSource; }
+		public IDashboardDataSource DataSource { get; }
+		public virtual bool IsOlap { get { return false; } }
 	}
 }

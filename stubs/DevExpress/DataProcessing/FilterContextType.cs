@@ -1,7 +1,11 @@
-// Stand-in for DevExpress.DataProcessing.FilterContextType: the members the parts call.
+// Stand-in for DevExpress.DataProcessing.FilterContextType: which filter contexts (row, measure, global filter with the concatenated dimensions) a condition applies to; higher values are wider levels.
 using System;
-using System.Collections.Generic;
 namespace DevExpress.DataProcessing {
-	public class FilterContextType {
+	[Flags]
+	public enum FilterContextType {
+		None = 0,
+		Row = 1,
+		Measure = 2,
+		GlobalFilterAndConcantenatedDimensions = 4
 	}
 }

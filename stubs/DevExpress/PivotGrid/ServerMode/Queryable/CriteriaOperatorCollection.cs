@@ -1,7 +1,7 @@
-// Stand-in for DevExpress.PivotGrid.ServerMode.Queryable.CriteriaOperatorCollection: the members the parts call.
-using System;
+// Stand-in for DevExpress.PivotGrid.ServerMode.Queryable.CriteriaOperatorCollection: a list of expressions.
 using System.Collections.Generic;
+using DevExpress.Data.Filtering;
 namespace DevExpress.PivotGrid.ServerMode.Queryable {
-	public class CriteriaOperatorCollection {
+	public class CriteriaOperatorCollection : List<CriteriaOperator> {
 	}
 }

@@ -1,7 +1,9 @@
-// Stand-in for DevExpress.PivotGrid.ServerMode.Queryable.ICustomFunctionOperatorConvertibleToExpression: the members the parts call.
-using System;
-using System.Collections.Generic;
+// Stand-in for DevExpress.PivotGrid.ServerMode.Queryable.ICustomFunctionOperatorConvertibleToExpression: a custom function that turns into a LINQ expression.
+using System.Linq.Expressions;
+using DevExpress.Data.Filtering;
+using DevExpress.Data.Linq;
 namespace DevExpress.PivotGrid.ServerMode.Queryable {
-	public interface ICustomFunctionOperatorConvertibleToExpression {
+	public interface ICustomFunctionOperatorConvertibleToExpression : ICustomFunctionOperator {
+		Expression Convert(ICriteriaToExpressionConverter converter, params Expression[] operands);
 	}
 }

@@ -1,7 +1,20 @@
-// Stand-in for DevExpress.PivotGrid.ServerMode.Queryable.ServerModeDataSource: the members the parts call.
+// Stand-in for DevExpress.PivotGrid.ServerMode.Queryable.ServerModeDataSource: a pivot data source that sends its queries to a query executor.
 using System;
-using System.Collections.Generic;
+using DevExpress.DataAccess.Native.DataFederation;
 namespace DevExpress.PivotGrid.ServerMode.Queryable {
-	public class ServerModeDataSource {
+	public class ServerModeDataSource : IPivotGridDataSource, IDisposable {
+		public ServerModeDataSource(IPivotQueryExecutor exec) : this(exec, false) { }
+		public ServerModeDataSource(IPivotQueryExecutor exec, bool caseSensitiveDataBinding) {
+			Exec = exec;
+			CaseSensitiveDataBinding = caseSensitiveDataBinding;
+		}
+		public IPivotQueryExecutor Exec { get; private set; }
+		public bool CaseSensitiveDataBinding { get; }
+		public bool IsDisposed { get; private set; }
+		public void Dispose() {
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+		protected virtual void Dispose(bool disposing) { IsDisposed = true; }
 	}
 }
