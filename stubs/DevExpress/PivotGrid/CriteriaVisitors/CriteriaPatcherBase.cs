@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.PivotGrid.CriteriaVisitors.CriteriaPatcherBase: a criteria visitor that rebuilds expressions node by node.
 using System.Linq;
 using DevExpress.Data.Filtering;
+using DevExpress.Xpo.DB;
 namespace DevExpress.PivotGrid.CriteriaVisitors {
 	public abstract class CriteriaPatcherBase : IClientCriteriaVisitor<CriteriaOperator> {
 		public CriteriaOperator Process(CriteriaOperator criteria) {

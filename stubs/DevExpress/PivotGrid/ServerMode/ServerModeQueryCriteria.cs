@@ -1,4 +1,6 @@
 // Stand-in for DevExpress.PivotGrid.ServerMode.ServerModeQueryCriteria: the members the parts call.
+using DevExpress.Data.Filtering;
+using DevExpress.Xpo.DB;
 using System;
 using System.Collections.Generic;
 namespace DevExpress.PivotGrid.ServerMode {
@@ -7,5 +9,10 @@ namespace DevExpress.PivotGrid.ServerMode {
 		readonly List<CriteriaColumn> aggregates = new List<CriteriaColumn>();
 		public List<CriteriaColumn> Grouping { get { return grouping; } }
 		public List<CriteriaColumn> Aggregates { get { return aggregates; } }
+		public List<SortingColumn> Sort { get; } = new List<SortingColumn>();
+		public CriteriaOperator Filter { get; set; }
+		public int SkipSelectedRecords { get; set; }
+		public int TopSelectedRecords { get; set; }
+		public bool TopValuePercent { get; set; }
 	}
 }

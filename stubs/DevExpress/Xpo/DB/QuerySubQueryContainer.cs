@@ -1,7 +1,8 @@
-// Stand-in for DevExpress.Data.Filtering.QuerySubQueryContainer: a sub-query inside an expression.
+// Stand-in for DevExpress.Xpo.DB.QuerySubQueryContainer: a sub-query inside an expression.
 using System.Collections.Generic;
 using System.Linq;
-namespace DevExpress.Data.Filtering {
+using DevExpress.Data.Filtering;
+namespace DevExpress.Xpo.DB {
 	public class QuerySubQueryContainer : CriteriaOperator {
 		public QuerySubQueryContainer() { }
 		public QuerySubQueryContainer(object node, CriteriaOperator aggregateProperty, Aggregate aggregateType) {

@@ -1,0 +1,4 @@
+// Stand-in for DevExpress.Xpo.DB.DBColumnType: the storage type of a database column.
+namespace DevExpress.Xpo.DB {
+	public enum DBColumnType { Unknown, Boolean, Byte, SByte, Char, Decimal, Double, Single, Int32, UInt32, Int16, UInt16, Int64, UInt64, String, DateTime, Guid, TimeSpan, ByteArray }
+}
