@@ -1,7 +1,6 @@
-// Stand-in for DevExpress.DataAccess.Native.Sql.ConnectionProviders.DBColumn: the members the parts call.
-using System;
-using System.Collections.Generic;
+// Stand-in for DevExpress.DataAccess.Native.Sql.ConnectionProviders.DBColumn: a named column of a table.
 namespace DevExpress.DataAccess.Native.Sql.ConnectionProviders {
 	public class DBColumn {
+		public string Name { get; set; }
 	}
 }
