@@ -1,7 +1,8 @@
-// Stand-in for DevExpress.PivotGrid.ServerMode.OperationGraph.SourceTableOperation: the members the parts call.
-using System;
-using System.Collections.Generic;
+// Stand-in for DevExpress.PivotGrid.ServerMode.OperationGraph.SourceTableOperation: the leaf of a query graph, the source table itself.
 namespace DevExpress.PivotGrid.ServerMode.OperationGraph {
-	public class SourceTableOperation {
+	public class SourceTableOperation : OperationBase {
+		public override T Accept<T>(ITableOperationVisitor<T> visitor) { return visitor.Visit(this); }
+		public override TableOperation InnerTableOperation { get { return null; } }
+		public override OperationBase InnerColumnsSource { get { return this; } }
 	}
 }
