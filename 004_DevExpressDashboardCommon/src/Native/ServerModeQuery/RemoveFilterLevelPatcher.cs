@@ -7,6 +7,7 @@ using DevExpress.PivotGrid.CriteriaVisitors;
 using DevExpress.PivotGrid.ServerMode;
 using DevExpress.PivotGrid.ServerMode.OperationGraph;
 using DevExpress.Xpo.DB;
+using DevExpress.DataProcessing;
 
 namespace DevExpress.DashboardCommon.Native.ServerModeQuery {
 	class RemoveFilterLevelPatcher : FinalizingPatcher {
