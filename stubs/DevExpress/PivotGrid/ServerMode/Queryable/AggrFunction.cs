@@ -1,7 +1,0 @@
-// Stand-in for DevExpress.PivotGrid.ServerMode.Queryable.AggrFunction: the members the parts call.
-using System;
-using System.Collections.Generic;
-namespace DevExpress.PivotGrid.ServerMode.Queryable {
-	public class AggrFunction {
-	}
-}
