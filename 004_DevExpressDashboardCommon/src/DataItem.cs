@@ -13,6 +13,7 @@ namespace DevExpress.DashboardCommon {
 		public string DataMember { get { return dataMember; } set { dataMember = value; } }
 		public string Name { get { return name; } set { name = value; } }
 		public string UniqueId { get; internal set; }
+		public string DisplayName { get { return name ?? dataMember; } }
 		public DataItemNumericFormat NumericFormat { get; } = new DataItemNumericFormat();
 		internal DataFieldType DataFieldType { get; set; } = DataFieldType.Unknown;
 		internal virtual DataFieldType FinalDataFieldType { get { return DataFieldType; } }

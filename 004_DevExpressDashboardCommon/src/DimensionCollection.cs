@@ -1,8 +1,6 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+// Own type of DashboardCommon, missing from the fragment: a list of Dimension items that reports added and removed items.
+using DevExpress.DataAccess;
 namespace DevExpress.DashboardCommon {
-	public class DimensionCollection {
+	public class DimensionCollection : NotifyingCollection<Dimension> {
 	}
 }
