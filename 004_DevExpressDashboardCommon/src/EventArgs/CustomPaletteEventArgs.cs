@@ -2,5 +2,6 @@
 using System;
 namespace DevExpress.DashboardCommon {
 	public class CustomPaletteEventArgs : EventArgs {
+		public DashboardPalette Palette { get; set; }
 	}
 }
