@@ -1,0 +1,8 @@
+// Stand-in for DevExpress.Utils.Drawing.GraphicsInfoArgs: the members the parts call.
+namespace DevExpress.Utils.Drawing {
+	public class GraphicsInfoArgs {
+		public GraphicsInfoArgs() { }
+		public GraphicsInfoArgs(GraphicsCache cache) { Cache = cache; }
+		public GraphicsCache Cache { get; set; }
+	}
+}
