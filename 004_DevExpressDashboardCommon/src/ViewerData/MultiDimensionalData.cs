@@ -1,6 +1,7 @@
 // Own type of DashboardCommon, missing from the fragment: measure values by axis point, with named axes and dimensions; a slice reads the values at one point.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 namespace DevExpress.DashboardCommon.ViewerData {
 	public class MultiDimensionalData {
 		readonly Storage storage;
@@ -34,6 +35,39 @@ namespace DevExpress.DashboardCommon.ViewerData {
 				storage.Axes[name] = root;
 			}
 			return root;
+		}
+		public const string DefaultAxisName = "Default";
+		public IList<AxisPoint> GetAxisPoints(string axisName) {
+			AxisPoint root = GetAxisRoot(axisName);
+			return root != null ? root.GetAxisPoints().ToList() : new List<AxisPoint>();
+		}
+		public AxisPoint GetAxisPointByUniqueValues(string axisName, object[] values) {
+			AxisPoint point = GetAxisRoot(axisName);
+			if(point == null || values == null)
+				return null;
+			foreach(object value in values) {
+				point = point.Children.FirstOrDefault(child => object.Equals(child.UniqueValue, value));
+				if(point == null)
+					return null;
+			}
+			return point;
+		}
+		public IList<AxisPoint> GetAxisPointsByDimensionId(string dimensionId) {
+			DimensionDescriptor dimension = GetDimensionDescriptorByID(dimensionId);
+			List<AxisPoint> result = new List<AxisPoint>();
+			if(dimension != null)
+				foreach(AxisPoint root in storage.Axes.Values)
+					result.AddRange(root.GetAxisPointsByDimension(dimension, false));
+			return result;
+		}
+		public IList<DimensionDescriptor> GetDimensions(string axisName) {
+			List<DimensionDescriptor> result = new List<DimensionDescriptor>();
+			AxisPoint point = GetAxisRoot(axisName);
+			while(point != null && point.Children.Count > 0) {
+				point = point.Children[0];
+				result.Add(point.Dimension);
+			}
+			return result;
 		}
 		public AxisPoint GetAxisRoot(string name) {
 			AxisPoint root;
