@@ -1,7 +1,8 @@
-// Stand-in for DevExpress.Data.Filtering.QuerySubQueryContainer: a sub-query inside an expression.
+// Stand-in for DevExpress.Xpo.DB.QuerySubQueryContainer: a sub-query inside an expression.
 using System.Collections.Generic;
 using System.Linq;
-namespace DevExpress.Data.Filtering {
+using DevExpress.Data.Filtering;
+namespace DevExpress.Xpo.DB {
 	public class QuerySubQueryContainer : CriteriaOperator {
 		public QuerySubQueryContainer() { }
 		public QuerySubQueryContainer(object node, CriteriaOperator aggregateProperty, Aggregate aggregateType) {
@@ -13,5 +14,6 @@ namespace DevExpress.Data.Filtering {
 		public Aggregate AggregateType { get; set; }
 		public CriteriaOperator AggregateProperty { get; set; }
 		public override string ToString() { return AggregateType + "(" + CriteriaOperator.ToString(AggregateProperty) + ")"; }
+		public override T Accept<T>(ICriteriaVisitor<T> visitor) { return ((IQueryCriteriaVisitor<T>)visitor).Visit(this); }
 	}
 }
