@@ -9,6 +9,10 @@ namespace DevExpress.PivotGrid.ServerMode.OperationGraph {
 		public CriteriaOperator Criteria { get; set; }
 		public string Alias { get; set; }
 		public override T Accept<T>(ICriteriaVisitor<T> visitor) { return ((ISelectCriteriaVisitor<T>)visitor).Visit(this); }
+		// Writes the expression followed by its quoted alias.
+		public static string Visit(AliasedCriteriaOperator aliased, ICriteriaVisitor<string> visitor, DevExpress.Xpo.DB.Helpers.ISqlGeneratorFormatter formatter) {
+			return (ReferenceEquals(aliased.Criteria, null) ? "null" : aliased.Criteria.Accept(visitor)) + " as " + formatter.FormatColumn(aliased.Alias);
+		}
 		public override string ToString() { return CriteriaOperator.ToString(Criteria) + " As " + Alias; }
 	}
 }

@@ -1,7 +1,7 @@
-// Stand-in for DevExpress.Xpo.DB.Helpers.Query: the members the parts call.
-using System;
-using System.Collections.Generic;
+// Stand-in for DevExpress.Xpo.DB.Helpers.Query: a generated SQL text.
 namespace DevExpress.Xpo.DB.Helpers {
 	public class Query {
+		public Query(string sql) { Sql = sql; }
+		public string Sql { get; }
 	}
 }
