@@ -166,5 +166,78 @@ namespace Tests.App
                 Assert.Equal(2f, entry.Value);
             }
         }
+            private static SeatingPlanControl ControlFor(global::App.PupilMarks.SeatingPlanDataSource model)
+        {
+            // As in the one-time test: the control without its EditValue setter (blank binding name); the diagram is not redrawn.
+            var control = (SeatingPlanControl)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(SeatingPlanControl));
+            Field("editValue").SetValue(control, model);
+            Field("m_BulkUpdate").SetValue(control, true);
+            return control;
+        }
+
+        private static System.Reflection.FieldInfo Field(string name) =>
+            typeof(SeatingPlanControl).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+        private static void Click(SeatingPlanControl control, string handler, Seatplate plate) =>
+            typeof(SeatingPlanControl).GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { plate });
+
+        [Fact]
+        public void PlateClickInMultiEntryModeAddsAnEntryPerClick()
+        {
+            using (var db = new AppDatabase())
+            {
+                var cls = new SchoolClass { Id = -1, Name = "6b" };
+                db.Hub.ClassController.Save(cls);
+                var subject = new SubjectInfo { Id = -1, Schoolclass = cls.Id, Subject = "Deutsch" };
+                db.Hub.SubjectController.Save(subject);
+                var talk = new Category { Id = -1, Name = "Mitarbeit", ShortText = "MA", Type = 2, Fraction = 1.0f };
+                db.Hub.CategoryController.Save(talk);
+                var model = db.Context.GetSeatingPlanDataSource();
+                model.SelectedClassId = cls.Id;
+                var control = ControlFor(model);
+                Field("m_SelectedMultientryCategory").SetValue(control, talk);
+                var plate = new Seatplate(new StationRecord { StationSize = 5 }) { Pupil = new Pupil2 { Id = 5 } };
+                Click(control, "updateOrCreateMultiEntry", plate);
+                Click(control, "updateOrCreateMultiEntry", plate);
+
+                var entries = db.Hub.EntryController.GetEntries(cls.Id, 5).ToList();
+                Assert.Equal(2, entries.Count);
+                Assert.All(entries, e => { Assert.Equal(talk.Id, e.Type); Assert.Equal(subject.Id, e.Subject_id); });
+            }
+        }
+
+        [Fact]
+        public void PlateClickInChecklistModeCreatesThenTicksThePupilsRow()
+        {
+            using (var db = new AppDatabase())
+            {
+                var checklist = db.Hub.CreateNew<Checklist>();
+                checklist.Title = "Elternbrief";
+                db.Hub.ChecklistController.Save(checklist);
+                var model = db.Context.GetSeatingPlanDataSource();
+                model.SelectedChecklist = checklist;
+                var control = ControlFor(model);
+                Field("m_PupilChecklistDict").SetValue(control, new System.Collections.Generic.Dictionary<int, ChecklistPupil>());
+                Field("tileViewChecklists").SetValue(control, new DevExpress.XtraGrid.Views.Tile.TileView());
+                var plate = new Seatplate(new StationRecord { StationSize = 5 }) { Pupil = new Pupil2 { Id = 5 } };
+                Click(control, "clickChecklistPlate", plate); // handed in
+                Click(control, "clickChecklistPlate", plate); // checked
+
+                ChecklistPupil row = db.Hub.ChecklistPupilController.FindByChecklistAndPupil(checklist.Id, 5);
+                Assert.Equal(1, row.Chkl_pup_as);
+                Assert.Equal(1, row.Chkl_pup_chks);
+                Assert.Equal(1, checklist.Chkl_chke);
+                Assert.Equal(0, checklist.Chkl_uchke);
+            }
+        }
+
+        [Fact]
+        public void PlanPrintPreviewOpens()
+        {
+            var diagram = new SeatingPlanDiagramControl { Size = new System.Drawing.Size(300, 200) };
+            var shown = ViewTests.CloseNextDialog();
+            diagram.ShowPrintPreview(1, DevExpress.Diagram.Core.OrientationKind.Horizontal);
+            Assert.IsType<PrintPreviewDialog>(shown.Single());
+        }
     }
 }

@@ -313,6 +313,7 @@ namespace ClassBook.Forms
 
                     editValue.SelectedPupilChanged -= handleSelectedPupilChanged;
                     editValue.SelectedPupilChanged += handleSelectedPupilChanged;
+                    classScheduleWidgetControl.EditValue = editValue;
 
                     refreshButtonStates();
                     randomPupilList = new List<Pupil2>();
