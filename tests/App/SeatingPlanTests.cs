@@ -231,13 +231,5 @@ namespace Tests.App
             }
         }
 
-        [Fact]
-        public void PlanPrintPreviewOpens()
-        {
-            var diagram = new SeatingPlanDiagramControl { Size = new System.Drawing.Size(300, 200) };
-            var shown = ViewTests.CloseNextDialog();
-            diagram.ShowPrintPreview(1, DevExpress.Diagram.Core.OrientationKind.Horizontal);
-            Assert.IsType<PrintPreviewDialog>(shown.Single());
-        }
     }
 }

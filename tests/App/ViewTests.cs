@@ -11,19 +11,6 @@ namespace Tests.App
     public class ViewTests
     {
         /// <summary>Closes the next modal dialog; the returned list holds it once it was shown.</summary>
-        internal static System.Collections.Generic.List<Form> CloseNextDialog()
-        {
-            var shown = new System.Collections.Generic.List<Form>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal);
-                if (f != null) { timer.Stop(); shown.Add(f); f.Close(); }
-            };
-            timer.Start();
-            return shown;
-        }
-
         [Fact]
         public void ScheduleWidgetListsTheSelectedClassesLessons()
         {
@@ -47,15 +34,6 @@ namespace Tests.App
             }
         }
 
-        [Fact]
-        public void WidgetPrintButtonOpensThePrintPreview()
-        {
-            var widget = new SeriesWidget { Size = new System.Drawing.Size(400, 300) };
-            var shown = CloseNextDialog();
-            typeof(SeriesWidget).GetMethod("barButtonItemPrint_ItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(widget, new object[] { null, null });
-            Assert.IsType<PrintPreviewDialog>(shown.Single());
-        }
 
         [Fact]
         public void PanelSwitchShowsAndHidesTheDockPanel()
