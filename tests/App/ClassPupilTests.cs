@@ -26,7 +26,7 @@ namespace Tests.App
         [Fact]
         public void ClassAdd_SavesTheClassAndTheTeacherTypedIn()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 // As ClassDialogs.ShowNew: Load a new class, the dialog edits the view model, OK saves.
                 var schoolClass = new SchoolClass { Id = -1, MarkschemaId = 1, TotalCount = Color.Black.ToArgb(), BackgroundColor = Color.White };
@@ -53,7 +53,7 @@ namespace Tests.App
         [Fact]
         public void ClassEdit_KeepsTheRenamedSubject()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 SchoolClass c = newClass(db.Hub, "5a");
                 db.Hub.SubjectController.RecordSubject(new SubjectInfo { Id = -1, Subject = "Mathe", Schoolclass = c.Id });
@@ -72,7 +72,7 @@ namespace Tests.App
         [Fact]
         public void ClassDelete_RemovesTheClassAndItsSubjectCategories()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 SchoolClass c = newClass(db.Hub, "5a");
                 SchoolClass other = newClass(db.Hub, "6a");
@@ -96,7 +96,7 @@ namespace Tests.App
         [Fact]
         public void ClassSelect_IsStoredAsPreference_AndSortOrderOnTheClass()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 SchoolClass c = newClass(db.Hub, "5a");
                 db.Context.SelectedClass = c;
@@ -110,7 +110,7 @@ namespace Tests.App
         [Fact]
         public void ClassReorder_SortIndexIsSaved()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 SchoolClass c = newClass(db.Hub, "5a");
                 c.SortIndex = 300;
@@ -122,7 +122,7 @@ namespace Tests.App
         [Fact]
         public void PupilAddExistingAndRemoveFromClass_GoThroughTheClassLink()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 SchoolClass a = newClass(db.Hub, "5a");
                 SchoolClass b = newClass(db.Hub, "6a");
@@ -150,7 +150,7 @@ namespace Tests.App
         [Fact]
         public void PupilDelete_RemovesThePupil()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 // PupilMapper's save brackets the insert with blank hidden SQL (StringTable.ait/aiU),
                 // so the stored pupil row is put in directly.
@@ -168,7 +168,7 @@ namespace Tests.App
         [Fact]
         public void PupilNameType_IsStoredAsPreference()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 db.Context.SelectedPupilNameType = Layer.Value1;
                 Assert.Equal(Layer.Value1, db.Hub.PreferenceController.LoadPupilNameType());

@@ -16,7 +16,7 @@ namespace Tests.App
     /// </summary>
     public class EntryTests
     {
-        private static SchoolClass newClass(JobDb db, string name, params string[] subjects)
+        private static SchoolClass newClass(AppDatabase db, string name, params string[] subjects)
         {
             var c = new SchoolClass { Id = -1, Name = name, MarkschemaId = 1, BackgroundColor = Color.White };
             db.Hub.ClassController.Save(c);
@@ -30,7 +30,7 @@ namespace Tests.App
         [Fact]
         public void PupilEntryAdd_SavesTheEntryWithOneReminder_AndDeleteRemovesIt()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 SchoolClass c = newClass(db, "5a", "Mathe");
                 SubjectInfo subject = db.Hub.SubjectController.GetByClass(c.Id).Single();
@@ -70,7 +70,7 @@ namespace Tests.App
         [Fact]
         public void ClassEntryNew_IsListedForTheClass_AndCopyToOtherClassesMatchesTheSubjectByName()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 SchoolClass a = newClass(db, "5a", "Mathe");
                 SchoolClass b = newClass(db, "6a", "Deutsch", " mathe");
@@ -106,7 +106,7 @@ namespace Tests.App
         [Fact]
         public void Reminders_AddEditDelete_AndTheOverdueDueOpenCounts()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 SchoolClass c = newClass(db, "5a", "Mathe");
                 PupilReminder add(int days, int status)
@@ -149,7 +149,7 @@ namespace Tests.App
         [Fact]
         public void SeriesEntry_CopyWithMarks_LeavesTheSourceAndItsMarks_AndDeleteTakesTheMarksAlong()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 SchoolClass c = newClass(db, "5a", "Mathe");
                 int subjectId = db.Hub.SubjectController.GetByClass(c.Id).Single().Id;
@@ -181,7 +181,7 @@ namespace Tests.App
         [Fact]
         public void Checklist_CreateCheckCopy_KeepsTheSourceUntouched()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 SchoolClass c = newClass(db, "5a");
                 // As ChecklistEditor.CreateChecklist: the checklist, then a row per pupil.
@@ -230,7 +230,7 @@ namespace Tests.App
         [Fact]
         public void EntryKindsDialog_WritesTheEditedKindWhenClosed()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 db.Hub.CategoryController.Save(new Entities.Category { Id = -1, Name = "Hausaufgabe", Type = 2 });
                 // As EditCategoryOverallWeights.ShowEditor (the pupil-entry kinds command).

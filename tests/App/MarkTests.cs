@@ -20,7 +20,7 @@ namespace Tests.App
     /// </summary>
     public class MarkTests
     {
-        private static (SchoolClass, SubjectInfo, Pupil2) classWithSubject(JobDb db)
+        private static (SchoolClass, SubjectInfo, Pupil2) classWithSubject(AppDatabase db)
         {
             var c = new SchoolClass { Id = -1, Name = "5a", MarkschemaId = 1, BackgroundColor = Color.White };
             db.Hub.ClassController.Save(c);
@@ -30,7 +30,7 @@ namespace Tests.App
             return (c, s, new Pupil2 { Id = 7, FirstName = "Ann", LastName = "Berg", ClassId = c.Id });
         }
 
-        private static Category mainCategory(JobDb db, string name)
+        private static Category mainCategory(AppDatabase db, string name)
         {
             var cat = new Category { Id = -1, Name = name, Type = 1, Option1 = 1, Option3 = 1, CategoryParent = 0, CategoryValue = 1 };
             db.Hub.CategoryController.Save(cat);
@@ -40,7 +40,7 @@ namespace Tests.App
         [Fact]
         public void AddMarkToday_StoresTheMarkChosenInTheDialog()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 var (_, subject, pupil) = classWithSubject(db);
                 // As AddMarkToday: a new mark for today, the view model edited by the dialog, OK assigns and saves.
@@ -67,7 +67,7 @@ namespace Tests.App
         [Fact]
         public void EditMarkById_SavesTheChangedValue_AndDeleteRemovesIt()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 var (_, subject, pupil) = classWithSubject(db);
                 var mark = new MarkEntry { Id = -1, Name = "3", Mark_value = 3, Weight = 1, Subject = subject.Id, Pupil_id = pupil.Id, Date = DateTime.Today };
@@ -90,7 +90,7 @@ namespace Tests.App
         [Fact]
         public void MarkScheme_NamesTheNearestMark_AndClampsAtBothEnds()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 const int schema = 100;
                 foreach (var (name, value) in new[] { ("A", 1f), ("B", 2f), ("C", 3f) })
@@ -109,7 +109,7 @@ namespace Tests.App
         [Fact]
         public void Overview_WeightedAverage_UsesMarkWeightsAndCategoryWeightsOfTheClassSubject()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 var (c, subject, pupil) = classWithSubject(db);
                 Category oral = mainCategory(db, "oral");
@@ -138,7 +138,7 @@ namespace Tests.App
         [Fact]
         public void CategoryWeightsDialog_WritesTheEditedClassSubjectWeightWhenClosed()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 var (c, subject, _) = classWithSubject(db);
                 Category tests = mainCategory(db, "tests");

@@ -127,7 +127,7 @@ namespace Tests.App
         [Fact]
         public void RandomPupil_PicksEveryPupilOnceBeforeAnyRepeats()
         {
-            using (var db = new JobDb())
+            using (var db = new AppDatabase())
             {
                 var form = (ClassBook.Forms.MainForm)FormatterServices.GetUninitializedObject(typeof(ClassBook.Forms.MainForm));
                 GC.SuppressFinalize(form);
