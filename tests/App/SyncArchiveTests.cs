@@ -137,5 +137,29 @@ namespace Tests.App {
             Assert.Null(check.OccuredException);
             Assert.False(result.IsNewerVersionAvailable);
         }
+
+        [Fact]
+        public void UpdateCheck_ReadsTheServicesRevisionHistory_AndFindsTheNewerVersion() {
+            var history = new RevisionHistory();
+            history.Revisions.Add(new Revision { Version = "99.1.0", Date = new DateTime(2026, 12, 1), Entries = { new RevisionEntry { Description = "Noten", Changes = { "Schnitt" } } } });
+            history.Revisions.Add(new Revision { Version = "0.9", Date = new DateTime(2020, 1, 1) });
+            using (var stream = File.Create(Path.Combine(dir, "revisions.xml")))
+                new System.Xml.Serialization.XmlSerializer(typeof(RevisionHistory)).Serialize(stream, history);
+            using (var service = new Updates.UpdateServer(dir)) {
+                AppSettings.Default.UpdateSource = service.Address;
+                try {
+                    var check = new CheckForUpdateOperation();
+                    UpdateCheckResult result = null;
+                    check.CheckFinished += (s, e) => result = e.Value;
+                    check.Check();
+                    Assert.Null(check.OccuredException);
+                    Assert.True(result.IsNewerVersionAvailable);
+                    Assert.Equal("Schnitt", result.RevisionHistory.Revisions[0].Entries[0].Changes.Single());
+                    Assert.Equal(new DateTime(2026, 12, 1), UpdateHelper.GetNewestBuildDate(result.RevisionHistory));
+                } finally {
+                    AppSettings.Default.UpdateSource = null;
+                }
+            }
+        }
     }
 }

@@ -15,6 +15,8 @@ namespace SeatingPlans
     using App.PupilMarks;
     using ClassBook.Forms;
     using Selriro;
+    using Selriro.Core;
+    using Selriro.Tools;
     using AppContext = ClassBook.Forms.AppContext;
 
     public class OwnerWindow : Form
@@ -59,6 +61,7 @@ namespace SeatingPlans
 
             var helpMenu = new ToolStripMenuItem("&Hilfe");
             helpMenu.DropDownItems.Add(item("&Lizenz...", false, () => documentManager.ShowEditPupilEntryTypesForm(this)));
+            helpMenu.DropDownItems.Add(item("Nach &Updates suchen...", false, checkForUpdates));
 
             menu.Items.AddRange(new ToolStripItem[] { documentMenu, settingsMenu, helpMenu });
             MainMenuStrip = menu;
@@ -171,6 +174,35 @@ namespace SeatingPlans
             {
                 context.DiscardChanges();
             }
+        }
+
+        /// <summary>
+        /// Asks the update service for its revision history; a successful check is stored in the
+        /// settings, and a newer version shows the history with its update button.
+        /// </summary>
+        private void checkForUpdates()
+        {
+            var check = new CheckForUpdateOperation();
+            check.CheckFinished += (sender, e) =>
+            {
+                if (check.OccuredException != null)
+                {
+                    SelriroApplication.ReportError(check.OccuredException, this);
+                    return;
+                }
+                AppSettings.Default.LastUpdateCheck = DateTime.Now;
+                AppSettings.Default.Save();
+                if (!e.Value.IsNewerVersionAvailable)
+                {
+                    MessageBox.Show(this, "Es ist keine neuere Version verfügbar.", "Updates");
+                    return;
+                }
+                using (var form = new RevisionHistoryForm(e.Value.RevisionHistory.Revisions))
+                {
+                    form.ShowDialog(this);
+                }
+            };
+            check.Check();
         }
 
         private ToolStripMenuItem item(string caption, bool needsDocument, Action action)

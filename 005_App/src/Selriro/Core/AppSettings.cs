@@ -1,4 +1,4 @@
-// The user's program settings (update check, handheld addresses), kept in the settings file of the
+// The user's program settings (update check and its source, handheld addresses), kept in the settings file of the
 // local application data folder; values absent from the file take their [DefaultValue].
 using System;
 using System.Collections.Generic;
@@ -24,6 +24,7 @@ namespace Selriro.Core
             LastUpdateCheck = SerializationHelper.ReadValue<DateTime>(info, nameof(LastUpdateCheck));
             LastSelectedHandyIps = SerializationHelper.ReadValue<List<string>>(info, nameof(LastSelectedHandyIps)) ?? new List<string>();
             UpdateInterval = SerializationHelper.ReadValue<PupilStatus>(info, nameof(UpdateInterval));
+            UpdateSource = SerializationHelper.ReadValue<string>(info, nameof(UpdateSource));
         }
 
         public static AppSettings Default
@@ -49,11 +50,20 @@ namespace Selriro.Core
         [DefaultValue(PupilStatus.Value0)]
         public PupilStatus UpdateInterval { get; set; }
 
+        // host:port of the update service that publishes revisions.xml; none set: no update is offered.
+        public string UpdateSource { get; set; }
+
+        public void Save()
+        {
+            SerializationHelper.SaveToFile(this, FileName);
+        }
+
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             SerializationHelper.WriteValue(info, nameof(LastUpdateCheck), LastUpdateCheck);
             SerializationHelper.WriteValue(info, nameof(LastSelectedHandyIps), LastSelectedHandyIps);
             SerializationHelper.WriteValue(info, nameof(UpdateInterval), UpdateInterval);
+            SerializationHelper.WriteValue(info, nameof(UpdateSource), UpdateSource);
         }
     }
 }

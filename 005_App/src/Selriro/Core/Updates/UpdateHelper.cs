@@ -1,31 +1,30 @@
 /*
- * Update check. The revision history is read from "revisions.xml" beside the program (the
- * publisher's update server is not part of this repository); a newer version is available when
- * the history names a version above the running assembly's.
+ * Update check. The revision history is fetched as "revisions.xml" from the update service that
+ * AppSettings.UpdateSource names (host:port; the publisher's update server is not part of this
+ * repository); a newer version is available when the history names a version above the running
+ * assembly's. With no source set there is nothing to check.
  */
 namespace Selriro.Core
 {
     using System;
     using System.IO;
     using System.Linq;
+    using System.Net;
     using System.Reflection;
     using System.Xml.Serialization;
 
     public static class UpdateHelper
     {
-        public static string RevisionHistoryFileName
-        {
-            get { return Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) ?? ".", "revisions.xml"); }
-        }
-
         public static bool GetIsNewerVersionAvailable(out RevisionHistory revisionHistory)
         {
             revisionHistory = null;
-            if (!File.Exists(RevisionHistoryFileName))
+            string source = AppSettings.Default.UpdateSource;
+            if (string.IsNullOrEmpty(source))
             {
                 return false;
             }
-            using (var stream = File.OpenRead(RevisionHistoryFileName))
+            using (var client = new WebClient())
+            using (var stream = new MemoryStream(client.DownloadData("http://" + source + "/revisions.xml")))
             {
                 revisionHistory = (RevisionHistory)new XmlSerializer(typeof(RevisionHistory)).Deserialize(stream);
             }
