@@ -9,6 +9,7 @@ namespace DevExpress.DashboardCommon {
     using System.Xml.Linq;
     using DevExpress.Data;
     using DevExpress.Data.Utils;
+    using DevExpress.Utils;
     using DevExpress.DataAccess;
     using DevExpress.DataAccess.Native;
     using DevExpress.DataAccess.Native.Data;

@@ -6,6 +6,7 @@ using DevExpress.Data;
 using DevExpress.DataAccess.Native.DataFederation;
 using DevExpress.DataProcessing;
 using DevExpress.DashboardCommon.Native;
+using DevExpress.PivotGrid.CriteriaVisitors;
 namespace DevExpress.DashboardCommon {
 	public interface IDashboardDataSourceInternal {
 		IPickManager GetPickManager(string dataMember);

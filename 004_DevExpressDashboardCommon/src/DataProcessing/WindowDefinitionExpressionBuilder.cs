@@ -6,6 +6,7 @@ using DevExpress.DashboardCommon.Native;
 using DevExpress.DataProcessing;
 using DevExpress.PivotGrid.Criteria;
 using DevExpress.XtraPivotGrid;
+using InMemoryDataProcessor = DevExpress.DataProcessing.InMemoryDataProcessor;
 
 namespace DevExpress.DashboardCommon.DataProcessing {
     public static class WindowDefinitionExpressionBuilder {

@@ -18,6 +18,7 @@ namespace DevExpress.DashboardCommon.Native {
 	using DevExpress.Xpo.DB.Helpers;
 	using DevExpress.Xpo.DB;
 	using DevExpress.DataAccess.Native.Sql;
+	using OperationGraph = DevExpress.PivotGrid.ServerMode.OperationGraph;
 
 
 	public class ConnectionWrapper : IDisposable {

@@ -25,6 +25,13 @@ namespace DevExpress.Data.Filtering {
 		public static CriteriaOperator operator &(CriteriaOperator left, CriteriaOperator right) { return And(left, right); }
 		public static CriteriaOperator operator |(CriteriaOperator left, CriteriaOperator right) { return Or(left, right); }
 		public static bool ReferenceEquals(CriteriaOperator left, CriteriaOperator right) { return object.ReferenceEquals(left, right); }
+		public static CriteriaOperator Parse(string text, params object[] parameters) {
+			if(string.IsNullOrEmpty(text)) return null;
+			throw new System.NotSupportedException("The criteria language parser is not part of this build.");
+		}
+		public static CriteriaOperator TryParse(string text, params object[] parameters) {
+			try { return Parse(text, parameters); } catch(System.NotSupportedException) { return null; }
+		}
 		public static string ToString(CriteriaOperator criteria) { return ReferenceEquals(criteria, null) ? string.Empty : criteria.ToString(); }
 		public override bool Equals(object obj) {
 			CriteriaOperator other = obj as CriteriaOperator;

@@ -3,5 +3,11 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.Data.Filtering {
 	public class Validity {
+		public static readonly Validity Valid = new Validity(null);
+		public Validity(ValidationError error) { Error = error; }
+		public ValidationError Error { get; }
+		public bool IsValid { get { return Error == null; } }
+		public static Validity Invalid(ErrorId error, string argument) { return new Validity(new ValidationError(error, argument)); }
+		public static Validity Invalid(Exception exception) { return new Validity(new ExceptionError(exception)); }
 	}
 }

@@ -6,5 +6,8 @@ namespace DevExpress.DataProcessing.InMemoryDataProcessor {
 		bool IsSupportSurrogates { get; }
 		string Name { get; }
 		Type Type { get; }
+		IDataFlow<T> CreateMaterializedFlow<T>();
+		IDataMaterializer<T> CreateMaterializer<T>();
+		IDataFlow<int> CreateSubstitutesFlow<T>();
 	}
 }

@@ -3,5 +3,8 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.DataProcessing.InMemoryDataProcessor {
 	public interface IDataVector<T> {
+		T[] Data { get; }
+		SpecialDataValue[] SpecialData { get; }
+		int Count { get; set; }
 	}
 }

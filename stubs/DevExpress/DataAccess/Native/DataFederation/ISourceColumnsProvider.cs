@@ -3,5 +3,6 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.Native.DataFederation {
 	public interface ISourceColumnsProvider {
+		IValidationColumn[] GetColumns(DevExpress.DataAccess.DataFederation.Source source);
 	}
 }

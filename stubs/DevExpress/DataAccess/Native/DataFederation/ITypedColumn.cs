@@ -3,5 +3,8 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.Native.DataFederation {
 	public interface ITypedColumn {
+		string Name { get; }
+		Type Type { get; }
+		int RowCount { get; }
 	}
 }

@@ -3,5 +3,7 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.Native.DataFederation {
 	public interface IValidationColumn {
+		string Name { get; }
+		Type Type { get; }
 	}
 }

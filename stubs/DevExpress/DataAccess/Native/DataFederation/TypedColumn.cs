@@ -1,7 +1,15 @@
-// Stand-in for DevExpress.DataAccess.Native.DataFederation.TypedColumn: the members the parts call.
+// Stand-in for DevExpress.DataAccess.Native.DataFederation.TypedColumn: a named column of one type.
 using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.Native.DataFederation {
-	public class TypedColumn {
+	public class TypedColumn : ITypedColumn {
+		public TypedColumn() { }
+		protected TypedColumn(string name, Type type, int rowCount) { Name = name; Type = type; RowCount = rowCount; }
+		public string Name { get; protected set; }
+		public Type Type { get; protected set; }
+		public int RowCount { get; protected set; }
+		public static TypedColumn NewArray(Type type, string name, int rowCount) {
+			return (TypedColumn)Activator.CreateInstance(typeof(ArrayTypedColumn<>).MakeGenericType(type), name, Array.CreateInstance(type, rowCount));
+		}
 	}
 }

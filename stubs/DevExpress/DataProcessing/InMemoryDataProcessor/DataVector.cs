@@ -1,0 +1,14 @@
+// Stand-in for DevExpress.DataProcessing.InMemoryDataProcessor.DataVector: a vector of values with their special marks and a count.
+using System;
+using System.Collections.Generic;
+namespace DevExpress.DataProcessing.InMemoryDataProcessor {
+	public class DataVector<T> : DataVectorBase, IDataVector<T> {
+		public DataVector(int size) {
+			Data = new T[size];
+			SpecialData = new SpecialDataValue[size];
+		}
+		public T[] Data { get; }
+		public SpecialDataValue[] SpecialData { get; }
+		public int Count { get; set; }
+	}
+}
