@@ -144,6 +144,17 @@ namespace DevExpress.XtraGrid
         internal int RowAt(Point p) { var h = table.HitTest(p.X, p.Y); return h.Type == DataGridViewHitTestType.Cell || h.Type == DataGridViewHitTestType.RowHeader ? h.RowIndex : -1; }
         internal DevExpress.XtraGrid.Columns.GridColumn ColumnAt(Point p) { var h = table.HitTest(p.X, p.Y); var cols = (mainView as ColumnView)?.GetShownColumns(); return cols != null && h.ColumnIndex >= 0 && h.ColumnIndex < cols.Count ? cols[h.ColumnIndex] : null; }
         internal void InvalidateRows() { table.Invalidate(); }
+        /// <summary>Paints the table too: on screen it covers this control, but mono's DrawToBitmap paints no child controls, and a grid drawn into a bitmap (its print) must show its rows.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!table.Visible || table.Width <= 0 || table.Height <= 0) return;
+            using (var image = new Bitmap(table.Width, table.Height))
+            {
+                table.DrawToBitmap(image, new Rectangle(Point.Empty, table.Size));
+                e.Graphics.DrawImage(image, table.Location);
+            }
+        }
         public void ShowPrintPreview() { mainView?.ShowPrintPreview(); }
         public void Print() { mainView?.Print(); }
         public void ShowRibbonPrintPreview() { mainView?.ShowPrintPreview(); }

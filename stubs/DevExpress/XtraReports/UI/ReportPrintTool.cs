@@ -36,7 +36,7 @@ namespace DevExpress.XtraReports.UI
             };
             return doc;
         }
-        /// <summary>Adds a line per simple property of the object; lists (up to two levels down) are listed item by item, indented.</summary>
+        /// <summary>Adds a line per simple property of the object; lists and objects of the data's own classes (down to six levels) are listed under it, indented.</summary>
     static void Describe(object row, string indent, int depth, List<string> lines)
     {
         foreach (PropertyDescriptor p in TypeDescriptor.GetProperties(row))
@@ -44,10 +44,16 @@ namespace DevExpress.XtraReports.UI
             object v;
             try { v = p.GetValue(row); } catch (Exception) { continue; }
             if (v is string || v == null || v.GetType().IsPrimitive || v is DateTime || v is decimal || v is Enum) lines.Add(indent + p.DisplayName + ": " + v);
-            else if (v is IEnumerable items && depth < 2)
+            else if (depth >= 6 || ReferenceEquals(v, row)) continue;
+            else if (v is IEnumerable items)
             {
                 lines.Add(indent + p.DisplayName + ":");
                 foreach (var item in items) { if (item == null) continue; Describe(item, indent + "    ", depth + 1, lines); lines.Add(string.Empty); }
+            }
+            else if (v.GetType().Assembly == row.GetType().Assembly)
+            {
+                lines.Add(indent + p.DisplayName + ":");
+                Describe(v, indent + "    ", depth + 1, lines);
             }
         }
     }
