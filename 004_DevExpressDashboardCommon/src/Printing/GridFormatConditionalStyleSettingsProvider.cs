@@ -1,4 +1,3 @@
-// Stand-in for DevExpress.XtraPrinting.GridFormatConditionalStyleSettingsProvider: the members the parts call.
 using System;
 using System.Collections.Generic;
 namespace DevExpress.XtraPrinting {

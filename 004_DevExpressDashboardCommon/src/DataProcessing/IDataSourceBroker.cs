@@ -1,4 +1,3 @@
-// Stand-in for DevExpress.DataProcessing.IDataSourceBroker: the members the parts call.
 using System;
 using System.Collections.Generic;
 namespace DevExpress.DataProcessing {

@@ -1,4 +1,3 @@
-// Stand-in for DevExpress.DataAccess.DateTimePeriodCollection: the members the parts call.
 using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess {
