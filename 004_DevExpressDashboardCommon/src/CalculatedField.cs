@@ -4,5 +4,6 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 namespace DevExpress.DashboardCommon {
 	public class CalculatedField {
+		public string Expression { get; set; }
 	}
 }

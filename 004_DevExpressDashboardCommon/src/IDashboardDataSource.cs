@@ -9,7 +9,7 @@ namespace DevExpress.DashboardCommon {
 	public interface IDashboardDataSource {
 		string ComponentName { get; set; }
 		string Name { get; set; }
-		DevExpress.DataProcessing.CalculatedFieldCollection CalculatedFields { get; }
+		CalculatedFieldCollection CalculatedFields { get; }
 		string Filter { get; set; }
 		IDataProvider DataProvider { get; set; }
 		OlapDataProvider OlapDataProvider { get; }

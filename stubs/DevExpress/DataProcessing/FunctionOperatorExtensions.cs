@@ -9,5 +9,9 @@ namespace DevExpress.DataProcessing {
 			OperandValue name = function.Operands[0] as OperandValue;
 			return name != null && names.Any(n => string.Equals(n, name.Value as string, StringComparison.OrdinalIgnoreCase));
 		}
+		public static string ExtractFunctionName(this FunctionOperator function) {
+			if(ReferenceEquals(function, null) || function.OperatorType != FunctionOperatorType.Custom || function.Operands.Count == 0) return null;
+			return (function.Operands[0] as OperandValue)?.Value as string;
+		}
 	}
 }

@@ -15,8 +15,11 @@ namespace DevExpress.Data.Filtering {
 		public FunctionOperator(string customFunctionName, params object[] operands) {
 			OperatorType = FunctionOperatorType.Custom;
 			Operands.Add(new OperandValue(customFunctionName));
-			foreach(object operand in operands)
-				Operands.Add(operand as CriteriaOperator ?? new OperandValue(operand));
+			foreach(object operand in operands) {
+				IEnumerable<CriteriaOperator> list = operand as IEnumerable<CriteriaOperator>;
+				if(list != null) Operands.AddRange(list);
+				else Operands.Add(operand as CriteriaOperator ?? new OperandValue(operand));
+			}
 		}
 		public FunctionOperatorType OperatorType { get; set; }
 		public List<CriteriaOperator> Operands { get; } = new List<CriteriaOperator>();

@@ -1,6 +1,8 @@
-// Stand-in for DevExpress.PivotGrid.CustomFunctions.AggrFunction: the Aggr custom function (an aggregate over the data source at a given detail level); here only its name.
+// Stand-in for DevExpress.PivotGrid.CustomFunctions.AggrFunction: the aggr custom function.
+using DevExpress.PivotGrid.ServerMode.Queryable;
 namespace DevExpress.PivotGrid.CustomFunctions {
-	public class AggrFunction {
+	public class AggrFunction : CustomFunctionOperatorBase {
 		public const string FunctionName = "aggr";
+		public AggrFunction() : base(FunctionName) { }
 	}
 }
