@@ -6,5 +6,9 @@ namespace DevExpress.DataProcessing {
 			if(!condition)
 				throw new ArgumentException("A required condition is not met.");
 		}
+		public static void Requires(bool condition, string message) {
+			if(!condition)
+				throw new ArgumentException(message);
+		}
 	}
 }

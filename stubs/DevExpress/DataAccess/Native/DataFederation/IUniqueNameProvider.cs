@@ -3,5 +3,6 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.Native.DataFederation {
 	public interface IUniqueNameProvider {
+		string NextName(string baseName);
 	}
 }
