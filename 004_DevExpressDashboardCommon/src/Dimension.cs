@@ -1,4 +1,5 @@
 // Own type of DashboardCommon, missing from the fragment: a data item that groups rows.
+using System;
 namespace DevExpress.DashboardCommon {
 	public class Dimension : DataItem {
 		public Dimension() { }
@@ -8,6 +9,9 @@ namespace DevExpress.DashboardCommon {
 			DateTimeGroupInterval = definition.DateTimeGroupInterval;
 		}
 		public DateTimeGroupInterval DateTimeGroupInterval { get; set; }
+		public bool GroupChildValues { get; set; }
+		internal Type DataSourceFieldType { get; set; }
+		internal DateTimeGroupInterval ActualDateTimeGroupInterval { get { return DataSourceFieldType == null || DataSourceFieldType == typeof(DateTime) ? DateTimeGroupInterval : DateTimeGroupInterval.None; } }
 		internal DimensionDefinition GetDimensionDefinition() {
 			return new DimensionDefinition(DataMember, DateTimeGroupInterval);
 		}
