@@ -52,6 +52,7 @@ namespace DevExpress.DashboardCommon {
 		protected virtual void OnEndLoading() { }
 		protected virtual void GetMetadataInternal(MetadataBuilder builder) { }
 		protected virtual void CreateDataQueryInternal(SliceDataQueryBuilder queryBuilder) { }
+		protected internal virtual string[] GetDimensionIds() { return SelectionDimensionList.Select(d => d.UniqueId).ToArray(); }
 		protected internal virtual string[] GetSelectionDataMemberDisplayNames() { return SelectionDimensionList.Select(d => d.DisplayName).ToArray(); }
 		protected internal virtual bool IsSortingByMeasureEnabled(Dimension dimension, DashboardItemViewModel model) { return true; }
 		protected virtual void ConfigureDashboardItemDataDescription(DashboardItemDataDescription description) { }

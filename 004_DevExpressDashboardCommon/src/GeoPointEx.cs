@@ -4,5 +4,9 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 namespace DevExpress.DashboardCommon {
 	public class GeoPointEx {
+		public GeoPointEx() { }
+		public GeoPointEx(double latitude, double longitude) { Latitude = latitude; Longitude = longitude; }
+		public double Latitude { get; set; }
+		public double Longitude { get; set; }
 	}
 }

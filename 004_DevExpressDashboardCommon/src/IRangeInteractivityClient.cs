@@ -3,6 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 namespace DevExpress.DashboardCommon {
-	public interface IRangeInteractivityClient {
+	public interface IRangeInteractivityClient : DevExpress.DashboardCommon.Native.IInteractivityClient {
 	}
 }

@@ -1,8 +1,8 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
+// Own type of DashboardCommon, missing from the fragment: data of the event raised when an item's master filter is cleared.
 using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
 namespace DevExpress.DashboardCommon {
-	public class MasterFilterClearedEventArgs {
+	public class MasterFilterClearedEventArgs : EventArgs {
+		public MasterFilterClearedEventArgs(string dashboardItemName) { DashboardItemName = dashboardItemName; }
+		public string DashboardItemName { get; }
 	}
 }

@@ -1,8 +1,8 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
+// Own type of DashboardCommon, missing from the fragment: carries the older single-filter or filter-element default value arguments.
 using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
 namespace DevExpress.DashboardCommon {
-	public class MasterFilterDefaultValueBackCompatibilityEventArgs {
+	public class MasterFilterDefaultValueBackCompatibilityEventArgs : EventArgs {
+		public SingleFilterDefaultValueEventArgs SingleFilterArgs { get; set; }
+		public FilterElementDefaultValuesEventArgs FilterElementArgs { get; set; }
 	}
 }

@@ -4,5 +4,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 namespace DevExpress.DashboardCommon {
 	public class TooltipDataItemViewModel {
+		public string DataId { get; set; }
+		public string Caption { get; set; }
 	}
 }

@@ -13,6 +13,9 @@ namespace DevExpress.DashboardCommon.Native {
 		public virtual string GetGeneralFormatPattern() {
 			return FormatPattern;
 		}
+		public static FormatterBase CreateFormatter(ValueFormatViewModel viewModel) {
+			return CreateFormatter(viewModel != null && viewModel.NumericFormat != null ? viewModel.NumericFormat : new NumericFormatViewModel());
+		}
 		public static FormatterBase CreateFormatter(NumericFormatViewModel viewModel) {
 			return NumericFormatter.CreateInstance(Helper.CurrentCulture, viewModel);
 		}

@@ -122,7 +122,7 @@ namespace DevExpress.DashboardCommon.Native {
 				return false;
 					return true;
 		}
-		public static bool IsMasterFilterValuesEquals(List<object[]> actual, List<object[]> expected) {
+		public static bool IsMasterFilterValuesEquals(this List<object[]> actual, List<object[]> expected) {
 			if(actual == null && expected == null)
 				return true;
 			if(actual == null || expected == null)

@@ -7,6 +7,9 @@ namespace DevExpress.DashboardCommon.Native {
 		public static ISelectionRow AsSelectionRow(IEnumerable<object> values) {
 			return new SelectionRow(values);
 		}
+		public static IEnumerable<ISelectionRow> AsSelectionRows(this IValuesSet set) {
+			return set as IEnumerable<ISelectionRow> ?? new ISelectionRow[0];
+		}
 		public static IValuesSet AsValuesSet(IEnumerable<ISelectionRow> rows) {
 			return new ValuesSet(rows);
 		}
@@ -16,6 +19,7 @@ namespace DevExpress.DashboardCommon.Native {
 		sealed class SelectionRow : ISelectionRow {
 			readonly object[] values;
 			public SelectionRow(IEnumerable<object> values) { this.values = values.ToArray(); }
+			public object this[int index] { get { return values[index]; } }
 			public IEnumerator<object> GetEnumerator() { return ((IEnumerable<object>)values).GetEnumerator(); }
 			IEnumerator IEnumerable.GetEnumerator() { return values.GetEnumerator(); }
 			public override bool Equals(object obj) { SelectionRow other = obj as SelectionRow; return other != null && other.values.SequenceEqual(values); }

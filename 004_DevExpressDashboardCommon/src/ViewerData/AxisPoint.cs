@@ -47,6 +47,12 @@ namespace DevExpress.DashboardCommon.ViewerData {
 			foreach(AxisPoint child in children)
 				child.CollectByDimension(dimension, true, result);
 		}
+		public IList<DimensionDescriptor> GetChildDimensions() {
+			List<DimensionDescriptor> result = new List<DimensionDescriptor>();
+			for(AxisPoint point = children.Count > 0 ? children[0] : null; point != null; point = point.children.Count > 0 ? point.children[0] : null)
+				result.Add(point.Dimension);
+			return result;
+		}
 		public IEnumerable<AxisPoint> RootPath {
 			get {
 				List<AxisPoint> path = new List<AxisPoint>();

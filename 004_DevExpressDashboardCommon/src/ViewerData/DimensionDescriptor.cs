@@ -3,6 +3,7 @@ namespace DevExpress.DashboardCommon.ViewerData {
 	public class DimensionDescriptor {
 		public DimensionDescriptor(string id, string name) { ID = id; Name = name; }
 		public string ID { get; }
+		internal DimensionDescriptorInternal InternalDescriptor { get; } = new DimensionDescriptorInternal();
 		public string Name { get; }
 	}
 }

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DevExpress.DashboardCommon.Native;
 namespace DevExpress.DashboardCommon.ViewerData {
 	public class MultiDimensionalData {
 		readonly Storage storage;
@@ -37,6 +38,23 @@ namespace DevExpress.DashboardCommon.ViewerData {
 			return root;
 		}
 		public const string DefaultAxisName = "Default";
+		public IDictionary<string, DataAxis> Axes {
+			get { return storage.Axes.ToDictionary(a => a.Key, a => new DataAxis(a.Key, new DimensionDescriptorCollection(GetDimensions(a.Key)), a.Value)); }
+		}
+		internal IValuesSet GetAllSelectionValues(string[] dimensionIds, string[] valueIds) {
+			List<ISelectionRow> rows = new List<ISelectionRow>();
+			DimensionDescriptor last = dimensionIds.Length > 0 ? GetDimensionDescriptorByID(dimensionIds[dimensionIds.Length - 1]) : null;
+			if(last != null)
+				foreach(AxisPoint root in storage.Axes.Values)
+					foreach(AxisPoint point in root.GetAxisPointsByDimension(last, false)) {
+						List<object> values = new List<object>();
+						for(AxisPoint p = point; p != null && p.Dimension != null; p = p.Parent)
+							if(Array.IndexOf(dimensionIds, p.Dimension.ID) >= 0) values.Insert(0, p.UniqueValue);
+						ISelectionRow row = ValuesSetHelper.AsSelectionRow(values);
+						if(!rows.Contains(row)) rows.Add(row);
+					}
+			return ValuesSetHelper.AsValuesSet(rows);
+		}
 		public IList<AxisPoint> GetAxisPoints(string axisName) {
 			AxisPoint root = GetAxisRoot(axisName);
 			return root != null ? root.GetAxisPoints().ToList() : new List<AxisPoint>();
