@@ -79,6 +79,9 @@ namespace DevExpress.DashboardCommon {
 			if(dashboard == null)
 				throw new InvalidOperationException("The item does not belong to a dashboard.");
 		}
+		protected void OnChanged(ChangeReason reason, object context) {
+			OnChanged(new ChangedEventArgs(reason, context));
+		}
 		protected void OnChanged(ChangeReason reason) {
 			OnChanged(new ChangedEventArgs(reason, this));
 		}

@@ -1,50 +1,32 @@
-// Own type of DashboardCommon, missing from the fragment: base of the interactivity options: ignore-master-filters flag, change event, XML written only when not default.
-using System;
+// Own type of DashboardCommon, missing from the fragment: interactivity options of data items that filter others: master filter mode and drill-down.
 using System.Xml.Linq;
 using DevExpress.DashboardCommon.Native;
 namespace DevExpress.DashboardCommon {
-	public abstract class DashboardItemInteractivityOptions {
-		const string xmlInteractivityOptions = "InteractivityOptions";
-		const string xmlIgnoreMasterFilters = "IgnoreMasterFilters";
-		readonly bool defaultIgnoreMasterFilters;
-		bool ignoreMasterFilters;
-		protected DashboardItemInteractivityOptions(bool defaultIgnoreMasterFilters) {
-			this.defaultIgnoreMasterFilters = defaultIgnoreMasterFilters;
-			ignoreMasterFilters = defaultIgnoreMasterFilters;
+	public class DashboardItemInteractivityOptions : FilterableDashboardItemInteractivityOptions {
+		const string xmlMasterFilterMode = "MasterFilterMode";
+		const string xmlIsDrillDownEnabled = "IsDrillDownEnabled";
+		DashboardItemMasterFilterMode masterFilterMode = DashboardItemMasterFilterMode.None;
+		bool isDrillDownEnabled;
+		public DashboardItemInteractivityOptions(bool defaultIgnoreMasterFilters) : base(defaultIgnoreMasterFilters) { }
+		public DashboardItemMasterFilterMode MasterFilterMode {
+			get { return masterFilterMode; }
+			set { if(masterFilterMode != value) { masterFilterMode = value; OnChanged(ChangeReason.Interactivity); } }
 		}
-		public event EventHandler<ChangedEventArgs> Changed;
-		public bool IgnoreMasterFilters {
-			get { return ignoreMasterFilters; }
-			set {
-				if(ignoreMasterFilters != value) {
-					ignoreMasterFilters = value;
-					OnChanged(ChangeReason.Interactivity);
-				}
-			}
+		public bool IsDrillDownEnabled {
+			get { return isDrillDownEnabled; }
+			set { if(isDrillDownEnabled != value) { isDrillDownEnabled = value; OnChanged(ChangeReason.Interactivity); } }
 		}
-		protected virtual bool ShouldSerializeToXml { get { return ignoreMasterFilters != defaultIgnoreMasterFilters; } }
-		protected void OnChanged(ChangeReason reason) {
-			Changed?.Invoke(this, new ChangedEventArgs(reason, this));
+		protected override bool ShouldSerializeToXml { get { return base.ShouldSerializeToXml || masterFilterMode != DashboardItemMasterFilterMode.None || isDrillDownEnabled; } }
+		protected override void SaveContentToXml(XElement element) {
+			base.SaveContentToXml(element);
+			if(masterFilterMode != DashboardItemMasterFilterMode.None) element.Add(new XAttribute(xmlMasterFilterMode, masterFilterMode));
+			if(isDrillDownEnabled) element.Add(new XAttribute(xmlIsDrillDownEnabled, true));
 		}
-		protected virtual void SaveContentToXml(XElement element) {
-			if(ignoreMasterFilters != defaultIgnoreMasterFilters)
-				element.Add(new XAttribute(xmlIgnoreMasterFilters, ignoreMasterFilters));
-		}
-		protected virtual void LoadContentFromXml(XElement element) {
-			string value = XmlHelper.GetAttributeValue(element, xmlIgnoreMasterFilters);
-			if(!string.IsNullOrEmpty(value))
-				ignoreMasterFilters = XmlHelper.FromString<bool>(value);
-		}
-		internal void SaveToXml(XElement parent) {
-			if(!ShouldSerializeToXml) return;
-			XElement element = new XElement(xmlInteractivityOptions);
-			SaveContentToXml(element);
-			parent.Add(element);
-		}
-		internal void LoadFromXml(XElement parent) {
-			XElement element = parent.Element(xmlInteractivityOptions);
-			if(element != null)
-				LoadContentFromXml(element);
+		protected override void LoadContentFromXml(XElement element) {
+			base.LoadContentFromXml(element);
+			string mode = XmlHelper.GetAttributeValue(element, xmlMasterFilterMode);
+			if(mode != null) masterFilterMode = (DashboardItemMasterFilterMode)System.Enum.Parse(typeof(DashboardItemMasterFilterMode), mode);
+			isDrillDownEnabled = XmlHelper.GetAttributeValue(element, xmlIsDrillDownEnabled) == "true";
 		}
 	}
 }

@@ -10,8 +10,20 @@ namespace DevExpress.DashboardCommon {
 		}
 		public DateTimeGroupInterval DateTimeGroupInterval { get; set; }
 		public bool GroupChildValues { get; set; }
+		public DataItemDateTimeFormat DateTimeFormat { get; } = new DataItemDateTimeFormat();
 		internal Type DataSourceFieldType { get; set; }
 		internal DateTimeGroupInterval ActualDateTimeGroupInterval { get { return DataSourceFieldType == null || DataSourceFieldType == typeof(DateTime) ? DateTimeGroupInterval : DateTimeGroupInterval.None; } }
+		internal override void SaveToXml(System.Xml.Linq.XElement element) {
+			base.SaveToXml(element);
+			if(DateTimeGroupInterval != DateTimeGroupInterval.None) element.Add(new System.Xml.Linq.XAttribute("DateTimeGroupInterval", DateTimeGroupInterval));
+			if(GroupChildValues) element.Add(new System.Xml.Linq.XAttribute("GroupChildValues", true));
+		}
+		internal override void LoadFromXml(System.Xml.Linq.XElement element) {
+			base.LoadFromXml(element);
+			string interval = Native.XmlHelper.GetAttributeValue(element, "DateTimeGroupInterval");
+			if(interval != null) DateTimeGroupInterval = (DateTimeGroupInterval)Enum.Parse(typeof(DateTimeGroupInterval), interval);
+			GroupChildValues = Native.XmlHelper.GetAttributeValue(element, "GroupChildValues") == "true";
+		}
 		internal DimensionDefinition GetDimensionDefinition() {
 			return new DimensionDefinition(DataMember, DateTimeGroupInterval);
 		}

@@ -1,8 +1,6 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+// Own type of DashboardCommon, missing from the fragment: interactivity options of the treemap item.
 namespace DevExpress.DashboardCommon {
-	public class TreemapDashboardItemInteractivityOptions {
+	public class TreemapDashboardItemInteractivityOptions : DashboardItemInteractivityOptions {
+		public TreemapDashboardItemInteractivityOptions(bool defaultIgnoreMasterFilters) : base(defaultIgnoreMasterFilters) { }
 	}
 }

@@ -1,8 +1,9 @@
-// Own type of DashboardCommon, missing from the fragment: an axis with its dimensions.
-using System;
+// Own type of DashboardCommon, missing from the fragment: a named axis of a data query: its dimensions and kind.
 using System.Collections.Generic;
-using System.Xml.Linq;
 namespace DevExpress.DashboardCommon.Native {
 	public class DimensionAxis {
+		public string Name { get; set; }
+		public IEnumerable<Dimension> Dimensions { get; set; }
+		public AxisType Type { get; set; }
 	}
 }

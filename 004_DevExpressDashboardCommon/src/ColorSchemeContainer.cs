@@ -1,0 +1,7 @@
+// Own type of DashboardCommon, missing from the fragment: a colour scheme with the colour repository built from it.
+namespace DevExpress.DashboardCommon {
+	public class ColorSchemeContainer {
+		public ColorScheme Scheme { get; } = new ColorScheme();
+		public ColorRepository Repository { get; set; } = new ColorRepository();
+	}
+}
