@@ -23,6 +23,9 @@ namespace DevExpress.DashboardCommon {
 		public DateTimePeriodCollection DateTimePeriods { get { return dateTimePeriods; } }
 		public string DefaultDateTimePeriodName { get; set; }
 		public void AddMainDimension(Dimension dimension) { if(dimension != null) mainDimensions.Add(dimension); }
+		readonly List<DashboardItemFormatRule> formatRules = new List<DashboardItemFormatRule>();
+		public IList<DashboardItemFormatRule> FormatRules { get { return formatRules; } }
+		public void AddFormatRule(DashboardItemFormatRule rule) { if(rule != null) formatRules.Add(rule); }
 		public void AddMeasure(Measure measure) { if(measure != null) measures.Add(measure); }
 		public void AddColorScheme(IEnumerable<ColorSchemeEntry> entries) { if(entries != null) colorSchemeEntries.AddRange(entries); }
 	}

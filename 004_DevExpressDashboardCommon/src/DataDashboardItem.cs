@@ -58,6 +58,7 @@ namespace DevExpress.DashboardCommon {
 		internal DataItemRepository DataItemRepository { get { return dataItemRepository; } }
 		internal ColorSchemeContainer ColorSchemeContainer { get { return colorSchemeContainer; } }
 		internal IFieldInfoProvider FieldInfoProvider { get; set; }
+		internal virtual DashboardItemFormatRuleCollection FormatRulesInternal { get { return null; } }
 		internal bool IsBackCompatibilityDataSlicesRequired { get; set; }
 		internal const string ColorMeasure = "ColorMeasure";
 		internal static string CorrectColorMeasureId(string measureDefinition) { return ColorMeasure + "_" + measureDefinition; }

@@ -1,7 +1,0 @@
-// Stand-in for DevExpress.DataProcessing.SliceTableCollection: the members the parts call.
-using System;
-using System.Collections.Generic;
-namespace DevExpress.DataProcessing {
-	public class SliceTableCollection {
-	}
-}
