@@ -1,5 +1,4 @@
 // Own type of DashboardCommon, missing from the fragment: a data item that groups rows.
-using System;
 namespace DevExpress.DashboardCommon {
 	public class Dimension : DataItem {
 		public Dimension() { }
@@ -9,21 +8,6 @@ namespace DevExpress.DashboardCommon {
 			DateTimeGroupInterval = definition.DateTimeGroupInterval;
 		}
 		public DateTimeGroupInterval DateTimeGroupInterval { get; set; }
-		public bool GroupChildValues { get; set; }
-		public DataItemDateTimeFormat DateTimeFormat { get; } = new DataItemDateTimeFormat();
-		internal Type DataSourceFieldType { get; set; }
-		internal DateTimeGroupInterval ActualDateTimeGroupInterval { get { return DataSourceFieldType == null || DataSourceFieldType == typeof(DateTime) ? DateTimeGroupInterval : DateTimeGroupInterval.None; } }
-		internal override void SaveToXml(System.Xml.Linq.XElement element) {
-			base.SaveToXml(element);
-			if(DateTimeGroupInterval != DateTimeGroupInterval.None) element.Add(new System.Xml.Linq.XAttribute("DateTimeGroupInterval", DateTimeGroupInterval));
-			if(GroupChildValues) element.Add(new System.Xml.Linq.XAttribute("GroupChildValues", true));
-		}
-		internal override void LoadFromXml(System.Xml.Linq.XElement element) {
-			base.LoadFromXml(element);
-			string interval = Native.XmlHelper.GetAttributeValue(element, "DateTimeGroupInterval");
-			if(interval != null) DateTimeGroupInterval = (DateTimeGroupInterval)Enum.Parse(typeof(DateTimeGroupInterval), interval);
-			GroupChildValues = Native.XmlHelper.GetAttributeValue(element, "GroupChildValues") == "true";
-		}
 		internal DimensionDefinition GetDimensionDefinition() {
 			return new DimensionDefinition(DataMember, DateTimeGroupInterval);
 		}
@@ -32,6 +16,21 @@ namespace DevExpress.DashboardCommon {
 			Dimension dimension = dataItem as Dimension;
 			if(dimension != null)
 				DateTimeGroupInterval = dimension.DateTimeGroupInterval;
+		}
+		public bool GroupChildValues { get; set; }
+		public DataItemDateTimeFormat DateTimeFormat { get; } = new DataItemDateTimeFormat();
+		internal System.Type DataSourceFieldType { get; set; }
+		internal DateTimeGroupInterval ActualDateTimeGroupInterval { get { return DataSourceFieldType == null || DataSourceFieldType == typeof(System.DateTime) ? DateTimeGroupInterval : DateTimeGroupInterval.None; } }
+		internal override void SaveToXml(System.Xml.Linq.XElement element) {
+			base.SaveToXml(element);
+			if(DateTimeGroupInterval != DateTimeGroupInterval.None) element.Add(new System.Xml.Linq.XAttribute("DateTimeGroupInterval", DateTimeGroupInterval));
+			if(GroupChildValues) element.Add(new System.Xml.Linq.XAttribute("GroupChildValues", true));
+		}
+		internal override void LoadFromXml(System.Xml.Linq.XElement element) {
+			base.LoadFromXml(element);
+			string interval = Native.XmlHelper.GetAttributeValue(element, "DateTimeGroupInterval");
+			if(interval != null) DateTimeGroupInterval = (DateTimeGroupInterval)System.Enum.Parse(typeof(DateTimeGroupInterval), interval);
+			GroupChildValues = Native.XmlHelper.GetAttributeValue(element, "GroupChildValues") == "true";
 		}
 	}
 }
