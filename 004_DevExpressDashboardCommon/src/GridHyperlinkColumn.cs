@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.ComponentModel.Design.Serialization;
 using System.Drawing.Design;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;

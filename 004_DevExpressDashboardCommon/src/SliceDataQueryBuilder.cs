@@ -21,6 +21,11 @@ namespace DevExpress.DashboardCommon {
 			AxisDimensions1 = axis1.ToArray();
 			AxisDimensions2 = axis2.ToArray();
 		}
+		readonly List<Tuple<string, Dimension, DevExpress.Data.SummaryItemTypeEx, DevExpress.DataProcessing.SliceModel>> sliceAggregations = new List<Tuple<string, Dimension, DevExpress.Data.SummaryItemTypeEx, DevExpress.DataProcessing.SliceModel>>();
+		public IList<Tuple<string, Dimension, DevExpress.Data.SummaryItemTypeEx, DevExpress.DataProcessing.SliceModel>> SliceAggregations { get { return sliceAggregations; } }
+		public void AddSliceAggregation(string id, Dimension dimension, DevExpress.Data.SummaryItemTypeEx summaryType, int argument, bool ignoreNulls, DevExpress.DataProcessing.SliceModel slice) {
+			sliceAggregations.Add(Tuple.Create(id, dimension, summaryType, slice));
+		}
 		public void AddPivotAxisQuery(IEnumerable<Dimension> columns, IEnumerable<Dimension> rows, IEnumerable<Measure> measures) {
 			pivotAxisQueries.Add(Tuple.Create(columns.ToArray(), rows.ToArray(), measures.Distinct().ToArray()));
 		}
