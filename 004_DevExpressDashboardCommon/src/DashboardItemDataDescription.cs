@@ -9,6 +9,10 @@ namespace DevExpress.DashboardCommon {
 		readonly List<Measure> tooltipMeasures = new List<Measure>();
 		readonly List<ColorSchemeEntry> colorSchemeEntries = new List<ColorSchemeEntry>();
 		readonly DateTimePeriodCollection dateTimePeriods = new DateTimePeriodCollection();
+		public string DataSourceName { get; set; }
+		public string DataMember { get; set; }
+		public List<Dimension> HiddenDimensions { get; } = new List<Dimension>();
+		public List<Measure> HiddenMeasures { get; } = new List<Measure>();
 		public IList<Dimension> MainDimensions { get { return mainDimensions; } }
 		public IList<Dimension> AdditionalDimensions { get { return additionalDimensions; } }
 		public IList<Dimension> TooltipDimensions { get { return tooltipDimensions; } }

@@ -1,6 +1,6 @@
-// Own type of DashboardCommon, missing from the fragment: the date-time format settings of a dimension.
+// Own type of DashboardCommon, missing from the fragment: the date-time format options of a dimension.
 namespace DevExpress.DashboardCommon {
 	public class DataItemDateTimeFormat {
-		public string ExactDateFormat { get; set; }
+		public ExactDateFormat ExactDateFormat { get; set; }
 	}
 }

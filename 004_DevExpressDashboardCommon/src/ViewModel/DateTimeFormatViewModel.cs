@@ -5,6 +5,7 @@ namespace DevExpress.DashboardCommon.ViewModel {
 		public DateTimeFormatViewModel(DataItemDateTimeFormat format) {
 			if(format != null) ExactDateFormat = format.ExactDateFormat;
 		}
-		public string ExactDateFormat { get; set; }
+		public string FormatPattern { get; set; }
+		public ExactDateFormat ExactDateFormat { get; set; }
 	}
 }
