@@ -10,12 +10,13 @@ namespace DevExpress.DashboardCommon.Native {
 		public DashboardDataRowInternal(DashboardDataSetInternal dataSet, IEnumerable values) {
 			this.dataSet = dataSet;
 			this.values = values.Cast<object>().ToArray();
+			Index = dataSet.RowCount;
 		}
-		public int Index { get; internal set; }
+		public int Index { get; }
 		public int ListSourceRowIndex { get { return Index; } }
 		public int Length { get { return values.Length; } }
 		public object this[int index] { get { return values[index]; } }
-		public object this[string columnName] { get { int i = dataSet.GetColumnIndex(columnName); return i >= 0 && i < values.Length ? values[i] : null; } }
+		public object this[string columnName] { get { int i = dataSet.GetColumnNames().IndexOf(columnName); return i >= 0 && i < values.Length ? values[i] : null; } }
 		public IList ToList() { return values.ToList(); }
 	}
 }

@@ -2,17 +2,17 @@
 using System.Collections;
 namespace DevExpress.DashboardCommon.Native {
 	public static class DashboardParameterHelper {
-		public static bool ParameterValuesEquals(object value1, object value2) {
-			IEnumerable list1 = value1 is string ? null : value1 as IEnumerable;
-			IEnumerable list2 = value2 is string ? null : value2 as IEnumerable;
-			if(list1 == null || list2 == null)
-				return object.Equals(value1, value2);
-			return System.Linq.Enumerable.SequenceEqual(System.Linq.Enumerable.Cast<object>(list1), System.Linq.Enumerable.Cast<object>(list2));
-		}
 		public static IEnumerable GetMultiselectData(this object value) {
 			if(value == null || value is string)
 				return null;
 			return value as IEnumerable;
+		}
+		public static bool ParameterValuesEquals(object value1, object value2) {
+			IEnumerable list1 = GetMultiselectData(value1);
+			IEnumerable list2 = GetMultiselectData(value2);
+			if(list1 == null || list2 == null)
+				return object.Equals(value1, value2);
+			return System.Linq.Enumerable.SequenceEqual(System.Linq.Enumerable.Cast<object>(list1), System.Linq.Enumerable.Cast<object>(list2));
 		}
 	}
 }

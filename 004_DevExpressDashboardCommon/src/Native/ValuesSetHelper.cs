@@ -7,14 +7,15 @@ namespace DevExpress.DashboardCommon.Native {
 		public static ISelectionRow AsSelectionRow(IEnumerable<object> values) {
 			return new SelectionRow(values);
 		}
-		public static IEnumerable<ISelectionRow> AsSelectionRows(this IValuesSet set) {
-			return set as IEnumerable<ISelectionRow> ?? new ISelectionRow[0];
+		public static IEnumerable<ISelectionRow> AsSelectionRows(this IValuesSet valuesSet) {
+			return valuesSet;
 		}
 		public static IValuesSet AsValuesSet(IEnumerable<ISelectionRow> rows) {
 			return new ValuesSet(rows);
 		}
 		sealed class ValuesSet : List<ISelectionRow>, IValuesSet {
 			public ValuesSet(IEnumerable<ISelectionRow> rows) : base(rows) { }
+			public IList<IList> RowListEmptyNull { get { return Count == 0 ? null : this.Select(row => (IList)row.ToList()).ToList(); } }
 		}
 		sealed class SelectionRow : ISelectionRow {
 			readonly object[] values;
