@@ -1,7 +1,7 @@
-// Own type of DashboardCommon, missing from the fragment: the state an item keeps between loads (the active layer index).
+// Own type of DashboardCommon, missing from the fragment: the state an item keeps between loads (drill-down values, the active layer index).
 namespace DevExpress.DashboardCommon {
 	public class DashboardItemStateInternal {
+		public object DrillDownState { get; set; }
 		public int ActiveElementState { get; set; } = -1;
-		public System.Collections.Generic.List<object> DrillDownState { get; set; } = new System.Collections.Generic.List<object>();
 	}
 }

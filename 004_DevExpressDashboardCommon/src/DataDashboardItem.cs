@@ -7,7 +7,7 @@ using DevExpress.DashboardCommon.Native;
 using DevExpress.DashboardCommon.ViewModel;
 using DevExpress.Utils;
 namespace DevExpress.DashboardCommon {
-	public abstract class DataDashboardItem : DashboardItem, IChangeService {
+	public abstract partial class DataDashboardItem : DashboardItem, IChangeService {
 		readonly DimensionCollection hiddenDimensions = new DimensionCollection();
 		readonly MeasureCollection hiddenMeasures = new MeasureCollection();
 		readonly DashboardItemColoringOptions coloringOptions = new DashboardItemColoringOptions();
@@ -47,58 +47,11 @@ namespace DevExpress.DashboardCommon {
 		protected internal virtual IDictionary<string, IEnumerable<string[]>> GetNamedSlices() { return new Dictionary<string, IEnumerable<string[]>>(); }
 		protected virtual Dictionary<string, int> GetColorDimensionsByAxis(string axisName, IList<DimensionDefinition> actualColorDimensionDefinitions) { return new Dictionary<string, int>(); }
 		protected virtual Dictionary<string, Dictionary<string, int>> GetColorDimensionsByAxes(List<DimensionDefinition> dimensionDefinitions) { return new Dictionary<string, Dictionary<string, int>>(); }
-		protected internal virtual void PrepareState(DashboardItemStateInternal state) { state.DrillDownState = new List<object>(drillDownValues); }
-		protected internal virtual void SetState(DashboardItemStateInternal state) {
-			drillDownValues.Clear();
-			if(state.DrillDownState != null) drillDownValues.AddRange(state.DrillDownState);
-		}
-		readonly List<object> drillDownValues = new List<object>();
-		readonly DataItemRepository dataItemRepository = new DataItemRepository();
-		readonly ColorSchemeContainer colorSchemeContainer = new ColorSchemeContainer();
-		internal DataItemRepository DataItemRepository { get { return dataItemRepository; } }
-		internal ColorSchemeContainer ColorSchemeContainer { get { return colorSchemeContainer; } }
-		internal IFieldInfoProvider FieldInfoProvider { get; set; }
-		internal virtual DashboardItemFormatRuleCollection FormatRulesInternal { get { return null; } }
-		internal bool IsBackCompatibilityDataSlicesRequired { get; set; }
-		internal const string ColorMeasure = "ColorMeasure";
-		internal static string CorrectColorMeasureId(string measureDefinition) { return ColorMeasure + "_" + measureDefinition; }
-		internal List<object> DrillDownValues { get { return drillDownValues; } }
-		internal int? CurrentDrillDownLevel {
-			get { return IsDrillDownEnabled && SelectionDimensionList.Count > 0 ? (int?)System.Math.Min(drillDownValues.Count, SelectionDimensionList.Count - 1) : null; }
-		}
-		internal Dimension CurrentDrillDownDimension {
-			get { int? level = CurrentDrillDownLevel; return level.HasValue ? SelectionDimensionList[level.Value] : null; }
-		}
-		protected IEnumerable<Measure> QueryMeasures { get { return GetQueryVisibleMeasures().Concat(hiddenMeasures); } }
-		protected void OnInteractivityOptionsChanged(object sender, ChangedEventArgs e) { OnChanged(e); }
-		protected Dimension[] GetColoringDimensions(bool drillDownOnly, IEnumerable<Dimension> dimensions) {
-			IEnumerable<Dimension> result = dimensions;
-			if(drillDownOnly && IsDrillDownEnabled) {
-				Dimension current = CurrentDrillDownDimension;
-				List<Dimension> list = dimensions.ToList();
-				int index = current != null ? list.IndexOf(current) : -1;
-				if(index >= 0) result = list.Take(index + 1);
-			}
-			return result.Where(ColorDimension).ToArray();
-		}
-		protected Dictionary<string, int> FilterColorDimensions(IEnumerable<Dimension> dimensions, IList<DimensionDefinition> dimensionDefinitions) {
-			Dictionary<string, int> result = new Dictionary<string, int>();
-			foreach(Dimension dimension in dimensions) {
-				int index = dimensionDefinitions.IndexOf(dimension.GetDimensionDefinition());
-				if(index >= 0 && !result.ContainsKey(dimension.UniqueId)) result.Add(dimension.UniqueId, index);
-			}
-			return result;
-		}
-		protected void AssignDimension(Dimension dimension, IList<Dimension> target) {
-			if(dimension != null && !target.Contains(dimension)) target.Add(dimension);
-		}
-		protected void AssignMeasure(Measure measure, IList<Measure> target) {
-			if(measure != null && !target.Contains(measure)) target.Add(measure);
-		}
+		protected internal virtual void PrepareState(DashboardItemStateInternal state) { }
+		protected internal virtual void SetState(DashboardItemStateInternal state) { }
 		protected virtual void OnEndLoading() { }
 		protected virtual void GetMetadataInternal(MetadataBuilder builder) { }
 		protected virtual void CreateDataQueryInternal(SliceDataQueryBuilder queryBuilder) { }
-		protected internal virtual string[] GetDimensionIds() { return SelectionDimensionList.Select(d => d.UniqueId).ToArray(); }
 		protected internal virtual string[] GetSelectionDataMemberDisplayNames() { return SelectionDimensionList.Select(d => d.DisplayName).ToArray(); }
 		protected internal virtual bool IsSortingByMeasureEnabled(Dimension dimension, DashboardItemViewModel model) { return true; }
 		protected virtual void ConfigureDashboardItemDataDescription(DashboardItemDataDescription description) { }
