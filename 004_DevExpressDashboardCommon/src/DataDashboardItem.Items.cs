@@ -11,6 +11,7 @@ namespace DevExpress.DashboardCommon {
 		internal IFieldInfoProvider FieldInfoProvider { get; set; }
 		internal virtual DashboardItemFormatRuleCollection FormatRulesInternal { get { return null; } }
 		internal bool IsBackCompatibilityDataSlicesRequired { get; set; }
+		internal bool IsColoringSupported { get { return CanColorByDimensions || CanColorByMeasures; } }
 		internal const string ColorMeasure = "ColorMeasure";
 		internal static string CorrectColorMeasureId(string measureDefinition) { return ColorMeasure + "_" + measureDefinition; }
 		internal Dimension CurrentDrillDownDimension { get { return IsDrillDownEnabled ? SelectionDimensionList.FirstOrDefault() : null; } }
