@@ -24,12 +24,12 @@ namespace DevExpress.DashboardCommon {
 			name = dataItem.name;
 			NumericFormat.Assign(dataItem.NumericFormat);
 		}
-		internal virtual void SaveToXml(System.Xml.Linq.XElement element) {
+		internal virtual void SaveItemXml(System.Xml.Linq.XElement element) {
 			if(dataMember != null) element.Add(new System.Xml.Linq.XAttribute("DataMember", dataMember));
 			if(name != null) element.Add(new System.Xml.Linq.XAttribute("Name", name));
 			element.Add(new System.Xml.Linq.XAttribute("UniqueName", UniqueId));
 		}
-		internal virtual void LoadFromXml(System.Xml.Linq.XElement element) {
+		internal virtual void LoadItemXml(System.Xml.Linq.XElement element) {
 			dataMember = XmlHelper.GetAttributeValue(element, "DataMember");
 			name = XmlHelper.GetAttributeValue(element, "Name");
 			string id = XmlHelper.GetAttributeValue(element, "UniqueName");

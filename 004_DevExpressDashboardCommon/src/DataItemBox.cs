@@ -25,14 +25,14 @@ namespace DevExpress.DashboardCommon {
 		internal void SaveToXml(XElement element) {
 			if(dataItem == null) return;
 			XElement itemElement = new XElement(xmlName);
-			dataItem.SaveToXml(itemElement);
+			dataItem.SaveItemXml(itemElement);
 			element.Add(itemElement);
 		}
 		internal void LoadFromXml(XElement element) {
 			XElement itemElement = element.Element(xmlName);
 			if(itemElement == null) return;
 			T item = new T();
-			item.LoadFromXml(itemElement);
+			item.LoadItemXml(itemElement);
 			dataItem = item;
 		}
 		internal void OnEndLoading() {

@@ -8,8 +8,20 @@ namespace DevExpress.DashboardCommon {
 			DateTimeGroupInterval = definition.DateTimeGroupInterval;
 		}
 		public DateTimeGroupInterval DateTimeGroupInterval { get; set; }
+		public DataItemDateTimeFormat DateTimeFormat { get; } = new DataItemDateTimeFormat();
+		public DevExpress.DashboardCommon.Native.IDataItemContext Context { get; set; }
+		public DevExpress.DashboardCommon.Native.DataFieldType GetDimensionType() { return FinalDataFieldType; }
+		public DevExpress.DashboardCommon.Native.ValueFormatViewModel CreateValueFormatViewModel() { return new DevExpress.DashboardCommon.Native.ValueFormatViewModel(); }
 		internal DimensionDefinition GetDimensionDefinition() {
 			return new DimensionDefinition(DataMember, DateTimeGroupInterval);
+		}
+		public void LoadFromXml(System.Xml.Linq.XElement element) {
+			DataMember = Native.XmlHelper.GetAttributeValue(element, "DataMember");
+			Name = Native.XmlHelper.GetAttributeValue(element, "Name");
+			string uniqueName = Native.XmlHelper.GetAttributeValue(element, "UniqueName");
+			if(uniqueName != null) UniqueId = uniqueName;
+			string interval = Native.XmlHelper.GetAttributeValue(element, "DateTimeGroupInterval");
+			if(interval != null) DateTimeGroupInterval = (DateTimeGroupInterval)System.Enum.Parse(typeof(DateTimeGroupInterval), interval);
 		}
 		public override void Assign(DataItem dataItem) {
 			base.Assign(dataItem);
@@ -18,16 +30,15 @@ namespace DevExpress.DashboardCommon {
 				DateTimeGroupInterval = dimension.DateTimeGroupInterval;
 		}
 		public bool GroupChildValues { get; set; }
-		public DataItemDateTimeFormat DateTimeFormat { get; } = new DataItemDateTimeFormat();
 		internal System.Type DataSourceFieldType { get; set; }
 		internal DateTimeGroupInterval ActualDateTimeGroupInterval { get { return DataSourceFieldType == null || DataSourceFieldType == typeof(System.DateTime) ? DateTimeGroupInterval : DateTimeGroupInterval.None; } }
-		internal override void SaveToXml(System.Xml.Linq.XElement element) {
-			base.SaveToXml(element);
+		internal override void SaveItemXml(System.Xml.Linq.XElement element) {
+			base.SaveItemXml(element);
 			if(DateTimeGroupInterval != DateTimeGroupInterval.None) element.Add(new System.Xml.Linq.XAttribute("DateTimeGroupInterval", DateTimeGroupInterval));
 			if(GroupChildValues) element.Add(new System.Xml.Linq.XAttribute("GroupChildValues", true));
 		}
-		internal override void LoadFromXml(System.Xml.Linq.XElement element) {
-			base.LoadFromXml(element);
+		internal override void LoadItemXml(System.Xml.Linq.XElement element) {
+			base.LoadItemXml(element);
 			string interval = Native.XmlHelper.GetAttributeValue(element, "DateTimeGroupInterval");
 			if(interval != null) DateTimeGroupInterval = (DateTimeGroupInterval)System.Enum.Parse(typeof(DateTimeGroupInterval), interval);
 			GroupChildValues = Native.XmlHelper.GetAttributeValue(element, "GroupChildValues") == "true";

@@ -11,6 +11,9 @@ namespace DevExpress.DashboardCommon {
 		internal virtual bool IsSingleSelection { get { return false; } }
 		internal bool ActualShowAllValue { get { return !IsSingleSelection || showAllValue; } }
 		internal bool UseCriteriaOptimization { get; set; } = true;
+		protected override IEnumerable<DataDashboardItemDescription> ItemDescriptions {
+			get { yield return new DataDashboardItemDescription("FilterDimensions", "Dimension", ItemKind.Dimension, filterDimensions); }
+		}
 		protected internal override IList<Dimension> SelectionDimensionList { get { return filterDimensions.ToList(); } }
 		protected internal override DashboardItemMasterFilterMode MasterFilterMode {
 			get { return IsSingleSelection ? DashboardItemMasterFilterMode.Single : DashboardItemMasterFilterMode.Multiple; }

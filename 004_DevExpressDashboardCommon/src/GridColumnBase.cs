@@ -49,7 +49,7 @@ namespace DevExpress.DashboardCommon {
 				DataItem item = GetDataItem(key);
 				if(item == null) continue;
 				XElement itemElement = new XElement(key);
-				item.SaveToXml(itemElement);
+				item.SaveItemXml(itemElement);
 				element.Add(itemElement);
 			}
 		}
@@ -61,7 +61,7 @@ namespace DevExpress.DashboardCommon {
 				if(!keys.Contains(key) && newKey == null && GetOldDataItemKey(key) == null) continue;
 				DataItem current = GetDataItem(key);
 				DataItem item = current is Measure || (current == null && (newKey ?? key).EndsWith("Attribute")) ? (DataItem)new Measure() : new Dimension();
-				item.LoadFromXml(itemElement);
+				item.LoadItemXml(itemElement);
 				dataItems[key] = item;
 			}
 		}

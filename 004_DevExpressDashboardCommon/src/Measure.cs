@@ -7,12 +7,12 @@ namespace DevExpress.DashboardCommon {
 		public Measure(string dataMember) : base(dataMember) { }
 		public Measure(string dataMember, SummaryType summaryType) : base(dataMember) { this.summaryType = summaryType; }
 		public Measure(string id, string dataMember, SummaryType summaryType) : this(dataMember, summaryType) { UniqueId = id; }
-		internal override void SaveToXml(System.Xml.Linq.XElement element) {
-			base.SaveToXml(element);
+		internal override void SaveItemXml(System.Xml.Linq.XElement element) {
+			base.SaveItemXml(element);
 			if(summaryType != SummaryType.Sum) element.Add(new System.Xml.Linq.XAttribute("SummaryType", summaryType));
 		}
-		internal override void LoadFromXml(System.Xml.Linq.XElement element) {
-			base.LoadFromXml(element);
+		internal override void LoadItemXml(System.Xml.Linq.XElement element) {
+			base.LoadItemXml(element);
 			string summary = Native.XmlHelper.GetAttributeValue(element, "SummaryType");
 			if(summary != null) summaryType = (SummaryType)System.Enum.Parse(typeof(SummaryType), summary);
 		}

@@ -7,7 +7,7 @@ namespace DevExpress.DashboardCommon.Native {
 			XElement collection = new XElement(collectionName);
 			foreach(T item in items) {
 				XElement itemElement = new XElement(itemName);
-				item.SaveToXml(itemElement);
+				item.SaveItemXml(itemElement);
 				collection.Add(itemElement);
 			}
 			if(collection.HasElements) element.Add(collection);
@@ -18,7 +18,7 @@ namespace DevExpress.DashboardCommon.Native {
 			if(collection != null)
 				foreach(XElement itemElement in collection.Elements(itemName)) {
 					T item = new T();
-					item.LoadFromXml(itemElement);
+					item.LoadItemXml(itemElement);
 					result.Add(item);
 				}
 			return result;
