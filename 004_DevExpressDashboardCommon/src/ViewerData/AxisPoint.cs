@@ -5,7 +5,18 @@ namespace DevExpress.DashboardCommon.ViewerData {
 	public class AxisPoint {
 		readonly List<AxisPoint> children = new List<AxisPoint>();
 		int pointCount;
+		int level = int.MinValue;
+		string axisName;
+		public AxisPoint(string axisName, DimensionDescriptor dimension, DimensionValue dimensionValue, int level) {
+			this.axisName = axisName;
+			Dimension = dimension;
+			DimensionValue = dimensionValue;
+			Value = dimensionValue != null ? dimensionValue.Value : null;
+			DisplayText = dimensionValue != null ? dimensionValue.DisplayText : null;
+			this.level = level;
+		}
 		public AxisPoint(DimensionDescriptor dimension, object value, string displayText, AxisPoint parent) {
+			DimensionValue = new DimensionValue(value, displayText);
 			Dimension = dimension;
 			Value = value;
 			DisplayText = displayText;
@@ -18,11 +29,23 @@ namespace DevExpress.DashboardCommon.ViewerData {
 			}
 		}
 		public DimensionDescriptor Dimension { get; }
-		public int Index { get; }  // unique among the points under one root
+		public int Index { get; protected set; }  // unique among the points under one root
 		public object Value { get; }
 		public object UniqueValue { get { return Value; } }
 		public string DisplayText { get; }
-		public AxisPoint Parent { get; }
+		public AxisPoint Parent { get; protected set; }
+		public DimensionValue DimensionValue { get; }
+		public string AxisName { get { return axisName ?? (Parent != null ? Parent.AxisName : null); } internal set { axisName = value; } }
+		public int Level { get { return level != int.MinValue ? level : (Parent == null ? -1 : Parent.Level + 1); } }
+		public bool HasText { get { return DisplayText != null; } }
+		public IList<AxisPoint> GetAllAxisPoints() {
+			List<AxisPoint> result = new List<AxisPoint>();
+			foreach(AxisPoint child in children) {
+				result.Add(child);
+				result.AddRange(child.GetAllAxisPoints());
+			}
+			return result;
+		}
 		public IList<AxisPoint> Children { get { return children; } }
 		public IList<AxisPoint> ChildItems { get { return children; } }
 		public IEnumerable<AxisPoint> GetAxisPoints() {

@@ -4,5 +4,6 @@ namespace DevExpress.DashboardCommon.ViewerData {
 		public DimensionDescriptor(string id, string name) { ID = id; Name = name; }
 		public string ID { get; }
 		public string Name { get; }
+		public Native.DescriptorValueType DataType { get; set; }
 	}
 }

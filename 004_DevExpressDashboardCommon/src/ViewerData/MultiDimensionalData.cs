@@ -32,6 +32,7 @@ namespace DevExpress.DashboardCommon.ViewerData {
 			AxisPoint root;
 			if(!storage.Axes.TryGetValue(name, out root)) {
 				root = new AxisPoint(null, null, null, null);
+				root.AxisName = name;
 				storage.Axes[name] = root;
 			}
 			return root;

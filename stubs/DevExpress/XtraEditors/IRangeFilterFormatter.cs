@@ -3,5 +3,6 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.XtraEditors {
 	public interface IRangeFilterFormatter {
+		string Format(object value);
 	}
 }

@@ -3,5 +3,7 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.XtraEditors {
 	public class NormalizedRangeInfo {
+		public RangeControlNormalizedRange Range { get; set; } = new RangeControlNormalizedRange();
+		public ChangedBoundType ChangedBound { get; set; }
 	}
 }

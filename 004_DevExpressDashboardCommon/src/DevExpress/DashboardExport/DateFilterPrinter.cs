@@ -54,12 +54,12 @@ namespace DevExpress.DashboardExport {
             return string.Empty;
         }
         string FormatValue(DateTime dateTimeValue, DateTimeFormatter formatter) {
-            return dateFilterViewModel.GroupInterval == DateFilterValueGroupIntervalViewModel.Year ? formatter.Format(dateTimeValue.Year) : formatter.Format(dateTimeValue as object);
+            return dateFilterViewModel.GroupInterval == DashboardCommon.DateTimeGroupInterval.Year ? formatter.Format(dateTimeValue.Year) : formatter.Format(dateTimeValue as object);
         }
         DateTime? ToDateTime(object value) {
             // For the year interval a bound arrives as a year number Y and becomes January 1 of Y,
             // so FormatValue can read back its Year; a null bound stays null.
-            return dateFilterViewModel.GroupInterval == DateFilterValueGroupIntervalViewModel.Year ? (int?)value == null ? null : (DateTime?)new DateTime((int)value, 1, 1) : (DateTime?)value;
+            return dateFilterViewModel.GroupInterval == DashboardCommon.DateTimeGroupInterval.Year ? (int?)value == null ? null : (DateTime?)new DateTime((int)value, 1, 1) : (DateTime?)value;
         }
     }
 }
