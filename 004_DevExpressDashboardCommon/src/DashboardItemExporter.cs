@@ -1,5 +1,6 @@
 // Own type of DashboardCommon, missing from the fragment: base of the per-item exporters (export mode, item data, the printable component).
 using System;
+using DevExpress.DashboardCommon.Native;
 using DevExpress.DashboardCommon.Printing;
 using DevExpress.XtraPrinting;
 namespace DevExpress.DashboardCommon {
@@ -10,6 +11,8 @@ namespace DevExpress.DashboardCommon {
 		}
 		public DashboardExportMode Mode { get; }
 		public DashboardItemExportData Data { get; }
+		protected DashboardItemServerData ServerData { get { return Data.ServerData; } }
+		protected ItemViewerClientState ClientState { get { return Data.ViewerClientState; } }
 		public abstract IPrintable PrintableComponent { get; }
 		protected virtual void Dispose(bool disposing) { }
 		public void Dispose() {

@@ -1,8 +1,10 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+// Own type of DashboardCommon, missing from the fragment: the data the server hands an item's viewer or exporter: view model, selection and the item's data.
+using System.Collections;
+using DevExpress.DashboardCommon.ViewModel;
 namespace DevExpress.DashboardCommon.Native {
 	public class DashboardItemServerData {
+		public string Type { get; set; }
+		public DashboardItemViewModel ViewModel { get; set; }
+		public IList SelectedValues { get; set; }
 	}
 }

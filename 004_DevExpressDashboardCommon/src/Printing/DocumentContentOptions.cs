@@ -1,0 +1,11 @@
+// Own type of DashboardCommon, missing from the fragment: what an export document shows besides the items (title, filters, parameters, dashboard state).
+namespace DevExpress.DashboardCommon.Printing {
+	public class DocumentContentOptions {
+		public string Title { get; set; }
+		public bool ShowTitle { get; set; } = true;
+		public bool ExportFilters { get; set; }
+		public bool ExportParameters { get; set; }
+		public bool IncludeHiddenParameters { get; set; }
+		public DashboardStateExportPosition DashboardStatePosition { get; set; }
+	}
+}
