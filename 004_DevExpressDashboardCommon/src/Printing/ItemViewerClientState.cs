@@ -5,5 +5,7 @@ namespace DevExpress.DashboardCommon.Printing {
 		public ClientArea CaptionArea { get; set; }
 		public ClientArea ViewerArea { get; set; }
 		public IDictionary<string, object> SpecificState { get; set; }
+		public IDictionary<string, DevExpress.Data.ColumnSortOrder> GridColumnSortInfo { get; set; }
+		public string GridActiveFilterString { get; set; }
 	}
 }

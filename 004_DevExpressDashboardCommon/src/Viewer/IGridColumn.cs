@@ -6,7 +6,7 @@ using DevExpress.DashboardCommon;
 using DevExpress.DashboardCommon.ViewModel;
 using DevExpress.DashboardExport;
 namespace DevExpress.DashboardCommon.Viewer {
-	public interface IGridColumn {
+	public interface IGridColumn : IBestFitSupportedGridColumn {
 		bool AllowGroup { get; set; }
 		bool AllowMove { get; set; }
 		bool AllowCellMerge { get; set; }

@@ -9,5 +9,6 @@ namespace DevExpress.Data {
 		public PropertyDescriptor Descriptor { get { return PropertyDescriptor; } }
 		public string Name { get; private set; }
 		public Type Type { get; private set; }
+		public System.Collections.IComparer CustomComparer { get; set; }
 	}
 }
