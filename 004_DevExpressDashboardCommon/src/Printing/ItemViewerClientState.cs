@@ -7,5 +7,7 @@ namespace DevExpress.DashboardCommon.Printing {
 		public IDictionary<string, object> SpecificState { get; set; }
 		public IDictionary<string, DevExpress.Data.ColumnSortOrder> GridColumnSortInfo { get; set; }
 		public string GridActiveFilterString { get; set; }
+		public ScrollingState VScrollingState { get; set; }
+		public ScrollingState HScrollingState { get; set; }
 	}
 }

@@ -3,6 +3,7 @@ namespace DevExpress.XtraPrinting {
 	public enum ImageSizeMode {
 		Normal,
 		StretchImage,
-		ZoomImage
+		ZoomImage,
+		Squeeze
 	}
 }

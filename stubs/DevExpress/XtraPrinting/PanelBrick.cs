@@ -3,5 +3,6 @@ using System.Collections.Generic;
 namespace DevExpress.XtraPrinting {
 	public class PanelBrick : VisualBrick, IPanelBrick {
 		public List<Brick> Bricks { get; } = new List<Brick>();
+		public bool SeparableHorz { get; set; }
 	}
 }

@@ -1,7 +1,0 @@
-// Stand-in for DevExpress.XtraCharts.Native.DrawProperties: the members the parts call.
-using System;
-using System.Collections.Generic;
-namespace DevExpress.XtraCharts.Native {
-	public class DrawProperties {
-	}
-}

@@ -1,7 +1,0 @@
-// Stand-in for DevExpress.XtraCharts.Native.ScrollingState: the members the parts call.
-using System;
-using System.Collections.Generic;
-namespace DevExpress.XtraCharts.Native {
-	public class ScrollingState {
-	}
-}
