@@ -13,6 +13,9 @@ namespace DevExpress.DashboardCommon {
 		public DashboardItemExportData Data { get; }
 		protected DashboardItemServerData ServerData { get { return Data.ServerData; } }
 		protected ItemViewerClientState ClientState { get { return Data.ViewerClientState; } }
+		protected ViewerData.MultiDimensionalData CreateMultiDimensionalData() {
+			return ServerData.Data as ViewerData.MultiDimensionalData ?? new ViewerData.MultiDimensionalData();
+		}
 		public abstract IPrintable PrintableComponent { get; }
 		protected virtual void Dispose(bool disposing) { }
 		public void Dispose() {

@@ -1,7 +1,7 @@
 // Stand-in for DevExpress.XtraExport.Helpers.IDataAwareExportOptions: the members the parts call.
-using System;
-using System.Collections.Generic;
+using DevExpress.Utils;
 namespace DevExpress.XtraExport.Helpers {
 	public interface IDataAwareExportOptions {
+		DefaultBoolean ShowColumnHeaders { get; set; }
 	}
 }
