@@ -1,7 +1,7 @@
 // Stand-in for DevExpress.PivotGrid.Printing.IPivotPrintAppearance: the members the parts call.
-using System;
-using System.Collections.Generic;
+using System.Drawing;
 namespace DevExpress.PivotGrid.Printing {
 	public interface IPivotPrintAppearance {
+		Font Font { get; }
 	}
 }

@@ -1,7 +1,9 @@
-// Stand-in for DevExpress.PivotGrid.Printing.PivotFieldValueItem: the members the parts call.
-using System;
-using System.Collections.Generic;
+// Stand-in for DevExpress.PivotGrid.Printing.PivotFieldValueItem: a field value header: its field, text and the last-level cells it spans.
 namespace DevExpress.PivotGrid.Printing {
 	public class PivotFieldValueItem {
+		public PivotFieldItemBase Field { get; set; }
+		public string DisplayText { get; set; }
+		public int MinLastLevelIndex { get; set; }
+		public int MaxLastLevelIndex { get; set; }
 	}
 }

@@ -1,7 +1,6 @@
-// Stand-in for DevExpress.PivotGrid.Printing.PivotGridCellItem: the members the parts call.
-using System;
-using System.Collections.Generic;
+// Stand-in for DevExpress.PivotGrid.Printing.PivotGridCellItem: a data cell's text.
 namespace DevExpress.PivotGrid.Printing {
 	public class PivotGridCellItem {
+		public string Text { get; set; }
 	}
 }
