@@ -13,6 +13,13 @@ namespace DevExpress.DashboardCommon.Native {
 		public virtual string GetGeneralFormatPattern() {
 			return FormatPattern;
 		}
+		public static FormatterBase CreateFormatter(ValueFormatViewModel viewModel) {
+			if(viewModel != null && viewModel.NumericFormat != null)
+				return CreateFormatter(viewModel.NumericFormat);
+			if(viewModel != null && viewModel.DateTimeFormat != null)
+				return DateTimeFormatter.CreateInstance(viewModel.DateTimeFormat);
+			return new StringFormatter();
+		}
 		public static FormatterBase CreateFormatter(NumericFormatViewModel viewModel) {
 			return NumericFormatter.CreateInstance(Helper.CurrentCulture, viewModel);
 		}

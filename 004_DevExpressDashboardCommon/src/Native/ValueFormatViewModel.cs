@@ -1,8 +1,8 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+// Own type of DashboardCommon, missing from the fragment: how a value is formatted: as a number, as a date, or (with neither) as plain text.
+using DevExpress.DashboardCommon.ViewModel;
 namespace DevExpress.DashboardCommon.Native {
 	public class ValueFormatViewModel {
+		public NumericFormatViewModel NumericFormat { get; set; }
+		public DateTimeFormatViewModel DateTimeFormat { get; set; }
 	}
 }

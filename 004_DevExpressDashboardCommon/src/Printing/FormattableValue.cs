@@ -7,5 +7,12 @@ namespace DevExpress.DashboardCommon.Printing {
 		public object Value { get; set; }
 		public object RangeLeft { get; set; }
 		public object RangeRight { get; set; }
+		// A range as "left - right" in the value's format; a missing bound leaves its side empty.
+		public string FormatValue() {
+			FormatterBase formatter = FormatterBase.CreateFormatter(Format);
+			string left = RangeLeft != null ? formatter.Format(RangeLeft) : string.Empty;
+			string right = RangeRight != null ? formatter.Format(RangeRight) : string.Empty;
+			return string.Format("{0} - {1}", left, right);
+		}
 	}
 }
