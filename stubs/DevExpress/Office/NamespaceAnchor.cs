@@ -1,0 +1,5 @@
+// Stand-in: namespace DevExpress.Office, named in using lines of 004 only; a namespace needs one type to exist in an assembly.
+namespace DevExpress.Office {
+	internal static class NamespaceAnchor {
+	}
+}
