@@ -4,9 +4,6 @@ using System.Collections.Generic;
 using DevExpress.XtraEditors;
 namespace DevExpress.DashboardCommon {
 	public interface IRangeClientScale {
-		object Min { get; }
-		object Max { get; }
-		double Count { get; }
 		bool IsDiscrete { get; }
 		object Start { get; }
 		object End { get; }

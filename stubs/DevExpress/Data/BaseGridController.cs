@@ -16,7 +16,6 @@ namespace DevExpress.Data {
 		public string FilterExpression { get; set; }
 		public IDataControllerVisualClient VisualClient { get; set; }
 		public IDataControllerSort SortClient { get; set; }
-		public bool IsUpdateLocked { get { return updateCount > 0; } }
 		public int VisibleListSourceRowCount { get { return ListSourceRowCount; } }
 		public virtual void BeginUpdate() { updateCount++; }
 		public virtual void EndUpdate() { if(updateCount > 0) updateCount--; }

@@ -12,7 +12,6 @@ namespace DevExpress.XtraCharts.Native {
 		public IList Series { get { return Chart.Series; } }
 		public ChartBorder Border { get; } = new ChartBorder();
 		public IPrintable Printable { get; set; }
-		public bool IsUpdating { get { return updateCount > 0; } }
 		public event EventHandler<CustomDrawSeriesPointEventArgs> CustomDrawSeriesPoint;
 		public void BeginUpdate() { updateCount++; }
 		public void EndUpdate() { if(updateCount > 0) updateCount--; }
