@@ -18,7 +18,8 @@ namespace DevExpress.DashboardCommon {
 		protected DashboardExcelExportOptions ExcelOptions { get; }
 		protected DashboardItemServerData ServerData { get { return data.ServerData; } }
 		protected DashboardItemViewModel ViewModel { get { return ServerData.ViewModel; } }
-		protected MultiDimensionalData MDData { get { return ServerData.Data as MultiDimensionalData ?? new MultiDimensionalData(); } }
+		MultiDimensionalData mdData;
+		protected MultiDimensionalData MDData { get { return mdData ?? (mdData = new MultiDimensionalData(ServerData.Data, new MultiDimensionalMetadata(ServerData.Metadata))); } }
 		protected virtual bool AllowAddFilter { get { return true; } }
 		protected virtual IList<TColumn> CreateColumns() { return new List<TColumn>(); }
 		protected virtual IList<TRow> CreateRows() { return new List<TRow>(); }

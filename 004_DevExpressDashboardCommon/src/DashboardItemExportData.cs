@@ -1,4 +1,4 @@
-// Own type of DashboardCommon, missing from the fragment: what an item exporter gets: the item's name, server data, viewer state and image uri resolver.
+// Own type of DashboardCommon, missing from the fragment: one item as an export prints it: its name, server data and client state.
 using DevExpress.DashboardCommon.Native;
 using DevExpress.DashboardCommon.Printing;
 namespace DevExpress.DashboardCommon {

@@ -14,11 +14,7 @@ namespace DevExpress.DashboardCommon.Native {
 			return FormatPattern;
 		}
 		public static FormatterBase CreateFormatter(ValueFormatViewModel viewModel) {
-			if(viewModel != null && viewModel.NumericFormat != null)
-				return CreateFormatter(viewModel.NumericFormat);
-			if(viewModel != null && viewModel.DateTimeFormat != null)
-				return DateTimeFormatter.CreateInstance(viewModel.DateTimeFormat);
-			return new StringFormatter();
+			return CreateFormatter(viewModel != null && viewModel.NumericFormat != null ? viewModel.NumericFormat : new NumericFormatViewModel());
 		}
 		public static FormatterBase CreateFormatter(NumericFormatViewModel viewModel) {
 			return NumericFormatter.CreateInstance(Helper.CurrentCulture, viewModel);

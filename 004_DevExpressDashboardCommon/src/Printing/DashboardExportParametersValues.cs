@@ -1,4 +1,4 @@
-// Own type of DashboardCommon, missing from the fragment: a parameter's name and values as printed in an export document.
+// Own type of DashboardCommon, missing from the fragment: a parameter as printed in an export: its name and values.
 using System.Collections.Generic;
 namespace DevExpress.DashboardCommon.Printing {
 	public class DashboardExportParametersValues {

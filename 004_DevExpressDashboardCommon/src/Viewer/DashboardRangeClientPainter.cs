@@ -144,8 +144,8 @@ namespace DevExpress.DashboardCommon.Viewer {
             get {
                 if(!IsValid)
                     return false;
-                return DataProcessing.TypesHelper.IsTimeSpanType(StartValue.GetType()) &&
-                    DataProcessing.TypesHelper.IsTimeSpanType(EndValue.GetType());
+                return DevExpress.DataProcessing.TypesHelper.IsTimeSpanType(StartValue.GetType()) &&
+                    DevExpress.DataProcessing.TypesHelper.IsTimeSpanType(EndValue.GetType());
             }
         }
         public RangeClientScaleData(object startValue, object endValue, IRangeFilterFormatter formatter) {

@@ -1,6 +1,6 @@
-// Own type of DashboardCommon, missing from the fragment: what an export document shows besides the items (title, filters, parameters, dashboard state).
+// Own type of DashboardCommon, missing from the fragment: what an export report shows besides the items: title, filters and parameters.
 namespace DevExpress.DashboardCommon.Printing {
-	public class DocumentContentOptions {
+	public class DashboardReportDocumentContentOptions {
 		public string Title { get; set; }
 		public bool ShowTitle { get; set; } = true;
 		public bool ExportFilters { get; set; }
