@@ -1,7 +1,0 @@
-// Stand-in for DevExpress.XtraPrinting.GridFormatConditionalStyleSettingsProvider: the members the parts call.
-using System;
-using System.Collections.Generic;
-namespace DevExpress.XtraPrinting {
-	public class GridFormatConditionalStyleSettingsProvider {
-	}
-}
