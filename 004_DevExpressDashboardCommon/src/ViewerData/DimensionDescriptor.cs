@@ -5,5 +5,6 @@ namespace DevExpress.DashboardCommon.ViewerData {
 		public string ID { get; }
 		internal DimensionDescriptorInternal InternalDescriptor { get; } = new DimensionDescriptorInternal();
 		public string Name { get; }
+		public Native.DescriptorValueType DataType { get; set; }
 	}
 }

@@ -14,6 +14,12 @@ namespace DevExpress.DashboardCommon.ViewerData {
 			public readonly Dictionary<Tuple<AxisPoint, MeasureDescriptor>, MeasureValue> Values = new Dictionary<Tuple<AxisPoint, MeasureDescriptor>, MeasureValue>();
 		}
 		public MultiDimensionalData() : this(new Storage(), null) { }
+		public MultiDimensionalData(DevExpress.DashboardCommon.DataProcessing.CalculatedSliceData sliceData, MultiDimensionalMetadata metadata) : this() {
+			SliceData = sliceData;
+			Metadata = metadata;
+		}
+		public DevExpress.DashboardCommon.DataProcessing.CalculatedSliceData SliceData { get; private set; }
+		public MultiDimensionalMetadata Metadata { get; private set; }
 		MultiDimensionalData(Storage storage, AxisPoint slicePoint) {
 			this.storage = storage;
 			this.slicePoint = slicePoint;
@@ -33,6 +39,7 @@ namespace DevExpress.DashboardCommon.ViewerData {
 			AxisPoint root;
 			if(!storage.Axes.TryGetValue(name, out root)) {
 				root = new AxisPoint(null, null, null, null);
+				root.AxisName = name;
 				storage.Axes[name] = root;
 			}
 			return root;
