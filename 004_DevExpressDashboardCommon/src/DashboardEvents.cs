@@ -3,6 +3,7 @@ namespace DevExpress.DashboardCommon {
 	using System.Collections.Generic;
 	using System.Xml.Linq;
 	using DevExpress.Data;
+	using DevExpress.DashboardCommon.Native.DashboardRestfulService;
 	using DevExpress.DashboardCommon.Printing.Native;
 	public class CustomizeDashboardItemEventArgs {
 		public string DashboardId { get; private set; }

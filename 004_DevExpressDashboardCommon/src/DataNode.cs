@@ -1,4 +1,5 @@
 // Own type of DashboardCommon, missing from the fragment: a node of the data fields tree (kind, display name, expanded state).
+using System.Collections.Generic;
 using DevExpress.DashboardCommon.Native;
 namespace DevExpress.DashboardCommon {
 	public abstract class DataNode {
@@ -8,6 +9,12 @@ namespace DevExpress.DashboardCommon {
 		public abstract DataNodeType NodeType { get; }
 		public virtual string DisplayName { get; set; }
 		public virtual bool AlwaysExpanded { get { return false; } }
+		readonly List<DataNode> childNodes = new List<DataNode>();
+		public virtual string DataMember { get; set; }
+		public virtual IList<DataNode> ChildNodes { get { return childNodes; } }
+		public virtual bool IsList { get { return false; } }
+		public virtual bool IsDummyParent { get { return false; } }
+		public virtual bool IsDummyNode { get { return false; } }
 		public override string ToString() { return DisplayName; }
 	}
 }

@@ -8,6 +8,7 @@ namespace DevExpress.DashboardCommon {
 			DateTimeGroupInterval = definition.DateTimeGroupInterval;
 		}
 		public DateTimeGroupInterval DateTimeGroupInterval { get; set; }
+		public DataItemDateTimeFormat DateTimeFormat { get; } = new DataItemDateTimeFormat();
 		internal DimensionDefinition GetDimensionDefinition() {
 			return new DimensionDefinition(DataMember, DateTimeGroupInterval);
 		}

@@ -5,5 +5,6 @@ namespace DevExpress.DashboardCommon {
 	public class ValidateDashboardCustomSqlQueryEventArgs : EventArgs {
 		public SqlQuery CustomSqlQuery { get; set; }
 		public bool Valid { get; set; }
+		public string DashboardId { get; set; }
 	}
 }

@@ -6,5 +6,13 @@ namespace DevExpress.DataProcessing {
 			if(!condition)
 				throw new ArgumentException("A required condition is not met.");
 		}
+		public static void Requires(bool condition, string message) {
+			if(!condition)
+				throw new ArgumentException(message);
+		}
+		public static void Requires<TException>(bool condition) where TException : Exception, new() {
+			if(!condition)
+				throw new TException();
+		}
 	}
 }

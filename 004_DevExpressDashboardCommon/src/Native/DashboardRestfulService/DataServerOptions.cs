@@ -45,8 +45,8 @@ namespace DevExpress.DashboardCommon.Native.DashboardRestfulService {
         public static int GetPoolSize(Type dataSourceType, bool isServerMode) {
             var key = MakeKey(dataSourceType, isServerMode);
 
-            DataProcessing.DXContract.Requires(dataSourceType != null);
-            DataProcessing.DXContract.Requires(dataSourcePoolSizeMap.ContainsKey(key), string.Format("Pool size is not defined: Unexpected data source type '{0}'.", dataSourceType.FullName));
+            DevExpress.DataProcessing.DXContract.Requires(dataSourceType != null);
+            DevExpress.DataProcessing.DXContract.Requires(dataSourcePoolSizeMap.ContainsKey(key), string.Format("Pool size is not defined: Unexpected data source type '{0}'.", dataSourceType.FullName));
             return dataSourcePoolSizeMap[key];
         }
 
@@ -69,7 +69,7 @@ namespace DevExpress.DashboardCommon.Native.DashboardRestfulService {
             }
 
             public int GetHashCode(Tuple<Type, ProcessingMode> obj) {
-                return DataProcessing.HashcodeHelper.GetCompositeHashCode(obj.Item1.GetHashCode(), obj.Item2.GetHashCode());
+                return DevExpress.DataProcessing.HashcodeHelper.GetCompositeHashCode(obj.Item1.GetHashCode(), obj.Item2.GetHashCode());
             }
         }
     }

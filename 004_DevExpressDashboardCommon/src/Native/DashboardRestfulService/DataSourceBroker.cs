@@ -37,7 +37,7 @@ namespace DevExpress.DashboardCommon.Native.DashboardRestfulService {
                 this.dataSource = dataSource;
                 this.dispose = dispose;
                 bool isLocked = System.Threading.Monitor.TryEnter(this.dataSource);
-                DataProcessing.DXContract.Requires(isLocked, "DataSource is already used from another thread.");
+                DevExpress.DataProcessing.DXContract.Requires(isLocked, "DataSource is already used from another thread.");
             }
             public void Dispose() {
                 System.Threading.Monitor.Exit(dataSource);

@@ -1,7 +1,0 @@
-// Stand-in for DevExpress.Data.OlapDataMemberNode: the members the parts call.
-using System;
-using System.Collections.Generic;
-namespace DevExpress.Data {
-	public class OlapDataMemberNode {
-	}
-}

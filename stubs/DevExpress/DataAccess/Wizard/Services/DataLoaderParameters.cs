@@ -1,7 +1,0 @@
-// Stand-in for DevExpress.DataAccess.Wizard.Services.DataLoaderParameters: the members the parts call.
-using System;
-using System.Collections.Generic;
-namespace DevExpress.DataAccess.Wizard.Services {
-	public class DataLoaderParameters {
-	}
-}
