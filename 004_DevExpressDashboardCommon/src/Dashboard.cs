@@ -4,8 +4,8 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.DataAccess;
 namespace DevExpress.DashboardCommon {
-	public class Dashboard : IDisposable {
-		readonly NotifyingCollection<DashboardItem> items = new NotifyingCollection<DashboardItem>();
+	public partial class Dashboard : IDisposable {
+		readonly DashboardItemCollection items = new DashboardItemCollection();
 		readonly NotifyingCollection<DashboardTabPage> tabPages = new NotifyingCollection<DashboardTabPage>();
 		public Dashboard() {
 			items.CollectionChanged += (s, e) => {
@@ -13,7 +13,7 @@ namespace DevExpress.DashboardCommon {
 				foreach(DashboardItem item in e.RemovedItems) item.Dashboard = null;
 			};
 		}
-		public NotifyingCollection<DashboardItem> Items { get { return items; } }
+		public DashboardItemCollection Items { get { return items; } }
 		public NotifyingCollection<DashboardTabPage> TabPages { get { return tabPages; } }
 		public DashboardLayoutGroup LayoutRoot { get; set; }
 		public IEnumerable<DashboardItem> GetDashboardItems() {

@@ -5,7 +5,7 @@ using System.Xml.Linq;
 using DevExpress.DashboardCommon.Native;
 using DevExpress.DashboardCommon.ViewModel;
 namespace DevExpress.DashboardCommon {
-	public abstract class DashboardItem : Component {
+	public abstract partial class DashboardItem : Component {
 		const string xmlComponentName = "ComponentName";
 		const string xmlName = "Name";
 		const string xmlShowCaption = "ShowCaption";

@@ -7,7 +7,7 @@ using DevExpress.DashboardCommon.Native;
 using DevExpress.DashboardCommon.ViewModel;
 using DevExpress.Utils;
 namespace DevExpress.DashboardCommon {
-	public abstract class DataDashboardItem : DashboardItem, IChangeService {
+	public abstract partial class DataDashboardItem : DashboardItem, IChangeService {
 		readonly DimensionCollection hiddenDimensions = new DimensionCollection();
 		readonly MeasureCollection hiddenMeasures = new MeasureCollection();
 		readonly DashboardItemColoringOptions coloringOptions = new DashboardItemColoringOptions();

@@ -1,8 +1,7 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
+// Own type of DashboardCommon, missing from the fragment: base of the filter element items (combo box, list box, tree view).
 using System.Collections.Generic;
-using System.Xml.Linq;
 namespace DevExpress.DashboardCommon {
-	public class FilterElementDashboardItem {
+	public abstract class FilterElementDashboardItem : DataDashboardItem {
+		protected override IEnumerable<DataDashboardItemDescription> ItemDescriptions { get { return new DataDashboardItemDescription[0]; } }
 	}
 }

@@ -1,8 +1,7 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
+// Own type of DashboardCommon, missing from the fragment: the dashboard item that filters by a range of argument values.
 using System.Collections.Generic;
-using System.Xml.Linq;
 namespace DevExpress.DashboardCommon {
-	public class RangeFilterDashboardItem {
+	public class RangeFilterDashboardItem : DataDashboardItem {
+		protected override IEnumerable<DataDashboardItemDescription> ItemDescriptions { get { return new DataDashboardItemDescription[0]; } }
 	}
 }

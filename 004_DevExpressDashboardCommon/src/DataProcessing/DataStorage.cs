@@ -6,6 +6,12 @@ namespace DevExpress.DashboardCommon.DataProcessing {
 	public class DataStorage : IEnumerable<StorageSlice>, ISliceOwner {
 		readonly Dictionary<string, StorageColumn> columns = new Dictionary<string, StorageColumn>();
 		readonly List<StorageSlice> slices = new List<StorageSlice>();
+		public static DataStorage CreateWithDTO(DataStorageDTO dto) {
+			return dto != null && dto.Storage != null ? dto.Storage : CreateEmpty();
+		}
+		public DataStorageDTO GetDTO() {
+			return new DataStorageDTO { Storage = this };
+		}
 		public static DataStorage CreateEmpty() {
 			return new DataStorage();
 		}

@@ -28,5 +28,10 @@ namespace DevExpress.DashboardCommon.Native {
 			return items;
 		}
 		public override bool Check(IList<T> obj) { return obj != null; }
+		protected T LoadItemFromXml(XElement itemElement, object context) {
+			if(itemElement == null) return null;
+			XmlSerializer<TBase> serializer = repository.GetSerializer(itemElement.Name.LocalName);
+			return serializer != null ? serializer.LoadFromXml(itemElement, context) as T : null;
+		}
 	}
 }

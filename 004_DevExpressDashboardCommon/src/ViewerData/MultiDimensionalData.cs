@@ -13,6 +13,12 @@ namespace DevExpress.DashboardCommon.ViewerData {
 			public readonly Dictionary<Tuple<AxisPoint, MeasureDescriptor>, MeasureValue> Values = new Dictionary<Tuple<AxisPoint, MeasureDescriptor>, MeasureValue>();
 		}
 		public MultiDimensionalData() : this(new Storage(), null) { }
+		public MultiDimensionalData(DevExpress.DashboardCommon.DataProcessing.CalculatedSliceData sliceData, MultiDimensionalMetadata metadata) : this() {
+			SliceData = sliceData;
+			Metadata = metadata;
+		}
+		public DevExpress.DashboardCommon.DataProcessing.CalculatedSliceData SliceData { get; private set; }
+		public MultiDimensionalMetadata Metadata { get; private set; }
 		MultiDimensionalData(Storage storage, AxisPoint slicePoint) {
 			this.storage = storage;
 			this.slicePoint = slicePoint;
