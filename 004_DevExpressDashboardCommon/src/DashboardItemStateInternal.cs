@@ -1,8 +1,6 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+// Own type of DashboardCommon, missing from the fragment: the inner state of a dashboard item (its drill-down state).
 namespace DevExpress.DashboardCommon {
 	public class DashboardItemStateInternal {
+		public object DrillDownState { get; set; }
 	}
 }

@@ -9,6 +9,9 @@ namespace DevExpress.DashboardCommon {
 		}
 		public DateTimeGroupInterval DateTimeGroupInterval { get; set; }
 		public DataItemDateTimeFormat DateTimeFormat { get; } = new DataItemDateTimeFormat();
+		public DevExpress.DashboardCommon.Native.IDataItemContext Context { get; set; }
+		public DevExpress.DashboardCommon.Native.DataFieldType GetDimensionType() { return FinalDataFieldType; }
+		public DevExpress.DashboardCommon.Native.ValueFormatViewModel CreateValueFormatViewModel() { return new DevExpress.DashboardCommon.Native.ValueFormatViewModel(); }
 		internal DimensionDefinition GetDimensionDefinition() {
 			return new DimensionDefinition(DataMember, DateTimeGroupInterval);
 		}

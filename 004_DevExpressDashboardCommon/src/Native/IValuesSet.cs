@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 namespace DevExpress.DashboardCommon.Native {
-	public interface IValuesSet {
+	public interface IValuesSet : IEnumerable<ISelectionRow> {
+		IList<System.Collections.IList> RowListEmptyNull { get; }
 	}
 }

@@ -7,11 +7,15 @@ namespace DevExpress.DashboardCommon.Native {
 		public static ISelectionRow AsSelectionRow(IEnumerable<object> values) {
 			return new SelectionRow(values);
 		}
+		public static IEnumerable<IList<object>> AsSelectionRows(this IValuesSet valuesSet) {
+			return valuesSet.Select(row => (IList<object>)row.ToList());
+		}
 		public static IValuesSet AsValuesSet(IEnumerable<ISelectionRow> rows) {
 			return new ValuesSet(rows);
 		}
 		sealed class ValuesSet : List<ISelectionRow>, IValuesSet {
 			public ValuesSet(IEnumerable<ISelectionRow> rows) : base(rows) { }
+			public IList<IList> RowListEmptyNull { get { return Count == 0 ? null : this.Select(row => (IList)row.ToList()).ToList(); } }
 		}
 		sealed class SelectionRow : ISelectionRow {
 			readonly object[] values;

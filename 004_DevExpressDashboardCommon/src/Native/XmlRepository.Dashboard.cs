@@ -19,6 +19,10 @@ namespace DevExpress.DashboardCommon.Native {
 			Register<ComboBoxDashboardItem>(repository, "ComboBox");
 			Register<ListBoxDashboardItem>(repository, "ListBox");
 			Register<TreeViewDashboardItem>(repository, "TreeView");
+			Register<ChoroplethMapDashboardItem>(repository, "ChoroplethMap");
+			Register<GeoPointMapDashboardItem>(repository, "GeoPointMap");
+			Register<BubbleMapDashboardItem>(repository, "BubbleMap");
+			Register<PieMapDashboardItem>(repository, "PieMap");
 			Register<TabContainerDashboardItem>(repository, "TabContainer");
 			Register<DashboardItemGroup>(repository, "Group");
 			return repository;
