@@ -15,6 +15,14 @@ namespace DevExpress.DashboardCommon {
 		internal DimensionDefinition GetDimensionDefinition() {
 			return new DimensionDefinition(DataMember, DateTimeGroupInterval);
 		}
+		public void LoadFromXml(System.Xml.Linq.XElement element) {
+			DataMember = Native.XmlHelper.GetAttributeValue(element, "DataMember");
+			Name = Native.XmlHelper.GetAttributeValue(element, "Name");
+			string uniqueName = Native.XmlHelper.GetAttributeValue(element, "UniqueName");
+			if(uniqueName != null) UniqueId = uniqueName;
+			string interval = Native.XmlHelper.GetAttributeValue(element, "DateTimeGroupInterval");
+			if(interval != null) DateTimeGroupInterval = (DateTimeGroupInterval)System.Enum.Parse(typeof(DateTimeGroupInterval), interval);
+		}
 		public override void Assign(DataItem dataItem) {
 			base.Assign(dataItem);
 			Dimension dimension = dataItem as Dimension;

@@ -15,8 +15,8 @@ namespace DevExpress.DashboardCommon {
 		}
 		public IValuesSet PrepareBeforeSetMasterFilter(IValuesSet values) {
 			List<ISelectionRow> rows = new List<ISelectionRow>();
-			foreach(IList<object> row in values.AsSelectionRows()) {
-				IList<GeoPointEx> points = row.Count >= 2 ? clusterizer.GetPoints(new GeoPointWrapperPoint(row[0], row[1])) : null;
+			foreach(ISelectionRow row in values.AsSelectionRows()) {
+				IList<GeoPointEx> points = row.Count() >= 2 ? clusterizer.GetPoints(new GeoPointWrapperPoint(row[0], row[1])) : null;
 				if(points == null)
 					rows.Add(ValuesSetHelper.AsSelectionRow(row));
 				else

@@ -1,8 +1,24 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
+// Own type of DashboardCommon, missing from the fragment: the data fields tree of a data source: finds a node by data member and remembers expanded nodes.
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 namespace DevExpress.DashboardCommon {
-	public class PickManager {
+	public class PickManager : DevExpress.DataAccess.Native.DataFederation.IPickManager {
+		readonly HashSet<DataNode> expandedNodes = new HashSet<DataNode>();
+		public DataNode RootNode { get; set; }
+		public DataNode FindFirstNode(string dataMember) {
+			return string.IsNullOrEmpty(dataMember) ? RootNode : FindNode(RootNode, dataMember);
+		}
+		static DataNode FindNode(DataNode node, string dataMember) {
+			if(node == null) return null;
+			if(node.DataMember == dataMember) return node;
+			foreach(DataNode child in node.ChildNodes) {
+				DataNode found = FindNode(child, dataMember);
+				if(found != null) return found;
+			}
+			return null;
+		}
+		public void ExpandNode(DataNode node) { expandedNodes.Add(node); }
+		public bool IsExpanded(DataNode node) { return expandedNodes.Contains(node); }
 	}
 }

@@ -1,8 +1,7 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+// Own type of DashboardCommon, missing from the fragment: collects the slice data query an item asks for.
+using DevExpress.DataProcessing;
 namespace DevExpress.DashboardCommon {
 	public class SliceDataQueryBuilder {
+		public SliceDataQuery Query { get; } = new SliceDataQuery();
 	}
 }

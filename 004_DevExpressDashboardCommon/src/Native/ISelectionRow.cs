@@ -2,5 +2,6 @@
 using System.Collections.Generic;
 namespace DevExpress.DashboardCommon.Native {
 	public interface ISelectionRow : IEnumerable<object> {
+		object this[int index] { get; }
 	}
 }

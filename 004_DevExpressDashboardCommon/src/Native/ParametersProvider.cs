@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Data;
 namespace DevExpress.DashboardCommon.Native {
-	public class ParametersProvider {
+	public class ParametersProvider : IActualParametersProvider {
 		readonly List<IParameter> parameters;
 		public ParametersProvider(IEnumerable<IParameter> parameters) {
 			this.parameters = parameters == null ? new List<IParameter>() : parameters.ToList();

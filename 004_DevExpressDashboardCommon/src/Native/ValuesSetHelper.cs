@@ -7,8 +7,8 @@ namespace DevExpress.DashboardCommon.Native {
 		public static ISelectionRow AsSelectionRow(IEnumerable<object> values) {
 			return new SelectionRow(values);
 		}
-		public static IEnumerable<IList<object>> AsSelectionRows(this IValuesSet valuesSet) {
-			return valuesSet.Select(row => (IList<object>)row.ToList());
+		public static IEnumerable<ISelectionRow> AsSelectionRows(this IValuesSet valuesSet) {
+			return valuesSet;
 		}
 		public static IValuesSet AsValuesSet(IEnumerable<ISelectionRow> rows) {
 			return new ValuesSet(rows);
@@ -20,6 +20,7 @@ namespace DevExpress.DashboardCommon.Native {
 		sealed class SelectionRow : ISelectionRow {
 			readonly object[] values;
 			public SelectionRow(IEnumerable<object> values) { this.values = values.ToArray(); }
+			public object this[int index] { get { return values[index]; } }
 			public IEnumerator<object> GetEnumerator() { return ((IEnumerable<object>)values).GetEnumerator(); }
 			IEnumerator IEnumerable.GetEnumerator() { return values.GetEnumerator(); }
 			public override bool Equals(object obj) { SelectionRow other = obj as SelectionRow; return other != null && other.values.SequenceEqual(values); }

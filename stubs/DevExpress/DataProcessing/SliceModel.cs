@@ -1,7 +1,7 @@
-// Stand-in for DevExpress.DataProcessing.SliceModel: the members the parts call.
-using System;
+// Stand-in for DevExpress.DataProcessing.SliceModel: the dimensions of one slice of a query.
 using System.Collections.Generic;
 namespace DevExpress.DataProcessing {
 	public class SliceModel {
+		public IList<DimensionModel> Dimensions { get; } = new List<DimensionModel>();
 	}
 }

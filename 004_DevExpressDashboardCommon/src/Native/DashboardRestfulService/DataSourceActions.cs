@@ -150,15 +150,15 @@ namespace DevExpress.DashboardCommon.Native.DashboardRestfulService {
         CalculatedSliceData ValidateMasterFilterDimensions(DataDashboardItem item, SliceDataQuery query) {
             if (item.IsMasterFilterEnabled) {
                 List<Dimension> dimenstions = new List<Dimension> { };
-                var sliceModels = new Dictionary<string, DimensionModel>();
+                var sliceModels = new Dictionary<string, DevExpress.DataProcessing.DimensionModel>();
 
                 foreach (SliceModel sliceModel in query.DataSlices)
-                    foreach (DimensionModel dimension in sliceModel.Dimensions) {
+                    foreach (DevExpress.DataProcessing.DimensionModel dimension in sliceModel.Dimensions) {
                         sliceModels[dimension.Name] = dimension;
                     }
 
                 foreach (Dimension dimension in item.SelectionDimensionList) {
-                    DimensionModel model;
+                    DevExpress.DataProcessing.DimensionModel model;
                     if (sliceModels.TryGetValue(dimension.GetUniqueId(), out model)) {
                         bool hasAggrDSCriteria = BaseCriteriaChecker.Check(model.Criteria, "aggrdatasource");
                         if (hasAggrDSCriteria) {
