@@ -24,6 +24,10 @@ namespace DevExpress.DashboardCommon {
 			XElement dataSources = root != null ? root.Element("DataSources") : null;
 			return dataSources == null ? null : dataSources.Elements().FirstOrDefault(e => XmlHelper.GetAttributeValue(e, "ComponentName") == dataSourceId);
 		}
+		public static IDashboardDataSource CreateDataSource(XElement dashboardElement, string dataSourceId) {
+			XElement dataSources = dashboardElement != null ? dashboardElement.Element("DataSources") : null;
+			return CreateDataSource(dataSources == null ? null : dataSources.Elements().FirstOrDefault(e => XmlHelper.GetAttributeValue(e, "ComponentName") == dataSourceId));
+		}
 		public static IDashboardDataSource CreateDataSource(XElement dataSourceElement) {
 			if(dataSourceElement == null) return null;
 			var serializer = XmlRepository.DataSourceRepository.GetSerializer(dataSourceElement.Name.LocalName);

@@ -1,8 +1,8 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+// Own type of DashboardCommon, missing from the fragment: a dashboard data source over an OLAP cube: its name and connection.
+using DevExpress.DashboardCommon.Native;
 namespace DevExpress.DashboardCommon {
 	public class DashboardOlapDataSource {
+		public string Name { get; set; }
+		public OlapConnection Connection { get; set; } = new OlapConnection();
 	}
 }

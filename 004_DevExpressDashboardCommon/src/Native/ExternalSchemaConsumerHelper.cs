@@ -6,6 +6,12 @@ namespace DevExpress.DashboardCommon.Native {
 		public static string SafeDataMember(string dataMember) {
 			return dataMember ?? string.Empty;
 		}
+		public static void ApplySchema(IDashboardDataSource dataSource, IEnumerable<DataDashboardItem> items, Dashboard dashboard, IDictionary<string, string[]> schema) {
+			IExternalSchemaConsumer consumer = dataSource as IExternalSchemaConsumer;
+			if(consumer == null || schema == null) return;
+			foreach(KeyValuePair<string, string[]> entry in schema)
+				consumer.SetSchema(entry.Key, entry.Value);
+		}
 		public static IEnumerable<string> GetSchemaList(IEnumerable<DataDashboardItem> items, ParametersProvider parametersProvider, IDashboardDataSource dataSource, string queryName) {
 			return items
 				.Where(item => item.DataSourceName == dataSource.ComponentName && SafeDataMember(item.DataMember) == SafeDataMember(queryName))

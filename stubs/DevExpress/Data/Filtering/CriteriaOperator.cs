@@ -25,6 +25,10 @@ namespace DevExpress.Data.Filtering {
 		public static CriteriaOperator operator &(CriteriaOperator left, CriteriaOperator right) { return And(left, right); }
 		public static CriteriaOperator operator |(CriteriaOperator left, CriteriaOperator right) { return Or(left, right); }
 		public static bool ReferenceEquals(CriteriaOperator left, CriteriaOperator right) { return object.ReferenceEquals(left, right); }
+		public static CriteriaOperator Parse(string criteria, params object[] parameters) {
+			if(string.IsNullOrWhiteSpace(criteria)) return null;
+			throw new System.NotSupportedException("The criteria language is not parsed by this stand-in.");
+		}
 		public static string ToString(CriteriaOperator criteria) { return ReferenceEquals(criteria, null) ? string.Empty : criteria.ToString(); }
 		public override bool Equals(object obj) {
 			CriteriaOperator other = obj as CriteriaOperator;

@@ -3,6 +3,7 @@ using DevExpress.PivotGrid.DataCalculation;
 namespace DevExpress.PivotGrid.OLAP.AdoWrappers {
 	public class PivotGridAdomdDataSource : QueryDataSource<OLAPCubeColumn> {
 		protected AdomdVersion? version;
+		public bool Connected { get; set; }
 		public PivotGridAdomdDataSource(ICustomFunctionsProvider customFunctionsProvider) : base(customFunctionsProvider) { }
 		public PivotGridAdomdDataSource(OLAPMetadata metadata, AdomdVersion version, ICustomFunctionsProvider customFunctionsProvider) : base(customFunctionsProvider) {
 			OLAPMetadata = metadata;

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.PivotGrid.ServerMode.Queryable.ServerModeDataSource: a pivot data source that sends its queries to a query executor.
 using System;
-using DevExpress.DataAccess.Native.DataFederation;
+using DevExpress.Data;
 namespace DevExpress.PivotGrid.ServerMode.Queryable {
 	public class ServerModeDataSource : IPivotGridDataSource, IDisposable {
 		public ServerModeDataSource(IPivotQueryExecutor exec) : this(exec, false) { }

@@ -1,7 +1,0 @@
-// Stand-in for DevExpress.DataAccess.Native.DataFederation.IPivotGridDataSource: the members the parts call.
-using System;
-using System.Collections.Generic;
-namespace DevExpress.DataAccess.Native.DataFederation {
-	public interface IPivotGridDataSource {
-	}
-}
