@@ -45,6 +45,9 @@ namespace DevExpress.DashboardCommon {
 				root.Add(groupsElement);
 			return new XDocument(root);
 		}
+		public void LoadFromXml(string filePath) {
+			LoadFromXDocument(XDocument.Load(filePath));
+		}
 		public void LoadFromXDocument(XDocument document) {
 			LoadFromXml(document.Root);
 		}

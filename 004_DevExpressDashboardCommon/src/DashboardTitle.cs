@@ -7,6 +7,9 @@ namespace DevExpress.DashboardCommon {
 		const string xmlVisible = "Visible";
 		public string Text { get; set; }
 		public bool Visible { get; set; } = true;
+		public ViewModel.TitleLayoutViewModel CreateTitleLayoutViewModel() {
+			return new ViewModel.TitleLayoutViewModel { Text = Text, Visible = Visible };
+		}
 		internal void SaveToXml(XElement element) {
 			if(Text != null) element.Add(new XAttribute(xmlText, Text));
 			if(!Visible) element.Add(new XAttribute(xmlVisible, Visible));

@@ -11,5 +11,8 @@ namespace DevExpress.DashboardCommon {
 		public string DataMember { get; set; }
 		public IDataSourceMetadata DataSourceMetadata { get; set; }
 		public IFilter ExternalFilter { get; set; }
+		public void UseDataSourceFrom(DataDashboardItem item) {
+			DataMember = item.DataMember;
+		}
 	}
 }

@@ -1,8 +1,8 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
+// Own type of DashboardCommon, missing from the fragment: a parameter as printed in an export: its name and values.
 using System.Collections.Generic;
-using System.Xml.Linq;
 namespace DevExpress.DashboardCommon.Printing {
 	public class DashboardExportParametersValues {
+		public string Name { get; set; }
+		public IList<object> Values { get; set; }
 	}
 }

@@ -1,8 +1,9 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+// Own type of DashboardCommon, missing from the fragment: the options of an export report: file name, format options and document content options.
 namespace DevExpress.DashboardCommon.Printing {
 	public class DashboardReportOptions {
+		public static DashboardReportOptions CreateDefault() { return new DashboardReportOptions(); }
+		public string FileName { get; set; }
+		public DashboardReportFormatOptions FormatOptions { get; set; } = new DashboardReportFormatOptions();
+		public DashboardReportDocumentContentOptions DocumentContentOptions { get; set; } = new DashboardReportDocumentContentOptions();
 	}
 }

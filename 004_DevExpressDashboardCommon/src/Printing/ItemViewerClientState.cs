@@ -3,5 +3,9 @@ namespace DevExpress.DashboardCommon.Printing {
 	public class ItemViewerClientState {
 		public ClientArea CaptionArea { get; set; }
 		public ClientArea ViewerArea { get; set; }
+		public System.Collections.Generic.Dictionary<string, object> SpecificState { get; set; }
+		public ItemViewerClientState Clone() {
+			return new ItemViewerClientState { CaptionArea = CaptionArea, ViewerArea = ViewerArea, SpecificState = SpecificState == null ? null : new System.Collections.Generic.Dictionary<string, object>(SpecificState) };
+		}
 	}
 }

@@ -5,6 +5,7 @@ namespace DevExpress.DashboardCommon.Printing {
 	public class ViewerState {
 		public Dictionary<string, ItemViewerClientState> ItemsState { get; set; } = new Dictionary<string, ItemViewerClientState>();
 		public Size Size { get; set; }
+		public int TitleHeight { get; set; }
 		public DashboardItemPadding ItemPadding { get; set; }
 		public DashboardItemPadding GroupPadding { get; set; }
 	}

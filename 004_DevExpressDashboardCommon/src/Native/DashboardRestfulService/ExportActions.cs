@@ -72,7 +72,7 @@ namespace DevExpress.DashboardCommon.Native.DashboardRestfulService {
 			var dashboardId = dashboardParams.DashboardId;
 			var viewerState = exportInfo.ViewerState;
 			IEnumerable<string> itemsId = viewerState.ItemsState.Keys;
-			if(exportInfo.Mode == ExportMode.DashboardItem)
+			if(exportInfo.Mode == DashboardExportMode.SingleItem)
 				itemsId = itemsId.Take(1);
 			else if(exportDocumentProvider != null) {
 				var items = dashboardParams.DashboardFactory.CreateDashboardItems(dashboardParams.DashboardId).ToList();
