@@ -7,6 +7,7 @@ namespace DevExpress.DashboardCommon {
 		readonly List<Tuple<Dimension[], Measure[]>> slices = new List<Tuple<Dimension[], Measure[]>>();
 		readonly List<Tuple<Dimension[], Dimension[], Measure[]>> pivotAxisQueries = new List<Tuple<Dimension[], Dimension[], Measure[]>>();
 		public bool IsEmpty { get; set; }
+		public DevExpress.DataProcessing.SliceDataQuery Query { get; } = new DevExpress.DataProcessing.SliceDataQuery();
 		public IList<Tuple<Dimension[], Measure[]>> Slices { get { return slices; } }
 		public IList<Tuple<Dimension[], Dimension[], Measure[]>> PivotAxisQueries { get { return pivotAxisQueries; } }
 		public Dimension[] AxisDimensions1 { get; private set; } = new Dimension[0];
