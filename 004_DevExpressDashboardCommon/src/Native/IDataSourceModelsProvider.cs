@@ -6,5 +6,6 @@ namespace DevExpress.DashboardCommon.Native
     public interface IDataSourceModelsProvider
     {
         IDataSourceMetadata GetDataSourceMetadata(string dataSourceName, string dataMember);
+        IHolder<DataSourceModel> GetDataSourceModel(string dataSourceName, string dataMember, DevExpress.DataProcessing.IDataFlowStorage storage);
     }
 }
