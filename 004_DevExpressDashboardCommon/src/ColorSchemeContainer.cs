@@ -2,6 +2,6 @@
 namespace DevExpress.DashboardCommon {
 	public class ColorSchemeContainer {
 		public ColorScheme Scheme { get; } = new ColorScheme();
-		public ColorRepository Repository { get; set; } = new ColorRepository();
+		public Native.ColorRepository Repository { get; set; } = new Native.ColorRepository();
 	}
 }

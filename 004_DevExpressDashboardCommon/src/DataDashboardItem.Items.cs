@@ -5,16 +5,13 @@ using DevExpress.DashboardCommon.Native;
 namespace DevExpress.DashboardCommon {
 	public abstract partial class DataDashboardItem {
 		readonly DataItemRepository dataItemRepository = new DataItemRepository();
-		readonly ColorSchemeContainer colorSchemeContainer = new ColorSchemeContainer();
 		internal DataItemRepository DataItemRepository { get { return dataItemRepository; } }
-		internal ColorSchemeContainer ColorSchemeContainer { get { return colorSchemeContainer; } }
 		internal IFieldInfoProvider FieldInfoProvider { get; set; }
 		internal virtual DashboardItemFormatRuleCollection FormatRulesInternal { get { return null; } }
 		internal bool IsBackCompatibilityDataSlicesRequired { get; set; }
 		internal bool IsColoringSupported { get { return CanColorByDimensions || CanColorByMeasures; } }
 		internal const string ColorMeasure = "ColorMeasure";
 		internal static string CorrectColorMeasureId(string measureDefinition) { return ColorMeasure + "_" + measureDefinition; }
-		internal Dimension CurrentDrillDownDimension { get { return IsDrillDownEnabled ? SelectionDimensionList.FirstOrDefault() : null; } }
 		internal int? CurrentDrillDownLevel {
 			get {
 				Dimension dimension = CurrentDrillDownDimension;
