@@ -18,9 +18,6 @@ namespace DevExpress.DashboardCommon {
 			return args.Controller;
 		}
 		public virtual string[] GetAxisNames() { return new string[0]; }
-		public string[] GetDimensionIds() {
-			return DataItems.OfType<Dimension>().Select(dimension => dimension.UniqueId).ToArray();
-		}
 		public MultiDimensionalMetadataDTO GetMetadata(DataQueryParameters parameters) {
 			GetMetadataInternal(new MetadataBuilder());
 			return new MultiDimensionalMetadataDTO { DataSourceColumns = GetDataMembers().Distinct().ToList() };

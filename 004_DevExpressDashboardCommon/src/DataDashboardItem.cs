@@ -61,7 +61,7 @@ namespace DevExpress.DashboardCommon {
 		protected internal virtual bool CanSpecifyTopNOptions(Dimension dimension) { return true; }
 		protected internal virtual bool CanGroupChildValues(Dimension dimension) { return IsGroupChildValuesSupported; }
 		protected internal virtual bool IsGroupChildValuesEnabled(Dimension dimension) { return CanGroupChildValues(dimension); }
-		protected virtual bool ColorDimension(Dimension dimension) { return false; }
+		protected virtual bool ColorDimension(Dimension dimension) { return CanColorByDimensions && coloringOptions.DimensionsColoringMode != ColoringMode.None; }
 		protected virtual IEnumerable<Measure> GetQueryVisibleMeasures() { return new Measure[0]; }
 		protected virtual Measure SortByMeasure(Dimension dimension) { return null; }
 		protected virtual SummaryTypeInfo GetSummaryTypeInfo(Measure measure) { return SummaryTypeInfo.Number; }

@@ -29,5 +29,19 @@ namespace DevExpress.DashboardCommon {
 			if(dimension != null)
 				DateTimeGroupInterval = dimension.DateTimeGroupInterval;
 		}
+		public bool GroupChildValues { get; set; }
+		internal System.Type DataSourceFieldType { get; set; }
+		internal DateTimeGroupInterval ActualDateTimeGroupInterval { get { return DataSourceFieldType == null || DataSourceFieldType == typeof(System.DateTime) ? DateTimeGroupInterval : DateTimeGroupInterval.None; } }
+		internal override void SaveItemXml(System.Xml.Linq.XElement element) {
+			base.SaveItemXml(element);
+			if(DateTimeGroupInterval != DateTimeGroupInterval.None) element.Add(new System.Xml.Linq.XAttribute("DateTimeGroupInterval", DateTimeGroupInterval));
+			if(GroupChildValues) element.Add(new System.Xml.Linq.XAttribute("GroupChildValues", true));
+		}
+		internal override void LoadItemXml(System.Xml.Linq.XElement element) {
+			base.LoadItemXml(element);
+			string interval = Native.XmlHelper.GetAttributeValue(element, "DateTimeGroupInterval");
+			if(interval != null) DateTimeGroupInterval = (DateTimeGroupInterval)System.Enum.Parse(typeof(DateTimeGroupInterval), interval);
+			GroupChildValues = Native.XmlHelper.GetAttributeValue(element, "GroupChildValues") == "true";
+		}
 	}
 }

@@ -25,5 +25,12 @@ namespace DevExpress.DashboardCommon.Native {
 				return null;
 			return value as IEnumerable;
 		}
+		public static bool ParameterValuesEquals(object value1, object value2) {
+			IEnumerable list1 = GetMultiselectData(value1);
+			IEnumerable list2 = GetMultiselectData(value2);
+			if(list1 == null || list2 == null)
+				return object.Equals(value1, value2);
+			return System.Linq.Enumerable.SequenceEqual(System.Linq.Enumerable.Cast<object>(list1), System.Linq.Enumerable.Cast<object>(list2));
+		}
 	}
 }
