@@ -6,5 +6,6 @@ namespace DevExpress.DashboardCommon.Printing {
 		public bool ExportFilters { get; set; }
 		public bool ExportParameters { get; set; }
 		public bool IncludeHiddenParameters { get; set; }
+		public DashboardStateExportPosition DashboardStatePosition { get; set; }
 	}
 }

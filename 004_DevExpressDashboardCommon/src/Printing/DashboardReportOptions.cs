@@ -5,5 +5,9 @@ namespace DevExpress.DashboardCommon.Printing {
 		public string FileName { get; set; }
 		public DashboardReportFormatOptions FormatOptions { get; set; } = new DashboardReportFormatOptions();
 		public DashboardReportDocumentContentOptions DocumentContentOptions { get; set; } = new DashboardReportDocumentContentOptions();
+		public DashboardFontInfo FontInfo { get; set; }
+		public DashboardPageOptions PageOptions { get; set; } = new DashboardPageOptions();
+		public AutoPageOptions AutoPageOptions { get; set; } = new AutoPageOptions();
+		public ItemContentOptions ItemContentOptions { get; set; } = new ItemContentOptions();
 	}
 }

@@ -39,6 +39,7 @@ namespace DevExpress.DashboardCommon.ViewerData {
 			AxisPoint root;
 			if(!storage.Axes.TryGetValue(name, out root)) {
 				root = new AxisPoint(null, null, null, null);
+				root.AxisName = name;
 				storage.Axes[name] = root;
 			}
 			return root;
