@@ -7,7 +7,16 @@ using DevExpress.DashboardCommon.Native;
 using DevExpress.DataProcessing;
 namespace DevExpress.DashboardCommon {
 	public abstract partial class DataDashboardItem : ISliceDataQueryProvider {
+		readonly ColorSchemeContainer colorSchemeContainer = new ColorSchemeContainer();
 		public IDashboardDataSource DataSource { get; set; }
+		public ColorSchemeContainer ColorSchemeContainer { get { return colorSchemeContainer; } }
+		public Dimension CurrentDrillDownDimension {
+			get {
+				if(!IsDrillDownEnabled) return null;
+				IDrillDownParameters parameters = RaiseRequestDrillDownParameters();
+				return parameters != null ? parameters.CurrentDrillDownDimension : SelectionDimensionList.FirstOrDefault();
+			}
+		}
 		public string FilterString { get; set; }
 		public bool CalculateTotals { get; private set; }
 		public bool UseFakeData { get { return FakeDataSource != null; } }
