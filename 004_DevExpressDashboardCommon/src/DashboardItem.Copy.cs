@@ -1,4 +1,4 @@
-// Own type of DashboardCommon, missing from the fragment (second half): loading from XML, copies through XML, currency culture and field information providers.
+// Own type of DashboardCommon, missing from the fragment (second half): loading from XML, copies through XML, currency culture and field information providers (the latter kept by data items).
 using System;
 using System.Xml.Linq;
 using DevExpress.DashboardCommon.Native;
@@ -7,12 +7,13 @@ namespace DevExpress.DashboardCommon {
 	public abstract partial class DashboardItem : ICurrencyCultureNameProvider {
 		public ICurrencyCultureNameProvider CurrencyCultureNameProvider { get; set; }
 		string ICurrencyCultureNameProvider.CurrencyCultureName { get { return CurrencyCultureNameProvider != null ? CurrencyCultureNameProvider.CurrencyCultureName : null; } }
-		protected internal IFieldInfoProvider FieldInfoProvider { get; private set; }
 		public void LoadFromXml(XElement element) {
 			LoadFromXmlInternal(element);
 		}
 		internal void SetFieldInfoProvider(IFieldInfoProvider fieldInfoProvider) {
-			FieldInfoProvider = fieldInfoProvider;
+			DataDashboardItem dataItem = this as DataDashboardItem;
+			if(dataItem != null)
+				dataItem.FieldInfoProvider = fieldInfoProvider;
 		}
 		public DashboardItem CreateCopy() {
 			XElement element = new XElement(GetType().Name);
@@ -24,7 +25,9 @@ namespace DevExpress.DashboardCommon {
 		public DashboardItem CreateFullCopy() {
 			DashboardItem copy = CreateCopy();
 			copy.CurrencyCultureNameProvider = CurrencyCultureNameProvider;
-			copy.FieldInfoProvider = FieldInfoProvider;
+			DataDashboardItem dataItem = this as DataDashboardItem;
+			if(dataItem != null)
+				copy.SetFieldInfoProvider(dataItem.FieldInfoProvider);
 			return copy;
 		}
 		protected internal virtual ConditionalFormattingModel CreateConditionalFormattingModel() { return null; }

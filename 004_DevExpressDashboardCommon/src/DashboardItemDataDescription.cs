@@ -9,7 +9,6 @@ namespace DevExpress.DashboardCommon {
 		readonly List<Measure> tooltipMeasures = new List<Measure>();
 		readonly List<ColorSchemeEntry> colorSchemeEntries = new List<ColorSchemeEntry>();
 		readonly DateTimePeriodCollection dateTimePeriods = new DateTimePeriodCollection();
-// Own type of DashboardCommon, missing from the fragment: the data binding of an item (data source, data member, data items), handed from one item kind to another.
 		public string DataSourceName { get; set; }
 		public string DataMember { get; set; }
 		public List<Dimension> HiddenDimensions { get; } = new List<Dimension>();

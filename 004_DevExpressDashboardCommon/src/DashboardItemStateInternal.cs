@@ -3,6 +3,5 @@ namespace DevExpress.DashboardCommon {
 	public class DashboardItemStateInternal {
 		public object DrillDownState { get; set; }
 		public int ActiveElementState { get; set; } = -1;
-// Own type of DashboardCommon, missing from the fragment: the inner state of a dashboard item (its drill-down state).
 	}
 }

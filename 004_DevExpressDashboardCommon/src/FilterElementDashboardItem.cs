@@ -19,6 +19,5 @@ namespace DevExpress.DashboardCommon {
 			get { return IsSingleSelection ? DashboardItemMasterFilterMode.Single : DashboardItemMasterFilterMode.Multiple; }
 			set { }
 		}
-// Own type of DashboardCommon, missing from the fragment: base of the filter element items (combo box, list box, tree view).
 	}
 }

@@ -7,7 +7,6 @@ namespace DevExpress.DashboardCommon {
 		readonly List<Tuple<Dimension[], Measure[]>> slices = new List<Tuple<Dimension[], Measure[]>>();
 		readonly List<Tuple<Dimension[], Dimension[], Measure[]>> pivotAxisQueries = new List<Tuple<Dimension[], Dimension[], Measure[]>>();
 		public bool IsEmpty { get; set; }
-		public DevExpress.DataProcessing.SliceDataQuery Query { get; } = new DevExpress.DataProcessing.SliceDataQuery();
 		public IList<Tuple<Dimension[], Measure[]>> Slices { get { return slices; } }
 		public IList<Tuple<Dimension[], Dimension[], Measure[]>> PivotAxisQueries { get { return pivotAxisQueries; } }
 		public Dimension[] AxisDimensions1 { get; private set; } = new Dimension[0];
@@ -26,6 +25,18 @@ namespace DevExpress.DashboardCommon {
 		public IList<Tuple<string, Dimension, DevExpress.Data.SummaryItemTypeEx, DevExpress.DataProcessing.SliceModel>> SliceAggregations { get { return sliceAggregations; } }
 		public void AddSliceAggregation(string id, Dimension dimension, DevExpress.Data.SummaryItemTypeEx summaryType, int argument, bool ignoreNulls, DevExpress.DataProcessing.SliceModel slice) {
 			sliceAggregations.Add(Tuple.Create(id, dimension, summaryType, slice));
+		}
+		public DevExpress.DataProcessing.SliceDataQuery Query {
+			get {
+				var query = new DevExpress.DataProcessing.SliceDataQuery();
+				foreach(var slice in slices) {
+					var sliceModel = new DevExpress.DataProcessing.SliceModel();
+					foreach(Dimension dimension in slice.Item1)
+						sliceModel.Dimensions.Add(new DevExpress.DataProcessing.DimensionModel { Name = dimension.UniqueId });
+					query.DataSlices.Add(sliceModel);
+				}
+				return query;
+			}
 		}
 		public void AddPivotAxisQuery(IEnumerable<Dimension> columns, IEnumerable<Dimension> rows, IEnumerable<Measure> measures) {
 			pivotAxisQueries.Add(Tuple.Create(columns.ToArray(), rows.ToArray(), measures.Distinct().ToArray()));

@@ -9,7 +9,8 @@ namespace DevExpress.DashboardCommon.Printing {
 		public ScrollingState VScrollingState { get; set; }
 		public ScrollingState HScrollingState { get; set; }
 		public ItemViewerClientState Clone() {
-			return new ItemViewerClientState { CaptionArea = CaptionArea, ViewerArea = ViewerArea, SpecificState = SpecificState == null ? null : new System.Collections.Generic.Dictionary<string, object>(SpecificState) };
+			return new ItemViewerClientState { CaptionArea = CaptionArea, ViewerArea = ViewerArea, SpecificState = SpecificState == null ? null : new System.Collections.Generic.Dictionary<string, object>(SpecificState),
+				GridColumnSortInfo = GridColumnSortInfo == null ? null : new System.Collections.Generic.Dictionary<string, DevExpress.Data.ColumnSortOrder>(GridColumnSortInfo), GridActiveFilterString = GridActiveFilterString, VScrollingState = VScrollingState, HScrollingState = HScrollingState };
 		}
 	}
 }

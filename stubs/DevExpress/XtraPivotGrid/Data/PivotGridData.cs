@@ -2,11 +2,11 @@
 using System.Collections;
 namespace DevExpress.XtraPivotGrid.Data {
 	public class PivotGridData {
-		public PivotFieldItemCollection FieldItems { get; } = new PivotFieldItemCollection();
-		public PivotGridOptionsViewBase OptionsView { get; } = new PivotGridOptionsViewBase();
-		public PivotVisualItemsBase VisualItems { get; } = new PivotVisualItemsBase();
 		public PivotGridFieldCollectionBase Fields { get; } = new PivotGridFieldCollectionBase();
 		public PivotGridOptionsOLAP OptionsOLAP { get; } = new PivotGridOptionsOLAP();
 		public DevExpress.Data.IPivotGridDataSource PivotDataSource { get; set; }
+		public PivotFieldItemCollection FieldItems { get; } = new PivotFieldItemCollection();
+		public PivotGridOptionsViewBase OptionsView { get; } = new PivotGridOptionsViewBase();
+		public PivotVisualItemsBase VisualItems { get; } = new PivotVisualItemsBase();
 	}
 }
