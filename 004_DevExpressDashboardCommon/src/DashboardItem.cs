@@ -5,7 +5,7 @@ using System.Xml.Linq;
 using DevExpress.DashboardCommon.Native;
 using DevExpress.DashboardCommon.ViewModel;
 namespace DevExpress.DashboardCommon {
-	public abstract class DashboardItem : Component {
+	public abstract partial class DashboardItem : Component {
 		const string xmlComponentName = "ComponentName";
 		const string xmlName = "Name";
 		const string xmlShowCaption = "ShowCaption";
@@ -78,6 +78,9 @@ namespace DevExpress.DashboardCommon {
 		protected void CheckDashboard() {
 			if(dashboard == null)
 				throw new InvalidOperationException("The item does not belong to a dashboard.");
+		}
+		protected void OnChanged(ChangeReason reason, object context) {
+			OnChanged(new ChangedEventArgs(reason, context));
 		}
 		protected void OnChanged(ChangeReason reason) {
 			OnChanged(new ChangedEventArgs(reason, this));

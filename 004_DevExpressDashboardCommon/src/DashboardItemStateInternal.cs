@@ -1,8 +1,7 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+// Own type of DashboardCommon, missing from the fragment: the state an item keeps between loads (drill-down values, the active layer index).
 namespace DevExpress.DashboardCommon {
 	public class DashboardItemStateInternal {
+		public object DrillDownState { get; set; }
+		public int ActiveElementState { get; set; } = -1;
 	}
 }

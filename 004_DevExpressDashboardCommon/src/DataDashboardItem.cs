@@ -7,7 +7,7 @@ using DevExpress.DashboardCommon.Native;
 using DevExpress.DashboardCommon.ViewModel;
 using DevExpress.Utils;
 namespace DevExpress.DashboardCommon {
-	public abstract class DataDashboardItem : DashboardItem, IChangeService {
+	public abstract partial class DataDashboardItem : DashboardItem, IChangeService {
 		readonly DimensionCollection hiddenDimensions = new DimensionCollection();
 		readonly MeasureCollection hiddenMeasures = new MeasureCollection();
 		readonly DashboardItemColoringOptions coloringOptions = new DashboardItemColoringOptions();
@@ -61,7 +61,7 @@ namespace DevExpress.DashboardCommon {
 		protected internal virtual bool CanSpecifyTopNOptions(Dimension dimension) { return true; }
 		protected internal virtual bool CanGroupChildValues(Dimension dimension) { return IsGroupChildValuesSupported; }
 		protected internal virtual bool IsGroupChildValuesEnabled(Dimension dimension) { return CanGroupChildValues(dimension); }
-		protected virtual bool ColorDimension(Dimension dimension) { return false; }
+		protected virtual bool ColorDimension(Dimension dimension) { return CanColorByDimensions && coloringOptions.DimensionsColoringMode != ColoringMode.None; }
 		protected virtual IEnumerable<Measure> GetQueryVisibleMeasures() { return new Measure[0]; }
 		protected virtual Measure SortByMeasure(Dimension dimension) { return null; }
 		protected virtual SummaryTypeInfo GetSummaryTypeInfo(Measure measure) { return SummaryTypeInfo.Number; }

@@ -1,4 +1,4 @@
-// Own type of DashboardCommon, missing from the fragment: reads DateTime values for ValueContainerBase.GetContainer.
+// Own type of DashboardCommon, missing from the fragment: reads a DateTime column value from a data reader or a spreadsheet reader.
 using System;
 using System.Globalization;
 using DevExpress.SpreadsheetSource;

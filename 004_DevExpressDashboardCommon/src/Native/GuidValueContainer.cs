@@ -1,4 +1,4 @@
-// Own type of DashboardCommon, missing from the fragment: reads Guid values for ValueContainerBase.GetContainer.
+// Own type of DashboardCommon, missing from the fragment: reads a Guid column value from a data reader or a spreadsheet reader.
 using System;
 using System.Globalization;
 using DevExpress.SpreadsheetSource;
@@ -10,7 +10,7 @@ namespace DevExpress.DashboardCommon.Native {
 		}
 		public override void Read(ISpreadsheetDataReader reader, CultureInfo culture, int colIndex) {
 			if(!(IsNull = reader.IsNull(colIndex)))
-				Value = Guid.Parse(reader.GetDisplayText(colIndex, culture));
+				Value = new Guid(Convert.ToString(reader.GetDisplayText(colIndex, culture), culture));
 		}
 	}
 }

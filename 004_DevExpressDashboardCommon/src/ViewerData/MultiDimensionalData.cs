@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DevExpress.DashboardCommon.Native;
 namespace DevExpress.DashboardCommon.ViewerData {
 	public class MultiDimensionalData {
 		readonly Storage storage;
@@ -13,6 +14,12 @@ namespace DevExpress.DashboardCommon.ViewerData {
 			public readonly Dictionary<Tuple<AxisPoint, MeasureDescriptor>, MeasureValue> Values = new Dictionary<Tuple<AxisPoint, MeasureDescriptor>, MeasureValue>();
 		}
 		public MultiDimensionalData() : this(new Storage(), null) { }
+		public MultiDimensionalData(DevExpress.DashboardCommon.DataProcessing.CalculatedSliceData sliceData, MultiDimensionalMetadata metadata) : this() {
+			SliceData = sliceData;
+			Metadata = metadata;
+		}
+		public DevExpress.DashboardCommon.DataProcessing.CalculatedSliceData SliceData { get; private set; }
+		public MultiDimensionalMetadata Metadata { get; private set; }
 		MultiDimensionalData(Storage storage, AxisPoint slicePoint) {
 			this.storage = storage;
 			this.slicePoint = slicePoint;
@@ -32,11 +39,29 @@ namespace DevExpress.DashboardCommon.ViewerData {
 			AxisPoint root;
 			if(!storage.Axes.TryGetValue(name, out root)) {
 				root = new AxisPoint(null, null, null, null);
+				root.AxisName = name;
 				storage.Axes[name] = root;
 			}
 			return root;
 		}
 		public const string DefaultAxisName = "Default";
+		public IDictionary<string, DataAxis> Axes {
+			get { return storage.Axes.ToDictionary(a => a.Key, a => new DataAxis(a.Key, new DimensionDescriptorCollection(GetDimensions(a.Key)), a.Value)); }
+		}
+		internal IValuesSet GetAllSelectionValues(string[] dimensionIds, string[] valueIds) {
+			List<ISelectionRow> rows = new List<ISelectionRow>();
+			DimensionDescriptor last = dimensionIds.Length > 0 ? GetDimensionDescriptorByID(dimensionIds[dimensionIds.Length - 1]) : null;
+			if(last != null)
+				foreach(AxisPoint root in storage.Axes.Values)
+					foreach(AxisPoint point in root.GetAxisPointsByDimension(last, false)) {
+						List<object> values = new List<object>();
+						for(AxisPoint p = point; p != null && p.Dimension != null; p = p.Parent)
+							if(Array.IndexOf(dimensionIds, p.Dimension.ID) >= 0) values.Insert(0, p.UniqueValue);
+						ISelectionRow row = ValuesSetHelper.AsSelectionRow(values);
+						if(!rows.Contains(row)) rows.Add(row);
+					}
+			return ValuesSetHelper.AsValuesSet(rows);
+		}
 		public IList<AxisPoint> GetAxisPoints(string axisName) {
 			AxisPoint root = GetAxisRoot(axisName);
 			return root != null ? root.GetAxisPoints().ToList() : new List<AxisPoint>();

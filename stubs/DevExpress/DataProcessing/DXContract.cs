@@ -10,5 +10,9 @@ namespace DevExpress.DataProcessing {
 			if(!condition)
 				throw new ArgumentException(message);
 		}
+		public static void Requires<TException>(bool condition) where TException : Exception, new() {
+			if(!condition)
+				throw new TException();
+		}
 	}
 }

@@ -6,9 +6,8 @@ namespace DevExpress.SpreadsheetSource {
 	public interface ISpreadsheetDataReader {
 		bool Read();
 		bool IsNull(int index);
-		bool GetBoolean(int index);
 		double GetDouble(int index);
 		DateTime GetDateTime(int index);
-		string GetDisplayText(int index, CultureInfo culture);
+		object GetDisplayText(int index, CultureInfo culture);
 	}
 }
