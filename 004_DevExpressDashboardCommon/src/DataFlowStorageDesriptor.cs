@@ -1,7 +1,7 @@
 // Own type of DashboardCommon, missing from the fragment: describes a data flow storage column (name and type) to the criteria compiler.
 using System;
 using System.ComponentModel;
-using DevExpress.DataProcessing.InMemoryDataProcessor;
+using DevExpress.DataProcessing;
 namespace DevExpress.DashboardCommon {
 	class DataFlowStorageDesriptor : PropertyDescriptor {
 		readonly IDataFlowStorageColumn column;

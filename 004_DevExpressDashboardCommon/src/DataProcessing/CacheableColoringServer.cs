@@ -1,6 +1,8 @@
 namespace DevExpress.DashboardCommon.DataProcessing {
 	using System;
 	using System.Linq;
+	using DevExpress.DashboardCommon.Native;
+	using DevExpress.DashboardCommon.Native.DashboardRestfulService;
 	public class CacheableColoringServer : IColoringServer {
 		readonly Dashboard dashboard;
 		public DashboardPalette ActualDashboardPalette { get; private set; }

@@ -1,6 +1,8 @@
 namespace DevExpress.DashboardCommon.DataProcessing {
 	using System;
 	using System.Linq;
+	using DevExpress.DashboardCommon.Native;
+	using DevExpress.DashboardCommon.Native.DashboardRestfulService;
 	public class ColoringServer : IColoringServer {	  
 		public static IColoringServer Instance { get { return instance; } }
 		static IColoringServer instance = new ColoringServer();

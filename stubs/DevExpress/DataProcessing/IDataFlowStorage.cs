@@ -1,7 +1,7 @@
-// Stand-in for DevExpress.DataProcessing.IDataFlowStorage: the members the parts call.
+// Stand-in for DevExpress.DataProcessing.IDataFlowStorage: a storage of data flow columns.
 using System;
 using System.Collections.Generic;
 namespace DevExpress.DataProcessing {
-	public interface IDataFlowStorage {
+	public interface IDataFlowStorage : IEnumerable<IDataFlowStorageColumn> {
 	}
 }

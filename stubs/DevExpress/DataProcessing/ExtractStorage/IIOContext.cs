@@ -3,5 +3,6 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.DataProcessing.ExtractStorage {
 	public interface IIOContext {
+		void OverrideResource(string resourceName, string newResourceName, Action<ResourceOverrideInfo> onOverridden);
 	}
 }

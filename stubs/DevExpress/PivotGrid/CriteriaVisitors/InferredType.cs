@@ -11,5 +11,6 @@ namespace DevExpress.PivotGrid.CriteriaVisitors {
 		public static InferredType Invalid(ErrorId error, string argument) { return Invalid(Validity.Invalid(error, argument)); }
 		public static InferredType Invalid(Exception exception) { return Invalid(Validity.Invalid(exception)); }
 		public static implicit operator InferredType(Type type) { return Valid(type); }
+		public static implicit operator InferredType(ValidationError error) { return Invalid(new Validity(error)); }
 	}
 }

@@ -1,7 +1,12 @@
-// Stand-in for DevExpress.DataAccess.Native.Sql.QueryableInstanceProvider: the members the parts call.
+// Stand-in for DevExpress.DataAccess.Native.Sql.QueryableInstanceProvider: makes new queryable instances through the factory it is given.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 namespace DevExpress.DataAccess.Native.Sql {
 	public class QueryableInstanceProvider {
+		public QueryableInstanceProvider() { }
+		public QueryableInstanceProvider(Func<IQueryable> factory) { Factory = factory; }
+		public Func<IQueryable> Factory { get; set; }
+		public IQueryable CreateNew() { return Factory != null ? Factory() : null; }
 	}
 }

@@ -5,5 +5,6 @@ using System.Threading;
 namespace DevExpress.DataAccess.Wizard.Services {
 	public class ExtractPreprocessingParameters {
 		public CancellationToken CancellationToken { get; set; }
+		public DevExpress.DataProcessing.ExtractStorage.IIOContext IOContext { get; set; }
 	}
 }

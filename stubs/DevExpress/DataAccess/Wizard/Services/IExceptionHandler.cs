@@ -1,5 +1,7 @@
-// Stand-in for DevExpress.DataAccess.Wizard.Services.IExceptionHandler: event handler.
+// Stand-in for DevExpress.DataAccess.Wizard.Services.IExceptionHandler: handles an exception raised while working.
 using System;
 namespace DevExpress.DataAccess.Wizard.Services {
-	public delegate void IExceptionHandler(object sender, EventArgs e);
+	public interface IExceptionHandler {
+		void HandleException(Exception exception);
+	}
 }

@@ -3,5 +3,8 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.Wizard.Services {
 	public interface IWaitFormActivator {
+		void ShowWaitForm(bool fadeIn, bool fadeOut, bool useDelay);
+		void SetWaitFormObject(object dataObject);
+		void CloseWaitForm();
 	}
 }

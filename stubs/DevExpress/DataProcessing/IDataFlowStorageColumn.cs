@@ -1,7 +1,8 @@
-// Stand-in for DevExpress.DataProcessing.InMemoryDataProcessor.IDataFlowStorageColumn: the members the parts call.
+// Stand-in for DevExpress.DataProcessing.IDataFlowStorageColumn: the members the parts call.
 using System;
 using System.Collections.Generic;
-namespace DevExpress.DataProcessing.InMemoryDataProcessor {
+using DevExpress.DataProcessing.InMemoryDataProcessor;
+namespace DevExpress.DataProcessing {
 	public interface IDataFlowStorageColumn {
 		bool IsSupportSurrogates { get; }
 		string Name { get; }
