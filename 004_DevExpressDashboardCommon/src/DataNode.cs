@@ -2,7 +2,7 @@
 using System.Collections.Generic;
 using DevExpress.DashboardCommon.Native;
 namespace DevExpress.DashboardCommon {
-	public abstract class DataNode {
+	public abstract class DataNode : DevExpress.Data.Browsing.Design.INode {
 		protected DataNode() { }
 		protected DataNode(PickManager pickManager) { PickManager = pickManager; }
 		public PickManager PickManager { get; private set; }
@@ -12,6 +12,7 @@ namespace DevExpress.DashboardCommon {
 		readonly List<DataNode> childNodes = new List<DataNode>();
 		public virtual string DataMember { get; set; }
 		public virtual IList<DataNode> ChildNodes { get { return childNodes; } }
+		System.Collections.IList DevExpress.Data.Browsing.Design.INode.ChildNodes { get { return (System.Collections.IList)ChildNodes; } }
 		public virtual bool IsList { get { return false; } }
 		public virtual bool IsDummyParent { get { return false; } }
 		public virtual bool IsDummyNode { get { return false; } }

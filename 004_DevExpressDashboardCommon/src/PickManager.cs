@@ -6,6 +6,9 @@ namespace DevExpress.DashboardCommon {
 	public class PickManager : DevExpress.DataAccess.Native.DataFederation.IPickManager {
 		readonly HashSet<DataNode> expandedNodes = new HashSet<DataNode>();
 		public DataNode RootNode { get; set; }
+		DevExpress.Data.Browsing.Design.INode DevExpress.DataAccess.Native.DataFederation.IPickManager.RootNode { get { return RootNode; } }
+		// The tree holds no field types: the caller falls back to its own default.
+		Type DevExpress.DataAccess.Native.DataFederation.IPickManager.GetFieldSourceType(string fieldName) { return null; }
 		public DataNode FindFirstNode(string dataMember) {
 			return string.IsNullOrEmpty(dataMember) ? RootNode : FindNode(RootNode, dataMember);
 		}

@@ -1,9 +1,5 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+// Own type of DashboardCommon, missing from the fragment: a dashboard parameter as the data layer sees it (a DevExpress.Data parameter).
 namespace DevExpress.DashboardCommon.Data {
-	public interface IParameter {
-		object Value { get; set; }
+	public interface IParameter : DevExpress.Data.IParameter {
 	}
 }

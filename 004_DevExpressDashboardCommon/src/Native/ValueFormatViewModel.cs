@@ -3,6 +3,9 @@ using DevExpress.DashboardCommon.ViewModel;
 namespace DevExpress.DashboardCommon.Native {
 	public class ValueFormatViewModel {
 		public NumericFormatViewModel NumericFormat { get; set; }
+		public bool EqualsViewModel(ValueFormatViewModel other) {
+			return other != null && Equals(NumericFormat, other.NumericFormat);
+		}
 		public DateTimeFormatViewModel DateTimeFormat { get; set; }
 	}
 }

@@ -38,6 +38,13 @@ namespace DevExpress.DashboardCommon.ViewerData {
 		public string AxisName { get { return axisName ?? (Parent != null ? Parent.AxisName : null); } internal set { axisName = value; } }
 		public int Level { get { return level != int.MinValue ? level : (Parent == null ? -1 : Parent.Level + 1); } }
 		public bool HasText { get { return DisplayText != null; } }
+		// The value of the given dimension on this point's path to the root.
+		public DimensionValue GetDimensionValue(DimensionDescriptor dimension) {
+			for(AxisPoint point = this; point != null; point = point.Parent)
+				if(point.Dimension != null && dimension != null && point.Dimension.ID == dimension.ID)
+					return point.DimensionValue;
+			return null;
+		}
 		public IList<AxisPoint> GetAllAxisPoints() {
 			List<AxisPoint> result = new List<AxisPoint>();
 			foreach(AxisPoint child in children) {

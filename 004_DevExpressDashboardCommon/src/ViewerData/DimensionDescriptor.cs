@@ -5,6 +5,9 @@ namespace DevExpress.DashboardCommon.ViewerData {
 		public string ID { get; }
 		internal DimensionDescriptorInternal InternalDescriptor { get; } = new DimensionDescriptorInternal();
 		public string Name { get; }
+		public string DataMember { get; set; }
+		public TextGroupInterval TextGroupInterval { get; set; }
+		public DateTimeGroupInterval DateTimeGroupInterval { get; set; }
 		public Native.DescriptorValueType DataType { get; set; }
 	}
 }

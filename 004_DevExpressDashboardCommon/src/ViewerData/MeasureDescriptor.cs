@@ -14,6 +14,9 @@ namespace DevExpress.DashboardCommon.ViewerData {
 		public string ID { get; }
 		public string Name { get; }
 		public NumericFormatViewModel NumericFormat { get; }
+		public string DataMember { get; set; }
+		public SummaryType SummaryType { get; set; }
+		internal MeasureDescriptorInternal InternalDescriptor { get; } = new MeasureDescriptorInternal();
 		public string Format(object value) {
 			if(value == null) return string.Empty;
 			if(NumericFormat != null) return FormatterBase.CreateFormatter(NumericFormat).Format(value);

@@ -121,6 +121,20 @@ namespace DevExpress.DashboardCommon.ViewerData {
 			MeasureValue value;
 			return measure != null && storage.Values.TryGetValue(Tuple.Create(point, measure), out value) ? value : new MeasureValue(null, string.Empty);
 		}
+		// No axis holds a point.
+		public bool IsEmpty { get { return storage.Axes.Values.All(root => root.ChildItems.Count == 0); } }
+		public IList<MeasureDescriptor> GetMeasures() { return storage.Measures.Values.ToList(); }
+		// Values are kept per axis point: of two points, the first one that holds a value for the measure answers.
+		public MeasureValue GetValue(AxisPoint point1, AxisPoint point2, MeasureDescriptor measure) {
+			MeasureValue value;
+			foreach(AxisPoint point in new[] { point1, point2 })
+				if(point != null && measure != null && storage.Values.TryGetValue(Tuple.Create(point, measure), out value))
+					return value;
+			return new MeasureValue(null, string.Empty);
+		}
+		public MeasureValue GetValue(AxisPoint point1, AxisPoint point2, string measureId) {
+			return GetValue(point1, point2, GetMeasureDescriptorByID(measureId));
+		}
 		public MeasureValue GetValue(MeasureDescriptor measure) {
 			AxisPoint point = slicePoint;
 			if(point == null)

@@ -6,5 +6,6 @@ namespace DevExpress.DataAccess.Native.DataFederation {
 		string Name { get; }
 		Type Type { get; }
 		int RowCount { get; }
+		void Read(ITypedColumnarDataReader reader, int index);
 	}
 }

@@ -8,6 +8,11 @@ namespace DevExpress.DataAccess.Native.DataFederation {
 		public string Name { get; protected set; }
 		public Type Type { get; protected set; }
 		public int RowCount { get; protected set; }
+		// Reads the value at the reader's field index into the column; only growing columns (NewList) can.
+		public virtual void Read(ITypedColumnarDataReader reader, int index) { throw new NotSupportedException(); }
+		public static TypedColumn NewList(Type type, string name) {
+			return (TypedColumn)Activator.CreateInstance(typeof(ListTypedColumn<>).MakeGenericType(type), name);
+		}
 		public static TypedColumn NewArray(Type type, string name, int rowCount) {
 			return (TypedColumn)Activator.CreateInstance(typeof(ArrayTypedColumn<>).MakeGenericType(type), name, Array.CreateInstance(type, rowCount));
 		}

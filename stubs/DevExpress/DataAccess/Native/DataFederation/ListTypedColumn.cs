@@ -1,0 +1,12 @@
+// Stand-in for DevExpress.DataAccess.Native.DataFederation.ListTypedColumn<T>: a typed column that grows as rows are read into it.
+using System.Collections.Generic;
+namespace DevExpress.DataAccess.Native.DataFederation {
+	public class ListTypedColumn<T> : TypedColumn {
+		public ListTypedColumn(string name) : base(name, typeof(T), 0) { }
+		public List<T> Data { get; } = new List<T>();
+		public override void Read(ITypedColumnarDataReader reader, int index) {
+			Data.Add(reader.GetValue<T>(index));
+			RowCount = Data.Count;
+		}
+	}
+}
