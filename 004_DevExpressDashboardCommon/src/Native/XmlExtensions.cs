@@ -5,6 +5,9 @@ namespace DevExpress.DashboardCommon.Native {
 		public static string GetAttributeValue(this XElement element, string name) {
 			return XmlHelper.GetAttributeValue(element, name);
 		}
+		public static void AddAttribute(this XElement element, object value, string name) {
+			element.Add(new XAttribute(name, value));
+		}
 		public static T FromString<T>(this string value) {
 			return XmlHelper.FromString<T>(value);
 		}

@@ -1,12 +1,9 @@
-// Stand-in for DevExpress.Data.Helpers.NullableHelpers: nullable value type tests and construction (usable as extension methods of Type).
+// Stand-in for DevExpress.Data.Helpers.NullableHelpers: nullable type helpers.
 using System;
+using System.Collections.Generic;
 namespace DevExpress.Data.Helpers {
 	public static class NullableHelpers {
-		public static bool IsNullableValueType(this Type type) {
-			return type != null && Nullable.GetUnderlyingType(type) != null;
-		}
-		public static Type MakeNullableType(this Type type) {
-			return type.IsValueType && Nullable.GetUnderlyingType(type) == null ? typeof(Nullable<>).MakeGenericType(type) : type;
-		}
+		public static bool IsNullableValueType(Type type) { return type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Nullable<>); }
+		public static Type GetBoxedType(Type type) { return type.IsValueType && !IsNullableValueType(type) ? typeof(Nullable<>).MakeGenericType(type) : type; }
 	}
 }

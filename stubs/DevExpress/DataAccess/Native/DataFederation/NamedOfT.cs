@@ -1,11 +1,11 @@
-// Stand-in for DevExpress.DataAccess.Native.DataFederation.Named<T>: a value with a name.
+// Stand-in for DevExpress.DataAccess.Native.DataFederation.Named: a value with a name.
+using System;
+using System.Collections.Generic;
 namespace DevExpress.DataAccess.Native.DataFederation {
 	public class Named<T> {
-		public Named(string name, T value) {
-			Name = name;
-			Value = value;
-		}
-		public string Name { get; }
-		public T Value { get; }
+		public Named() { }
+		public Named(string name, T value) { Name = name; Value = value; }
+		public string Name { get; set; }
+		public T Value { get; set; }
 	}
 }
