@@ -30,5 +30,8 @@ namespace DevExpress.DataProcessing {
 			}
 			return -1;
 		}
+		public static bool IsSubsetOf<T>(this IEnumerable<T> source, IEnumerable<T> other) {
+			return new HashSet<T>(other).IsSupersetOf(source);
+		}
 	}
 }

@@ -8,6 +8,8 @@ namespace DevExpress.Data.Filtering {
 		public ValidationError Error { get; }
 		public bool IsValid { get { return Error == null; } }
 		public static Validity Invalid(ErrorId error, string argument) { return new Validity(new ValidationError(error, argument)); }
+		public static Validity Invalid(string message) { return new Validity(new ValidationError(ErrorId.Exception, message)); }
+		public static Validity Invalid(string message, ErrorId error, object[] arguments) { return new Validity(new ValidationError(error, message)); }
 		public static Validity Invalid(Exception exception) { return new Validity(new ExceptionError(exception)); }
 	}
 }

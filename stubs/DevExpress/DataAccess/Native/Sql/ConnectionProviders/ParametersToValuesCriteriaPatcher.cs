@@ -1,7 +1,0 @@
-// Stand-in for DevExpress.DataAccess.Native.Sql.ConnectionProviders.ParametersToValuesCriteriaPatcher: the members the parts call.
-using System;
-using System.Collections.Generic;
-namespace DevExpress.DataAccess.Native.Sql.ConnectionProviders {
-	public class ParametersToValuesCriteriaPatcher {
-	}
-}
