@@ -145,12 +145,12 @@ namespace DevExpress.DashboardCommon.Native
                         new FunctionOperator(FunctionOperatorType.IsNull, new[] { operand }),
                         new BinaryOperator(operand, new ConstantValue(bool.FalseString), BinaryOperatorType.Equal)),
                     new ConstantValue(false),
-                    new FunctionOperator(FunctionOperatorType.Iif, new[] { 
+                    new FunctionOperator(FunctionOperatorType.Iif, new CriteriaOperator[] { 
                         new BinaryOperator(operand, new ConstantValue(bool.TrueString), BinaryOperatorType.Equal), new ConstantValue(true), 
                         new ConstantValue(null) })
                 });
             if (TypesHelper.IsNumericType(operandType))
-                return new FunctionOperator(FunctionOperatorType.Iif, new[] { new BinaryOperator(operand, new ConstantValue(Convert.ChangeType(0, operandType)), BinaryOperatorType.Equal), new ConstantValue(false), new ConstantValue(true) });
+                return new FunctionOperator(FunctionOperatorType.Iif, new CriteriaOperator[] { new BinaryOperator(operand, new ConstantValue(Convert.ChangeType(0, operandType)), BinaryOperatorType.Equal), new ConstantValue(false), new ConstantValue(true) });
             if (operandType == typeof(object))
                 return new FunctionOperator(FunctionOperatorType.Iif, new[] { new FunctionOperator(FunctionOperatorType.IsNull, new[] { operand }), new ConstantValue(false), defaultOperator });
             if (TypesHelper.IsDateTime(operandType))

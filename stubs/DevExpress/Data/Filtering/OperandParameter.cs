@@ -7,6 +7,6 @@ namespace DevExpress.Data.Filtering {
 		public OperandParameter(string parameterName) { ParameterName = parameterName; }
 		public OperandParameter(string parameterName, object value) : base(value) { ParameterName = parameterName; }
 		public string ParameterName { get; set; }
-		public OperandParameter Clone() { return new OperandParameter(ParameterName, Value); }
+		public new OperandParameter Clone() { return new OperandParameter(ParameterName, Value); }
 	}
 }

@@ -6,6 +6,7 @@ namespace DevExpress.Data.Filtering {
 		public OperandValue() { }
 		public OperandValue(object value) { Value = value; }
 		public object Value { get; set; }
+		public OperandValue Clone() { return new OperandValue(Value); }
 		public override string ToString() {
 			if(Value == null) return "?";
 			if(Value is string) return "'" + ((string)Value).Replace("'", "''") + "'";

@@ -1,7 +1,17 @@
-// Stand-in for DevExpress.DataAccess.ObjectBinding.DataLoadingEventArgs: the members the parts call.
+// Stand-in for DevExpress.DataAccess.ObjectBinding.DataLoadingEventArgs: what an object data source is loading, and the data a handler supplies.
 using System;
 using System.Collections.Generic;
+using DevExpress.Data;
 namespace DevExpress.DataAccess.ObjectBinding {
-	public class DataLoadingEventArgs {
+	public class DataLoadingEventArgs : EventArgs {
+		public DataLoadingEventArgs() { }
+		public DataLoadingEventArgs(string dataSourceComponentName, string dataSourceName, IEnumerable<IParameter> parameters) {
+			DataSourceComponentName = dataSourceComponentName; DataSourceName = dataSourceName; Parameters = parameters;
+		}
+		public string DataSourceComponentName { get; }
+		public string DataSourceName { get; }
+		public IEnumerable<IParameter> Parameters { get; }
+		public object Data { get; set; }
+		public bool OverwriteDataSourceProperty { get; set; }
 	}
 }

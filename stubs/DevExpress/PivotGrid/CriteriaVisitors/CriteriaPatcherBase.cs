@@ -1,4 +1,5 @@
 // Stand-in for DevExpress.PivotGrid.CriteriaVisitors.CriteriaPatcherBase: a criteria visitor that rebuilds expressions node by node.
+using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo.DB;
@@ -10,6 +11,7 @@ namespace DevExpress.PivotGrid.CriteriaVisitors {
 			try { return new VisitedCriteriaOperator(CriteriaOperator.Parse(expression)); }
 			catch(System.Exception e) { return new VisitedCriteriaOperator(Validity.Invalid(e)); }
 		}
+		public IEnumerable<CriteriaOperator> ProcessEvery(IEnumerable<CriteriaOperator> operands) { return operands.Select(Process).ToList(); }
 		public CriteriaOperator Process(CriteriaOperator criteria) {
 			if(ReferenceEquals(criteria, null)) return null;
 			// Query nodes are left as they are unless this patcher also visits queries.

@@ -6,6 +6,7 @@ namespace DevExpress.PivotGrid.CriteriaVisitors {
 		public InferredType(Type type, Validity validity) { Type = type; Validity = validity; }
 		public Type Type { get; }
 		public Validity Validity { get; }
+		public Type GetResultType() { return Type; }
 		public static InferredType Valid(Type type) { return new InferredType(type, Validity.Valid); }
 		public static InferredType Invalid(Validity validity) { return new InferredType(null, validity); }
 		public static InferredType Invalid(ErrorId error, string argument) { return Invalid(Validity.Invalid(error, argument)); }
