@@ -2,6 +2,6 @@
 using System;
 using System.Collections.Generic;
 namespace DevExpress.DataProcessing.ExtractStorage {
-	public class ExtractCacheBase {
+	public class ExtractCacheBase : IExtractCache {
 	}
 }
