@@ -3,12 +3,12 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 namespace DevExpress.DashboardCommon {
-	public class PickManager : DevExpress.DataAccess.Native.DataFederation.IPickManager {
+	public class PickManager : DevExpress.DashboardCommon.Native.IPickManager {
 		readonly HashSet<DataNode> expandedNodes = new HashSet<DataNode>();
 		public DataNode RootNode { get; set; }
-		DevExpress.Data.Browsing.Design.INode DevExpress.DataAccess.Native.DataFederation.IPickManager.RootNode { get { return RootNode; } }
+		DevExpress.Data.Browsing.Design.INode DevExpress.DashboardCommon.Native.IPickManager.RootNode { get { return RootNode; } }
 		// The tree holds no field types: the caller falls back to its own default.
-		Type DevExpress.DataAccess.Native.DataFederation.IPickManager.GetFieldSourceType(string fieldName) { return null; }
+		Type DevExpress.DashboardCommon.Native.IPickManager.GetFieldSourceType(string fieldName) { return null; }
 		public DataNode FindFirstNode(string dataMember) {
 			return string.IsNullOrEmpty(dataMember) ? RootNode : FindNode(RootNode, dataMember);
 		}
@@ -22,6 +22,12 @@ namespace DevExpress.DashboardCommon {
 			return null;
 		}
 		public void ExpandNode(DataNode node) { expandedNodes.Add(node); }
+		public void Expand(IEnumerable<string> dataMembers) {
+			foreach(string dataMember in dataMembers) {
+				DataNode node = FindFirstNode(dataMember);
+				if(node != null) ExpandNode(node);
+			}
+		}
 		public bool IsExpanded(DataNode node) { return expandedNodes.Contains(node); }
 	}
 }

@@ -9,5 +9,7 @@ namespace DevExpress.Data.Filtering {
 		public bool IsValid { get { return Error == null; } }
 		public static Validity Invalid(ErrorId error, string argument) { return new Validity(new ValidationError(error, argument)); }
 		public static Validity Invalid(Exception exception) { return new Validity(new ExceptionError(exception)); }
+		public static Validity Invalid(string message) { return Invalid(new InvalidOperationException(message)); }
+		public static Validity Invalid(string argument, ErrorId error, params object[] arguments) { return new Validity(new ValidationError(error, argument)); }
 	}
 }

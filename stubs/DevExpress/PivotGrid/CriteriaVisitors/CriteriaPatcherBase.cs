@@ -4,6 +4,15 @@ using DevExpress.Data.Filtering;
 using DevExpress.Xpo.DB;
 namespace DevExpress.PivotGrid.CriteriaVisitors {
 	public abstract class CriteriaPatcherBase : IClientCriteriaVisitor<CriteriaOperator> {
+		public static VisitedCriteriaOperator ParseExpresssion(string expression, bool allowEmpty) {
+			if(string.IsNullOrWhiteSpace(expression))
+				return allowEmpty ? new VisitedCriteriaOperator((CriteriaOperator)null) : new VisitedCriteriaOperator(Validity.Invalid(expression, ErrorId.SortExpressionMismatch));
+			try {
+				return new VisitedCriteriaOperator(CriteriaOperator.Parse(expression));
+			} catch(System.NotSupportedException e) {
+				return new VisitedCriteriaOperator(Validity.Invalid(e));
+			}
+		}
 		public CriteriaOperator Process(CriteriaOperator criteria) {
 			if(ReferenceEquals(criteria, null)) return null;
 			// Query nodes are left as they are unless this patcher also visits queries.
