@@ -8,5 +8,11 @@ namespace DevExpress.DashboardCommon {
 		public string Expression { get; set; }
 		public CalculatedFieldType DataType { get; set; }
 		public string FinalExpression { get { return Expression; } }
+		public static bool CheckHasAggregate(string name, Native.ICalculatedFieldsExpressionsProvider provider) {
+			string expression = provider != null ? provider.GetCalculatedFieldExpression(name) : null;
+			if(string.IsNullOrEmpty(expression)) return false;
+			DevExpress.Data.Filtering.VisitedCriteriaOperator parsed = DevExpress.PivotGrid.CriteriaVisitors.CriteriaPatcherBase.ParseExpresssion(expression, true);
+			return parsed.Validity.IsValid && DevExpress.PivotGrid.ServerMode.Queryable.HasAggregateCriteriaChecker.Check(parsed.Criteria, null);
+		}
 	}
 }

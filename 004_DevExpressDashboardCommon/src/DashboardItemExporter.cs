@@ -14,7 +14,7 @@ namespace DevExpress.DashboardCommon {
 		protected DashboardItemServerData ServerData { get { return Data.ServerData; } }
 		protected ItemViewerClientState ClientState { get { return Data.ViewerClientState; } }
 		protected ViewerData.MultiDimensionalData CreateMultiDimensionalData() {
-			return new ViewerData.MultiDimensionalData(ServerData.Data, new ViewerData.MultiDimensionalMetadata(ServerData.Metadata));
+			return new ViewerData.MultiDimensionalData(ServerData.Data, new MultiDimensionalMetadata(ServerData.Metadata));
 		}
 		public abstract IPrintable PrintableComponent { get; }
 		protected virtual void Dispose(bool disposing) { }

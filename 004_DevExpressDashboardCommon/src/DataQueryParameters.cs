@@ -11,6 +11,7 @@ namespace DevExpress.DashboardCommon {
 		public string DataMember { get; set; }
 		public IDataSourceMetadata DataSourceMetadata { get; set; }
 		public IFilter ExternalFilter { get; set; }
+		public IActualParametersProvider ParametersProvider { get { return DataSessionProvider; } }
 		public void UseDataSourceFrom(DataDashboardItem item) {
 			DataMember = item.DataMember;
 		}

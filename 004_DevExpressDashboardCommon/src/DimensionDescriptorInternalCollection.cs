@@ -1,8 +1,7 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+// Own type of DashboardCommon, missing from the fragment: the dimension descriptors of one axis, in axis order.
+using System.Collections.ObjectModel;
+using DevExpress.DashboardCommon.ViewerData;
 namespace DevExpress.DashboardCommon {
-	public class DimensionDescriptorInternalCollection {
+	public class DimensionDescriptorInternalCollection : Collection<DimensionDescriptorInternal> {
 	}
 }

@@ -15,6 +15,7 @@ namespace DevExpress.DashboardCommon.Native {
 			string key = items.FirstOrDefault(p => p.Value == dataItem).Key;
 			return key != null && items.Remove(key);
 		}
+		public DataItem GetDataItem(string id) { return this[id]; }
 		public DataItem this[string id] { get { DataItem item; return id != null && items.TryGetValue(id, out item) ? item : null; } }
 		public bool Contains(DataItem dataItem) { return items.ContainsValue(dataItem); }
 		public IEnumerable<DataItem> Items { get { return items.Values; } }

@@ -2,6 +2,7 @@
 using DevExpress.DashboardCommon.Native;
 namespace DevExpress.DashboardCommon.ViewerData {
 	public class DimensionDescriptorInternal {
+		public string ID { get; set; }
 		public ValueFormatViewModel Format { get; set; } = new ValueFormatViewModel();
 	}
 }

@@ -4,5 +4,6 @@ namespace DevExpress.DataProcessing {
 	public class DimensionModel {
 		public string Name { get; set; }
 		public CriteriaOperator Criteria { get; set; }
+		public string CalculatedFieldUnderlyingDataName { get; set; }
 	}
 }

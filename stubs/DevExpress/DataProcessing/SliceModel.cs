@@ -3,5 +3,6 @@ using System.Collections.Generic;
 namespace DevExpress.DataProcessing {
 	public class SliceModel {
 		public IList<DimensionModel> Dimensions { get; } = new List<DimensionModel>();
+		public IList<MeasureModel> Measures { get; } = new List<MeasureModel>();
 	}
 }
