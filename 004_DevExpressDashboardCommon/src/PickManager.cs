@@ -21,13 +21,13 @@ namespace DevExpress.DashboardCommon {
 			}
 			return null;
 		}
-		void DevExpress.DashboardCommon.Native.IPickManager.Expand(IEnumerable<string> dataMembers) {
+		public void ExpandNode(DataNode node) { expandedNodes.Add(node); }
+		public void Expand(IEnumerable<string> dataMembers) {
 			foreach(string dataMember in dataMembers) {
 				DataNode node = FindFirstNode(dataMember);
 				if(node != null) ExpandNode(node);
 			}
 		}
-		public void ExpandNode(DataNode node) { expandedNodes.Add(node); }
 		public bool IsExpanded(DataNode node) { return expandedNodes.Contains(node); }
 	}
 }

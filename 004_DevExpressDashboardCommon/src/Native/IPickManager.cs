@@ -1,4 +1,4 @@
-// Own type of DashboardCommon, missing from the fragment: the field tree of a data member, as the data sources and metadata models use it.
+// Own type of DashboardCommon, missing from the fragment: the data member tree of a data source: its root, the source types of its fields, and expanding the nodes of given data members.
 using System;
 using System.Collections.Generic;
 using DevExpress.Data.Browsing.Design;

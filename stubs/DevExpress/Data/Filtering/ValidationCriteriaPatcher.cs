@@ -1,13 +1,16 @@
-// Stand-in for DevExpress.Data.Filtering.ValidationCriteriaPatcher: a criteria patcher used when expressions are validated (rebuilds expressions node by node and can mark its result invalid).
+// Stand-in for DevExpress.Data.Filtering.ValidationCriteriaPatcher: a criteria patcher used when expressions are validated (rebuilds expressions node by node and keeps the first invalidity it is told).
 using DevExpress.PivotGrid.CriteriaVisitors;
 namespace DevExpress.Data.Filtering {
 	public class ValidationCriteriaPatcher : CriteriaPatcherBase {
-		Validity invalid;
-		protected void OnInvalid(Validity validity) { if(invalid == null) invalid = validity; }
+		Validity validity;
+		protected void OnInvalid(Validity validity) {
+			if(this.validity == null)
+				this.validity = validity;
+		}
 		public new VisitedCriteriaOperator Process(CriteriaOperator criteria) {
-			invalid = null;
+			validity = null;
 			CriteriaOperator result = base.Process(criteria);
-			return invalid != null ? new VisitedCriteriaOperator(invalid) : new VisitedCriteriaOperator(result);
+			return validity != null ? new VisitedCriteriaOperator(validity) : new VisitedCriteriaOperator(result);
 		}
 	}
 }

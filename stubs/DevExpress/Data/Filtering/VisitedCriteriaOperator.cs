@@ -1,20 +1,22 @@
-// Stand-in for DevExpress.Data.Filtering.VisitedCriteriaOperator: a criteria produced by a validating visitor, with its validity.
+// Stand-in for DevExpress.Data.Filtering.VisitedCriteriaOperator: a criteria together with the validity a visit found.
 using System;
-using System.Collections.Generic;
 namespace DevExpress.Data.Filtering {
 	public class VisitedCriteriaOperator {
-		public VisitedCriteriaOperator(Validity validity) { Validity = validity; }
-		public VisitedCriteriaOperator(CriteriaOperator criteria) { Criteria = criteria; Validity = Validity.Valid; }
-		public CriteriaOperator Criteria { get; }
-		public Validity Validity { get; }
+		public VisitedCriteriaOperator(CriteriaOperator criteria) : this(criteria, Validity.Valid) { }
+		public VisitedCriteriaOperator(Validity validity) : this(null, validity) { }
+		public VisitedCriteriaOperator(CriteriaOperator criteria, Validity validity) {
+			Criteria = criteria;
+			Validity = validity ?? Validity.Valid;
+		}
+		public CriteriaOperator Criteria { get; private set; }
+		public Validity Validity { get; private set; }
 		public CriteriaOperator ThrowIfInvalid() {
-			if(!Validity.IsValid) {
-				ExceptionError exceptionError = Validity.Error as ExceptionError;
-				if(exceptionError != null && exceptionError.Exception != null) throw exceptionError.Exception;
-				throw new ArgumentException(Validity.Error.Argument ?? Validity.Error.Id.ToString());
-			}
+			if(!Validity.IsValid)
+				throw new InvalidOperationException(Validity.Error.Argument ?? Validity.Error.Id.ToString());
 			return Criteria;
 		}
-		public CriteriaOperator ToEmptyCriteriaOperatorIfError() { return Validity.IsValid ? Criteria : null; }
+		public CriteriaOperator ToEmptyCriteriaOperatorIfError() {
+			return Validity.IsValid ? Criteria : null;
+		}
 	}
 }

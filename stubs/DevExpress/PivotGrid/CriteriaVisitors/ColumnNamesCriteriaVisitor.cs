@@ -1,7 +1,5 @@
-// Stand-in for DevExpress.PivotGrid.CriteriaVisitors.ColumnNamesCriteriaVisitor: lists the property names a criteria refers to.
-using System;
+// Stand-in for DevExpress.PivotGrid.CriteriaVisitors.ColumnNamesCriteriaVisitor: the names of the properties (columns) a criteria reads.
 using System.Collections.Generic;
-using System.Linq;
 using DevExpress.Data.Filtering;
 namespace DevExpress.PivotGrid.CriteriaVisitors {
 	public class ColumnNamesCriteriaVisitor : CriteriaPatcherBase {
@@ -9,8 +7,12 @@ namespace DevExpress.PivotGrid.CriteriaVisitors {
 		public static IEnumerable<string> GetColumnNames(CriteriaOperator criteria) {
 			ColumnNamesCriteriaVisitor visitor = new ColumnNamesCriteriaVisitor();
 			visitor.Process(criteria);
-			return visitor.names.Distinct().ToList();
+			return visitor.names;
 		}
-		public override CriteriaOperator Visit(OperandProperty theOperand) { names.Add(theOperand.PropertyName); return theOperand; }
+		public override CriteriaOperator Visit(OperandProperty theOperand) {
+			if(!names.Contains(theOperand.PropertyName))
+				names.Add(theOperand.PropertyName);
+			return base.Visit(theOperand);
+		}
 	}
 }

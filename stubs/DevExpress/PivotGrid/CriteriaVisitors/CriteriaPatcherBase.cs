@@ -6,10 +6,13 @@ using DevExpress.Xpo.DB;
 namespace DevExpress.PivotGrid.CriteriaVisitors {
 	public abstract class CriteriaPatcherBase : IClientCriteriaVisitor<CriteriaOperator> {
 		public static VisitedCriteriaOperator ParseExpresssion(string expression, bool allowEmpty) {
-			if(string.IsNullOrEmpty(expression))
-				return allowEmpty ? new VisitedCriteriaOperator(Validity.Valid) : new VisitedCriteriaOperator(Validity.Invalid("The expression is empty."));
-			try { return new VisitedCriteriaOperator(CriteriaOperator.Parse(expression)); }
-			catch(System.Exception e) { return new VisitedCriteriaOperator(Validity.Invalid(e)); }
+			if(string.IsNullOrWhiteSpace(expression))
+				return allowEmpty ? new VisitedCriteriaOperator((CriteriaOperator)null) : new VisitedCriteriaOperator(Validity.Invalid(expression, ErrorId.SortExpressionMismatch));
+			try {
+				return new VisitedCriteriaOperator(CriteriaOperator.Parse(expression));
+			} catch(System.NotSupportedException e) {
+				return new VisitedCriteriaOperator(Validity.Invalid(e));
+			}
 		}
 		public IEnumerable<CriteriaOperator> ProcessEvery(IEnumerable<CriteriaOperator> operands) { return operands.Select(Process).ToList(); }
 		public CriteriaOperator Process(CriteriaOperator criteria) {
