@@ -1,7 +1,12 @@
-// Stand-in for DevExpress.DataAccess.Wizard.Services.ConfigureDataConnectionEventArgs: the members the parts call.
+// Stand-in for DevExpress.DataAccess.Wizard.Services.ConfigureDataConnectionEventArgs: the connection being configured and its parameters.
 using System;
 using System.Collections.Generic;
+using DevExpress.DataAccess.ConnectionParameters;
 namespace DevExpress.DataAccess.Wizard.Services {
-	public class ConfigureDataConnectionEventArgs {
+	public class ConfigureDataConnectionEventArgs : EventArgs {
+		public ConfigureDataConnectionEventArgs() { }
+		public ConfigureDataConnectionEventArgs(string connectionName, DataConnectionParametersBase connectionParameters) { ConnectionName = connectionName; ConnectionParameters = connectionParameters; }
+		public string ConnectionName { get; }
+		public DataConnectionParametersBase ConnectionParameters { get; set; }
 	}
 }

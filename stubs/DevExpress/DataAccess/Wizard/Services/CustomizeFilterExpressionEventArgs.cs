@@ -1,7 +1,12 @@
-// Stand-in for DevExpress.DataAccess.Wizard.Services.CustomizeFilterExpressionEventArgs: the members the parts call.
+// Stand-in for DevExpress.DataAccess.Wizard.Services.CustomizeFilterExpressionEventArgs: the filter of a query, which handlers may change.
 using System;
 using System.Collections.Generic;
+using DevExpress.Data.Filtering;
 namespace DevExpress.DataAccess.Wizard.Services {
-	public class CustomizeFilterExpressionEventArgs {
+	public class CustomizeFilterExpressionEventArgs : EventArgs {
+		public CustomizeFilterExpressionEventArgs() { }
+		public CustomizeFilterExpressionEventArgs(string queryName, CriteriaOperator filterExpression) { QueryName = queryName; FilterExpression = filterExpression; }
+		public string QueryName { get; }
+		public CriteriaOperator FilterExpression { get; set; }
 	}
 }

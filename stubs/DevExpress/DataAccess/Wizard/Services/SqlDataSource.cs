@@ -1,7 +1,16 @@
-// Stand-in for DevExpress.DataAccess.Wizard.Services.SqlDataSource: the members the parts call.
+// Stand-in for DevExpress.DataAccess.Wizard.Services.SqlDataSource: an SQL data component and the events it raises.
 using System;
 using System.Collections.Generic;
+using DevExpress.DataAccess.Sql;
 namespace DevExpress.DataAccess.Wizard.Services {
-	public class SqlDataSource {
+	public class SqlDataSource : DataComponentBase {
+		public event ConfigureDataConnectionEventHandler ConfigureDataConnection;
+		public event ConnectionErrorEventHandler ConnectionError;
+		public event ValidateCustomSqlQueryEventHandler ValidateCustomSqlQuery;
+		public event CustomizeFilterExpressionEventHandler CustomizeFilterExpression;
+		protected void RaiseConfigureDataConnection(ConfigureDataConnectionEventArgs e) { ConfigureDataConnection?.Invoke(this, e); }
+		protected void RaiseConnectionError(ConnectionErrorEventArgs e) { ConnectionError?.Invoke(this, e); }
+		protected void RaiseValidateCustomSqlQuery(ValidateCustomSqlQueryEventArgs e) { ValidateCustomSqlQuery?.Invoke(this, e); }
+		protected void RaiseCustomizeFilterExpression(CustomizeFilterExpressionEventArgs e) { CustomizeFilterExpression?.Invoke(this, e); }
 	}
 }
