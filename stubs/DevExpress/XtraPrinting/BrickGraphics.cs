@@ -5,6 +5,7 @@ namespace DevExpress.XtraPrinting {
 		public bool DeviceIndependentPixel { get; set; }
 		public SizeF ClientPageSize { get; set; }
 		public GraphicsUnit PageUnit { get; set; }
+		public Color PageBackColor { get; set; } = Color.White;
 		public Brick DrawBrick(Brick brick, RectangleF rect) {
 			brick.Rect = rect;
 			return brick;
