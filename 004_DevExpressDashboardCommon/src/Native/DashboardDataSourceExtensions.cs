@@ -20,12 +20,6 @@ namespace DevExpress.DashboardCommon.Native {
 		public static bool GetIsOlap(this IDashboardDataSource dataSource) {
 			return dataSource.OlapDataProvider != null;
 		}
-		public static bool GetShouldProvideFakeData(this IDashboardDataSource dataSource) {
-			return !dataSource.IsConnected;
-		}
-		public static bool NeedToAppendDataSourceFilterToSliceQuery(this IDashboardDataSource dataSource) {
-			return !string.IsNullOrEmpty(dataSource.Filter);
-		}
 		public static OlapDataProvider GetOlapDataSource(this IDashboardDataSource dataSource) {
 			return dataSource.OlapDataProvider;
 		}
