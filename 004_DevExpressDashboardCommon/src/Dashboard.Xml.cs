@@ -35,10 +35,10 @@ namespace DevExpress.DashboardCommon {
 			parameters.SaveToXml(root);
 			XElement itemsElement = new XElement(xmlItems);
 			XElement groupsElement = new XElement(xmlGroups);
-			foreach(DashboardItem item in items) {
+			foreach(DashboardItem item in ItemsAndGroups) {
 				var serializer = XmlRepository.DashboardItemRepository.GetSerializer(item);
 				if(serializer != null)
-					(item.IsGroup ? groupsElement : itemsElement).Add(serializer.SaveToXml(item));
+					(item is DashboardItemGroup ? groupsElement : itemsElement).Add(serializer.SaveToXml(item));
 			}
 			root.Add(itemsElement);
 			if(groupsElement.HasElements)
@@ -73,7 +73,8 @@ namespace DevExpress.DashboardCommon {
 						loaded.Add(serializer.LoadFromXml(element));
 				}
 			}
-			items.AddRange(loaded);
+			items.AddRange(loaded.Where(item => !(item is DashboardItemGroup)));
+			groups.AddRange(loaded.OfType<DashboardItemGroup>());
 			foreach(DashboardItem item in loaded.Where(i => !string.IsNullOrEmpty(i.ParentContainerName))) {
 				IDashboardItemContainer container = GetDashboardItems().FirstOrDefault(i => i.ComponentName == item.ParentContainerName) as IDashboardItemContainer;
 				if(container != null)
@@ -82,9 +83,12 @@ namespace DevExpress.DashboardCommon {
 		}
 		public void RebuildLayout() {
 			DashboardLayoutGroup root = new DashboardLayoutGroup(OrientationType.Vertical, 1);
-			foreach(DashboardItem item in items.Where(i => i.ParentContainer == null))
+			foreach(DashboardItem item in ItemsAndGroups.Where(i => i.ParentContainer == null))
 				root.Add(item.CreateDashboardLayoutNode(1));
 			LayoutRoot = root;
+		}
+		public void RebuildLayout(int width, int height) {
+			RebuildLayout();
 		}
 		public DashboardLayoutGroup CloneLayout(IEnumerable<DashboardItem> dashboardItems) {
 			if(LayoutRoot == null) return null;

@@ -2,7 +2,7 @@
 using System;
 using System.Xml.Linq;
 using DevExpress.DashboardCommon.Native;
-using DevExpress.DataAccess;
+using DevExpress.DashboardCommon.ViewModel;
 namespace DevExpress.DashboardCommon {
 	public abstract partial class DashboardItem : ICurrencyCultureNameProvider {
 		public ICurrencyCultureNameProvider CurrencyCultureNameProvider { get; set; }

@@ -9,6 +9,7 @@ namespace DevExpress.DashboardCommon {
 		}
 		public DateTimeGroupInterval DateTimeGroupInterval { get; set; }
 		public DataItemDateTimeFormat DateTimeFormat { get; } = new DataItemDateTimeFormat();
+		public TextGroupInterval TextGroupInterval { get; set; }
 		public DevExpress.DashboardCommon.Native.IDataItemContext Context { get; set; }
 		public DevExpress.DashboardCommon.Native.DataFieldType GetDimensionType() { return FinalDataFieldType; }
 		public DevExpress.DashboardCommon.Native.ValueFormatViewModel CreateValueFormatViewModel() { return new DevExpress.DashboardCommon.Native.ValueFormatViewModel(); }

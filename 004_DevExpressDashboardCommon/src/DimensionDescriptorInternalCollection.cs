@@ -3,5 +3,10 @@ using System.Collections.ObjectModel;
 using DevExpress.DashboardCommon.ViewerData;
 namespace DevExpress.DashboardCommon {
 	public class DimensionDescriptorInternalCollection : Collection<DimensionDescriptorInternal> {
+		public DimensionDescriptorInternal Find(System.Predicate<DimensionDescriptorInternal> match) {
+			foreach(DimensionDescriptorInternal descriptor in this)
+				if(match(descriptor)) return descriptor;
+			return null;
+		}
 	}
 }

@@ -6,6 +6,7 @@ namespace DevExpress.DashboardCommon {
 	public abstract class GeoPointMapDashboardItemBase : MapDashboardItem, IRaiseClusterizationRequestItem {
 		readonly MapClusterizer clusterizer = new MapClusterizer();
 		public bool EnableClustering { get; set; }
+		public DimensionCollection TooltipDimensions { get; } = new DimensionCollection();
 		public new DataItemMasterFilterMode MasterFilterMode { get; set; }
 		public MapClusterizer Clusterizer { get { return clusterizer; } }
 		public bool HasClusteredResult { get { return EnableClustering && clusterizer.GetClustersContent().Any(); } }

@@ -10,7 +10,7 @@ namespace DevExpress.DashboardCommon.Native {
 		public static IEnumerable<ISelectionRow> AsSelectionRows(this IValuesSet valuesSet) {
 			return valuesSet;
 		}
-		public static IValuesSet AsValuesSet(IEnumerable<ISelectionRow> rows) {
+		public static IValuesSet AsValuesSet(this IEnumerable<ISelectionRow> rows) {
 			return new ValuesSet(rows);
 		}
 		sealed class ValuesSet : List<ISelectionRow>, IValuesSet {
