@@ -24,6 +24,7 @@ namespace DevExpress.DashboardCommon {
 			name = dataItem.name;
 			NumericFormat.Assign(dataItem.NumericFormat);
 		}
+		internal string DefaultId { get { return UniqueId; } }
 		internal virtual void SaveItemXml(System.Xml.Linq.XElement element) {
 			if(dataMember != null) element.Add(new System.Xml.Linq.XAttribute("DataMember", dataMember));
 			if(name != null) element.Add(new System.Xml.Linq.XAttribute("Name", name));

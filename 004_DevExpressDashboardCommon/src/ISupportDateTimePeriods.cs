@@ -1,4 +1,4 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
+// Own type of DashboardCommon, missing from the fragment: an item with an argument dimension and date-time periods (the periods and the default one).
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
@@ -6,5 +6,7 @@ namespace DevExpress.DashboardCommon {
 	public interface ISupportDateTimePeriods {
 		Dimension Argument { get; }
 		DashboardItem DashboardItem { get; }
+		DateTimePeriodCollection DateTimePeriods { get; }
+		string DefaultDateTimePeriodName { get; }
 	}
 }

@@ -23,6 +23,7 @@ using DevExpress.DataAccess.Native.Data;
 using DevExpress.DashboardCommon.Native;
 using DevExpress.Data.Filtering;
 using DevExpress.DataAccess.Native.Sql;
+using DevExpress.DashboardCommon.DataProcessing;
 
 namespace DevExpress.DashboardCommon.Native.DashboardRestfulService {
     public abstract class XPFServiceBase : IXPFService {
