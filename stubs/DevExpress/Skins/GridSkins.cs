@@ -11,7 +11,6 @@ namespace DevExpress.Skins {
 		public const string SkinSingleRowHeader = "SingleRowHeader";
 		static readonly Dictionary<string, Skin> skins = new Dictionary<string, Skin>();
 		static Skin plainSkin;
-		public static void Register(Skin skin) { skins[skin.Name] = skin; }
 		public static Skin GetSkin(ISkinProvider provider) {
 			Skin skin;
 			if(provider != null && provider.SkinName != null && skins.TryGetValue(provider.SkinName, out skin))

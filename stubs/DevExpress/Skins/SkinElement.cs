@@ -10,16 +10,13 @@ namespace DevExpress.Skins {
 			ContentMargins = new SkinPaddingEdges();
 		}
 		public string Name { get; private set; }
-		public string ElementName { get { return Name; } }
 		public SkinBorder Border { get; private set; }
 		public SkinColor Color { get; private set; }
 		public SkinProperties Properties { get; private set; }
 		public SkinPaddingEdges ContentMargins { get; set; }
 		public SkinImage Image { get; set; } = new SkinImage();
-		public bool HasImage { get { return Image != null && Image.Image != null; } }
 		public SkinOffset Offset { get; } = new SkinOffset();
 		public Size Size { get; set; }
 		public Size MinSize { get; set; }
-		public bool AllowCacheRenderImage { get; set; }
 	}
 }

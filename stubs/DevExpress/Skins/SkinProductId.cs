@@ -6,5 +6,5 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.Skins {
-    public enum SkinProductId { Common, Grid, Scheduler, WinFormsGantt, Editors, Bars, Ribbon, Docking }
+    public enum SkinProductId { Common, Grid, Scheduler, WinFormsGantt }
 }

@@ -27,7 +27,6 @@ namespace DevExpress.Skins {
 		public const string PropSelectedItemHatchAlpha = "SelectedItemHatchAlpha";
 		public const string PropSelectedItemHatchColor = "SelectedItemHatchColor";
 		static readonly Dictionary<string, Skin> skins = new Dictionary<string, Skin>();
-		public static void Register(Skin skin) { skins[skin.Name] = skin; }
 		public static Skin GetSkin(ISkinProvider provider) {
 			Skin skin;
 			if(provider == null || string.IsNullOrEmpty(provider.SkinName)) return null;

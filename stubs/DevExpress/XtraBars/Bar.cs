@@ -12,15 +12,12 @@ namespace DevExpress.XtraBars
     {
         bool visible = true;
         public Bar() { ItemLinks = new BarItemLinkCollection(this); }
-        public Bar(BarManager manager) : this() { Manager = manager; }
-        public Bar(BarManager manager, string name) : this(manager) { BarName = name; Text = name; }
         public BarManager Manager { get; set; }
         public string BarName { get; set; }
         public virtual string Text { get; set; }
         public int DockCol { get; set; }
         public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; }
-        public Point FloatLocation { get; set; }
         public BarCanDockStyle CanDockStyle { get; set; }
         public BarOptions OptionsBar { get; } = new BarOptions();
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
@@ -28,8 +25,6 @@ namespace DevExpress.XtraBars
         public StandaloneBarDockControl StandaloneBarDockControl { get; set; }
         internal ToolStrip Strip { get; set; }
         public bool Visible { get { return visible; } set { visible = value; if (Strip != null) Strip.Visible = value; } }
-        public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
-        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         public int BarItemHorzIndent { get; set; }
         public void BeginUpdate() { Strip?.SuspendLayout(); }
         public void EndUpdate() { Strip?.ResumeLayout(); }

@@ -16,9 +16,7 @@ namespace DevExpress.XtraBars
         public BarButtonStyle ButtonStyle { get; set; }
         public bool ActAsDropDown { get; set; }
         public object DropDownControl { get; set; }
-        public bool DropDownEnabled { get; set; } = true;
         public int GroupIndex { get; set; }
-        public bool AllowAllUp { get; set; }
         public bool RememberLastCommand { get; set; }
         public bool Down { get { return down; } set { if (down == value) return; down = value; Refresh(); DownChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
         public event ItemClickEventHandler DownChanged;

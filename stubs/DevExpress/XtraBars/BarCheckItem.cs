@@ -12,9 +12,7 @@ namespace DevExpress.XtraBars
     {
         bool isChecked;
         public BarCheckItem() { }
-        public BarCheckItem(BarManager manager, bool isChecked) { Manager = manager; this.isChecked = isChecked; }
         public int GroupIndex { get; set; }
-        public CheckBoxVisibility CheckBoxVisibility { get; set; }
         public bool Checked
         {
             get { return isChecked; }

@@ -29,7 +29,6 @@ namespace DevExpress.XtraBars
         public object Tag { get; set; }
         public object ContextSpecifier { get; set; }
         public BarManager Manager { get; set; }
-        public bool CausesValidation { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
         public BarItemPaintStyle PaintStyle { get; set; }
         public DevExpress.XtraBars.Ribbon.RibbonItemStyles RibbonStyle { get; set; }
@@ -40,11 +39,8 @@ namespace DevExpress.XtraBars
         public int LargeWidth { get; set; }
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
-        public BarShortcut ItemShortcut { get; set; }
         public event ItemClickEventHandler ItemClick;
         public List<BarItemLink> Links { get; } = new List<BarItemLink>();
-        /// <summary>Raises ItemClick as a click on the item does.</summary>
-        public virtual void PerformClick() { PerformClick(Links.Count > 0 ? Links[0] : null); }
         internal virtual void PerformClick(BarItemLink link)
         {
             if (!enabled) return;

@@ -15,6 +15,5 @@ namespace DevExpress.XtraBars
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
         public DevExpress.Utils.DefaultBoolean AllowGlyphSkinning { get; set; }
-        public int ImageIndex { get; set; } = -1;
     }
 }

@@ -15,11 +15,8 @@ namespace DevExpress.XtraBars
         /// <summary>A link of the kind that fits the item (a BarButtonItemLink for a button).</summary>
         public static BarItemLink Create(BarItem item, bool beginGroup) { var l = item is BarButtonItem b ? new BarButtonItemLink(b) : new BarItemLink(item); l.BeginGroup = beginGroup; return l; }
         public bool BeginGroup { get; set; }
-        public bool Visible { get; set; } = true;
         public bool Enabled { get { return Item == null || Item.Enabled; } set { if (Item != null) Item.Enabled = value; } }
         public string Caption => Item?.Caption;
-        public BarLinkUserDefines UserDefine { get; set; }
-        public int Width { get; set; }
         public bool IsLargeButton => (Item?.RibbonStyle & DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large) != 0;
     }
 }

@@ -16,7 +16,6 @@ namespace DevExpress.XtraBars
         public event EventHandler Changed;
         public BarItemLink Add(BarItem item) { return Add(item, false); }
         public BarItemLink Add(BarItem item, bool beginGroup) { var l = BarItemLink.Create(item, beginGroup); base.Add(l); Changed?.Invoke(this, EventArgs.Empty); return l; }
-        public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
         public new void Clear() { base.Clear(); Changed?.Invoke(this, EventArgs.Empty); }
     }
 }

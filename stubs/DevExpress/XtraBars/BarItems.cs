@@ -11,6 +11,5 @@ namespace DevExpress.XtraBars
     public class BarItems : List<BarItem>
     {
         public void AddRange(BarItem[] items) { base.AddRange(items); }
-        public BarItem this[string name] => Find(i => i.Name == name);
     }
 }

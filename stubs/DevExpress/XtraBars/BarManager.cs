@@ -21,20 +21,14 @@ namespace DevExpress.XtraBars
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public Control Form { get; set; }
         public int MaxItemId { get; set; }
-        public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
         public bool AllowCustomization { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
-        public bool AllowShowToolbarsPopup { get; set; } = true;
         public BarMdiMenuMergeStyle MdiMenuMergeStyle { get; set; }
-        public BarAndDockingController Controller { get; set; }
-        public object Images { get; set; }
         public event ItemClickEventHandler ItemClick;
         internal void RaiseItemClick(BarItem item, BarItemLink link) { ItemClick?.Invoke(this, new ItemClickEventArgs(item, link)); }
         public void BeginInit() { initializing++; }
         public void EndInit() { if (--initializing <= 0) { initializing = 0; Build(); } }
-        public void BeginUpdate() { initializing++; }
-        public void EndUpdate() { EndInit(); }
         /// <summary>Puts a tool strip for each bar into the dock control it names.</summary>
         void Build()
         {

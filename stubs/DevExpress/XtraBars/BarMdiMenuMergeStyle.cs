@@ -4,7 +4,6 @@ namespace DevExpress.XtraBars
     public enum BarMdiMenuMergeStyle
     {
         Always,
-        WhenChildActivated,
-        Never
+        WhenChildActivated
     }
 }

@@ -15,6 +15,5 @@ namespace DevExpress.XtraBars
         public int RightIndent { get; set; }
         public int Width { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
-        public StringAlignment TextAlignment { get; set; }
     }
 }

@@ -4,7 +4,6 @@ namespace DevExpress.XtraBars
     public enum BarStaticItemSize
     {
         Content,
-        None,
-        Spring
+        None
     }
 }

@@ -8,9 +8,7 @@ using System.Windows.Forms;
 namespace DevExpress.XtraBars {
     using DevExpress.XtraBars.Commands;
     public class BarSubItem : BarCustomContainerItem, IBarSubItem {
-        public MenuDrawMode MenuDrawMode { get; set; }
         public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
-        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         void IBarSubItem.AddBarItem(BarItem item) { AddItem(item); }
         public event EventHandler Popup;
         internal void RaisePopup() { Popup?.Invoke(this, EventArgs.Empty); }

@@ -11,6 +11,5 @@ namespace DevExpress.XtraBars
     public class Bars : List<Bar>
     {
         public void AddRange(Bar[] bars) { base.AddRange(bars); }
-        public Bar this[string name] => Find(b => b.BarName == name);
     }
 }

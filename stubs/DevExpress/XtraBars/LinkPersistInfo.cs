@@ -12,8 +12,6 @@ namespace DevExpress.XtraBars
     {
         public LinkPersistInfo(BarItem item) { Item = item; }
         public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
-        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, int width) { Item = item; UserDefine = userDefine; Width = width; }
-        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, bool beginGroup, int width) { Item = item; UserDefine = userDefine; BeginGroup = beginGroup; Width = width; }
         public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string keyTip, bool beginGroup, bool mostRecentlyUsed, bool visible, int width) { Item = item; UserDefine = userDefine; KeyTip = keyTip; BeginGroup = beginGroup; Visible = visible; Width = width; }
         public string KeyTip { get; }
         public bool Visible { get; } = true;

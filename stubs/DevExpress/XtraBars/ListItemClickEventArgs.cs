@@ -10,7 +10,6 @@ namespace DevExpress.XtraBars
 {
     public class ListItemClickEventArgs : EventArgs
     {
-        public ListItemClickEventArgs(int index) { Index = index; }
         public int Index { get; }
     }
 }

@@ -15,17 +15,8 @@ namespace DevExpress.XtraBars
         public PopupControlContainer() { }
         public PopupControlContainer(IContainer container) { container?.Add(this); }
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-        public BarManager Manager { get; set; }
         public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon { get; set; }
         public bool ShowCloseButton { get; set; }
-        public bool ShowSizeGrip { get; set; }
-        public void ShowPopup(Point screenPoint)
-        {
-            var host = new ToolStripDropDown();
-            Visible = true;
-            host.Items.Add(new ToolStripControlHost(this));
-            host.Show(screenPoint);
-        }
         public void HidePopup() { (Parent as ToolStripDropDown)?.Close(); }
         public event EventHandler Popup;
     }

@@ -13,7 +13,6 @@ namespace DevExpress.XtraBars
     {
         public PopupMenu() { ItemLinks = new BarItemLinkCollection(this); }
         public PopupMenu(IContainer container) : this() { container?.Add(this); }
-        public PopupMenu(BarManager manager) : this() { Manager = manager; }
         public string Name { get; set; }
         public BarManager Manager { get; set; }
         public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon { get; set; }
@@ -39,7 +38,6 @@ namespace DevExpress.XtraBars
             Visible = true;
             shown.Show(screenPoint);
         }
-        public void ShowPopup(BarManager manager, Point screenPoint) { Manager = manager; ShowPopup(screenPoint); }
         public void HidePopup() { shown?.Close(); shown = null; }
         public void BeginInit() { }
         /// <summary>Takes the designed links into ItemLinks, so that callers can walk them.</summary>

@@ -11,7 +11,5 @@ namespace DevExpress.XtraBars
     public class StandaloneBarDockControl : BarDockControl
     {
         public StandaloneBarDockControl() { DockStyle = BarDockStyle.Standalone; }
-        public bool AutoSizeInLayoutControl { get; set; }
-        public bool IsVertical { get; set; }
     }
 }

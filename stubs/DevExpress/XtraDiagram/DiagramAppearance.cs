@@ -12,6 +12,5 @@ namespace DevExpress.XtraDiagram
     public class DiagramAppearance
     {
         public AppearanceObject HRuler { get; } = new AppearanceObject();
-        public AppearanceObject VRuler { get; } = new AppearanceObject();
     }
 }

@@ -45,9 +45,6 @@ namespace DevExpress.XtraDiagram
             return null;
         }
         public void ClearSelection() { SelectedItems.Clear(); Invalidate(); }
-        public void SelectItems(IEnumerable<DiagramItem> items) { SelectedItems.Clear(); SelectedItems.AddRange(items); Invalidate(); }
-        public void SelectItems(params DiagramItem[] items) { SelectItems((IEnumerable<DiagramItem>)items); }
-        public void SelectItem(DiagramItem item) { SelectItems(new[] { item }); }
         public void SelectItems(IEnumerable<DiagramItem> items, ModifySelectionMode mode)
         {
             if (mode == ModifySelectionMode.ReplaceSelection) SelectedItems.Clear();
@@ -60,24 +57,6 @@ namespace DevExpress.XtraDiagram
             if (b.IsEmpty || Width <= 0 || Height <= 0) return;
             offset = b.Location;
             OptionsView.ZoomFactor = Math.Min(Width / b.Width, Height / b.Height);
-        }
-        public void ShowPrintPreview() { using (var d = new PrintPreviewDialog { Document = CreatePrintDocument(false) }) d.ShowDialog(FindForm()); }
-        public void Print() { CreatePrintDocument(false).Print(); }
-        protected System.Drawing.Printing.PrintDocument CreatePrintDocument(bool landscape)
-        {
-            var doc = new System.Drawing.Printing.PrintDocument();
-            doc.DefaultPageSettings.Landscape = landscape || OptionsView.Landscape;
-            doc.PrintPage += (s, e) =>
-            {
-                var b = DiagramItem.BoundsOf(Items);
-                if (b.IsEmpty) return;
-                float scale = Math.Min(e.MarginBounds.Width / b.Width, e.MarginBounds.Height / b.Height);
-                e.Graphics.TranslateTransform(e.MarginBounds.Left, e.MarginBounds.Top);
-                e.Graphics.ScaleTransform(scale, scale);
-                e.Graphics.TranslateTransform(-b.X, -b.Y);
-                foreach (var i in Items) i.Draw(e.Graphics, Font, false);
-            };
-            return doc;
         }
         protected override void OnPaint(PaintEventArgs e)
         {

@@ -26,8 +26,6 @@ namespace DevExpress.XtraDiagram
         public bool CanRotate { get; set; } = true;
         public bool CanSelect { get; set; } = true;
         public bool CanDelete { get; set; } = true;
-        public bool CanEdit { get; set; } = true;
-        public bool CanCopy { get; set; } = true;
         public bool Visible { get; set; } = true;
         public DiagramItemCollection Items { get; }
         public RectangleF Bounds => new RectangleF(X, Y, Width, Height);

@@ -13,8 +13,6 @@ namespace DevExpress.XtraDiagram
         readonly Control owner;
         public DiagramItemCollection(Control owner) { this.owner = owner; }
         public new void Add(DiagramItem item) { base.Add(item); owner?.Invalidate(); }
-        public void AddRange(DiagramItem[] items) { base.AddRange(items); owner?.Invalidate(); }
         public new void Clear() { base.Clear(); owner?.Invalidate(); }
-        public new bool Remove(DiagramItem item) { var r = base.Remove(item); owner?.Invalidate(); return r; }
     }
 }

@@ -12,8 +12,6 @@ namespace DevExpress.XtraDiagram
     public class DiagramShape : DiagramItem
     {
         public DiagramShape() { }
-        public DiagramShape(BasicShapes shape) { Shape = shape; }
-        public DiagramShape(BasicShapes shape, float x, float y, float width, float height) { Shape = shape; Position = new DevExpress.Utils.PointFloat(x, y); Width = width; Height = height; }
         public BasicShapes Shape { get; set; }
     }
 }

@@ -81,9 +81,7 @@ namespace DevExpress.XtraGrid
             table.KeyDown += (s, e) => { mainView?.OnKeyDown(e); OnKeyDown(e); };
             Controls.Add(table);
         }
-        internal DataGridView Table => table;
         public object DataSource { get { return dataSource; } set { if (dataSource is IBindingList o) o.ListChanged -= OnListChanged; dataSource = value; if (value is IBindingList n) n.ListChanged += OnListChanged; RefreshDataSource(); } }
-        public string DataMember { get { return dataMember; } set { dataMember = value; RefreshDataSource(); } }
         void OnListChanged(object sender, ListChangedEventArgs e) { if (updating == 0) RefreshDataSource(); }
         /// <summary>The rows of the data source as a list (empty when there is none).</summary>
         public IList GetDataList() { return (dataSource == null ? null : ListBindingHelper.GetList(dataSource, dataMember ?? string.Empty) as IList) ?? new object[0]; }
@@ -92,15 +90,9 @@ namespace DevExpress.XtraGrid
             get { return mainView; }
             set { mainView = value; if (value != null) { value.GridControl = this; if (!ViewCollection.Contains(value)) ViewCollection.Add(value); } RefreshDataSource(); }
         }
-        public BaseView DefaultView => mainView;
-        public BaseView FocusedView { get { return mainView; } set { MainView = value; } }
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
-        public bool UseEmbeddedNavigator { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
-        public void BeginUpdate() { updating++; }
-        public void EndUpdate() { if (updating > 0 && --updating == 0) RefreshDataSource(); }
         /// <summary>Reads the data source again and shows the main view's columns and rows.</summary>
         public void RefreshDataSource()
         {
@@ -155,9 +147,6 @@ namespace DevExpress.XtraGrid
                 e.Graphics.DrawImage(image, table.Location);
             }
         }
-        public void ShowPrintPreview() { mainView?.ShowPrintPreview(); }
-        public void Print() { mainView?.Print(); }
-        public void ShowRibbonPrintPreview() { mainView?.ShowPrintPreview(); }
         public void BeginInit() { updating++; }
         public void EndInit() { if (updating > 0) updating--; RefreshDataSource(); }
         public DevExpress.XtraBars.BarManager MenuManager { get; set; }

@@ -11,8 +11,6 @@ namespace DevExpress.XtraGrid
 {
     public class PaintExEventArgs : EventArgs
     {
-        public PaintExEventArgs(GraphicsCache cache, Rectangle clipRectangle) { Cache = cache; ClipRectangle = clipRectangle; }
         public GraphicsCache Cache { get; }
-        public Rectangle ClipRectangle { get; }
     }
 }

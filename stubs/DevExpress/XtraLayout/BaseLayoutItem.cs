@@ -31,13 +31,11 @@ namespace DevExpress.XtraLayout
         public bool Enabled { get; set; } = true;
         public DevExpress.XtraLayout.Utils.Padding Padding { get; set; }
         public DevExpress.XtraLayout.Utils.Padding Spacing { get; set; }
-        public object Tag { get; set; }
         public DevExpress.Utils.AppearanceObject AppearanceItemCaption { get; } = new DevExpress.Utils.AppearanceObject();
         public LayoutItemImageOptions ImageOptions { get; } = new LayoutItemImageOptions();
         public LayoutItemOptionsToolTip OptionsToolTip { get; } = new LayoutItemOptionsToolTip();
         public OptionsTableLayoutItem OptionsTableLayoutItem { get; } = new OptionsTableLayoutItem();
         public LayoutGroup Parent { get; internal set; }
-        public bool IsHidden => Visibility == LayoutVisibility.Never;
         public int EditorPreferredWidth { get; set; }
         public OptionsPrintItem OptionsPrint { get; } = new OptionsPrintItem();
         public ControlBindingsCollection DataBindings => bindings ?? (bindings = new ControlBindingsCollection(new DevExpress.XtraLayout.BindableComponent(this)));

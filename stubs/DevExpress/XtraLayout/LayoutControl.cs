@@ -21,8 +21,6 @@ namespace DevExpress.XtraLayout
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
         public void BeginInit() { }
         public void EndInit() { UpdateLayoutState(); }
-        public void BeginUpdate() { SuspendLayout(); }
-        public void EndUpdate() { ResumeLayout(); UpdateLayoutState(); }
         protected override void OnCreateControl() { base.OnCreateControl(); UpdateLayoutState(); }
         readonly List<KeyValuePair<LayoutGroup, Rectangle>> tabHeaders = new List<KeyValuePair<LayoutGroup, Rectangle>>();
         readonly Dictionary<LayoutGroup, TabbedGroup> tabOwners = new Dictionary<LayoutGroup, TabbedGroup>();
@@ -81,17 +79,6 @@ namespace DevExpress.XtraLayout
                 TabbedGroup tg;
                 if (h.Value.Contains(e.Location) && tabOwners.TryGetValue(h.Key, out tg)) { tg.SelectedTabPage = h.Key; UpdateLayoutState(); return; }
             }
-        }
-        public BaseLayoutItem GetItemByControl(Control control) { return root == null ? null : Find(root, control); }
-        static BaseLayoutItem Find(LayoutGroup g, Control c)
-        {
-            foreach (var i in g.Items)
-            {
-                if (i is LayoutControlItem li && li.Control == c) return li;
-                if (i is LayoutGroup sub) { var r = Find(sub, c); if (r != null) return r; }
-                if (i is TabbedGroup tg) foreach (var p in tg.TabPages) { var r = Find(p, c); if (r != null) return r; }
-            }
-            return null;
         }
         protected override void OnPaint(PaintEventArgs e)
         {

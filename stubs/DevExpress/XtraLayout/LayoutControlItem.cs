@@ -13,7 +13,6 @@ namespace DevExpress.XtraLayout
     {
         Control control;
         public LayoutControlItem() { }
-        public LayoutControlItem(LayoutControl layoutControl, Control control) { Control = control; }
         public Control Control
         {
             get { return control; }

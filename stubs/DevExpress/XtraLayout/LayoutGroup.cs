@@ -14,12 +14,8 @@ namespace DevExpress.XtraLayout
         public LayoutGroupItemCollection Items { get; }
         public bool GroupBordersVisible { get; set; } = true;
         public DevExpress.Utils.DefaultBoolean EnableIndentsWithoutBorders { get; set; }
-        public bool TextVisibleGroup { get; set; } = true;
-        public TextAlignModeGroup TextAlignMode { get; set; }
         public LayoutItemImageOptions CaptionImageOptions { get; } = new LayoutItemImageOptions();
         public LayoutControl Owner { get; internal set; }
-        public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Items.Add(i); return i; }
-        public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
         public DevExpress.Utils.GroupStyle GroupStyle { get; set; }
         public LayoutGroupOptionsItemText OptionsItemText { get; } = new LayoutGroupOptionsItemText();
     }

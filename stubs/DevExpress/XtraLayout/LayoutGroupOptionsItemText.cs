@@ -11,6 +11,5 @@ namespace DevExpress.XtraLayout
     public class LayoutGroupOptionsItemText
     {
         public TextAlignModeGroup TextAlignMode { get; set; }
-        public int TextToControlDistance { get; set; }
     }
 }

@@ -10,7 +10,6 @@ namespace DevExpress.XtraLayout
 {
     public class LayoutItemImageOptions
     {
-        public Image Image { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
         public DevExpress.Utils.DefaultBoolean AllowGlyphSkinning { get; set; }

@@ -12,9 +12,5 @@ namespace DevExpress.XtraLayout
     public class OptionsPrintControl
     {
         public AppearanceObject AppearanceGroupCaption { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceItemText { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceItemControl { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceItem { get; } = new AppearanceObject();
     }
 }

@@ -11,6 +11,5 @@ namespace DevExpress.XtraLayout
     public class OptionsTableLayoutItem
     {
         public int RowIndex { get; set; }
-        public int ColumnIndex { get; set; }
     }
 }

@@ -18,7 +18,6 @@ namespace DevExpress.XtraLayout
             get { return selected ?? (TabPages.Count > 0 ? TabPages[0] : null); }
             set { var old = SelectedTabPage; selected = value; if (old != value) { OwnerControl?.UpdateLayoutState(); SelectedPageChanged?.Invoke(this, new LayoutTabPageChangedEventArgs(old, value)); } }
         }
-        public int SelectedTabPageIndex { get { return TabPages.IndexOf(SelectedTabPage); } set { SelectedTabPage = value >= 0 && value < TabPages.Count ? TabPages[value] : null; } }
         public DevExpress.Utils.DefaultBoolean ShowTabHeader { get; set; }
         public event LayoutTabPageChangedEventHandler SelectedPageChanged;
         public DevExpress.XtraTab.PageAppearance AppearanceTabPage { get; } = new DevExpress.XtraTab.PageAppearance();

@@ -6,7 +6,6 @@ namespace DevExpress.XtraScheduler {
 		AdjustColorMode(int value) { this.value = value; }
 		public static readonly AdjustColorMode Auto = new AdjustColorMode(0);
 		public static readonly AdjustColorMode True = new AdjustColorMode(1);
-		public static readonly AdjustColorMode False = new AdjustColorMode(2);
 		public static bool operator ==(AdjustColorMode a, AdjustColorMode b) { return a.value == b.value; }
 		public static bool operator !=(AdjustColorMode a, AdjustColorMode b) { return a.value != b.value; }
 		public static explicit operator bool(AdjustColorMode mode) { return mode.value == 1; }

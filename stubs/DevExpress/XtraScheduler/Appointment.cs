@@ -11,7 +11,6 @@ namespace DevExpress.XtraScheduler {
 		public object Id { get; set; }
 		public DateTime Start { get; set; }
 		public DateTime End { get; set; }
-		public TimeSpan Duration { get { return End - Start; } }
 		public string Subject { get; set; }
 		public string Description { get; set; }
 		public AppointmentType Type { get; set; }

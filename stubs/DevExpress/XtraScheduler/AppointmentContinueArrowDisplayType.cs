@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraScheduler.AppointmentContinueArrowDisplayType.
 using System;
 namespace DevExpress.XtraScheduler {
-	public enum AppointmentContinueArrowDisplayType { Auto, Never, None, Arrow, ArrowWithText }
+	public enum AppointmentContinueArrowDisplayType { Auto, Never, None }
 }

@@ -6,7 +6,6 @@ namespace DevExpress.XtraScheduler {
 	public class AppointmentDisplayTextEventArgs : EventArgs {
 		public AppointmentDisplayTextEventArgs(IAppointmentViewInfo viewInfo, string text, string description) { ViewInfo = viewInfo; Text = text; Description = description; }
 		public IAppointmentViewInfo ViewInfo { get; private set; }
-		public Appointment Appointment { get { return ViewInfo != null ? ViewInfo.Appointment : null; } }
 		public string Text { get; set; }
 		public string Description { get; set; }
 	}

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraScheduler.AppointmentSnapToCellsMode.
 using System;
 namespace DevExpress.XtraScheduler {
-	public enum AppointmentSnapToCellsMode { Auto, Always, Never, Disabled }
+	public enum AppointmentSnapToCellsMode { Auto }
 }

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraScheduler.AppointmentType.
 using System;
 namespace DevExpress.XtraScheduler {
-	public enum AppointmentType { Normal, Pattern, Occurrence, ChangedOccurrence, DeletedOccurrence }
+	public enum AppointmentType { Normal, Pattern, Occurrence, ChangedOccurrence }
 }

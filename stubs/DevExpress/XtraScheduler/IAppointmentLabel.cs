@@ -4,7 +4,6 @@ using System.Drawing;
 namespace DevExpress.XtraScheduler {
 	public interface IAppointmentLabel {
 		object Id { get; }
-		string DisplayName { get; }
 		Color Color { get; }
 	}
 }

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraScheduler.MouseWheelScrollAction.
 using System;
 namespace DevExpress.XtraScheduler {
-	public enum MouseWheelScrollAction { Default, Auto, ChangeDate, ScrollVertically }
+	public enum MouseWheelScrollAction { Default }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the scheduler colour ids the parts name.
 using System;
 namespace DevExpress.XtraScheduler {
-	public enum SchedulerColorId { NoneLabel, Label, Status }
+	public enum SchedulerColorId { NoneLabel }
 }

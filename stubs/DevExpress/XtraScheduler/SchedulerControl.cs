@@ -38,7 +38,6 @@ namespace DevExpress.XtraScheduler {
 		public bool ResourceSharing { get; set; }
 		public bool IsDesignMode { get; set; }
 		public bool ShowAnotherEditAppointmentForm { get; set; }
-		public bool IsUpdateLocked { get { return updateCount > 0; } }
 		public event EventHandler Changed;
 		public void BeginUpdate() { updateCount++; }
 		public void EndUpdate() { if (updateCount > 0 && --updateCount == 0 && Changed != null) Changed(this, EventArgs.Empty); }

@@ -5,7 +5,6 @@ namespace DevExpress.XtraScheduler {
 		protected internal virtual string DefaultDisplayName { get { return GetType().Name; } }
 		protected internal virtual string DefaultMenuCaption { get { return DefaultDisplayName; } }
 		public string DisplayName { get { return DefaultDisplayName; } }
-		public string MenuCaption { get { return DefaultMenuCaption; } }
 		public virtual bool IsDateVisible(DateTime date) { return true; }
 		public abstract DateTime Floor(DateTime date);
 		protected abstract DateTime AddUnit(DateTime date, int count);

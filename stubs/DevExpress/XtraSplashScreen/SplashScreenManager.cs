@@ -41,7 +41,6 @@ namespace DevExpress.XtraSplashScreen
             var m = shown?.GetType().GetMethod("ProcessCommand", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(Enum), typeof(object) }, null);
             m?.Invoke(shown, new object[] { cmd, arg });
         }
-        public void SetWaitFormCaption(string caption) { if (shown != null) shown.Text = caption; }
         public void SetWaitFormDescription(string description)
         {
             var m = shown?.GetType().GetMethod("SetDescription", new[] { typeof(string) });

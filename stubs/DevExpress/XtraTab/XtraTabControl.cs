@@ -17,10 +17,8 @@ namespace DevExpress.XtraTab
         public new XtraTabPageCollection TabPages => pages ?? (pages = new XtraTabPageCollection(this));
         XtraTabPageCollection pages;
         public XtraTabPage SelectedTabPage { get { return SelectedTab as XtraTabPage; } set { SelectedTab = value; } }
-        public int SelectedTabPageIndex { get { return SelectedIndex; } set { SelectedIndex = value; } }
         public PageAppearance AppearancePage { get; } = new PageAppearance();
         public new DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
-        public DevExpress.Utils.DefaultBoolean ShowTabHeader { get; set; }
         public event TabPageChangedEventHandler SelectedPageChanged;
     }
 }

@@ -10,8 +10,6 @@ namespace DevExpress.XtraTab
 {
     public class XtraTabPage : TabPage
     {
-        public PageAppearance Appearance { get; } = new PageAppearance();
-        public bool PageVisible { get { return Enabled; } set { Enabled = value; } }
         public bool AllowTouchScroll { get; set; }
     }
 }

@@ -16,9 +16,7 @@ namespace DevExpress.XtraTab
         public int Count => owner.TabPages.Count;
         public void Add(XtraTabPage page) { owner.TabPages.Add(page); }
         public void AddRange(XtraTabPage[] pages) { owner.TabPages.AddRange(pages); }
-        public void Remove(XtraTabPage page) { owner.TabPages.Remove(page); }
         public void Clear() { owner.TabPages.Clear(); }
-        public int IndexOf(XtraTabPage page) { return owner.TabPages.IndexOf(page); }
         public IEnumerator<XtraTabPage> GetEnumerator() { foreach (TabPage p in owner.TabPages) yield return (XtraTabPage)p; }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }

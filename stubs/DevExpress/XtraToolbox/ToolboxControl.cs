@@ -47,7 +47,6 @@ namespace DevExpress.XtraToolbox
         public event ToolboxItemDoubleClickEventHandler ItemDoubleClick;
         /// <summary>Raises DragItemDrop for an item dropped on a control of the form.</summary>
         public void RaiseDragItemDrop(ToolboxItem item, Control target) { DragItemDrop?.Invoke(this, new ToolboxDragItemDropEventArgs(item, target)); }
-        public void RaiseDragItemMove(ToolboxItem item) { DragItemMove?.Invoke(this, new ToolboxDragItemMoveEventArgs(item)); }
         Control ControlAt(Point screen)
         {
             Control c = FindForm();

@@ -11,7 +11,6 @@ namespace DevExpress.XtraToolbox
     public class ToolboxGroup
     {
         public ToolboxGroup() { }
-        public ToolboxGroup(string caption) { Caption = caption; }
         public string Caption { get; set; }
         public ToolboxItemCollection Items { get; } = new ToolboxItemCollection();
         public string Name { get; set; }

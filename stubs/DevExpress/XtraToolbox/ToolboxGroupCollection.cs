@@ -12,6 +12,5 @@ namespace DevExpress.XtraToolbox
     {
         public event EventHandler Changed;
         public new void Add(ToolboxGroup group) { group.Items.Changed += (s, e) => Changed?.Invoke(this, EventArgs.Empty); base.Add(group); Changed?.Invoke(this, EventArgs.Empty); }
-        public void AddRange(ToolboxGroup[] groups) { foreach (var g in groups) Add(g); }
     }
 }

@@ -11,9 +11,7 @@ namespace DevExpress.XtraToolbox
     public class ToolboxItem
     {
         public ToolboxItem() { }
-        public ToolboxItem(string caption) { Caption = caption; }
         public string Caption { get; set; }
-        public object Tag { get; set; }
         public ToolboxItemImageOptions ImageOptions { get; } = new ToolboxItemImageOptions();
         public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
     }

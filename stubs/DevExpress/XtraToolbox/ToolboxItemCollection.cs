@@ -12,7 +12,6 @@ namespace DevExpress.XtraToolbox
     {
         public event EventHandler Changed;
         public new void Add(ToolboxItem item) { base.Add(item); Changed?.Invoke(this, EventArgs.Empty); }
-        public void AddRange(ToolboxItem[] items) { base.AddRange(items); Changed?.Invoke(this, EventArgs.Empty); }
         public new bool Remove(ToolboxItem item) { var r = base.Remove(item); Changed?.Invoke(this, EventArgs.Empty); return r; }
         public new void Clear() { base.Clear(); Changed?.Invoke(this, EventArgs.Empty); }
     }

@@ -11,12 +11,5 @@ namespace DevExpress.XtraTreeList {
     using DevExpress.XtraTreeList.Columns;
     using DevExpress.XtraTreeList.Nodes;
     public class CustomDrawNodeCellEventArgs : EventArgs {
-        public CustomDrawNodeCellEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, TreeListNode node, TreeListColumn column) { Cache = cache; Bounds = bounds; Appearance = appearance; Node = node; Column = column; }
-        public GraphicsCache Cache { get; }
-        public Rectangle Bounds { get; }
-        public AppearanceObject Appearance { get; }
-        public TreeListNode Node { get; }
-        public TreeListColumn Column { get; }
-        public bool Handled { get; set; }
     }
 }

@@ -30,7 +30,7 @@ namespace DevExpress.XtraTreeList {
         TreeListPainter painter;
         TreeListHandler handler;
         ScrollInfo scrollInfo;
-        TreeListAppearanceCollection appearance, paintAppearance;
+        TreeListAppearanceCollection appearance;
         TreeListPrinter printer;
         UserLookAndFeel elementsLookAndFeel;
         TreeListFilteringService filteringService;
@@ -141,7 +141,6 @@ namespace DevExpress.XtraTreeList {
         }
         protected virtual void PostEditor(bool causeValidation) { }
         protected void RefreshRowsInfo() { Invalidate(); }
-    public object GetNodeValue(TreeListNode node, string fieldName) { return data == null || node == null ? null : data.GetValue(node.Id, fieldName); }
         // nodes
         public TreeListNodes Nodes { get { return nodes; } }
         protected virtual TreeListNodes CreateNodes() { return new TreeListNodes(this); }
@@ -204,10 +203,6 @@ namespace DevExpress.XtraTreeList {
         protected virtual GestureAllowArgs[] CheckAllowGestures(Point point) { return GestureAllowArgs.None; }
         protected bool CanStartTouchScrolling(TreeListHitTest hitTest) { return hitTest != null; }
         // printing
-        public void ShowPrintPreview() { ShowPrintPreviewCore(); }
-        public void ShowRibbonPrintPreview() { ShowRibbonPrintPreviewCore(); }
-        public void Print() { PrintCore(); }
-        public void PrintDialog() { PrintDialogCore(); }
         protected virtual void ShowPrintPreviewCore() { }
         protected virtual void ShowRibbonPrintPreviewCore() { }
         protected virtual void PrintCore() { }

@@ -8,6 +8,5 @@ using System.Windows.Forms;
 namespace DevExpress.XtraTreeList {
     public class TreeListOptionsPrint : BaseTreeListOptions {
         public bool UsePrintStyles { get; set; } = true;
-        public bool PrintTree { get; set; } = true;
     }
 }

@@ -7,5 +7,5 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraTreeList {
     [Flags]
-    public enum TreeListRowState { None = 0, Selected = 1, Focused = 2, HasFocus = 4, Hot = 8 }
+    public enum TreeListRowState { None = 0, HasFocus = 4 }
 }

@@ -11,7 +11,6 @@ namespace DevExpress.Utils.DPI {
         public ScaleHelper(float factor) { Factor = factor; }
         public float Factor { get; }
     public float ScaleFactorHorz { get { return Factor; } }
-    public float ScaleFactorVert { get { return Factor; } }
         public int ScaleVertical(int value) { return (int)Math.Round(value * Factor); }
         public int ScaleHorizontal(int value) { return (int)Math.Round(value * Factor); }
     }

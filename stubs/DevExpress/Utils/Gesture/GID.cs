@@ -6,5 +6,5 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.Utils.Gesture {
-    public enum GID { BEGIN = 1, END = 2, ZOOM = 3, PAN = 4, ROTATE = 5, TWOFINGERTAP = 6, PRESSANDTAP = 7 }
+    public enum GID { PAN = 4, PRESSANDTAP = 7 }
 }

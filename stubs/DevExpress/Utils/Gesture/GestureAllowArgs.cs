@@ -9,7 +9,6 @@ namespace DevExpress.Utils.Gesture {
     public class GestureAllowArgs {
         public GID GID { get; set; }
         public int AllowID { get; set; }
-        public int BlockID { get; set; }
         public static readonly GestureAllowArgs Pan = new GestureAllowArgs { GID = GID.PAN, AllowID = 1 };
         public static readonly GestureAllowArgs PressAndTap = new GestureAllowArgs { GID = GID.PRESSANDTAP, AllowID = 1 };
         public static readonly GestureAllowArgs[] None = new GestureAllowArgs[0];

@@ -7,8 +7,5 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.Utils.Gesture {
     public class GestureArgs {
-        public GID GID { get; set; }
-        public Point Start { get; set; }
-        public Point Current { get; set; }
     }
 }

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 namespace DevExpress.Utils.Menu {
     public class DXSubMenuItem : DXMenuItem {
         public DXSubMenuItem() { }
-        public DXSubMenuItem(string caption) : base(caption) { }
         public DXMenuItemCollection Items { get; } = new DXMenuItemCollection();
     }
 }

@@ -15,7 +15,6 @@ namespace DevExpress.Utils.Routing {
             this.keySelector = keySelector;
             queues = new SortedDictionary<TKey, LinkedList<TValue>>(comparer ?? Comparer<TKey>.Default);
         }
-        public int Count { get { return count; } }
         public void Enqueue(TValue value) {
             TKey key = keySelector(value);
             if(!queues.TryGetValue(key, out LinkedList<TValue> queue)) {

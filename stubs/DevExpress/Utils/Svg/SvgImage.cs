@@ -14,7 +14,6 @@ namespace DevExpress.Utils.Svg
         public SvgImage() { }
         public SvgImage(System.IO.Stream stream) { using (var r = new System.IO.StreamReader(stream)) Source = r.ReadToEnd(); }
         public static SvgImage FromStream(System.IO.Stream stream) { return new SvgImage(stream); }
-        public static SvgImage FromFile(string path) { using (var s = System.IO.File.OpenRead(path)) return new SvgImage(s); }
         public string Source { get; set; }
         /// <summary>A raster picture drawn in place of the SVG, where one is given.</summary>
         public Image Picture { get; set; }

@@ -18,11 +18,9 @@ namespace DevExpress.XtraBars.Docking
         public DockPanelCollection HiddenPanels { get; } = new DockPanelCollection();
         public List<string> TopZIndexControls { get; } = new List<string>();
         public DockingOptions DockingOptions { get; } = new DockingOptions();
-        public BarAndDockingController Controller { get; set; }
         public event EventHandler Load;
         public event DockingEventHandler Docking;
         public DockPanelCollection Panels { get { var all = new DockPanelCollection(); all.AddRange(RootPanels); all.AddRange(HiddenPanels); return all; } }
-        internal bool RaiseDocking(DockPanel panel) { var e = new DockingEventArgs(panel); Docking?.Invoke(this, e); return !e.Cancel; }
         public void BeginInit() { }
         void Own(DockPanel panel) { panel.DockManager = this; foreach (Control c in panel.Controls) if (c is DockPanel child) Own(child); }
         public void EndInit()
@@ -31,7 +29,5 @@ namespace DevExpress.XtraBars.Docking
             foreach (var p in HiddenPanels) { Own(p); p.Visibility = DockVisibility.Hidden; }
             Load?.Invoke(this, EventArgs.Empty);
         }
-        public void SaveLayoutToXml(string path) { }
-        public void RestoreLayoutFromXml(string path) { }
     }
 }

@@ -76,7 +76,6 @@ namespace DevExpress.XtraBars.Docking
         public bool Tabbed { get; set; }
         public DockPanel ParentPanel => Parent as DockPanel;
         public DockPanel ActiveChild { get { return activeChild; } set { activeChild = value; if (value != null) value.BringToFront(); } }
-        public ControlContainer ControlContainer { get { foreach (Control c in Controls) if (c is ControlContainer cc) return cc; return null; } }
         public event DockPanelEventHandler ClosingPanel;
         public event DockPanelEventHandler ClosedPanel;
         public event ButtonEventHandler CustomButtonClick;

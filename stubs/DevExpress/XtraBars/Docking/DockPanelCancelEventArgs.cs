@@ -11,6 +11,5 @@ namespace DevExpress.XtraBars.Docking
     public class DockPanelCancelEventArgs : DockPanelEventArgs
     {
         public DockPanelCancelEventArgs(DockPanel panel) : base(panel) { }
-        public bool Cancel { get; set; }
     }
 }

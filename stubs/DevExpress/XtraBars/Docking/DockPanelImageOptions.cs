@@ -10,7 +10,6 @@ namespace DevExpress.XtraBars.Docking
 {
     public class DockPanelImageOptions
     {
-        public Image Image { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
         public DevExpress.Utils.DefaultBoolean AllowGlyphSkinning { get; set; }

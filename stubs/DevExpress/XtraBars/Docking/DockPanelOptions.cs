@@ -10,10 +10,6 @@ namespace DevExpress.XtraBars.Docking
 {
     public class DockPanelOptions
     {
-        public bool ShowCloseButton { get; set; } = true;
         public bool ShowMaximizeButton { get; set; } = true;
-        public bool ShowAutoHideButton { get; set; } = true;
-        public bool AllowFloating { get; set; } = true;
-        public bool AllowDockFill { get; set; } = true;
     }
 }

@@ -4,7 +4,6 @@ namespace DevExpress.XtraBars.Docking
     public enum DockVisibility
     {
         Visible,
-        Hidden,
-        AutoHide
+        Hidden
     }
 }

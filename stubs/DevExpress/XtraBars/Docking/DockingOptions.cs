@@ -12,6 +12,5 @@ namespace DevExpress.XtraBars.Docking
     {
         public int CustomResizeZoneThickness { get; set; }
         public bool FloatOnDblClick { get; set; } = true;
-        public bool ShowCloseButton { get; set; } = true;
     }
 }

@@ -13,7 +13,5 @@ namespace DevExpress.XtraBars.Docking2010
         readonly IButton button;
         public ButtonProperties(IButton button) { this.button = button; }
         public string Caption { get { return button.Caption; } set { button.Caption = value; } }
-        public object Tag { get { return button.Tag; } set { button.Tag = value; } }
-        public bool Checked { get { return button.Checked; } set { button.Checked = value; } }
     }
 }

@@ -17,8 +17,5 @@ namespace DevExpress.XtraBars.Ribbon
         public event GalleryItemClickEventHandler GalleryItemClick;
         public event GalleryItemCustomDrawEventHandler GalleryCustomDrawItemImage;
         public event GalleryItemCustomDrawEventHandler GalleryCustomDrawItemText;
-        /// <summary>Raises GalleryItemClick for an item of the gallery.</summary>
-        public void PerformItemClick(GalleryItem item) { GalleryItemClick?.Invoke(this, new GalleryItemClickEventArgs(item)); }
-        internal bool DrawItem(GalleryItemCustomDrawEventArgs e, bool image) { (image ? GalleryCustomDrawItemImage : GalleryCustomDrawItemText)?.Invoke(this, e); return e.Handled; }
     }
 }

@@ -11,12 +11,8 @@ namespace DevExpress.XtraBars.Ribbon
     public class GalleryItem
     {
         public GalleryItem() { }
-        public GalleryItem(Image image, string caption, string description) { ImageOptions.Image = image; Caption = caption; Description = description; }
         public string Caption { get; set; }
-        public string Description { get; set; }
         public object Tag { get; set; }
-        public bool Checked { get; set; }
-        public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public BarItemAppearances AppearanceCaption { get; } = new BarItemAppearances();
     }
 }

@@ -10,7 +10,6 @@ namespace DevExpress.XtraBars.Ribbon
 {
     public class GalleryItemClickEventArgs : EventArgs
     {
-        public GalleryItemClickEventArgs(GalleryItem item) { Item = item; }
         public GalleryItem Item { get; }
     }
 }

@@ -11,7 +11,6 @@ namespace DevExpress.XtraBars.Ribbon
 {
     public class GalleryItemCustomDrawEventArgs : EventArgs
     {
-        public GalleryItemCustomDrawEventArgs(GraphicsCache cache, GalleryItem item, object itemInfo, Rectangle bounds) { Cache = cache; Item = item; ItemInfo = itemInfo; Bounds = bounds; }
         public GraphicsCache Cache { get; }
         public GalleryItem Item { get; }
         public object ItemInfo { get; }

@@ -13,6 +13,5 @@ namespace DevExpress.XtraBars.Ribbon
         public Size ImageSize { get; set; }
         public DevExpress.XtraBars.Ribbon.Gallery.ItemCheckMode ItemCheckMode { get; set; }
         public bool ShowItemText { get; set; }
-        public GalleryItemGroupCollection Groups { get; } = new GalleryItemGroupCollection();
     }
 }

@@ -43,7 +43,6 @@ namespace DevExpress.XtraBars.Ribbon
         public DevExpress.Utils.DefaultBoolean DrawGroupCaptions { get; set; }
         public DevExpress.Utils.DefaultBoolean ShowApplicationButton { get; set; } = DevExpress.Utils.DefaultBoolean.Default;
         public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
-        public RibbonPage SelectedPage { get { int i = tabs.SelectedIndex; return i >= 0 && i < Pages.Count ? Pages[i] : null; } set { int i = Pages.IndexOf(value); if (i >= 0 && i < tabs.TabCount) tabs.SelectedIndex = i; } }
         public void BeginInit() { initializing++; }
         public void EndInit() { if (--initializing <= 0) { initializing = 0; Build(); } }
         void Build()

@@ -6,5 +6,5 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraBars.Ribbon {
-    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, Office2019, TabletOffice, OfficeUniversal }
+    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, Office2019, TabletOffice }
 }

@@ -11,7 +11,6 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonPage : Component
     {
         public RibbonPage() { }
-        public RibbonPage(string text) { Text = text; }
         public string Name { get; set; }
         public virtual string Text { get; set; }
         public bool Visible { get; set; } = true;

@@ -11,14 +11,11 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonPageGroup : Component
     {
         public RibbonPageGroup() { ItemLinks = new BarItemLinkCollection(this); }
-        public RibbonPageGroup(string text) : this() { Text = text; }
         public string Name { get; set; }
         public virtual string Text { get; set; }
-        public bool Visible { get; set; } = true;
         public bool AllowTextClipping { get; set; } = true;
         public bool ShowCaptionButton { get; set; } = true;
         public BarItemLinkCollection ItemLinks { get; }
-        public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public int MergeOrder { get; set; }
     }
 }

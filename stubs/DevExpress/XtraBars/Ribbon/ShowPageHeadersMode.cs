@@ -6,5 +6,5 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraBars.Ribbon {
-    public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
+    public enum ShowPageHeadersMode { Default, Show, Hide }
 }

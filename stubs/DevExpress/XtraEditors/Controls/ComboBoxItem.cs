@@ -11,7 +11,6 @@ namespace DevExpress.XtraEditors.Controls
     public class ComboBoxItem
     {
         public ComboBoxItem() { }
-        public ComboBoxItem(object value) { Value = value; }
         public object Value { get; set; }
         public override string ToString() { return Value?.ToString() ?? string.Empty; }
     }

@@ -10,8 +10,5 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class ComboBoxItemCollection : List<object>
     {
-        public void AddRange(object[] items) { base.AddRange(items); }
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
     }
 }

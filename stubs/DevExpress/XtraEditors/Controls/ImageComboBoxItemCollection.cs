@@ -11,10 +11,7 @@ namespace DevExpress.XtraEditors.Controls
     public class ImageComboBoxItemCollection : List<ImageComboBoxItem>
     {
         public void AddRange(ImageComboBoxItem[] items) { base.AddRange(items); }
-        public void Add(string description, object value, int imageIndex) { base.Add(new ImageComboBoxItem(description, value, imageIndex)); }
         public void Add(object item) { base.Add(item as ImageComboBoxItem ?? new ImageComboBoxItem(item?.ToString(), item)); }
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
         public void AddEnum(Type enumType) { foreach (var v in Enum.GetValues(enumType)) base.Add(new ImageComboBoxItem(v.ToString(), v)); }
         public ImageComboBoxItem GetItem(object value) { return Find(i => Equals(i.Value, value)); }
     }

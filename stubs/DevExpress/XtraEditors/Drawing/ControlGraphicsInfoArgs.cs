@@ -11,7 +11,6 @@ namespace DevExpress.XtraEditors.Drawing
 {
     public class ControlGraphicsInfoArgs
     {
-        public ControlGraphicsInfoArgs(object viewInfo, GraphicsCache cache, Rectangle bounds) { ViewInfo = viewInfo; Cache = cache; Bounds = bounds; }
         public object ViewInfo { get; }
         public GraphicsCache Cache { get; }
         public Rectangle Bounds { get; }

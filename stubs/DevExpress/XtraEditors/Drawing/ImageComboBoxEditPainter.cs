@@ -12,6 +12,5 @@ namespace DevExpress.XtraEditors.Drawing
     {
         /// <summary>Draws the edit value: the base draws nothing, subclasses paint the content.</summary>
         protected virtual void DrawContent(ControlGraphicsInfoArgs info) { }
-        public void Draw(ControlGraphicsInfoArgs info) { DrawContent(info); }
     }
 }

@@ -10,6 +10,5 @@ namespace DevExpress.XtraEditors.Registrator
 {
     public class EditorClassInfoCollection : List<EditorClassInfo>
     {
-        public EditorClassInfo this[string name] => Find(e => e.Name == name);
     }
 }

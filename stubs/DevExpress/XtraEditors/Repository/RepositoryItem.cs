@@ -14,9 +14,7 @@ namespace DevExpress.XtraEditors.Repository
         public string Name { get; set; }
         public BaseEdit OwnerEdit { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public bool ReadOnly { get; set; }
         public bool AutoHeight { get; set; } = true;
         public bool AllowFocused { get; set; } = true;

@@ -10,8 +10,5 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemButtonEdit
     {
-        public object DataSource { get; set; }
-        public string DisplayMember { get; set; }
-        public string ValueMember { get; set; }
     }
 }

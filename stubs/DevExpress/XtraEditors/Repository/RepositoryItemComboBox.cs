@@ -12,7 +12,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
-        public int DropDownRows { get; set; } = 7;
         public int DropDownItemHeight { get; set; }
         public AppearanceObjectHolder AppearanceDropDown { get; } = new AppearanceObjectHolder();
     }

@@ -11,6 +11,5 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
         public ScrollBars ScrollBars { get; set; }
-        public bool WordWrap { get; set; } = true;
     }
 }

@@ -10,6 +10,5 @@ namespace DevExpress.XtraEditors.TableLayout
 {
     public class TableDefinitionCollection<T> : List<T>
     {
-        public void AddRange(T[] items) { base.AddRange(items); }
     }
 }

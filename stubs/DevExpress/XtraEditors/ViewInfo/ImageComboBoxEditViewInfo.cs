@@ -10,7 +10,6 @@ namespace DevExpress.XtraEditors.ViewInfo
 {
     public class ImageComboBoxEditViewInfo
     {
-        public ImageComboBoxEditViewInfo(object editValue) { EditValue = editValue; }
         public object EditValue { get; }
     }
 }

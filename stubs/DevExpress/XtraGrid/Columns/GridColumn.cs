@@ -24,20 +24,16 @@ namespace DevExpress.XtraGrid.Columns
         public int Width { get; set; }
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
-        public object Tag { get; set; }
         public RepositoryItem ColumnEdit { get; set; }
         public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
         public ColumnSortMode SortMode { get; set; }
-        public int SortIndex { get; set; } = -1;
         public int GroupIndex { get; set; } = -1;
         public string FieldNameSortGroup { get; set; }
-        public FixedStyle Fixed { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public string GetCaption() { return string.IsNullOrEmpty(Caption) ? FieldName : Caption; }
         internal bool IsImageColumn() { return ColumnEdit is RepositoryItemPictureEdit; }
         internal bool IsCheckColumn() { return ColumnEdit is RepositoryItemCheckEdit || UnboundType == DevExpress.Data.UnboundColumnType.Boolean; }

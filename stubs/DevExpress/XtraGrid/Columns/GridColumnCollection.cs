@@ -19,7 +19,6 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn AddVisible(string fieldName, string caption) { var c = AddVisible(fieldName); c.Caption = caption; return c; }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
         public GridColumn ColumnByFieldName(string fieldName) { return Find(c => c.FieldName == fieldName); }
-        public GridColumn ColumnByName(string name) { return Find(c => c.Name == name); }
         public GridColumn this[string fieldName] => ColumnByFieldName(fieldName);
     }
 }

@@ -10,9 +10,6 @@ namespace DevExpress.XtraGrid.Columns
 {
     public class GridColumnImageOptions
     {
-        public Image Image { get; set; }
-        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
-        public StringAlignment Alignment { get; set; }
     }
 }

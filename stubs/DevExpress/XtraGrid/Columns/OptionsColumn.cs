@@ -12,7 +12,6 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AllowFocus { get; set; } = true;
         public DevExpress.Utils.DefaultBoolean AllowGroup { get; set; }
         public bool AllowSort { get; set; } = true;
         public bool AllowMove { get; set; } = true;

@@ -10,7 +10,6 @@ namespace DevExpress.XtraLayout.Utils
 {
     public struct Padding
     {
-        public Padding(int all) { Left = Right = Top = Bottom = all; }
         public Padding(int left, int right, int top, int bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
         public int Left { get; set; }
         public int Right { get; set; }

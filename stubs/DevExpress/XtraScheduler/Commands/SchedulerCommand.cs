@@ -14,12 +14,10 @@ namespace DevExpress.XtraScheduler.Commands {
 		public virtual SchedulerMenuItemId MenuId { get { return SchedulerMenuItemId.Custom; } }
 		public virtual SchedulerStringId MenuCaptionStringId { get { return default(SchedulerStringId); } }
 		public virtual SchedulerStringId DescriptionStringId { get { return default(SchedulerStringId); } }
-		public string MenuCaption { get { return SchedulerLocalizer.GetString(MenuCaptionStringId); } }
 		protected virtual System.Reflection.Assembly ImageResourceAssembly { get { return GetType().Assembly; } }
 		public virtual ICommandUIState CreateDefaultCommandUIState() { return new DefaultCommandUIState(); }
 		public void UpdateUIState(ICommandUIState state) { UpdateUIStateCore(state); }
 		protected virtual void UpdateUIStateCore(ICommandUIState state) { }
-		public bool CanExecute() { ICommandUIState state = CreateDefaultCommandUIState(); UpdateUIState(state); return state.Enabled; }
 		public void Execute() { ICommandUIState state = CreateDefaultCommandUIState(); UpdateUIState(state); if (state.Enabled) ForceExecute(state); }
 		public virtual void ForceExecute(ICommandUIState state) { ExecuteCore(); }
 		protected internal virtual void ExecuteCore() { }

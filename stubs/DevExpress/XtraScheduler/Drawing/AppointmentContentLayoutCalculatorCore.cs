@@ -8,7 +8,6 @@ namespace DevExpress.XtraScheduler.Drawing {
 		protected AppointmentContentLayoutCalculatorCore(ISupportAppointmentsBase viewInfo) { ViewInfo = viewInfo; }
 		protected internal ISupportAppointmentsBase ViewInfo { get; private set; }
 		public event AppointmentDisplayTextEventHandler InitAppointmentDisplayText { add { onInitAppointmentDisplayText += value; } remove { onInitAppointmentDisplayText -= value; } }
-		protected internal virtual void RaiseInitAppointmentDisplayText(AppointmentDisplayTextEventArgs e) { if (onInitAppointmentDisplayText != null) onInitAppointmentDisplayText(this, e); }
 		protected internal virtual void RaiseInitAppointmentImages(IAppointmentViewInfo aptViewInfo, TImageInfos imageInfos) { }
 		protected internal abstract IAppointmentFormatStringService GetFormatStringProvider();
 		protected internal abstract TImageInfos CreateImageInfoCollection();

@@ -16,7 +16,6 @@ namespace DevExpress.XtraScheduler.Drawing {
 		public NavigationButtonPainter Painter { get; private set; }
 		public bool MakeHorzOverlap { get; private set; }
 		public SchedulerCoordConverter CoordConverter { get { return Painter.CoordConverter; } }
-		public Rectangle CalculateButtonsArea(Resource resource) { return CalculateContainersBounds(FilterContainersByResource(ViewInfo.CellContainers, resource)); }
 		protected internal virtual SchedulerViewCellContainerCollection FilterContainersByResource(SchedulerViewCellContainerCollection containers, Resource resource) {
 			SchedulerViewCellContainerCollection result = new SchedulerViewCellContainerCollection();
 			result.AddRange(containers.Where(c => c.Resource == resource));

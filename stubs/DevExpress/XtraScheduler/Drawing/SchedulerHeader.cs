@@ -11,7 +11,6 @@ namespace DevExpress.XtraScheduler.Drawing {
 		public SchedulerHeader(BaseHeaderAppearance appearance) { Appearance = appearance; IsVisible = true; }
 		public BaseHeaderAppearance Appearance { get; private set; }
 		public string Caption { get; set; }
-		public Resource Resource { get; set; }
 		public bool IsVisible { get; set; }
 		public bool ShouldShowToolTip { get; set; }
 		public Rectangle TextBounds { get; set; }
@@ -57,7 +56,6 @@ namespace DevExpress.XtraScheduler.Drawing {
 		protected virtual void CalculateHeaderAppearances(SchedulerHeaderPainter painter) { SetAppearanceParameters(painter, Appearance.HeaderCaption, CalcActualSkinElementName(false)); }
 		protected void SetAppearanceParameters(SchedulerHeaderPainter painter, AppearanceObject appearance, string skinElementName) { SkinElementName = skinElementName; }
 		protected virtual SchedulerHeader CreateCloneInstance() { return new SchedulerHeader(Appearance); }
-		public SchedulerHeader Clone() { SchedulerHeader h = CreateCloneInstance(); h.Bounds = Bounds; h.Caption = Caption; h.Resource = Resource; h.IsVisible = IsVisible; return h; }
 		public bool IsDisposed { get; private set; }
 		protected virtual void Dispose(bool disposing) { IsDisposed = true; }
 		public void Dispose() { Dispose(true); }

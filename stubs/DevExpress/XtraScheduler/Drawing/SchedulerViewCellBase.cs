@@ -8,6 +8,5 @@ namespace DevExpress.XtraScheduler.Drawing {
 		public TimeInterval Interval { get; set; }
 		public Rectangle Bounds { get; set; }
 		public Rectangle ContentBounds { get; set; }
-		public Resource Resource { get; set; }
 	}
 }

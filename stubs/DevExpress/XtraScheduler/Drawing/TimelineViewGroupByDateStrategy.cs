@@ -3,6 +3,5 @@ using System;
 using DevExpress.XtraScheduler;
 namespace DevExpress.XtraScheduler.Drawing {
 	public class TimelineViewGroupByDateStrategy : TimelineViewGroupTypeStrategy {
-		public override SchedulerGroupType GroupType { get { return SchedulerGroupType.Date; } }
 	}
 }

@@ -3,6 +3,5 @@ using System;
 using DevExpress.XtraScheduler;
 namespace DevExpress.XtraScheduler.Drawing {
 	public class TimelineViewGroupByResourceStrategy : TimelineViewGroupTypeStrategy {
-		public override SchedulerGroupType GroupType { get { return SchedulerGroupType.Resource; } }
 	}
 }

@@ -3,6 +3,5 @@ using System;
 using DevExpress.XtraScheduler;
 namespace DevExpress.XtraScheduler.Drawing {
 	public class ViewGroupTypeStrategy {
-		public virtual SchedulerGroupType GroupType { get { return SchedulerGroupType.None; } }
 	}
 }

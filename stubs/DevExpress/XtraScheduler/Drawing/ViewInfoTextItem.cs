@@ -4,6 +4,5 @@ using DevExpress.Utils;
 namespace DevExpress.XtraScheduler.Drawing {
 	public class ViewInfoTextItem : ViewInfoItem, IViewInfoTextItem {
 		public string Text { get; set; }
-		public AppearanceObject Appearance { get; } = new AppearanceObject();
 	}
 }

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 namespace DevExpress.XtraScheduler.Native {
 	public class StorageActionQueue {
 		readonly Queue<Action> actions = new Queue<Action>();
-		public void Enqueue(Action action) { actions.Enqueue(action); }
-		public int Count { get { return actions.Count; } }
 		public void ForceRunAllQueuedActions() { while (actions.Count > 0) actions.Dequeue()(); }
 	}
 }

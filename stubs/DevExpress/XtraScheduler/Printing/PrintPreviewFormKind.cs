@@ -1,5 +1,5 @@
 // Stand-in for the print preview kind the scheduler options name.
 using System;
 namespace DevExpress.XtraScheduler.Printing {
-	public enum PrintPreviewFormKind { Bars, Ribbon }
+	public enum PrintPreviewFormKind { Bars }
 }

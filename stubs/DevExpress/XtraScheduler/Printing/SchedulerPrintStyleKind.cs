@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraScheduler.Printing.SchedulerPrintStyleKind.
 using System;
 namespace DevExpress.XtraScheduler.Printing {
-	public enum SchedulerPrintStyleKind { Default, Daily, Weekly, Monthly, TriFold, CalendarDetails, Memo }
+	public enum SchedulerPrintStyleKind { Default }
 }

@@ -2,7 +2,5 @@
 using System;
 namespace DevExpress.XtraScheduler.Services {
 	public interface IAppointmentFormatStringService {
-		string GetStartTimeFormat();
-		string GetEndTimeFormat();
 	}
 }

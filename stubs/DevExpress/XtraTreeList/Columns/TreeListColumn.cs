@@ -8,9 +8,5 @@ using System.Windows.Forms;
 namespace DevExpress.XtraTreeList.Columns {
     public class TreeListColumn : Component {
         public string FieldName { get; set; }
-        public string Caption { get; set; }
-        public bool Visible { get; set; } = true;
-        public int VisibleIndex { get; set; }
-        public int Width { get; set; } = 75;
     }
 }

@@ -14,16 +14,5 @@ namespace DevExpress.XtraTreeList.Internal {
         protected virtual ExpandAnimation CreateExpandAnimation() { return new ExpandAnimation(); }
         public ExpandAnimationBase CurrentAnimation { get; private set; }
         public bool InAnimation { get { return CurrentAnimation != null; } }
-        public bool Start(TreeListViewInfo viewInfo, TreeListNode node, bool expand) {
-            ExpandAnimationBase animation = expand ? (ExpandAnimationBase)CreateExpandAnimation() : CreateCollapseAnimation();
-            if(!animation.BeforeAnimation(viewInfo, node)) return false;
-            animation.PrepareAnimation(viewInfo);
-            CurrentAnimation = animation;
-            return true;
-        }
-        public void Stop() {
-            CurrentAnimation?.AfterAnimation();
-            CurrentAnimation = null;
-        }
     }
 }

@@ -13,7 +13,6 @@ namespace DevExpress.XtraTreeList.Nodes {
         protected internal TreeListNode(int id, TreeListNodes owner) { Id = id; this.owner = owner; }
         public int Id { get; private set; } = -1;
         public TreeList TreeList { get { return owner?.TreeList; } }
-        public TreeListNodes Owner { get { return owner; } }
         internal void SetOwner(TreeListNodes value) { owner = value; }
         protected virtual TreeListNodes CreateNodes(TreeList treeList) { return new TreeListNodes(treeList, this); }
         public TreeListNodes Nodes { get { return nodes ?? (nodes = CreateNodes(TreeList)); } }
@@ -25,13 +24,11 @@ namespace DevExpress.XtraTreeList.Nodes {
         public bool Visible { get; set; } = true;
         public object Tag { get; set; }
         public TreeListNode RootNode { get { var n = this; while(n.ParentNode != null) n = n.ParentNode; return n; } }
-        public TreeListNode LastNode { get { return nodes == null || nodes.Count == 0 ? null : nodes[nodes.Count - 1]; } }
         public TreeListNode PrevNode { get { int i = owner == null ? -1 : owner.IndexOf(this); return i > 0 ? owner[i - 1] : null; } }
         public TreeListNode NextNode { get { int i = owner == null ? -1 : owner.IndexOf(this); return i >= 0 && i < owner.Count - 1 ? owner[i + 1] : null; } }
         public TreeListNode PrevVisibleNode { get { return TreeList?.NodesIterator.GetPrevVisible(this); } }
         public TreeListNode NextVisibleNode { get { return TreeList?.NodesIterator.GetNextVisible(this); } }
         public bool HasAsParent(TreeListNode node) { for(var p = ParentNode; p != null; p = p.ParentNode) if(p == node) return true; return false; }
         public virtual void Assign(TreeListNode node) { if(node == null) return; Expanded = node.Expanded; Visible = node.Visible; Tag = node.Tag; }
-        public object GetValue(string fieldName) { return TreeList?.GetNodeValue(this, fieldName); }
     }
 }

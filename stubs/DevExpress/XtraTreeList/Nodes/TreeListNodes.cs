@@ -27,7 +27,6 @@ namespace DevExpress.XtraTreeList.Nodes {
         }
         public void Remove(TreeListNode node) { if(list.Remove(node)) node.SetOwner(null); }
         public int IndexOf(TreeListNode node) { return list.IndexOf(node); }
-        public void Clear() { list.Clear(); }
         public IEnumerator<TreeListNode> GetEnumerator() { return list.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }

@@ -12,12 +12,10 @@ namespace DevExpress.XtraTreeList.Painter {
     /// <summary>Paints a tree list view info: rows, then column headers.</summary>
     public class TreeListPainter : IDisposable {
         ExpandAnimator expandAnimator;
-        ElementPainters elementPainters;
         protected TreeListViewInfo ViewInfo { get; private set; }
         protected GraphicsCache Cache { get; private set; }
         protected ExpandAnimator ExpandAnimator { get { return expandAnimator ?? (expandAnimator = CreateExpandAnimator()); } }
         protected virtual ExpandAnimator CreateExpandAnimator() { return new ExpandAnimator(); }
-        public ElementPainters ElementPainters(PaintLink paintLink) { return elementPainters ?? (elementPainters = CreateElementPainters(paintLink)); }
         protected virtual ElementPainters CreateElementPainters(PaintLink paintLink) { return new ElementPainters(paintLink); }
         public PaintLink PaintLink { get; private set; }
         public void CreatePaintLink(TreeList treeList) { PaintLink = new PaintLink(treeList.ElementsLookAndFeel); }

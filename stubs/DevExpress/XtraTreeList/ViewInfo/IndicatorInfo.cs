@@ -8,6 +8,5 @@ using System.Windows.Forms;
 namespace DevExpress.XtraTreeList.ViewInfo {
     using DevExpress.Utils.Drawing;
     public class IndicatorInfo : ObjectInfoArgs {
-        public int ImageIndex { get; set; } = -1;
     }
 }

@@ -7,5 +7,5 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraTreeList.ViewInfo {
     [Flags]
-    public enum TreeNodeCellState { Dummy = 0, Even = 1, Odd = 2, Focused = 4, Selected = 8, Filter = 16 }
+    public enum TreeNodeCellState { Dummy = 0, Even = 1, Odd = 2, Filter = 16 }
 }

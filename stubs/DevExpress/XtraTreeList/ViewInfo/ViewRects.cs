@@ -9,6 +9,6 @@ namespace DevExpress.XtraTreeList.ViewInfo {
     public class ViewRects {
         public ViewRects(TreeListViewInfo viewInfo) { ViewInfo = viewInfo; }
         protected TreeListViewInfo ViewInfo { get; }
-        public Rectangle Window, Client, ScrollArea, ClipRectangle, IndicatorBounds, BandPanel, ColumnPanel, ActualColumnPanel, ActualBandPanel, Rows, Footer;
+        public Rectangle Window, Client, ScrollArea, ClipRectangle, IndicatorBounds, BandPanel, ColumnPanel, ActualColumnPanel, ActualBandPanel, Rows;
     }
 }

@@ -10,7 +10,6 @@ namespace DevExpress.XtraBars.Ribbon.ViewInfo
 {
     public class GalleryItemViewInfo
     {
-        public GalleryItemViewInfo(Rectangle bounds) { Bounds = bounds; }
         public Rectangle Bounds { get; }
     }
 }

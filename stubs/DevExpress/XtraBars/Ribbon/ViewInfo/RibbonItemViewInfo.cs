@@ -10,7 +10,6 @@ namespace DevExpress.XtraBars.Ribbon.ViewInfo
 {
     public class RibbonItemViewInfo
     {
-        public RibbonItemViewInfo(BarItemLink item, RibbonPageGroupViewInfo ownerPageGroup) { Item = item; OwnerPageGroup = ownerPageGroup; }
         public BarItemLink Item { get; }
         public RibbonPageGroupViewInfo OwnerPageGroup { get; }
     }

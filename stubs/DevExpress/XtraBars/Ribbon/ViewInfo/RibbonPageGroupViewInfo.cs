@@ -10,7 +10,6 @@ namespace DevExpress.XtraBars.Ribbon.ViewInfo
 {
     public class RibbonPageGroupViewInfo
     {
-        public RibbonPageGroupViewInfo(RibbonPageGroup pageGroup) { PageGroup = pageGroup; }
         public RibbonPageGroup PageGroup { get; }
     }
 }

@@ -15,8 +15,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridControl GridControl { get { return grid; } set { grid = value; } }
         public string Name { get; set; }
         public int DetailHeight { get; set; }
-        public string ViewCaption { get; set; }
-        public object Tag { get; set; }
         public virtual bool Editable => false;
         public event EventHandler Click;
         public event EventHandler DoubleClick;
@@ -29,13 +27,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual void OnMouseUp(MouseEventArgs e) { MouseUp?.Invoke(this, e); }
         internal virtual void OnKeyDown(KeyEventArgs e) { KeyDown?.Invoke(this, e); }
         public virtual void RefreshData() { grid?.RefreshDataSource(); }
-        public void LayoutChanged() { RefreshData(); }
-        public void Invalidate() { grid?.InvalidateRows(); }
-        public virtual void ShowPrintPreview() { GridPrinter.ShowPreview(this as ColumnView); }
-        public virtual void Print() { GridPrinter.Print(this as ColumnView); }
         public void BeginInit() { }
         public void EndInit() { }
-        public void BeginUpdate() { grid?.BeginUpdate(); }
-        public void EndUpdate() { grid?.EndUpdate(); }
     }
 }

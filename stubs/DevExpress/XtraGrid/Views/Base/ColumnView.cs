@@ -21,7 +21,6 @@ namespace DevExpress.XtraGrid.Views.Base
         protected ColumnView() { Columns = new GridColumnCollection(this); SortInfo = new GridColumnSortInfoCollection(this); }
         public GridColumnCollection Columns { get; }
         public GridColumnSortInfoCollection SortInfo { get; }
-        public string ActiveFilterString { get; set; }
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
@@ -89,10 +88,8 @@ namespace DevExpress.XtraGrid.Views.Base
             list.Insert(to, row);
             return true;
         }
-        public int DataRowCount => order.Count;
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < order.Count; }
         public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
-        public bool IsGroupRow(int rowHandle) { return false; }
         public int GetDataSourceRowIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? order[rowHandle] : -1; }
         public int GetRowHandle(int dataSourceIndex) { int i = order.IndexOf(dataSourceIndex); return i < 0 ? InvalidRowHandle : i; }
         public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? list[order[rowHandle]] : null; }
@@ -121,14 +118,8 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public int SelectedRowsCount => GetSelectedRows().Length;
         public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) { selected.Add(rowHandle); GridControl?.SetGridRowSelected(rowHandle, true); } }
-        public void UnselectRow(int rowHandle) { selected.Remove(rowHandle); GridControl?.SetGridRowSelected(rowHandle, false); }
-        public void ClearSelection() { foreach (var h in new List<int>(selected)) UnselectRow(h); }
-        public void SelectAll() { for (int i = 0; i < order.Count; i++) SelectRow(i); }
-        public bool IsRowSelected(int rowHandle) { return selected.Contains(rowHandle); }
         public void RefreshRow(int rowHandle) { GridControl?.InvalidateRows(); }
         public void FocusInvalidRow() { FocusedRowHandle = InvalidRowHandle; }
-        public void MoveFirst() { if (order.Count > 0) FocusedRowHandle = 0; }
-        public void MoveLast() { if (order.Count > 0) FocusedRowHandle = order.Count - 1; }
         public void MoveBy(int delta) { if (order.Count > 0) FocusedRowHandle = Math.Max(0, Math.Min(order.Count - 1, focused + delta)); }
         object GetListValue(int listIndex, GridColumn column)
         {
@@ -151,8 +142,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public object GetRowCellValue(int rowHandle, GridColumn column) { return IsValidRowHandle(rowHandle) ? GetListValue(order[rowHandle], column) : null; }
         public object GetRowCellValue(int rowHandle, string fieldName) { return GetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }); }
-        public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(focused, column); }
-        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(focused, fieldName); }
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
             if (!IsValidRowHandle(rowHandle) || column == null) return;
@@ -161,8 +150,6 @@ namespace DevExpress.XtraGrid.Views.Base
             else { var p = TypeDescriptor.GetProperties(row)[column.FieldName]; if (p != null && !p.IsReadOnly) p.SetValue(row, value); }
             RefreshRow(rowHandle);
         }
-        public void SetRowCellValue(int rowHandle, string fieldName, object value) { SetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }, value); }
-        public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(focused, column, value); }
         string FormatValue(int listIndex, GridColumn column) { return column.FormatValue(GetListValue(listIndex, column)); }
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
@@ -172,7 +159,6 @@ namespace DevExpress.XtraGrid.Views.Base
             CustomColumnDisplayText?.Invoke(this, e);
             return e.DisplayText;
         }
-        public string GetRowCellDisplayText(int rowHandle, string fieldName) { return GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }); }
         internal object GetCellValueForDisplay(int rowHandle, int shownColumn)
         {
             var cols = GetShownColumns();
@@ -201,12 +187,9 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public object DataSource => GridControl?.DataSource;
         public void DeleteSelectedRows() { var rows = GetSelectedRows(); var l = list; var items = new List<object>(); foreach (var h in rows) items.Add(GetRow(h)); foreach (var o in items) if (o != null && !l.IsReadOnly && !l.IsFixedSize) l.Remove(o); selected.Clear(); GridControl?.RefreshDataSource(); }
-        public void DeleteRow(int rowHandle) { var o = GetRow(rowHandle); if (o != null && !list.IsReadOnly && !list.IsFixedSize) list.Remove(o); GridControl?.RefreshDataSource(); }
         public void MoveNext() { MoveBy(1); }
-        public void MovePrev() { MoveBy(-1); }
         public int LocateByValue(string fieldName, object value) { for (int h = 0; h < order.Count; h++) { var v = GetRowCellValue(h, fieldName); if (Equals(v, value) || v != null && value != null && v.ToString() == value.ToString()) return h; } return InvalidRowHandle; }
         public void MakeRowVisible(int rowHandle) { GridControl?.ShowFocusedRow(rowHandle); }
-        public int GetFocusedDataSourceRowIndex() { return GetDataSourceRowIndex(focused); }
         public void CopyToClipboard() { var sb = new System.Text.StringBuilder(); var cols = GetShownColumns(); foreach (var h in GetSelectedRows()) { var cells = new List<string>(); foreach (var c in cols) cells.Add(GetRowCellDisplayText(h, c)); sb.AppendLine(string.Join("\t", cells)); } if (sb.Length > 0) Clipboard.SetText(sb.ToString()); }
     }
 }

@@ -11,6 +11,5 @@ namespace DevExpress.XtraGrid.Views.Base
     public class ViewPrintOptionsBase
     {
         public bool PrintPreview { get; set; }
-        public bool AutoWidth { get; set; } = true;
     }
 }

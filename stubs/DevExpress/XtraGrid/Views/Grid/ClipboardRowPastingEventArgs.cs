@@ -11,7 +11,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class ClipboardRowPastingEventArgs : CancelEventArgs
     {
         public Dictionary<object, object> Values { get; } = new Dictionary<object, object>();
-        public bool IsRowValid => true;
         public int RowHandle { get; set; }
         public Dictionary<DevExpress.XtraGrid.Columns.GridColumn, object> GetInvalidValues() { return invalid; }
         readonly Dictionary<DevExpress.XtraGrid.Columns.GridColumn, object> invalid = new Dictionary<DevExpress.XtraGrid.Columns.GridColumn, object>();

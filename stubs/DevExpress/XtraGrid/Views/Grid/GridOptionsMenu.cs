@@ -11,7 +11,5 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsMenu
     {
         public bool EnableColumnMenu { get; set; } = true;
-        public bool EnableFooterMenu { get; set; } = true;
-        public bool EnableGroupPanelMenu { get; set; } = true;
     }
 }

@@ -11,6 +11,5 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsNavigation
     {
         public bool EnterMoveNextColumn { get; set; }
-        public bool AutoMoveRowFocus { get; set; }
     }
 }

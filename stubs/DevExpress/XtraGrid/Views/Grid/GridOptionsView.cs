@@ -16,13 +16,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool RowAutoHeight { get; set; }
         public bool ShowIndicator { get; set; } = true;
         public bool ShowColumnHeaders { get; set; } = true;
-        public bool ShowViewCaption { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
-        public bool ShowFooter { get; set; }
-        public bool ShowHorizontalLines { get; set; } = true;
-        public bool ShowVerticalLines { get; set; } = true;
         public NewItemRowPosition NewItemRowPosition { get; set; }
         public DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode ShowFilterPanelMode { get; set; }
-        public DevExpress.Utils.DefaultBoolean ShowPreviewRowLines { get; set; }
     }
 }

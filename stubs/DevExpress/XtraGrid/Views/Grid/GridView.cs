@@ -13,7 +13,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridView : ColumnView
     {
         public GridView() { }
-        public GridView(GridControl grid) { GridControl = grid; }
         public ViewAppearances Appearance { get; } = new ViewAppearances();
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
@@ -56,12 +55,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             int row = GridControl?.RowAt(point) ?? -1;
             return new ViewInfo.GridHitInfo(row < 0 ? InvalidRowHandle : row, GridControl?.ColumnAt(point), point);
         }
-        public ViewInfo.GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
-        public void BestFitColumns() { }
-        public void ShowEditor() { }
-        public void CloseEditor() { }
         public bool PostEditor() { return true; }
         public bool UpdateCurrentRow() { return true; }
         public int GroupCount { get; set; }

@@ -11,7 +11,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class GroupLevelStyleEventArgs : EventArgs
     {
-        public GroupLevelStyleEventArgs(int level, AppearanceObject style) { Level = level; LevelAppearance = style; }
         public int Level { get; }
         public AppearanceObject LevelAppearance { get; }
     }

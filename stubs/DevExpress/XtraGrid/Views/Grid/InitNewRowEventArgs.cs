@@ -10,7 +10,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class InitNewRowEventArgs : EventArgs
     {
-        public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
         public int RowHandle { get; }
     }
 }

@@ -14,7 +14,5 @@ namespace DevExpress.XtraGrid.Views.Grid
         public PopupMenuShowingEventArgs(GridHitInfo hitInfo, Point point) { HitInfo = hitInfo; Point = point; }
         public GridHitInfo HitInfo { get; }
         public Point Point { get; }
-        public DevExpress.XtraGrid.Menu.GridViewMenu Menu { get; set; }
-        public bool Allow { get; set; } = true;
     }
 }

@@ -14,7 +14,6 @@ namespace DevExpress.XtraGrid.Views.Tile
         public string Name { get; set; }
         public TableDefinitionCollection<TableColumnDefinition> Columns { get; } = new TableDefinitionCollection<TableColumnDefinition>();
         public TableDefinitionCollection<TableRowDefinition> Rows { get; } = new TableDefinitionCollection<TableRowDefinition>();
-        public TableDefinitionCollection<TableSpan> Spans { get; } = new TableDefinitionCollection<TableSpan>();
         public TileViewItemElementCollection Elements { get; } = new TileViewItemElementCollection();
     }
 }

@@ -10,7 +10,5 @@ namespace DevExpress.XtraGrid.Views.Tile
 {
     public class ItemTemplateCollection : List<ItemTemplate>
     {
-        public void AddRange(ItemTemplate[] items) { base.AddRange(items); }
-        public ItemTemplate this[string name] => Find(t => t.Name == name);
     }
 }

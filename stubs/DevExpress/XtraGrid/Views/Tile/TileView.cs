@@ -14,14 +14,12 @@ namespace DevExpress.XtraGrid.Views.Tile
     public class TileView : ColumnView
     {
         public TileView() { }
-        public TileView(GridControl grid) { GridControl = grid; }
         public TileViewAppearances Appearance { get; } = new TileViewAppearances();
         public TileViewOptionsTiles OptionsTiles { get; } = new TileViewOptionsTiles();
         public TileViewOptionsView OptionsView { get; } = new TileViewOptionsView();
         public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
         public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
         public TileViewOptionsDragDrop OptionsDragDrop { get; } = new TileViewOptionsDragDrop();
-        public ViewPrintOptionsBase OptionsPrint { get; } = new ViewPrintOptionsBase();
         public TileViewColumns ColumnSet { get; } = new TileViewColumns();
         public TileViewItemElementCollection TileTemplate { get; } = new TileViewItemElementCollection();
         public TableDefinitionCollection<TableColumnDefinition> TileColumns { get; } = new TableDefinitionCollection<TableColumnDefinition>();
@@ -58,7 +56,6 @@ namespace DevExpress.XtraGrid.Views.Tile
             if (e.Button == MouseButtons.Right && GridControl != null) { int row = GridControl.RowAt(e.Location); if (row >= 0) ItemRightClick?.Invoke(this, new TileViewItemClickEventArgs(ItemOf(row))); }
         }
         public TileViewHitInfo CalcHitInfo(Point point) { int row = GridControl?.RowAt(point) ?? -1; return new TileViewHitInfo(row < 0 ? InvalidRowHandle : row, row < 0 ? null : new TileViewItem(this, row), point); }
-        public TileViewHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
         public int Position { get; set; }
     }
 }

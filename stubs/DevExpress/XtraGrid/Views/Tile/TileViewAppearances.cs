@@ -11,10 +11,7 @@ namespace DevExpress.XtraGrid.Views.Tile
 {
     public class TileViewAppearances : DevExpress.XtraGrid.Views.Base.ViewAppearances
     {
-        public AppearanceObject ItemNormal { get; } = new AppearanceObject();
         public AppearanceObject ItemSelected { get; } = new AppearanceObject();
-        public AppearanceObject ItemFocused { get; } = new AppearanceObject();
-        public AppearanceObject ItemHovered { get; } = new AppearanceObject();
         public AppearanceObject GroupText { get; } = new AppearanceObject();
     }
 }

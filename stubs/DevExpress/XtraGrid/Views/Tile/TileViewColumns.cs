@@ -13,7 +13,5 @@ namespace DevExpress.XtraGrid.Views.Tile
     {
         public GridColumn GroupColumn { get; set; }
         public GridColumn CheckedColumn { get; set; }
-        public GridColumn BackgroundImageColumn { get; set; }
-        public GridColumn EnabledColumn { get; set; }
     }
 }

@@ -10,6 +10,5 @@ namespace DevExpress.XtraGrid.Views.Tile
 {
     public class TileViewItemElementCollection : List<TileViewItemElement>
     {
-        public void AddRange(TileViewItemElement[] items) { base.AddRange(items); }
     }
 }

@@ -11,6 +11,5 @@ namespace DevExpress.XtraGrid.Views.Tile
     public class TileViewOptionsView
     {
         public BackgroundColorMode BackgroundColorMode { get; set; }
-        public bool ShowViewCaption { get; set; }
     }
 }

@@ -10,9 +10,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
     public class GridGroupRowInfo
     {
-        public string GroupText { get; set; }
-        public int RowHandle { get; set; }
-        public int Level { get; set; }
         public DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
     }
 }

@@ -16,8 +16,5 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridColumn Column { get; }
         public Point HitPoint { get; }
         public bool InRow => RowHandle >= 0;
-        public bool InRowCell => RowHandle >= 0 && Column != null;
-        public bool InDataRow => RowHandle >= 0;
-        public bool InGroupRow => false;
     }
 }
