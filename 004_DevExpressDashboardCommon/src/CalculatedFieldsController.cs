@@ -38,7 +38,7 @@ namespace DevExpress.DashboardCommon {
 			CalculatedFieldsChanged?.Invoke(this, EventArgs.Empty);
 		}
 		public void ClearTypesCache() { typesCache.Clear(); }
-		public bool GetIsCalculatedFieldValid(CalculatedField field) { return QueryExpressionType(field).Type != null; }
+		public bool GetIsCalculatedFieldValid(CalculatedField field) { return QueryExpressionType(field).Validity.IsValid; }
 		// Without the criteria engine, a well-formed expression is taken as an object-typed one.
 		public InferredType QueryExpressionType(string expression, string dataMember, string name) {
 			string key = dataMember + "\n" + name + "\n" + expression;

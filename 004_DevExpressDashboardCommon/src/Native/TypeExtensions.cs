@@ -2,6 +2,7 @@
 using System;
 namespace DevExpress.DashboardCommon.Native {
 	public static class TypeExtensions {
+		public static Type GetUnderlyingType(this Type type) { return type == null ? null : Nullable.GetUnderlyingType(type); }
 		static Type Underlying(Type type) {
 			return type == null ? null : Nullable.GetUnderlyingType(type) ?? type;
 		}

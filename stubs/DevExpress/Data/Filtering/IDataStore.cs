@@ -3,5 +3,6 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.Data.Filtering {
 	public interface IDataStore {
+		DevExpress.PivotGrid.ServerMode.SelectedData SelectData(params DevExpress.Xpo.DB.SelectStatement[] selects);
 	}
 }

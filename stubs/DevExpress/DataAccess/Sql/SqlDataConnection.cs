@@ -10,5 +10,6 @@ namespace DevExpress.DataAccess.Sql {
 		}
 		public string Name { get; set; }
 		public DataConnectionParametersBase ConnectionParameters { get; set; }
+		public DevExpress.Data.Filtering.IDataStore DataStore { get; set; }
 	}
 }

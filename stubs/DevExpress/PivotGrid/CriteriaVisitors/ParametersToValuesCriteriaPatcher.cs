@@ -7,6 +7,7 @@ namespace DevExpress.PivotGrid.CriteriaVisitors {
 			Parameters = parameters;
 			ReplaceParameters = replaceParameters;
 		}
+		public ParametersToValuesCriteriaPatcher(IEnumerable<IParameter> parameters, bool replaceParameters) : this(new List<IParameter>(parameters ?? new IParameter[0]), replaceParameters) { }
 		public IList<IParameter> Parameters { get; private set; }
 		public bool ReplaceParameters { get; private set; }
 	}

@@ -8,5 +8,6 @@ namespace DevExpress.PivotGrid.ServerMode {
 		}
 		public CriteriaOperator Criteria { get; set; }
 		public string Name { get; set; }
+		public static string GetDataName(int index) { return "Data" + index.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 	}
 }

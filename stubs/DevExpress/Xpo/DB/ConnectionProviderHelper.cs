@@ -4,5 +4,6 @@ using System.Collections.Generic;
 namespace DevExpress.Xpo.DB {
 	public static class ConnectionProviderHelper {
 		public static readonly Dictionary<Type, string> DatabaseNames = new Dictionary<Type, string>();
+		public static string EncloseAlias(string alias, string lead, string end) { return lead + alias + end; }
 	}
 }

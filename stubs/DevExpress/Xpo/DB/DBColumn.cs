@@ -3,6 +3,7 @@ using System;
 namespace DevExpress.Xpo.DB {
 	public class DBColumn {
 		public string Name { get; set; }
+		public DBColumnType ColumnType { get; set; }
 		public static Type GetType(DBColumnType type) {
 			switch(type) {
 				case DBColumnType.Boolean: return typeof(bool);

@@ -9,5 +9,7 @@ namespace DevExpress.Xpo.DB {
 		public List<CriteriaOperator> Operands { get; } = new List<CriteriaOperator>();
 		public List<CriteriaOperator> GroupProperties { get; } = new List<CriteriaOperator>();
 		public List<SortingColumn> SortProperties { get; } = new List<SortingColumn>();
+		public int TopSelectedRecords { get; set; }
+		public int SkipSelectedRecords { get; set; }
 	}
 }

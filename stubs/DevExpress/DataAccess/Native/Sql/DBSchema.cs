@@ -3,5 +3,7 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.Native.Sql {
 	public class DBSchema {
+		public DBTable[] Tables { get; set; }
+		public DBTable[] Views { get; set; }
 	}
 }

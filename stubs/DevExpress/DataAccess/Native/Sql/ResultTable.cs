@@ -3,5 +3,6 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.Native.Sql {
 	public class ResultTable {
+		public List<DevExpress.DataAccess.Native.Sql.ConnectionProviders.ResultColumn> Columns { get; } = new List<DevExpress.DataAccess.Native.Sql.ConnectionProviders.ResultColumn>();
 	}
 }

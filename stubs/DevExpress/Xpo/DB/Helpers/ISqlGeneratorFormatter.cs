@@ -5,5 +5,6 @@ namespace DevExpress.Xpo.DB.Helpers {
 		string FormatColumn(string columnName);
 		string FormatBinary(BinaryOperatorType operatorType, string leftOperand, string rightOperand);
 		string FormatUnary(UnaryOperatorType operatorType, string operand);
+		string GetParameterName(OperandValue parameter, int index, ref bool createParameter);
 	}
 }

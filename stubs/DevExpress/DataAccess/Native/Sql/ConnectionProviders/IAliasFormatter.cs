@@ -3,5 +3,7 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.Native.Sql.ConnectionProviders {
 	public interface IAliasFormatter {
+		string AliasLead { get; }
+		string AliasEnd { get; }
 	}
 }

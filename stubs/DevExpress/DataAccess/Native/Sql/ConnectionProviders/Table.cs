@@ -1,7 +1,7 @@
-// Stand-in for DevExpress.DataAccess.Native.Sql.ConnectionProviders.Table: the members the parts call.
+// Stand-in for DevExpress.DataAccess.Native.Sql.ConnectionProviders.Table: a table of a select query (name and alias).
 using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.Native.Sql.ConnectionProviders {
-	public class Table {
+	public class Table : AliasedBase {
 	}
 }
