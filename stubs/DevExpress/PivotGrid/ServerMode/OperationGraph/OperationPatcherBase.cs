@@ -9,6 +9,10 @@ namespace DevExpress.PivotGrid.ServerMode.OperationGraph {
 		public OperationPatcherBase() { TablesReplacer = new LinkReplacer(this); }
 		public SelectCriteriaPatcherBase TablesReplacer { get; }
 		public void AddTableReplacement(OperationBase source, OperationBase target) { tables[source] = target; }
+		protected OperationBase MakeFilterAction(OperationBase oldSource, OperationBase newSource, System.Func<OperationBase> action) {
+			AddTableReplacement(oldSource, newSource);
+			return action();
+		}
 		public virtual OperationBase Visit(SourceTableOperation sourceTable) { return sourceTable; }
 		public virtual OperationBase Visit(MakeGroupingOperation grouping) {
 			MakeGroupingOperation result = new MakeGroupingOperation(grouping.Operation.Accept(this));

@@ -1,7 +1,0 @@
-// Stand-in for DevExpress.PivotGrid.ServerMode.OperationGraph.AggrcOperandQuery: the members the parts call.
-using System;
-using System.Collections.Generic;
-namespace DevExpress.PivotGrid.ServerMode.OperationGraph {
-	public class AggrcOperandQuery {
-	}
-}
