@@ -4,7 +4,14 @@ namespace DevExpress.Skins {
 	public static class SchedulerSkins {
 		public const string SkinDependency = "Dependency";
 		public const string SkinHeader = "Header", SkinTabArea = "TabArea", SkinTabAreaSeparator = "TabAreaSeparator";
-		public const string OptUseAppointmentColorization = "UseAppointmentColorization";
+		public const string SkinAppointment = "Appointment", SkinAppointmentBorder = "AppointmentBorder", SkinAppointmentContent = "AppointmentContent";
+		public const string SkinAppointmentLeftBorder = "AppointmentLeftBorder", SkinAppointmentRightBorder = "AppointmentRightBorder";
+		public const string SkinAppointmentNoLeftBorder = "AppointmentNoLeftBorder", SkinAppointmentNoRightBorder = "AppointmentNoRightBorder";
+		public const string SkinAppointmentSameDayContent = "AppointmentSameDayContent", SkinAppointmentSameDayLeftBorder = "AppointmentSameDayLeftBorder", SkinAppointmentSameDayRightBorder = "AppointmentSameDayRightBorder";
+		public const string SkinAppointmentBottomShadow = "AppointmentBottomShadow", SkinAppointmentRightShadow = "AppointmentRightShadow";
+		public const string PropBaseColor = "BaseColor", AppointmentAlternateForeColor = "AppointmentAlternateForeColor", AppointmentAlternateForeColorThreshold = "AppointmentAlternateForeColorThreshold";
+		public const string OptAppointmentHorizontalStatusLineHeight = "AppointmentHorizontalStatusLineHeight", OptAppointmentVerticalStatusLineWidth = "AppointmentVerticalStatusLineWidth";
+		public const string OptCanAdjustAppointmentForeColor = "CanAdjustAppointmentForeColor", OptUseAppointmentColorization = "UseAppointmentColorization";
 		public const string OptTabHeaderDownGrow = "TabHeaderDownGrow", OptTabHeaderHGrow = "TabHeaderHGrow", OptTabRowIndentFar = "TabRowIndentFar", OptTabRowIndentNear = "TabRowIndentNear";
 		public const string OptTabSelectedHeaderDownGrow = "TabSelectedHeaderDownGrow", OptTabSelectedHeaderHGrow = "TabSelectedHeaderHGrow", OptTabSelectedHeaderUpGrow = "TabSelectedHeaderUpGrow";
 		public static Skin GetSkin(ISkinProvider provider) {

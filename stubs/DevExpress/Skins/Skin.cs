@@ -25,6 +25,7 @@ namespace DevExpress.Skins {
 			elements[elementName] = element;
 			return element;
 		}
+		public SkinElement GetOrAddElement(string elementName) { lock (elements) return this[elementName] ?? AddElement(elementName); }
 		/// <summary>The system look: a form element in control colours and the window text colour.</summary>
 		public static Skin Default { get; } = CreateDefault();
 		static Skin CreateDefault() {

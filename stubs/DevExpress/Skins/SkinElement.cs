@@ -15,8 +15,10 @@ namespace DevExpress.Skins {
 		public SkinProperties Properties { get; private set; }
 		public SkinPaddingEdges ContentMargins { get; set; }
 		public SkinImage Image { get; set; } = new SkinImage();
+		public bool HasImage { get { return Image != null && Image.Image != null; } }
 		public SkinOffset Offset { get; } = new SkinOffset();
 		public Size Size { get; set; }
 		public Size MinSize { get; set; }
+		public bool AllowCacheRenderImage { get; set; }
 	}
 }

@@ -8,6 +8,9 @@ namespace DevExpress.Skins {
 		public SkinElement Element { get; private set; }
 		public int ImageIndex { get; set; } = -1;
 		public SkinImagePart AllowedParts { get; set; } = SkinImagePart.All;
+		public bool RightToLeft { get; set; }
+		public bool UseBorderLeft { get; set; } = true;
+		public bool UseBorderRight { get; set; } = true;
 		public Color BackColor { get; set; }
 	}
 }

@@ -13,5 +13,6 @@ namespace DevExpress.Skins {
 		public int Bottom { get; set; }
 		public int Width { get { return Left + Right; } }
 		public int Height { get { return Top + Bottom; } }
+		public bool IsEmpty { get { return Left == 0 && Top == 0 && Right == 0 && Bottom == 0; } }
 	}
 }

@@ -18,6 +18,7 @@ namespace DevExpress.XtraBars
         public int DockCol { get; set; }
         public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; }
+        public Point FloatLocation { get; set; }
         public BarCanDockStyle CanDockStyle { get; set; }
         public BarOptions OptionsBar { get; } = new BarOptions();
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();

@@ -8,6 +8,8 @@ namespace DevExpress.Utils.Paint {
 			SizeF size = graphics.MeasureString(text ?? string.Empty, font, Math.Max(1, maxWidth), format);
 			return new Size((int)Math.Ceiling(size.Width), (int)Math.Ceiling(size.Height));
 		}
+		public void FillPolygon(Graphics g, Brush brush, Point[] points) { g.FillPolygon(brush, points); }
+		public void FillPolygon(DevExpress.Utils.Drawing.GraphicsCache cache, Color color, Point[] points) { cache.Graphics.FillPolygon(cache.GetSolidBrush(color), points); }
 		/// <summary>A matrix that turns the color from into the color to (scaling each channel).</summary>
 		public static ColorMatrix GetColorMatrix(Color from, Color to) {
 			float Ratio(byte a, byte b) { return a == 0 ? 1f : b / (float)a; }

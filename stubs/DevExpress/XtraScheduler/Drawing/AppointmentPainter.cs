@@ -3,6 +3,8 @@ using System;
 namespace DevExpress.XtraScheduler.Drawing {
 	public class AppointmentPainter : BorderObjectPainter {
 		public AppointmentPainter(bool isRightToLeft) : base(isRightToLeft) { }
+		public virtual bool ShouldCacheSkinElementInfos { get { return false; } }
+		public virtual bool ShowAppointmentShadow { get { return false; } }
 		public virtual int LeftPadding { get { return 1; } }
 		public virtual int RightPadding { get { return 1; } }
 		public virtual int TopPadding { get { return 1; } }

@@ -20,6 +20,7 @@ namespace DevExpress.XtraScheduler.Drawing {
 		public ViewInfoItemCollection Items { get; private set; }
 		public AppearanceObject Appearance { get; private set; }
 		public bool Selected { get; set; }
+		public bool SameDay { get { return Appointment.SameDay; } }
 		public Color ResourceColor { get; set; }
 		public string ToolTipText { get; set; }
 		public virtual string DisplayText { get { return Appointment.Subject ?? string.Empty; } }

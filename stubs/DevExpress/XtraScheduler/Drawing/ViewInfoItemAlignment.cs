@@ -1,5 +1,5 @@
 // Stand-in for item alignments.
 using System;
 namespace DevExpress.XtraScheduler.Drawing {
-	public enum ViewInfoItemAlignment { Left, Right }
+	public enum ViewInfoItemAlignment { Left, Right, Top, Bottom, LeftTop, RightTop, LeftBottom }
 }

@@ -4,5 +4,6 @@ using DevExpress.Utils;
 namespace DevExpress.XtraScheduler.Drawing {
 	public class ViewInfoTextItem : ViewInfoItem, IViewInfoTextItem {
 		public string Text { get; set; }
+		public AppearanceObject Appearance { get; } = new AppearanceObject();
 	}
 }

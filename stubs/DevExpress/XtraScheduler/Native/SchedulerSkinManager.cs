@@ -5,6 +5,7 @@ using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 namespace DevExpress.XtraScheduler.Native {
 	public static class SchedulerSkinManager {
+		public static readonly object GlobalLock = new object();
 		static readonly Dictionary<string, object> cache = new Dictionary<string, object>();
 		public static T GetOrLoadSkinValue<T>(UserLookAndFeel lookAndFeel, string name, Func<Skin, T> loader) {
 			Skin skin = SchedulerSkins.GetSkin(lookAndFeel);

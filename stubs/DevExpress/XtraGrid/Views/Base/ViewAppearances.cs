@@ -12,6 +12,8 @@ namespace DevExpress.XtraGrid.Views.Base
     public class ViewAppearances
     {
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();
+        public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject GroupRow { get; } = new AppearanceObject();
+        public AppearanceObject Preview { get; } = new AppearanceObject();
     }
 }

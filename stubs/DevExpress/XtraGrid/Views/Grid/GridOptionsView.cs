@@ -19,5 +19,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ColumnAutoWidth { get; set; } = true;
         public NewItemRowPosition NewItemRowPosition { get; set; }
         public DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public DevExpress.Utils.DefaultBoolean ShowPreviewRowLines { get; set; }
     }
 }
