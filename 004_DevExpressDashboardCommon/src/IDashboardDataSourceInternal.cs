@@ -19,6 +19,10 @@ namespace DevExpress.DashboardCommon {
 		event EventHandler<NameChangedEventArgs> NameChanged;
 		event EventHandler CaptionChanged;
 		event EventHandler<DataSourceChangedEventArgs> DataSourceFilterChanged;
+		event EventHandler<DataProcessingModeChangedEventArgs> DataProcessingModeChanged;
+		EFDataSourceInfo GetEFDataSourceInfo(string dataMember);
+		OlapDataSourceModelInfo GetOlapDataSourceModel();
+		SqlServerModeDataSourceModelInfo GetQueryExecutorData(string dataMember);
 		IPivotGridDataSource GetPivotDataSource(string dataMember);
 		void CreateFileStorage(string queryName, string fileName, CreateFileStorageContext context);
 		IDataFlowStorage GetStorage(string dataMember);

@@ -6,6 +6,10 @@ namespace DevExpress.DashboardCommon {
 	public class PickManager : DevExpress.DashboardCommon.Native.IPickManager {
 		readonly HashSet<DataNode> expandedNodes = new HashSet<DataNode>();
 		public DataNode RootNode { get; set; }
+		public PickManager() { }
+		public PickManager(object dataSource, bool expandNodes) { DataSource = dataSource; }
+		public object DataSource { get; private set; }
+		public DataNode Root { get { return RootNode; } }
 		DevExpress.Data.Browsing.Design.INode DevExpress.DashboardCommon.Native.IPickManager.RootNode { get { return RootNode; } }
 		// The tree holds no field types: the caller falls back to its own default.
 		Type DevExpress.DashboardCommon.Native.IPickManager.GetFieldSourceType(string fieldName) { return null; }

@@ -75,7 +75,7 @@ namespace DevExpress.DashboardCommon.Native {
             }
             return Expand(fieldName, criteria, parameters, calculatedFieldsExpressions, replaceParameters);
         }
-        public static VisitedCriteriaOperator Expand(string fieldName, string expression, IEnumerable<IParameter> parameters, ICalculatedFieldsExpressionsProvider calculatedFieldsExpressions, bool replaceParameters) {
+        public static VisitedCriteriaOperator Expand(string fieldName, string expression, IEnumerable<IParameter> parameters, ICalculatedFieldsExpressionsProvider calculatedFieldsExpressions, bool replaceParameters = true) {
             // A valid parse that produces no criteria is returned as it is.
             VisitedCriteriaOperator visitedCriteria = ParseExpresssion(expression, true);
             if(!visitedCriteria.Validity.IsValid || visitedCriteria.Criteria == null)

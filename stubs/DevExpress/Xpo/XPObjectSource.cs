@@ -14,6 +14,7 @@ namespace DevExpress.Xpo {
 		public CriteriaOperator Filter { get; set; }
 		public XPClassInfo EntityType { get; set; }
 		public XPObjectSourcePropertiesCollection Properties { get; } = new XPObjectSourcePropertiesCollection();
+		public string Base64 { get; set; }
 		public event EventHandler BeforeFill;
 		public event EventHandler AfterFill;
 		public virtual void Fill(IEnumerable<IParameter> sourceParameters) {

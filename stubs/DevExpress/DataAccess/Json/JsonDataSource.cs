@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.DataAccess.Json.JsonDataSource: a data source component that keeps its own services.
+// Stand-in for DevExpress.DataAccess.Json.JsonDataSource: a data source component that keeps its own services and lists its rows (reading JSON is not part of the stand-in).
 using System;
 using System.ComponentModel;
 using System.ComponentModel.Design;
@@ -6,7 +6,11 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using DevExpress.Data;
 namespace DevExpress.DataAccess.Json {
-	public class JsonDataSource : Component, IServiceContainer {
+	public class JsonDataSource : Component, IServiceContainer, System.Collections.IEnumerable, ITypedList {
+		protected List<object> Rows { get; } = new List<object>();
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return Rows.GetEnumerator(); }
+		PropertyDescriptorCollection ITypedList.GetItemProperties(PropertyDescriptor[] listAccessors) { return Rows.Count == 0 ? new PropertyDescriptorCollection(null) : TypeDescriptor.GetProperties(Rows[0]); }
+		string ITypedList.GetListName(PropertyDescriptor[] listAccessors) { return Name; }
 		readonly ServiceContainer services = new ServiceContainer();
 		public virtual string Name { get; set; }
 		public string RootElement { get; set; }

@@ -2,6 +2,8 @@
 using DevExpress.Data.Filtering;
 namespace DevExpress.PivotGrid.Criteria {
 	public static class CriteriaUtils {
+		// Marks criteria for conditional grouping in a select; the stand-in hands the criteria on as they are.
+		public static CriteriaOperator WrapSelectGroupConditionalCriteria(CriteriaOperator criteria) { return criteria; }
 		public static CriteriaOperator ToDouble(CriteriaOperator operand) { return new FunctionOperator(FunctionOperatorType.ToDouble, operand); }
 		public static CriteriaOperator WindowTotal(CriteriaOperator operand) { return new FunctionOperator("Total", operand); }
 		public static CriteriaOperator Abs(CriteriaOperator operand) { return new FunctionOperator(FunctionOperatorType.Abs, operand); }

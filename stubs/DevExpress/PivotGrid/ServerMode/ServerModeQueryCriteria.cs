@@ -4,10 +4,8 @@ using DevExpress.Xpo.DB;
 using System;
 using System.Collections.Generic;
 namespace DevExpress.PivotGrid.ServerMode {
-	public class ServerModeQueryCriteria {
-		readonly List<CriteriaColumn> grouping = new List<CriteriaColumn>();
+	public class ServerModeQueryCriteria : ServerModeQueryCriteriaBase {
 		readonly List<CriteriaColumn> aggregates = new List<CriteriaColumn>();
-		public List<CriteriaColumn> Grouping { get { return grouping; } }
 		public List<CriteriaColumn> Aggregates { get { return aggregates; } }
 		public List<SortingColumn> Sort { get; } = new List<SortingColumn>();
 		public CriteriaOperator Filter { get; set; }

@@ -1,7 +1,8 @@
-// Stand-in for DevExpress.PivotGrid.ServerMode.Queryable.CriteriaSyntax: the members the parts call.
+// Stand-in for DevExpress.PivotGrid.ServerMode.Queryable.CriteriaSyntax: flags for the criteria constructs a query executor supports.
 using System;
-using System.Collections.Generic;
 namespace DevExpress.PivotGrid.ServerMode.Queryable {
-	public class CriteriaSyntax {
+	[Flags]
+	public enum CriteriaSyntax {
+		None = 0
 	}
 }

@@ -30,6 +30,8 @@ namespace DevExpress.PivotGrid.ServerMode.Queryable {
 		List<object> IPivotQueryExecutor.GetQueryResult(NestedSummaryServerModeQueryCriteria query) { throw NoEngine(); }
 		IPivotQueryResult IPivotQueryExecutor.GetQueryResult(ServerModeQueryCriteria query, CancellationToken cancellationToken) { throw NoEngine(); }
 		IEnumerable IPivotQueryExecutor.GetTypedQueryResult(ServerModeQueryCriteria query, CancellationToken cancellationToken) { throw NoEngine(); }
+		// Columns come from the field nodes of a data tree; the stand-in's nodes carry no field names or types, so no columns are listed.
+		public static IEnumerable<DevExpress.Data.Filtering.ServerModeColumnModel> CreateColumns(DevExpress.Data.Browsing.Design.INode root, string prefix, string tablePrefix, bool caseSensitive, bool useAliases) { return new DevExpress.Data.Filtering.ServerModeColumnModel[0]; }
 		static NotSupportedException NoEngine() { return new NotSupportedException("Running server-mode queries needs the pivot engine, which this stand-in does not include."); }
 	}
 }

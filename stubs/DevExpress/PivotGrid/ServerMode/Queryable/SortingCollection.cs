@@ -2,6 +2,6 @@
 using System;
 using System.Collections.Generic;
 namespace DevExpress.PivotGrid.ServerMode.Queryable {
-	public class SortingCollection {
+	public class SortingCollection : System.Collections.Generic.List<SortProperty> {
 	}
 }

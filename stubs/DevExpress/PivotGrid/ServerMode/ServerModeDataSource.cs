@@ -1,7 +1,8 @@
-// Stand-in for DevExpress.PivotGrid.ServerMode.Queryable.ServerModeDataSource: a pivot data source that sends its queries to a query executor.
+// Stand-in for DevExpress.PivotGrid.ServerMode.ServerModeDataSource: a pivot data source that sends its queries to a query executor.
 using System;
 using DevExpress.Data;
-namespace DevExpress.PivotGrid.ServerMode.Queryable {
+using DevExpress.PivotGrid.ServerMode.Queryable;
+namespace DevExpress.PivotGrid.ServerMode {
 	public class ServerModeDataSource : IPivotGridDataSource, IDisposable {
 		public ServerModeDataSource(IPivotQueryExecutor exec) : this(exec, false) { }
 		public ServerModeDataSource(IPivotQueryExecutor exec, bool caseSensitiveDataBinding) {

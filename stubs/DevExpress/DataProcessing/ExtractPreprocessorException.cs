@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.DataProcessing.ExtractPreprocessorException: reading data into an extract failed.
+using System;
+namespace DevExpress.DataProcessing {
+	public class ExtractPreprocessorException : Exception {
+		public ExtractPreprocessorException(string message, Exception innerException) : base(message, innerException) { }
+	}
+}
