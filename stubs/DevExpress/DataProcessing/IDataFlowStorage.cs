@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 namespace DevExpress.DataProcessing {
-	public interface IDataFlowStorage : IEnumerable<IDataFlowStorageColumn> {
+	public interface IDataFlowStorage : IEnumerable<IDataFlowStorageColumn>, System.IDisposable {
+		int RowCount { get; }
 	}
 }

@@ -15,6 +15,8 @@ namespace DevExpress.Xpo {
 		public XPClassInfo EntityType { get; set; }
 		public XPObjectSourcePropertiesCollection Properties { get; } = new XPObjectSourcePropertiesCollection();
 		public string Base64 { get; set; }
+		public string ConnectionString { get; set; }
+		public string ConnectionStringName { get; set; }
 		public event EventHandler BeforeFill;
 		public event EventHandler AfterFill;
 		public virtual void Fill(IEnumerable<IParameter> sourceParameters) {

@@ -3,5 +3,8 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.ConnectionParameters {
 	public class CustomStringConnectionParameters {
+		public CustomStringConnectionParameters() { }
+		public CustomStringConnectionParameters(string connectionString) { ConnectionString = connectionString; }
+		public string ConnectionString { get; set; }
 	}
 }

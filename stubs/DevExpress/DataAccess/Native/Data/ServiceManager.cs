@@ -1,7 +1,7 @@
-// Stand-in for DevExpress.DataAccess.Native.Data.ServiceManager: the members the parts call.
+// Stand-in for DevExpress.DataAccess.Native.Data.ServiceManager: a container of services (added, removed, looked up by type).
 using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.Native.Data {
-	public class ServiceManager {
+	public class ServiceManager : System.ComponentModel.Design.ServiceContainer {
 	}
 }
