@@ -12,6 +12,7 @@ using DevExpress.DashboardCommon.Localization;
 using DevExpress.DashboardCommon.Native;
 using DevExpress.DashboardCommon.ViewModel;
 using DevExpress.DataProcessing;
+using DevExpress.PivotGrid.CriteriaVisitors;
 using DevExpress.Utils;
 using DevExpress.Utils.Filtering;
 using DevExpress.XtraPivotGrid;

@@ -3,5 +3,6 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.DataFederation {
 	public class QueryNode {
+		public string Alias { get; set; }
 	}
 }

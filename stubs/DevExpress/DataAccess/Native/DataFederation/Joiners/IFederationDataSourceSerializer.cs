@@ -1,7 +1,8 @@
-// Stand-in for DevExpress.DataAccess.Native.DataFederation.Joiners.IFederationDataSourceSerializer: the members the parts call.
-using System;
-using System.Collections.Generic;
+// Stand-in for DevExpress.DataAccess.Native.DataFederation.Joiners.IFederationDataSourceSerializer: saves and loads a federation data source as XML.
+using System.Xml.Linq;
 namespace DevExpress.DataAccess.Native.DataFederation.Joiners {
 	public interface IFederationDataSourceSerializer {
+		XElement SaveToXml();
+		void LoadFromXml(XElement element);
 	}
 }

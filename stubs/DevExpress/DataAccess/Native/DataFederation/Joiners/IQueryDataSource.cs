@@ -3,5 +3,6 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.Native.DataFederation.Joiners {
 	public interface IQueryDataSource<T> {
+		IQueryCollection<T> Queries { get; }
 	}
 }
