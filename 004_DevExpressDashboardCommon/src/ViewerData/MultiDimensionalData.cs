@@ -77,6 +77,18 @@ namespace DevExpress.DashboardCommon.ViewerData {
 			}
 			return point;
 		}
+		public IList<AxisPoint> GetAxisPointsByUniqueValues(string axisName, IEnumerable<KeyValuePair<string, object>> valuesByDimensionId) {
+			AxisPoint root = GetAxisRoot(axisName);
+			if(root == null || valuesByDimensionId == null)
+				return new List<AxisPoint>();
+			List<KeyValuePair<string, object>> wanted = valuesByDimensionId.ToList();
+			return root.GetAllAxisPoints().Where(point => wanted.All(pair => {
+				for(AxisPoint p = point; p != null; p = p.Parent)
+					if(p.Dimension != null && p.Dimension.ID == pair.Key)
+						return object.Equals(p.UniqueValue, pair.Value);
+				return false;
+			})).ToList();
+		}
 		public IList<AxisPoint> GetAxisPointsByDimensionId(string dimensionId) {
 			DimensionDescriptor dimension = GetDimensionDescriptorByID(dimensionId);
 			List<AxisPoint> result = new List<AxisPoint>();
