@@ -319,9 +319,9 @@ namespace DevExpress.DashboardCommon.Native {
     using DataAccess.DataFederation;
 
     internal class DashboardSourceDataProvider : SourceDataProviderBase {
-        private readonly IEnumerable<Data.IParameter> sourceParameters;
+        private readonly IEnumerable<DevExpress.Data.IParameter> sourceParameters;
 
-        public DashboardSourceDataProvider(IEnumerable<DataAccess.DataFederation.QueryNode> queries, IEnumerable<Data.IParameter> sourceParameters)
+        public DashboardSourceDataProvider(IEnumerable<DataAccess.DataFederation.QueryNode> queries, IEnumerable<DevExpress.Data.IParameter> sourceParameters)
             : base(queries) {
             this.sourceParameters = sourceParameters;
         }
