@@ -1,3 +1,4 @@
+using DevExpress.DashboardCommon.Native;
 namespace DevExpress.DashboardCommon.DataSourceWizard {
         public interface IDataSourceInfoService {
             DataSourceInfo[] DataSources { get; }
