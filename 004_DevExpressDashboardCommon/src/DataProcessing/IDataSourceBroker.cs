@@ -1,6 +1,0 @@
-using System;
-using System.Collections.Generic;
-namespace DevExpress.DataProcessing {
-	public interface IDataSourceBroker {
-	}
-}
