@@ -10,7 +10,5 @@ namespace DevExpress.Data
 {
     public interface IDisplayNameProvider
     {
-        string GetDataSourceDisplayName();
-        string GetFieldDisplayName(string[] fieldAccessors);
     }
 }

@@ -2,6 +2,5 @@
 using System;
 namespace DevExpress.DataProcessing {
 	public class ExtractPreprocessorException : Exception {
-		public ExtractPreprocessorException(string message, Exception innerException) : base(message, innerException) { }
 	}
 }

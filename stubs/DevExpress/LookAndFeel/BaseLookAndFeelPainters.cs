@@ -9,6 +9,5 @@ namespace DevExpress.LookAndFeel {
     using DevExpress.Utils.Drawing;
     public class BaseLookAndFeelPainters {
         public ObjectPainter Header { get; } = new ObjectPainter();
-        public ObjectPainter Button { get; } = new ObjectPainter();
     }
 }

@@ -15,7 +15,6 @@ namespace DevExpress.LookAndFeel
             public static Color DisabledText => SystemColors.GrayText;
             public static Color Information => Color.RoyalBlue;
             public static Color Question => Color.DarkOrange;
-            public static Color WindowText => SystemColors.WindowText;
         }
     }
 }

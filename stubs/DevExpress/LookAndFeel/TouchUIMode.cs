@@ -4,7 +4,6 @@ namespace DevExpress.LookAndFeel
     public enum TouchUIMode
     {
         Default,
-        True,
-        False
+        True
     }
 }

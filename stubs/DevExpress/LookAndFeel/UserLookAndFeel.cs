@@ -9,7 +9,6 @@ namespace DevExpress.LookAndFeel {
 		public UserLookAndFeel(object owner) { Owner = owner; }
 		public object Owner { get; }
 		public UserLookAndFeel ParentLookAndFeel { get; set; }
-		public bool UseDefaultLookAndFeel { get; set; } = true;
 		public event EventHandler StyleChanged;
 		public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
 		public LookAndFeelStyle Style {
@@ -25,7 +24,6 @@ namespace DevExpress.LookAndFeel {
 		public ActiveLookAndFeelStyle ActiveStyle { get { return ActiveLookAndFeelStyle.Skin; } }
 		protected virtual ISkinProviderEx SkinProviderEx { get { return this; } }
 		public BaseLookAndFeelPainters Painter { get; } = new BaseLookAndFeelPainters();
-		public void SetSkinStyle(string skinName) { SkinName = skinName; }
 		protected virtual void OnStyleChanged() {
 			if(StyleChanged != null) StyleChanged(this, EventArgs.Empty);
 		}

@@ -37,11 +37,6 @@ namespace DevExpress.Utils {
 			BackColor2 = obj.BackColor2; FontSizeDelta = obj.FontSizeDelta; FontStyleDelta = obj.FontStyleDelta;
 			OnChanged();
 		}
-		public void Assign(AppearanceDefault appearanceDefault) {
-			if(appearanceDefault == null) return;
-			backColor = appearanceDefault.BackColor; foreColor = appearanceDefault.ForeColor; borderColor = appearanceDefault.BorderColor;
-			OnChanged();
-		}
 		public virtual bool IsEqual(AppearanceObject obj) {
 			return obj != null && obj.backColor == backColor && obj.foreColor == foreColor && obj.borderColor == borderColor && Equals(obj.font, font);
 		}

@@ -5,7 +5,6 @@ namespace DevExpress.Utils
     {
         None,
         Numeric,
-        DateTime,
-        Custom
+        DateTime
     }
 }

@@ -16,7 +16,6 @@ namespace DevExpress.Utils
         public Images Images { get; } = new Images();
         public Size ImageSize { get; set; } = new Size(16, 16);
         public void AddImage(Image image) { Images.Add(image); }
-        public void AddImage(Image image, string key) { Images.Add(image); Keys.Add(key); }
         public List<string> Keys { get; } = new List<string>();
         public void InsertImage(Image image, string key, Type resourceType, int index) { Images.Insert(Math.Min(index, Images.Count), image); Keys.Insert(Math.Min(index, Keys.Count), key); }
         public static Size GetImageListSize(object images)

@@ -12,6 +12,5 @@ namespace DevExpress.Utils
     {
         public List<string> Keys { get; } = new List<string>();
         public void SetKeyName(int index, string name) { while (Keys.Count <= index) Keys.Add(null); Keys[index] = name; }
-        public Image this[string key] { get { int i = Keys.IndexOf(key); return i >= 0 && i < Count ? this[i] : null; } }
     }
 }

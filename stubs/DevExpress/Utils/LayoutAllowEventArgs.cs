@@ -10,6 +10,5 @@ namespace DevExpress.Utils
 {
     public class LayoutAllowEventArgs : EventArgs
     {
-        public bool Allow { get; set; } = true;
     }
 }

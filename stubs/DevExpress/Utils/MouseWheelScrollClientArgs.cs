@@ -13,7 +13,6 @@ namespace DevExpress.Utils {
         public MouseButtons Button { get; }
         public bool Horizontal { get; set; }
     public int X { get { return Location.X; } }
-    public int Y { get { return Location.Y; } }
     public int Distance { get { return Delta; } }
     public bool InPixels { get; set; }
     }

@@ -4,7 +4,6 @@ using System.Linq;
 namespace DevExpress.Utils {
 	public class MultiKey {
 		readonly object[] parts;
-		public MultiKey(params object[] parts) { this.parts = parts ?? new object[0]; }
 		public override bool Equals(object obj) {
 			MultiKey other = obj as MultiKey;
 			return other != null && parts.SequenceEqual(other.parts);

@@ -4,6 +4,5 @@ namespace DevExpress.Utils {
 	public class SmartTagPropertyAttribute : System.Attribute {
 		public SmartTagPropertyAttribute(string caption, string assembly, int sortOrder) { }
 		public SmartTagPropertyAttribute(string caption, string assembly, int sortOrder, int sortOrder2) { }
-		public SmartTagPropertyAttribute(string assembly, string factory, int sortOrder, bool unused = false) { }
 	}
 }

@@ -16,7 +16,6 @@ namespace DevExpress.Utils
         public SvgImageCollection(IContainer container) { container?.Add(this); }
         public List<KeyValuePair<string, DevExpress.Utils.Svg.SvgImage>> Images { get; } = new List<KeyValuePair<string, DevExpress.Utils.Svg.SvgImage>>();
         public void Add(DevExpress.Utils.Svg.SvgImage image, string name) { Images.Add(new KeyValuePair<string, DevExpress.Utils.Svg.SvgImage>(name, image)); }
-        public void Add(string name, DevExpress.Utils.Svg.SvgImage image) { Add(image, name); }
         /// <summary>Adds an image named by a URI of the built-in image library, which is not present: a blank image.</summary>
         public void Add(string name, string uri) { Add(new DevExpress.Utils.Svg.SvgImage(), name); }
     }

@@ -7,7 +7,6 @@ namespace DevExpress.Utils {
 		static ToolTipController defaultController;
 		readonly List<Control> clients = new List<Control>();
 		public ToolTipController() { }
-		public ToolTipController(IContainer container) { container?.Add(this); }
 		public static ToolTipController DefaultController {
 			get { return defaultController ?? (defaultController = new ToolTipController()); }
 		}

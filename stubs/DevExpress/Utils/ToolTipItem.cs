@@ -11,7 +11,5 @@ namespace DevExpress.Utils
     public class ToolTipItem
     {
         public string Text { get; set; }
-        public Image Image { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 }

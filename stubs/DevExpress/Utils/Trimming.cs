@@ -7,7 +7,6 @@ namespace DevExpress.Utils
         None,
         Character,
         Word,
-        EllipsisCharacter,
-        EllipsisWord
+        EllipsisCharacter
     }
 }

@@ -4,7 +4,6 @@ using DevExpress.PivotGrid.ServerMode;
 using DevExpress.Xpo.DB;
 namespace DevExpress.Xpo {
 	public class BaseDataLayer {
-		public BaseDataLayer(IDataStore connectionProvider) { ConnectionProvider = connectionProvider; }
 		public IDataStore ConnectionProvider { get; private set; }
 		public SelectedData SelectData(params SelectStatement[] selects) { return ConnectionProvider.SelectData(selects); }
 	}

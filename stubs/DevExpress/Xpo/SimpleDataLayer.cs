@@ -2,6 +2,5 @@
 using DevExpress.Data.Filtering;
 namespace DevExpress.Xpo {
 	public class SimpleDataLayer : BaseDataLayer {
-		public SimpleDataLayer(IDataStore connectionProvider) : base(connectionProvider) { }
 	}
 }

@@ -40,7 +40,6 @@ namespace DevExpress.Xpo {
 		event ListChangedEventHandler IBindingList.ListChanged { add { listChanged += value; } remove { listChanged -= value; } }
 		PropertyDescriptorCollection ITypedList.GetItemProperties(PropertyDescriptor[] listAccessors) { return new PropertyDescriptorCollection(null); }
 		string ITypedList.GetListName(PropertyDescriptor[] listAccessors) { return Name; }
-		IBindingList List { get { return rows; } }
 		bool IBindingList.AllowNew { get { return false; } }
 		bool IBindingList.AllowEdit { get { return false; } }
 		bool IBindingList.AllowRemove { get { return false; } }

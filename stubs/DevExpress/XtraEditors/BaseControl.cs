@@ -12,8 +12,5 @@ namespace DevExpress.XtraEditors
     public class BaseControl : Control
     {
         public IStyleController StyleController { get; set; }
-        public SuperToolTip SuperTip { get; set; }
-        public string ToolTip { get; set; }
-        public ToolTipController ToolTipController { get; set; }
     }
 }

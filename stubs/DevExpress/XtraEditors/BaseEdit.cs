@@ -68,14 +68,8 @@ namespace DevExpress.XtraEditors
             EditValueChanged?.Invoke(this, EventArgs.Empty);
             properties.RaiseEditValueChanged(this);
         }
-        public bool ReadOnly { get { return properties.ReadOnly; } set { properties.ReadOnly = value; } }
         /// <summary>The text the hosted control shows.</summary>
         public override string Text { get { return Inner != null ? Inner.Text : base.Text; } set { if (Inner != null) Inner.Text = value; else base.Text = value; } }
-        public virtual bool IsModified { get; set; }
-        public virtual void SelectAll() { (Inner as TextBoxBase)?.SelectAll(); }
-        public virtual void Reset() { EditValue = null; }
-        public bool DoValidate() { return Validate(); }
-        bool Validate() { var e = new CancelEventArgs(); OnValidating(e); if (!e.Cancel) OnValidated(EventArgs.Empty); return !e.Cancel; }
         public void BeginInit() { }
         public void EndInit() { }
         public DevExpress.XtraBars.BarManager MenuManager { get; set; }

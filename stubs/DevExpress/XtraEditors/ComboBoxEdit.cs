@@ -40,7 +40,6 @@ namespace DevExpress.XtraEditors
         protected override void UpdateInner() { FillItems(); }
         protected override void OnCreateControl() { base.OnCreateControl(); FillItems(); }
         public int SelectedIndex { get { return IndexOfValue(EditValue); } set { var items = GetItems(); EditValue = value >= 0 && value < items.Count ? ValueOf(items[value]) : null; } }
-        public object SelectedItem { get { int i = SelectedIndex; var items = GetItems(); return i >= 0 && i < items.Count ? items[i] : null; } set { EditValue = value == null ? null : ValueOf(value); } }
         protected virtual object ValueOf(object item) { return item; }
         public event EventHandler SelectedIndexChanged;
         public override string Text { get { return Box.Text; } set { Box.Text = value; } }

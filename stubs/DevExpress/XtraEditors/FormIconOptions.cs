@@ -10,8 +10,6 @@ namespace DevExpress.XtraEditors
 {
     public class FormIconOptions
     {
-        public Icon Icon { get; set; }
-        public Image Image { get; set; }
         public Utils.Svg.SvgImage SvgImage { get; set; }
         public bool ShowIcon { get; set; } = true;
     }

@@ -15,10 +15,6 @@ namespace DevExpress.XtraEditors
         public LabelControl() { AutoSize = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LabelAutoSizeMode AutoSizeMode { get; set; }
-        public bool AllowHtmlString { get; set; }
-        public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
-        public SuperToolTip SuperTip { get; set; }
-        public Controls.BorderStyles BorderStyle { get; set; }
         public IStyleController StyleController { get; set; }
     }
 }

@@ -46,6 +46,5 @@ namespace DevExpress.XtraEditors
         }
         protected override void UpdateInner() { Fill(); }
         protected override void OnCreateControl() { base.OnCreateControl(); Fill(); }
-        public object GetSelectedDataRow() { var rows = Rows; foreach (var r in rows) if (Equals(Member(r, Properties.ValueMember), EditValue)) return r; return null; }
     }
 }

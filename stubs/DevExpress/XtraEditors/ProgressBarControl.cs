@@ -16,7 +16,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemProgressBar(); }
         public new RepositoryItemProgressBar Properties => (RepositoryItemProgressBar)base.Properties;
         protected override void UpdateInner() { Bar.Minimum = Properties.Minimum; Bar.Maximum = Properties.Maximum; Bar.Value = Math.Max(Bar.Minimum, Math.Min(Bar.Maximum, EditValue == null ? 0 : Convert.ToInt32(EditValue))); }
-        public int Position { get { return EditValue == null ? 0 : Convert.ToInt32(EditValue); } set { EditValue = value; } }
         public bool ShowProgressInTaskBar { get; set; }
     }
 }

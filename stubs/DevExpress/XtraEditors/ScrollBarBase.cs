@@ -10,7 +10,6 @@ namespace DevExpress.XtraEditors {
     using DevExpress.LookAndFeel;
     public abstract class ScrollBarBase : Control, IScrollBar {
         int maximum = 100, value, updateCount;
-        ScrollBarViewInfo viewInfo;
         protected ScrollBarBase() { LookAndFeel = new UserLookAndFeel(this); }
         public static void ApplyUIMode(ScrollBarBase scrollBar) { }
         public UserLookAndFeel LookAndFeel { get; }
@@ -34,7 +33,6 @@ namespace DevExpress.XtraEditors {
         public void BeginUpdate() { updateCount++; }
         public void EndUpdate() { if(updateCount > 0) updateCount--; }
         public virtual void OnAction(ScrollNotifyAction action) { }
-        protected ScrollBarViewInfo ViewInfo { get { return viewInfo ?? (viewInfo = CreateScrollBarViewInfo()); } }
         protected virtual ScrollBarViewInfo CreateScrollBarViewInfo() { return new ScrollBarViewInfo(this); }
         bool IScrollBar.GetEnabled() { return Enabled; }
     }

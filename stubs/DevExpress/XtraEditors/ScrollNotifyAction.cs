@@ -6,5 +6,5 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraEditors {
-    public enum ScrollNotifyAction { MouseMove, Hide, Resize }
+    public enum ScrollNotifyAction { MouseMove }
 }

@@ -14,14 +14,7 @@ namespace DevExpress.XtraEditors
         public SimpleButton() { }
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
-        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
-        public SuperToolTip SuperTip { get; set; }
-        public string ToolTip { get; set; }
         public IStyleController StyleController { get; set; }
-        public bool AllowFocus { get; set; } = true;
-        public bool AutoWidthInLayoutControl { get; set; }
-        public Controls.BorderStyles ButtonStyle { get; set; }
         protected override void OnCreateControl()
         {
             base.OnCreateControl();

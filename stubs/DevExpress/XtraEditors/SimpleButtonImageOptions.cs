@@ -14,8 +14,6 @@ namespace DevExpress.XtraEditors
         public Utils.Svg.SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
         public ImageLocation Location { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public object ImageList { get; set; }
         public DevExpress.Utils.DefaultBoolean AllowGlyphSkinning { get; set; }
     }
 }

@@ -14,7 +14,6 @@ namespace DevExpress.XtraEditors
         SplitFixedPanel fixedPanel;
         SplitPanelVisibility panelVisibility;
         int splitterPosition = -1;
-        public SplitFixedPanel FixedPanel2 { get; set; }
         public new SplitFixedPanel FixedPanel
         {
             get { return fixedPanel; }
@@ -25,7 +24,6 @@ namespace DevExpress.XtraEditors
             get { return panelVisibility; }
             set { panelVisibility = value; Panel2Collapsed = value == SplitPanelVisibility.Panel1; Panel1Collapsed = value == SplitPanelVisibility.Panel2; }
         }
-        public bool Horizontal { get { return Orientation == Orientation.Vertical; } set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; ApplyPosition(); } }
         public int SplitterPosition { get { return splitterPosition >= 0 ? splitterPosition : SplitterDistance; } set { splitterPosition = value; ApplyPosition(); } }
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); ApplyPosition(); }
         void ApplyPosition()

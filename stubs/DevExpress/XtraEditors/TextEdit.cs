@@ -33,8 +33,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
         protected override void UpdateInner() { TextBox.Text = Properties.FormatEditValue(EditValue); }
         public override string Text { get { return TextBox.Text; } set { TextBox.Text = value; } }
-        public int SelectionStart { get { return TextBox.SelectionStart; } set { TextBox.SelectionStart = value; } }
-        public int SelectionLength { get { return TextBox.SelectionLength; } set { TextBox.SelectionLength = value; } }
         public bool ShowToolTips { get; set; }
     }
 }

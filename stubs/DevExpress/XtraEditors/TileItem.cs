@@ -12,7 +12,5 @@ namespace DevExpress.XtraEditors
     {
         public TileItemElementCollection Elements { get; } = new TileItemElementCollection();
         public TileItemAppearances AppearanceItem { get; } = new TileItemAppearances();
-        public bool Checked { get; set; }
-        public object Tag { get; set; }
     }
 }

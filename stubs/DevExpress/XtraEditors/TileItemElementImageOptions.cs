@@ -13,9 +13,7 @@ namespace DevExpress.XtraEditors
         public TileItemContentAlignment ImageAlignment { get; set; }
         public TileItemImageScaleMode ImageScaleMode { get; set; }
         public Size SvgImageSize { get; set; }
-        public Size ImageSize { get; set; }
         public Image Image { get; set; }
-        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public DevExpress.Utils.SvgImageColorizationMode SvgImageColorizationMode { get; set; }
         public TileItemElementImageBorderMode ImageBorder { get; set; }
     }

@@ -18,7 +18,6 @@ namespace DevExpress.XtraEditors
         }
 
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public Utils.Svg.SvgImage IconOptionsSvgImage { get; set; }
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
     }
 }

@@ -1,4 +1,4 @@
 // Stand-in for DevExpress.XtraPrinting.BorderDashStyle: the line style of a brick border.
 namespace DevExpress.XtraPrinting {
-	public enum BorderDashStyle { Solid, Dash, Dot, DashDot, DashDotDot, Double }
+	public enum BorderDashStyle { Solid }
 }

@@ -4,10 +4,6 @@ namespace DevExpress.XtraPrinting {
 	[Flags]
 	public enum BorderSide {
 		None = 0,
-		Left = 1,
-		Top = 2,
-		Right = 4,
-		Bottom = 8,
 		All = 15
 	}
 }

@@ -1,4 +1,4 @@
 // Stand-in for DevExpress.XtraPrinting.BrickModifier: the report area a brick belongs to.
 namespace DevExpress.XtraPrinting {
-	public enum BrickModifier { None, MarginalHeader, MarginalFooter, ReportHeader, ReportFooter, DetailHeader, Detail, DetailFooter, InnerPageHeader, InnerPageFooter }
+	public enum BrickModifier { None, MarginalHeader, MarginalFooter, ReportHeader, ReportFooter, DetailHeader, Detail }
 }

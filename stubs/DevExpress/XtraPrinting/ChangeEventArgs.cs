@@ -2,7 +2,6 @@
 using System;
 namespace DevExpress.XtraPrinting {
 	public class ChangeEventArgs : EventArgs {
-		public ChangeEventArgs(string eventName) { EventName = eventName; }
 		public string EventName { get; private set; }
 	}
 }

@@ -11,7 +11,5 @@ namespace DevExpress.XtraPrinting {
 		public BrickGraphics Graph { get; } = new BrickGraphics();
 		public ITextBrick CreateTextBrick() { return new TextBrick(); }
 		public void SetCommandVisibility(PrintingSystemCommand command, CommandVisibility value) { visibility[command] = value; }
-		public void SetCommandVisibility(PrintingSystemCommand[] commands, CommandVisibility value) { foreach(var c in commands) visibility[c] = value; }
-		public CommandVisibility GetCommandVisibility(PrintingSystemCommand command) { CommandVisibility v; return visibility.TryGetValue(command, out v) ? v : CommandVisibility.All; }
 	}
 }

@@ -8,7 +8,6 @@ namespace DevExpress.XtraPrinting {
 		public Color BorderColor { get { return style.BorderColor; } set { style.BorderColor = value; } }
 		public float BorderWidth { get { return style.BorderWidth; } set { style.BorderWidth = value; } }
 		public BrickBorderStyle BorderStyle { get { return style.BorderStyle; } set { style.BorderStyle = value; } }
-		public BorderDashStyle BorderDashStyle { get { return style.BorderDashStyle; } set { style.BorderDashStyle = value; } }
 		public BorderSide Sides { get { return style.Sides; } set { style.Sides = value; } }
 		public PaddingInfo Padding { get { return style.Padding; } set { style.Padding = value; } }
 		public BrickModifier Modifier { get; set; }

@@ -6,7 +6,6 @@ namespace DevExpress.Data.Filtering {
 		public static implicit operator CriteriaOperator(int value) { return new OperandValue(value); }
 		public static CriteriaOperator operator +(CriteriaOperator left, CriteriaOperator right) { return new BinaryOperator(left, right, BinaryOperatorType.Plus); }
 		public static CriteriaOperator operator -(CriteriaOperator left, CriteriaOperator right) { return new BinaryOperator(left, right, BinaryOperatorType.Minus); }
-		public static CriteriaOperator operator *(CriteriaOperator left, CriteriaOperator right) { return new BinaryOperator(left, right, BinaryOperatorType.Multiply); }
 		public static CriteriaOperator operator /(CriteriaOperator left, CriteriaOperator right) { return new BinaryOperator(left, right, BinaryOperatorType.Divide); }
 		public static bool CriterionEquals(CriteriaOperator left, CriteriaOperator right) {
 			if(ReferenceEquals(left, null) || ReferenceEquals(right, null)) return ReferenceEquals(left, null) && ReferenceEquals(right, null);
@@ -16,14 +15,12 @@ namespace DevExpress.Data.Filtering {
 		public static CriteriaOperator And(params CriteriaOperator[] operands) { return Combine(GroupOperatorType.And, operands); }
 		public static CriteriaOperator And(System.Collections.Generic.IEnumerable<CriteriaOperator> operands) { return Combine(GroupOperatorType.And, operands); }
 		public static CriteriaOperator Or(params CriteriaOperator[] operands) { return Combine(GroupOperatorType.Or, operands); }
-		public static CriteriaOperator Or(System.Collections.Generic.IEnumerable<CriteriaOperator> operands) { return Combine(GroupOperatorType.Or, operands); }
 		static CriteriaOperator Combine(GroupOperatorType type, System.Collections.Generic.IEnumerable<CriteriaOperator> operands) {
 			CriteriaOperator[] present = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Where(operands, o => !ReferenceEquals(o, null)));
 			if(present.Length == 0) return null;
 			return present.Length == 1 ? present[0] : new GroupOperator(type, present);
 		}
 		public static CriteriaOperator operator &(CriteriaOperator left, CriteriaOperator right) { return And(left, right); }
-		public static CriteriaOperator operator |(CriteriaOperator left, CriteriaOperator right) { return Or(left, right); }
 		public static bool ReferenceEquals(CriteriaOperator left, CriteriaOperator right) { return object.ReferenceEquals(left, right); }
 		public static CriteriaOperator Parse(string text, params object[] parameters) {
 			if(string.IsNullOrEmpty(text)) return null;

@@ -6,5 +6,5 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.Data.Mask {
-    public enum DateTimePart { Date, Time, Both }
+    public enum DateTimePart { Date, Time }
 }

@@ -5,7 +5,6 @@ namespace DevExpress.Data.PivotGrid {
 		readonly Dictionary<TKey, TValue> items = new Dictionary<TKey, TValue>();
 		bool hasNullKey;
 		TValue nullValue;
-		public int Count { get { return items.Count + (hasNullKey ? 1 : 0); } }
 		public TValue this[TKey key] {
 			get {
 				TValue value;
@@ -17,11 +16,6 @@ namespace DevExpress.Data.PivotGrid {
 				else items[key] = value;
 			}
 		}
-		public void Add(TKey key, TValue value) {
-			if(ContainsKey(key)) throw new System.ArgumentException("An item with the same key has already been added.");
-			this[key] = value;
-		}
-		public bool ContainsKey(TKey key) { return key == null ? hasNullKey : items.ContainsKey(key); }
 		public bool TryGetValue(TKey key, out TValue value) {
 			if(key == null) { value = hasNullKey ? nullValue : default(TValue); return hasNullKey; }
 			return items.TryGetValue(key, out value);
@@ -30,6 +24,5 @@ namespace DevExpress.Data.PivotGrid {
 			if(key != null) return items.Remove(key);
 			bool had = hasNullKey; hasNullKey = false; nullValue = default(TValue); return had;
 		}
-		public void Clear() { items.Clear(); hasNullKey = false; nullValue = default(TValue); }
 	}
 }

@@ -1,4 +1,4 @@
 // Stand-in for DevExpress.DataAccess.DataFederation.JoinType: how a sub-node is joined.
 namespace DevExpress.DataAccess.DataFederation {
-	public enum JoinType { Inner, LeftOuter }
+	public enum JoinType { Inner }
 }

@@ -1,6 +1,5 @@
 // Stand-in for DevExpress.DataAccess.DataFederation.SelectAllNodeColumnsExpression: all columns of one node.
 namespace DevExpress.DataAccess.DataFederation {
 	public class SelectAllNodeColumnsExpression : ISelectExpression {
-		public IJoinNode Node { get; set; }
 	}
 }

@@ -1,4 +1,4 @@
 // Stand-in for DevExpress.DataAccess.DataFederation.UnionType: whether a union keeps duplicate rows.
 namespace DevExpress.DataAccess.DataFederation {
-	public enum UnionType { Union, UnionAll }
+	public enum UnionType { Union }
 }

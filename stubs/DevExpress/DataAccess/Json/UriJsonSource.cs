@@ -3,7 +3,6 @@ using System;
 using DevExpress.DataAccess.ConnectionParameters;
 namespace DevExpress.DataAccess.Json {
 	public class UriJsonSource : JsonSourceBase {
-		public Uri Uri { get; set; }
 		public bool HasSensitiveInfo() { throw new NotSupportedException(); }
 	}
 }

@@ -7,12 +7,5 @@ namespace DevExpress.DataAccess.Native {
 		protected ObjectPrefixNameGeneratorBase() : this(string.Empty) { }
 		protected ObjectPrefixNameGeneratorBase(string separator) { this.separator = separator ?? string.Empty; }
 		protected abstract IEnumerable<string> Names { get; }
-		public string GenerateName(string prefix) {
-			HashSet<string> names = new HashSet<string>(Names.Where(n => n != null));
-			for(int i = 1; ; i++) {
-				string name = prefix + separator + i;
-				if(!names.Contains(name)) return name;
-			}
-		}
 	}
 }

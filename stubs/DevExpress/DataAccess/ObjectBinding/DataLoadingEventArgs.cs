@@ -5,9 +5,6 @@ using DevExpress.Data;
 namespace DevExpress.DataAccess.ObjectBinding {
 	public class DataLoadingEventArgs : EventArgs {
 		public DataLoadingEventArgs() { }
-		public DataLoadingEventArgs(string dataSourceComponentName, string dataSourceName, IEnumerable<IParameter> parameters) {
-			DataSourceComponentName = dataSourceComponentName; DataSourceName = dataSourceName; Parameters = parameters;
-		}
 		public string DataSourceComponentName { get; }
 		public string DataSourceName { get; }
 		public IEnumerable<IParameter> Parameters { get; }

@@ -11,8 +11,6 @@ namespace DevExpress.DataAccess.ObjectBinding
     public class ObjectDataSource : Component, IListSource
     {
         public object DataSource { get; set; }
-        public string DataMember { get; set; }
-        public string Name { get; set; }
         public bool ContainsListCollection => false;
         public IList GetList()
         {

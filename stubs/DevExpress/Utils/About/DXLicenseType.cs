@@ -2,7 +2,6 @@
 namespace DevExpress.Utils.About {
 	public enum DXLicenseType {
 		Unknown,
-		Trial,
-		Licensed
+		Trial
 	}
 }

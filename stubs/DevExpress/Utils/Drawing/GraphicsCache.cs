@@ -8,7 +8,6 @@ namespace DevExpress.Utils.Drawing {
 		readonly Dictionary<Color, SolidBrush> brushes = new Dictionary<Color, SolidBrush>();
 		readonly Dictionary<Color, Pen> pens = new Dictionary<Color, Pen>();
 		public GraphicsCache(Graphics graphics) { Graphics = graphics; ClipInfo = new GraphicsClip(this); }
-		public GraphicsCache(PaintEventArgs e) : this(e.Graphics) { }
 		public Graphics Graphics { get; }
 		public GraphicsClip ClipInfo { get; }
 		public GraphicsPaint Paint { get; } = new GraphicsPaint();
@@ -27,9 +26,7 @@ namespace DevExpress.Utils.Drawing {
 			if(Graphics == null) return;
 			using(var pen = new Pen(color, width)) Graphics.DrawLine(pen, x1, y1, x2, y2);
 		}
-		public void DrawRectangle(Pen pen, Rectangle bounds) { Graphics?.DrawRectangle(pen, bounds); }
 		public void DrawImage(Image image, Rectangle bounds) { if(image != null) Graphics?.DrawImage(image, bounds); }
-		public void DrawImage(Image image, Point location) { if(image != null) Graphics?.DrawImage(image, location); }
 		public void DrawImage(Image image, Rectangle destRect, Rectangle srcRect, System.Drawing.Imaging.ColorMatrix matrix) {
 			if(Graphics == null || image == null) return;
 			if(matrix == null) { Graphics.DrawImage(image, destRect, srcRect, GraphicsUnit.Pixel); return; }

@@ -2,7 +2,6 @@
 namespace DevExpress.Utils.Drawing {
 	public class GraphicsInfoArgs {
 		public GraphicsInfoArgs() { }
-		public GraphicsInfoArgs(GraphicsCache cache) { Cache = cache; }
 		public GraphicsCache Cache { get; set; }
 	}
 }

@@ -17,12 +17,5 @@ namespace DevExpress.Utils.Drawing {
             graphics.DrawImage(image, destRect, srcRect.X, srcRect.Y, srcRect.Width, srcRect.Height, GraphicsUnit.Pixel, attributes);
         }
     }
-    public void DrawImageWithColorMatrix(GraphicsCache cache, Image image, Rectangle bounds, System.Drawing.Imaging.ColorMatrix matrix) {
-            if(cache.Graphics == null || image == null) return;
-            using(var attributes = new System.Drawing.Imaging.ImageAttributes()) {
-                attributes.SetColorMatrix(matrix);
-                cache.Graphics.DrawImage(image, bounds, 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
-            }
-        }
     }
 }

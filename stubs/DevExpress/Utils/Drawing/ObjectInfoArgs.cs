@@ -8,7 +8,6 @@ using System.Windows.Forms;
 namespace DevExpress.Utils.Drawing {
     public class ObjectInfoArgs {
         public Rectangle Bounds { get; set; }
-        public ObjectState State { get; set; }
         public GraphicsCache Cache { get; set; }
     }
 }

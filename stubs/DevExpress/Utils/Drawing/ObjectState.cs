@@ -7,5 +7,5 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.Utils.Drawing {
     [Flags]
-    public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
+    public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2 }
 }

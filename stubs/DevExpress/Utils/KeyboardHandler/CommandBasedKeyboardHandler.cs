@@ -7,8 +7,5 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.Utils.KeyboardHandler {
     public class CommandBasedKeyboardHandler<TCommandId> where TCommandId : struct {
-        readonly Dictionary<Keys, TCommandId> handlers = new Dictionary<Keys, TCommandId>();
-        public void RegisterKeyHandler(Keys keys, TCommandId commandId) { handlers[keys] = commandId; }
-        public bool TryGetCommandId(Keys keys, out TCommandId commandId) { return handlers.TryGetValue(keys, out commandId); }
     }
 }

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.Utils.Serializing {
     public class XtraEventArgs : EventArgs {
-        public XtraEventArgs(XtraPropertyInfo info) { Info = info; }
         public XtraPropertyInfo Info { get; }
     }
 }

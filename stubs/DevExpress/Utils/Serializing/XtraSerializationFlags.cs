@@ -7,5 +7,5 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.Utils.Serializing {
     [Flags]
-    public enum XtraSerializationFlags { None = 0, DefaultValue = 1, Cached = 2, AutoScaleX = 4, AutoScaleY = 8 }
+    public enum XtraSerializationFlags { None = 0, Cached = 2, AutoScaleY = 8 }
 }

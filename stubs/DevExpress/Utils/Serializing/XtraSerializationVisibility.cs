@@ -5,8 +5,6 @@ namespace DevExpress.Utils.Serializing {
 		Visible,
 		Content,
 		Collection,
-		Reference,
-		SimpleCollection,
-		NameCollection
+		Reference
 	}
 }

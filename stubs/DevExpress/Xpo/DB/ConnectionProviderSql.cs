@@ -6,7 +6,6 @@ using DevExpress.PivotGrid.ServerMode;
 namespace DevExpress.Xpo.DB {
 	public class ConnectionProviderSql : IDataStore {
 		readonly List<ICustomFunctionOperator> customFunctions = new List<ICustomFunctionOperator>();
-		public IList<ICustomFunctionOperator> CustomFunctions { get { return customFunctions; } }
 		public void RegisterCustomFunctionOperator(ICustomFunctionOperator function) { customFunctions.Add(function); }
 		public virtual bool SupportNamedParameters { get { return true; } }
 		public virtual SelectedData SelectData(params SelectStatement[] selects) { throw new NotSupportedException("Running SQL needs a database provider."); }

@@ -5,13 +5,11 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 namespace DevExpress.XtraCharts.Native {
 	public class RangeContolViewInfoBase {
-		RangeControlViewInfoCalc calculator;
 		public RangeContolViewInfoBase() { }
 		public RangeContolViewInfoBase(IRangeControl rangeControl) { RangeControl = rangeControl; }
 		public IRangeControl RangeControl { get; private set; }
 		public Rectangle Bounds { get; set; }
 		public UserLookAndFeel LookAndFeel { get; set; }
-		public RangeControlViewInfoCalc Calculator { get { return calculator ?? (calculator = CreateCalculator()); } }
 		protected virtual RangeControlViewInfoCalc CreateCalculator() {
 			return new RangeControlViewInfoCalc(Bounds, Bounds, Orientation.Horizontal, 1, false, LookAndFeel);
 		}

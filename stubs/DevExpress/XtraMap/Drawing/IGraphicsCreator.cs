@@ -2,6 +2,5 @@
 using System.Drawing;
 namespace DevExpress.XtraMap.Drawing {
 	public interface IGraphicsCreator {
-		Graphics CreateGraphics(Image image);
 	}
 }

@@ -59,8 +59,6 @@ namespace DevExpress.XtraReports.UI
     }
     public void ShowPreviewDialog() { using (var d = new PrintPreviewDialog { Document = CreateDocument() }) d.ShowDialog(); }
         public void ShowRibbonPreviewDialog() { ShowPreviewDialog(); }
-        public void ShowPreview() { ShowPreviewDialog(); }
-        public void Print() { CreateDocument().Print(); }
         public void Dispose() { }
     }
 }

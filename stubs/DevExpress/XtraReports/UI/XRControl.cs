@@ -5,7 +5,6 @@ namespace DevExpress.XtraReports.UI {
 	public class XRControl {
 		public string Text { get; set; }
 		public Color ForeColor { get; set; }
-		public Color BackColor { get; set; }
 		public BorderSide Borders { get; set; }
 		public bool WordWrap { get; set; } = true;
 		public bool CanGrow { get; set; } = true;

@@ -16,12 +16,7 @@ namespace DevExpress.XtraReports.UI
         public string DisplayName { get; set; }
         public string Name { get; set; }
         public bool Landscape { get; set; }
-        public System.Drawing.Printing.PaperKind PaperKind { get; set; }
-        public object Parameters { get; set; }
         /// <summary>The rows the report prints.</summary>
         public IList GetRows() { return ListBindingHelper.GetList(DataSource, DataMember ?? string.Empty) as IList ?? new object[0]; }
-        public void CreateDocument() { }
-        public void ShowPreviewDialog() { new ReportPrintTool(this).ShowPreviewDialog(); }
-        public void ShowRibbonPreviewDialog() { new ReportPrintTool(this).ShowRibbonPreviewDialog(); }
     }
 }

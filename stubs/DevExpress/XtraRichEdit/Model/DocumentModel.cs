@@ -15,7 +15,6 @@ namespace DevExpress.XtraRichEdit.Model {
 		public PieceTable MainPieceTable { get; } = new PieceTable();
 		public DocumentModelUnitConverter UnitConverter { get; } = new DocumentModelUnitConverter();
 		public SectionCollection Sections { get; } = new SectionCollection();
-		public bool IsSettingContent { get { return contentUpdateCount > 0; } }
 		public void BeginSetContent() { contentUpdateCount++; }
 		public void EndSetContent(DocumentModelChangeType changeType, bool updateFields, FieldUpdateOnLoadOptions options) {
 			if(contentUpdateCount > 0) contentUpdateCount--;

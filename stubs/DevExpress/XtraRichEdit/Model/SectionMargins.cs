@@ -3,7 +3,5 @@ namespace DevExpress.XtraRichEdit.Model {
 	public class SectionMargins {
 		public int Left { get; set; } = 1440;
 		public int Right { get; set; } = 1440;
-		public int Top { get; set; } = 1440;
-		public int Bottom { get; set; } = 1440;
 	}
 }

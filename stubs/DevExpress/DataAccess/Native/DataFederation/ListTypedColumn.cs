@@ -2,7 +2,6 @@
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.Native.DataFederation {
 	public class ListTypedColumn<T> : TypedColumn {
-		public ListTypedColumn(string name) : base(name, typeof(T), 0) { }
 		public List<T> Data { get; } = new List<T>();
 		public override void Read(ITypedColumnarDataReader reader, int index) {
 			Data.Add(reader.GetValue<T>(index));

@@ -4,9 +4,6 @@ using System.Collections.Generic;
 namespace DevExpress.DataAccess.Native.DataFederation {
 	public class OlapDataProvider {
 		readonly Dictionary<Tuple<string, string>, object> members = new Dictionary<Tuple<string, string>, object>();
-		public void AddMember(string columnName, string memberName, object member) {
-			members[Tuple.Create(columnName, memberName)] = member;
-		}
 		public object GetMember(string columnName, string memberName) {
 			object member;
 			return members.TryGetValue(Tuple.Create(columnName, memberName), out member) ? member : null;

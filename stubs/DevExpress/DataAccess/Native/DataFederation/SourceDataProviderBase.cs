@@ -8,9 +8,6 @@ namespace DevExpress.DataAccess.Native.DataFederation {
 			Queries = new List<QueryNode>(queries ?? new QueryNode[0]);
 		}
 		public IList<QueryNode> Queries { get; }
-		public ITypedColumnarData GetSourceData(Source source, string[] fieldNames, bool includeData, CancellationToken token) {
-			return RetrieveSourceData(source, fieldNames, includeData, token);
-		}
 		protected abstract ITypedColumnarData RetrieveSourceData(Source source, string[] fieldNames, bool includeData, CancellationToken token);
 	}
 }

@@ -5,7 +5,6 @@ using System.ComponentModel.Design;
 namespace DevExpress.DataAccess.Native.Excel {
 	public class ExcelDataSource : Component, IServiceContainer {
 		readonly ServiceContainer services = new ServiceContainer();
-		public virtual string Name { get; set; }
 		public new object GetService(Type serviceType) { return services.GetService(serviceType); }
 		void IServiceContainer.AddService(Type serviceType, object serviceInstance) { services.AddService(serviceType, serviceInstance); }
 		void IServiceContainer.AddService(Type serviceType, object serviceInstance, bool promote) { services.AddService(serviceType, serviceInstance, promote); }

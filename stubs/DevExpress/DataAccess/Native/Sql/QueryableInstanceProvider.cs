@@ -5,7 +5,6 @@ using System.Linq;
 namespace DevExpress.DataAccess.Native.Sql {
 	public class QueryableInstanceProvider {
 		public QueryableInstanceProvider() { }
-		public QueryableInstanceProvider(Func<IQueryable> factory) { Factory = factory; }
 		public Func<IQueryable> Factory { get; set; }
 		public IQueryable CreateNew() { return Factory != null ? Factory() : null; }
 	}

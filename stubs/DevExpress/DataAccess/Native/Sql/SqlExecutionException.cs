@@ -2,6 +2,5 @@
 using System;
 namespace DevExpress.DataAccess.Native.Sql {
 	public class SqlExecutionException : Exception {
-		public SqlExecutionException(string message, Exception innerException) : base(message, innerException) { }
 	}
 }

@@ -5,7 +5,6 @@ using DevExpress.DataAccess.ConnectionParameters;
 namespace DevExpress.DataAccess.Wizard.Services {
 	public class ConfigureDataConnectionEventArgs : EventArgs {
 		public ConfigureDataConnectionEventArgs() { }
-		public ConfigureDataConnectionEventArgs(string connectionName, DataConnectionParametersBase connectionParameters) { ConnectionName = connectionName; ConnectionParameters = connectionParameters; }
 		public string ConnectionName { get; }
 		public DataConnectionParametersBase ConnectionParameters { get; set; }
 	}

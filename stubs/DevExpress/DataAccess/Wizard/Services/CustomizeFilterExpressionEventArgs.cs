@@ -5,7 +5,6 @@ using DevExpress.Data.Filtering;
 namespace DevExpress.DataAccess.Wizard.Services {
 	public class CustomizeFilterExpressionEventArgs : EventArgs {
 		public CustomizeFilterExpressionEventArgs() { }
-		public CustomizeFilterExpressionEventArgs(string queryName, CriteriaOperator filterExpression) { QueryName = queryName; FilterExpression = filterExpression; }
 		public string QueryName { get; }
 		public CriteriaOperator FilterExpression { get; set; }
 	}

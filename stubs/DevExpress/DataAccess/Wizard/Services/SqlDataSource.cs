@@ -8,9 +8,5 @@ namespace DevExpress.DataAccess.Wizard.Services {
 		public event ConnectionErrorEventHandler ConnectionError;
 		public event ValidateCustomSqlQueryEventHandler ValidateCustomSqlQuery;
 		public event CustomizeFilterExpressionEventHandler CustomizeFilterExpression;
-		protected void RaiseConfigureDataConnection(ConfigureDataConnectionEventArgs e) { ConfigureDataConnection?.Invoke(this, e); }
-		protected void RaiseConnectionError(ConnectionErrorEventArgs e) { ConnectionError?.Invoke(this, e); }
-		protected void RaiseValidateCustomSqlQuery(ValidateCustomSqlQueryEventArgs e) { ValidateCustomSqlQuery?.Invoke(this, e); }
-		protected void RaiseCustomizeFilterExpression(CustomizeFilterExpressionEventArgs e) { CustomizeFilterExpression?.Invoke(this, e); }
 	}
 }

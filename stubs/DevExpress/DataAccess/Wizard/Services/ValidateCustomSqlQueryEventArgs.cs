@@ -5,7 +5,6 @@ using DevExpress.DataAccess.Sql;
 namespace DevExpress.DataAccess.Wizard.Services {
 	public class ValidateCustomSqlQueryEventArgs : EventArgs {
 		public ValidateCustomSqlQueryEventArgs() { }
-		public ValidateCustomSqlQueryEventArgs(SqlQuery customSqlQuery, bool valid) { CustomSqlQuery = customSqlQuery; Valid = valid; }
 		public SqlQuery CustomSqlQuery { get; }
 		public bool Valid { get; set; }
 	}

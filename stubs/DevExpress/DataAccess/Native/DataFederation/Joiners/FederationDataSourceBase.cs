@@ -9,7 +9,6 @@ namespace DevExpress.DataAccess.Native.DataFederation.Joiners {
 		readonly QueryList queries = new QueryList();
 		public IQueryCollection<QueryNode> Queries { get { return queries; } }
 		public List<Source> Sources { get; } = new List<Source>();
-		public void Fill(IEnumerable<IParameter> parameters) { FillInternal(parameters, null); }
 		internal virtual void RebuildResultSchemaInternal() { }
 		protected virtual void FillInternal(IEnumerable<IParameter> sourceParameters, string[] queriesToFill) { }
 		protected abstract IFederationDataSourceSerializer CreateDataSourceSerializer();

@@ -1,7 +1,0 @@
-// Stand-in for DevExpress.Data.TextGroupInterval: the members the parts call.
-using System;
-using System.Collections.Generic;
-namespace DevExpress.Data {
-	public class TextGroupInterval {
-	}
-}
