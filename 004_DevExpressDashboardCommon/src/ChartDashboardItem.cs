@@ -1,7 +1,7 @@
 // Own type of DashboardCommon, missing from the fragment: the dashboard item that shows a chart.
 using System.Collections.Generic;
 namespace DevExpress.DashboardCommon {
-	public class ChartDashboardItem : DataDashboardItem {
+	public class ChartDashboardItem : ChartDashboardItemBase {
 		protected override IEnumerable<DataDashboardItemDescription> ItemDescriptions { get { return new DataDashboardItemDescription[0]; } }
 	}
 }

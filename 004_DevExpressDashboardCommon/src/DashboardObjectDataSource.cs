@@ -1,4 +1,4 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call (a service container and the DataLoading event).
+// Own type of DashboardCommon, missing from the fragment: the members its files call (a service container, the component name and the DataLoading event).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
@@ -8,6 +8,7 @@ namespace DevExpress.DashboardCommon {
 	public class DashboardObjectDataSource : IServiceContainer {
 		readonly ServiceContainer services = new ServiceContainer();
 		public event EventHandler<DataLoadingEventArgs> DataLoading;
+		public string ComponentName { get; set; }
 		protected void RaiseDataLoading(DataLoadingEventArgs e) { DataLoading?.Invoke(this, e); }
 		public object GetService(Type serviceType) { return services.GetService(serviceType); }
 		void IServiceContainer.AddService(Type serviceType, object serviceInstance) { services.AddService(serviceType, serviceInstance); }

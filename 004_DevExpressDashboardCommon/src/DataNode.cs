@@ -11,7 +11,7 @@ namespace DevExpress.DashboardCommon {
 		public virtual bool AlwaysExpanded { get { return false; } }
 		readonly List<DataNode> childNodes = new List<DataNode>();
 		public virtual string DataMember { get; set; }
-		public virtual IList<DataNode> ChildNodes { get { return childNodes; } }
+		public virtual System.Collections.IList ChildNodes { get { return childNodes; } }
 		System.Collections.IList DevExpress.Data.Browsing.Design.INode.ChildNodes { get { return (System.Collections.IList)ChildNodes; } }
 		public virtual bool IsList { get { return false; } }
 		public virtual bool IsDummyParent { get { return false; } }

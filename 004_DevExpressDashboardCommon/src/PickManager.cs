@@ -1,9 +1,12 @@
-// Own type of DashboardCommon, missing from the fragment: the data fields tree of a data source: finds a node by data member and remembers expanded nodes.
+// Own type of DashboardCommon, missing from the fragment: the data fields tree of a data source: builds its nodes (DataNode family) for the stand-in tree builder, finds a node by data member and remembers expanded nodes.
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using DevExpress.Data.Browsing.Design;
+using DevExpress.DashboardCommon.Native;
 using System.Xml.Linq;
 namespace DevExpress.DashboardCommon {
-	public class PickManager : DevExpress.DashboardCommon.Native.IPickManager {
+	public class PickManager : PickManagerBase, DevExpress.DashboardCommon.Native.IPickManager {
 		readonly HashSet<DataNode> expandedNodes = new HashSet<DataNode>();
 		public DataNode RootNode { get; set; }
 		public PickManager() { }
@@ -13,6 +16,15 @@ namespace DevExpress.DashboardCommon {
 		DevExpress.Data.Browsing.Design.INode DevExpress.DashboardCommon.Native.IPickManager.RootNode { get { return RootNode; } }
 		// The tree holds no field types: the caller falls back to its own default.
 		Type DevExpress.DashboardCommon.Native.IPickManager.GetFieldSourceType(string fieldName) { return null; }
+		bool DevExpress.DashboardCommon.Native.IPickManager.IsCalcField(string fieldName) { return false; }
+		public DataNode FindNode(string dataMember) { return FindFirstNode(dataMember); }
+		protected override INode CreateDataSourceNode(object dataSource, string dataMember, string dataSourceDisplayName, IList nodes) {
+			return new DataMemberNode(this, dataMember, DataNodeType.DataSource) { DisplayName = dataSourceDisplayName };
+		}
+		protected override void AddChildNodes(IPropertyDescriptor[] properties, object dataSource, string dataMember, IList nodes) {
+			foreach(IPropertyDescriptor property in properties)
+				nodes.Add(new DataField(this, property.Name) { DisplayName = property.DisplayName, FieldType = DataBindingHelper.GetDataFieldType(property.PropertyType) });
+		}
 		public DataNode FindFirstNode(string dataMember) {
 			return string.IsNullOrEmpty(dataMember) ? RootNode : FindNode(RootNode, dataMember);
 		}

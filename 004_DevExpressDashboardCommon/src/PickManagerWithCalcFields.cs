@@ -1,9 +1,10 @@
-// Own type of DashboardCommon, missing from the fragment: the fields of one data member of a data source (from its schema) together with its calculated fields.
+// Own type of DashboardCommon, missing from the fragment: the fields of one data member of a data source (from its schema) together with its calculated fields, and the tree of their nodes.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using DevExpress.Data.Browsing.Design;
 using DevExpress.DashboardCommon.Native;
 namespace DevExpress.DashboardCommon {
 	public class PickManagerWithCalcFields : PickManager, IDataSourceSchema, IPickManager {
@@ -25,6 +26,18 @@ namespace DevExpress.DashboardCommon {
 			if(properties != null)
 				foreach(PropertyDescriptor property in properties)
 					fields[property.Name] = property.PropertyType;
+			DataMemberNode root = new DataMemberNode(this, null, DataNodeType.DataSource) { DisplayName = DataSourceDisplayName };
+			foreach(KeyValuePair<string, Type> field in fields)
+				root.ChildNodes.Add(new DataField(this, field.Key) { DisplayName = field.Key, FieldType = DataBindingHelper.GetDataFieldType(field.Value) });
+			FillCalculatedFields(root.ChildNodes);
+			RootNode = root;
+		}
+		protected void FillCalculatedFields(IList nodes) {
+			foreach(CalculatedField field in CalculatedFields)
+				nodes.Add(new CalculatedDataField(this, field.Name) { DisplayName = field.Name });
+		}
+		protected override void GetDataSourceName(object dataSource, string dataMember, IPropertiesProvider provider, EventHandler<GetDataSourceDisplayNameEventArgs> callback) {
+			callback(this, new GetDataSourceDisplayNameEventArgs(DataSourceDisplayName));
 		}
 		IEnumerable<CalculatedField> CalculatedFields {
 			get { return dataSource.CalculatedFields.Where(f => string.IsNullOrEmpty(f.DataMember) || f.DataMember == dataMember || f.DataMember == defaultDataMember); }

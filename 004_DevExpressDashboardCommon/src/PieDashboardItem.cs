@@ -1,7 +1,7 @@
 // Own type of DashboardCommon, missing from the fragment: the dashboard item that shows a set of pies.
 using System.Collections.Generic;
 namespace DevExpress.DashboardCommon {
-	public class PieDashboardItem : DataDashboardItem {
+	public class PieDashboardItem : ChartDashboardItemBase {
 		protected override IEnumerable<DataDashboardItemDescription> ItemDescriptions { get { return new DataDashboardItemDescription[0]; } }
 	}
 }

@@ -1,4 +1,4 @@
-// Own type of DashboardCommon, missing from the fragment: the data member tree of a data source: its root, the source types of its fields, and expanding the nodes of given data members.
+// Own type of DashboardCommon, missing from the fragment: the data member tree of a data source: its root, finding a node, the source types of its fields, whether a field is calculated, and expanding the nodes of given data members.
 using System;
 using System.Collections.Generic;
 using DevExpress.Data.Browsing.Design;
@@ -6,6 +6,8 @@ namespace DevExpress.DashboardCommon.Native {
 	public interface IPickManager {
 		INode RootNode { get; }
 		Type GetFieldSourceType(string fieldName);
+		bool IsCalcField(string fieldName);
+		DataNode FindNode(string dataMember);
 		void Expand(IEnumerable<string> dataMembers);
 	}
 }

@@ -8,5 +8,6 @@ namespace DevExpress.DataAccess.Wizard.Services {
 		public event ConnectionErrorEventHandler ConnectionError;
 		public event ValidateCustomSqlQueryEventHandler ValidateCustomSqlQuery;
 		public event CustomizeFilterExpressionEventHandler CustomizeFilterExpression;
+		public SqlQueryCollection Queries { get; } = new SqlQueryCollection();
 	}
 }
