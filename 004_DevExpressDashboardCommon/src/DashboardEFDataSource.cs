@@ -1,8 +1,7 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
-using System.Collections.Generic;
-using System.Xml.Linq;
+// Own type of DashboardCommon, missing from the fragment: an Entity Framework data source, with the event raised before it loads a custom assembly.
+using DevExpress.DataAccess.EntityFramework;
 namespace DevExpress.DashboardCommon {
 	public class DashboardEFDataSource {
+		public event BeforeLoadCustomAssemblyEventHandler BeforeLoadCustomAssembly;
 	}
 }

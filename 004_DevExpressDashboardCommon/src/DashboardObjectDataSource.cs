@@ -8,6 +8,8 @@ namespace DevExpress.DashboardCommon {
 	public class DashboardObjectDataSource : IServiceContainer {
 		readonly ServiceContainer services = new ServiceContainer();
 		public event EventHandler<DataLoadingEventArgs> DataLoading;
+		// This own class keeps no storage or data of its own, so there is nothing to build or clear.
+		internal void EnsureStorageAndClearData(System.Threading.CancellationToken token) { }
 		protected void RaiseDataLoading(DataLoadingEventArgs e) { DataLoading?.Invoke(this, e); }
 		public object GetService(Type serviceType) { return services.GetService(serviceType); }
 		void IServiceContainer.AddService(Type serviceType, object serviceInstance) { services.AddService(serviceType, serviceInstance); }

@@ -4,5 +4,7 @@ namespace DevExpress.DashboardCommon {
 	public class DashboardOlapDataSource {
 		public string Name { get; set; }
 		public OlapConnection Connection { get; set; } = new OlapConnection();
+		public event ConfigureOlapConnectionEventHandler ConfigureOlapConnection;
+		public event DevExpress.DataAccess.Sql.ConnectionErrorEventHandler ConnectionError;
 	}
 }

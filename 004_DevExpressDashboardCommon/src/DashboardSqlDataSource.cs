@@ -23,6 +23,10 @@ namespace DevExpress.DashboardCommon {
 		bool IDashboardDataSource.IsServerModeSupported { get { return true; } }
 		IEnumerable<IParameter> IDashboardDataSource.Parameters { get { return parameters; } }
 		public object Data { get; set; }
+		// Running the queries on the database is the DataAccess SQL engine's.
+		internal void FillSync(IEnumerable<IParameter> parameters, DevExpress.DataAccess.Sql.IDBSchemaProviderEx schemaProvider, IPlatformDependenciesService platformDependencies, System.Threading.CancellationToken token, string[] dataMembersToFill) {
+			throw new NotSupportedException("Filling an SQL data source needs the DataAccess SQL engine.");
+		}
 		IDataSourceSchema IDashboardDataSource.GetDataSourceSchema(string dataMember) {
 			PickManagerWithCalcFields schema = new PickManagerWithCalcFields(dataMember, this, dataMember);
 			schema.ConstructTree(Name);

@@ -1,8 +1,12 @@
-// Own type of DashboardCommon, missing from the fragment: the members its files call.
-using System;
+// Own type of DashboardCommon, missing from the fragment: how loading data sources ended, with the errors met.
 using System.Collections.Generic;
-using System.Xml.Linq;
+using DevExpress.DashboardCommon.Native;
 namespace DevExpress.DashboardCommon {
 	public class DataSourceLoadingResult {
+		public DataSourceLoadingResult(List<InternalDataLoadingError> errors) {
+			Errors = errors ?? new List<InternalDataLoadingError>();
+		}
+		public DataSourceLoadingResultType ResultType { get; set; }
+		public List<InternalDataLoadingError> Errors { get; private set; }
 	}
 }

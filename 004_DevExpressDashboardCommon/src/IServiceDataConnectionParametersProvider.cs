@@ -5,6 +5,7 @@ using DevExpress.Data.Filtering;
 using DevExpress.DashboardCommon.Native;
 using DevExpress.DataAccess.ConnectionParameters;
 using DevExpress.DataAccess.EntityFramework;
+using DevExpress.DataAccess.Excel;
 using DevExpress.DataAccess.Sql;
 namespace DevExpress.DashboardCommon {
 	public interface IServiceDataConnectionParametersProvider {

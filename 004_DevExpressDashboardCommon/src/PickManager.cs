@@ -3,16 +3,13 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 namespace DevExpress.DashboardCommon {
-	public class PickManager : DevExpress.DashboardCommon.Native.IPickManager {
+	public class PickManager {
 		readonly HashSet<DataNode> expandedNodes = new HashSet<DataNode>();
 		public DataNode RootNode { get; set; }
 		public PickManager() { }
 		public PickManager(object dataSource, bool expandNodes) { DataSource = dataSource; }
 		public object DataSource { get; private set; }
 		public DataNode Root { get { return RootNode; } }
-		DevExpress.Data.Browsing.Design.INode DevExpress.DashboardCommon.Native.IPickManager.RootNode { get { return RootNode; } }
-		// The tree holds no field types: the caller falls back to its own default.
-		Type DevExpress.DashboardCommon.Native.IPickManager.GetFieldSourceType(string fieldName) { return null; }
 		public DataNode FindFirstNode(string dataMember) {
 			return string.IsNullOrEmpty(dataMember) ? RootNode : FindNode(RootNode, dataMember);
 		}

@@ -52,5 +52,6 @@ namespace DevExpress.DashboardCommon {
 		public bool IsCalcField(string fieldName) { return FindCalcField(fieldName) != null; }
 		public bool IsOlapHierarchyDataField(string fieldName) { return false; }
 		Type IPickManager.GetFieldSourceType(string fieldName) { return GetFieldSourceType(fieldName); }
+		DevExpress.Data.Browsing.Design.INode IPickManager.RootNode { get { return RootNode; } }
 	}
 }

@@ -2,5 +2,11 @@
 using System;
 namespace DevExpress.DashboardCommon {
 	public class ConfigureOlapConnectionEventArgs : EventArgs {
+		public ConfigureOlapConnectionEventArgs(string connectionName, string connectionString) {
+			ConnectionName = connectionName;
+			ConnectionString = connectionString;
+		}
+		public string ConnectionName { get; private set; }
+		public string ConnectionString { get; set; }
 	}
 }

@@ -11,5 +11,6 @@ namespace DevExpress.DashboardCommon.Native {
 		public IDashboardDataSource DataSource { get; private set; }
 		public IEnumerable<IParameter> Parameters { get; private set; }
 		public string[] Queries { get; private set; }
+		public string[] DataMembersToFill { get { return Queries; } }
 	}
 }

@@ -7,6 +7,15 @@ using System.Windows.Forms;
 using DevExpress.DashboardCommon.ViewModel;
 namespace DevExpress.DashboardCommon.Native {
 	public static partial class DataSourceHelper {
+		// Reads a storage that is also a typed list (such as a federation result table) through a data reader over the given columns.
+		public static void ExecuteReader(Action<DevExpress.DataProcessing.ITypedDataReader> action, DevExpress.Data.Filtering.CriteriaOperator filterCriteria, int numberOfRows, string[] schema, DevExpress.DataProcessing.IDataFlowStorage storage) {
+			ITypedList list = storage as ITypedList;
+			if(list == null)
+				throw new NotSupportedException("Reading a data flow storage needs the in-memory data processor.");
+			using(var dataReader = new DashboardDataReaderExEnumerableWrapper(list.GetItemProperties(null), schema, (IEnumerable)storage, filterCriteria, numberOfRows)) {
+				action(dataReader);
+			}
+		}
 		public static Type GetFieldSourceType(IDashboardDataSource dataSource, string name, string dataMember) {
 			IDataSourceSchema schema = dataSource.GetDataSourceSchema(dataMember);
 			return schema == null ? null : schema.GetFieldSourceType(name);

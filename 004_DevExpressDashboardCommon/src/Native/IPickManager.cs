@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using DevExpress.Data.Browsing.Design;
 namespace DevExpress.DashboardCommon.Native {
-	public interface IPickManager {
+	public interface IPickManager : IDataSourceSchema {
 		INode RootNode { get; }
 		Type GetFieldSourceType(string fieldName);
 		void Expand(IEnumerable<string> dataMembers);

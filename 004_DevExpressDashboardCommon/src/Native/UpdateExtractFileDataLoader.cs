@@ -64,7 +64,7 @@ namespace DevExpress.DashboardCommon.Native {
 			}, cancellation.Token, dataSourceName, dataSourceComponentName, extractSource.Parameters);
 			if (afterFillAction != null)
 				afterFillAction(errors);
-			var result = new DataSourceLoadingResult(errors){ ResultType = performed ? DataSourceLoadingResultType.Success : DataSourceLoadingResultType.Canceled };
+			var result = new DataSourceLoadingResult(errors){ ResultType = performed ? DataSourceLoadingResultType.Success : DataSourceLoadingResultType.Aborted };
 			if (performed && result.Errors.Count > 0) {
 				result.ResultType = DataSourceLoadingResultType.Errors;
 				DataLoadingErrorEventArgs args = new DataLoadingErrorEventArgs(result.Errors.Select(e => new DataLoadingError(e.DataSourceName, e.Message, e.InnerException)).ToList());

@@ -19,12 +19,13 @@ namespace DevExpress.Xpo {
 		public string ConnectionStringName { get; set; }
 		public event EventHandler BeforeFill;
 		public event EventHandler AfterFill;
+		public event EventHandler ResolveSession;
 		public virtual void Fill(IEnumerable<IParameter> sourceParameters) {
 			BeforeFill?.Invoke(this, EventArgs.Empty);
 			rows.ResetBindings();
 			AfterFill?.Invoke(this, EventArgs.Empty);
 		}
-		protected Session CreateSession(out bool isNewSession) { isNewSession = true; return new Session(); }
+		protected Session CreateSession(out bool isNewSession) { ResolveSession?.Invoke(this, EventArgs.Empty); isNewSession = true; return new Session(); }
 		public virtual XElement SaveToXml() {
 			XElement element = new XElement("DataSource");
 			if(Name != null) element.Add(new XAttribute("Name", Name));

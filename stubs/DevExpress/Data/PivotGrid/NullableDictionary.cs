@@ -20,6 +20,7 @@ namespace DevExpress.Data.PivotGrid {
 			if(key == null) { value = hasNullKey ? nullValue : default(TValue); return hasNullKey; }
 			return items.TryGetValue(key, out value);
 		}
+		public void Clear() { items.Clear(); hasNullKey = false; nullValue = default(TValue); }
 		public bool Remove(TKey key) {
 			if(key != null) return items.Remove(key);
 			bool had = hasNullKey; hasNullKey = false; nullValue = default(TValue); return had;

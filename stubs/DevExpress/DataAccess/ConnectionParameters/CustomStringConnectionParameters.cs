@@ -2,7 +2,7 @@
 using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.ConnectionParameters {
-	public class CustomStringConnectionParameters {
+	public class CustomStringConnectionParameters : DataConnectionParametersBase {
 		public CustomStringConnectionParameters() { }
 		public CustomStringConnectionParameters(string connectionString) { ConnectionString = connectionString; }
 		public string ConnectionString { get; set; }

@@ -4,5 +4,7 @@ using System.Collections.Generic;
 namespace DevExpress.DataAccess.DataFederation {
 	public class QueryNode {
 		public string Alias { get; set; }
+		// The name the query is known by: its alias.
+		public string ActualName { get { return Alias; } }
 	}
 }

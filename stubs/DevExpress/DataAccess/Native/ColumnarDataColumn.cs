@@ -2,6 +2,7 @@
 using System;
 namespace DevExpress.DataAccess.Native {
 	public class ColumnarDataColumn {
+		public string Name { get; set; }
 		public Type Type { get; set; }
 	}
 }

@@ -5,5 +5,6 @@ namespace DevExpress.DataAccess.Native.DataFederation {
 	public class ArrayTypedColumn<T> : TypedColumn {
 		public ArrayTypedColumn(string name, T[] data) : base(name, typeof(T), data.Length) { Data = data; }
 		public T[] Data { get; }
+		internal override System.Collections.IList Values { get { return Data; } }
 	}
 }

@@ -4,5 +4,6 @@ using System.Collections.Generic;
 namespace DevExpress.DataAccess.Native.DataFederation {
 	public interface IDataComponent {
 		string DataMember { get; }
+		void Fill(IEnumerable<DevExpress.Data.IParameter> sourceParameters);
 	}
 }

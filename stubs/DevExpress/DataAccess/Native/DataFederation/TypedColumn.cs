@@ -8,6 +8,8 @@ namespace DevExpress.DataAccess.Native.DataFederation {
 		public string Name { get; protected set; }
 		public Type Type { get; protected set; }
 		public int RowCount { get; protected set; }
+		// The values the column holds.
+		internal virtual System.Collections.IList Values { get { return null; } }
 		// Reads the value at the reader's field index into the column; only growing columns (NewList) can.
 		public virtual void Read(ITypedColumnarDataReader reader, int index) { throw new NotSupportedException(); }
 		public static TypedColumn NewList(Type type, string name) {

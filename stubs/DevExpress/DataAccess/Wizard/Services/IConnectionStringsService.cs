@@ -3,5 +3,7 @@ using System;
 using System.Collections.Generic;
 namespace DevExpress.DataAccess.Wizard.Services {
 	public interface IConnectionStringsService {
+		void PatchConnection();
+		void RestoreConnection();
 	}
 }

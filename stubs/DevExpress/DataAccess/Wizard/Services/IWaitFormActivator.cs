@@ -6,5 +6,8 @@ namespace DevExpress.DataAccess.Wizard.Services {
 		void ShowWaitForm(bool fadeIn, bool fadeOut, bool useDelay);
 		void SetWaitFormObject(object dataObject);
 		void CloseWaitForm();
+		void CloseWaitForm(bool throwException);
+		void EnableCancelButton(bool enable);
+		void SetWaitFormCaption(string caption);
 	}
 }

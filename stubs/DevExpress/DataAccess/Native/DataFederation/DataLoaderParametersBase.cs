@@ -1,7 +1,0 @@
-// Stand-in for DevExpress.DataAccess.Native.DataFederation.DataLoaderParametersBase: the members the parts call.
-using System;
-using System.Collections.Generic;
-namespace DevExpress.DataAccess.Native.DataFederation {
-	public class DataLoaderParametersBase {
-	}
-}

@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.DataAccess.Sql.QueryExecutionException: a query failed to run.
+using System;
+namespace DevExpress.DataAccess.Sql {
+	public class QueryExecutionException : Exception {
+		public QueryExecutionException(string message, Exception innerException) : base(message, innerException) { }
+	}
+}
