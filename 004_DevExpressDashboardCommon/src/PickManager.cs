@@ -6,17 +6,13 @@ using DevExpress.Data.Browsing.Design;
 using DevExpress.DashboardCommon.Native;
 using System.Xml.Linq;
 namespace DevExpress.DashboardCommon {
-	public class PickManager : PickManagerBase, DevExpress.DashboardCommon.Native.IPickManager {
+	public class PickManager : PickManagerBase {
 		readonly HashSet<DataNode> expandedNodes = new HashSet<DataNode>();
 		public DataNode RootNode { get; set; }
 		public PickManager() { }
 		public PickManager(object dataSource, bool expandNodes) { DataSource = dataSource; }
 		public object DataSource { get; private set; }
 		public DataNode Root { get { return RootNode; } }
-		DevExpress.Data.Browsing.Design.INode DevExpress.DashboardCommon.Native.IPickManager.RootNode { get { return RootNode; } }
-		// The tree holds no field types: the caller falls back to its own default.
-		Type DevExpress.DashboardCommon.Native.IPickManager.GetFieldSourceType(string fieldName) { return null; }
-		bool DevExpress.DashboardCommon.Native.IPickManager.IsCalcField(string fieldName) { return false; }
 		public DataNode FindNode(string dataMember) { return FindFirstNode(dataMember); }
 		protected override INode CreateDataSourceNode(object dataSource, string dataMember, string dataSourceDisplayName, IList nodes) {
 			return new DataMemberNode(this, dataMember, DataNodeType.DataSource) { DisplayName = dataSourceDisplayName };

@@ -1,12 +1,11 @@
-// Own type of DashboardCommon, missing from the fragment: the data member tree of a data source: its root, finding a node, the source types of its fields, whether a field is calculated, and expanding the nodes of given data members.
+// Own type of DashboardCommon, missing from the fragment: the data member tree of a data source: its root, finding a node, the source types of its fields, and expanding the nodes of given data members.
 using System;
 using System.Collections.Generic;
 using DevExpress.Data.Browsing.Design;
 namespace DevExpress.DashboardCommon.Native {
-	public interface IPickManager {
+	public interface IPickManager : IDataSourceSchema {
 		INode RootNode { get; }
 		Type GetFieldSourceType(string fieldName);
-		bool IsCalcField(string fieldName);
 		DataNode FindNode(string dataMember);
 		void Expand(IEnumerable<string> dataMembers);
 	}
