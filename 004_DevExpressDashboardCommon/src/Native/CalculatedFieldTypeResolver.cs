@@ -20,6 +20,7 @@ using DevExpress.DataProcessing;
 using DevExpress.DataAccess.ObjectBinding;
 using DevExpress.DataProcessing.InMemoryDataProcessor;
 using DevExpress.DashboardCommon.DataProcessing;
+using DevExpress.PivotGrid.ServerMode.Queryable;
 
 namespace DevExpress.DashboardCommon.Native {
 	public class CalculatedFieldTypeResolver : TypeResolverBase {
@@ -73,7 +74,7 @@ namespace DevExpress.DashboardCommon.Native {
 						queryKeyPoint.Axis1 = new DevExpress.DataProcessing.DimensionModel[] { dim };
 					}
 					queryKeyPoint.DataSlices.Add(dataSlice);
-					var splittedQuery = QueryModel.SliceQuerySplitter.SplitQuery(queryKeyPoint);
+					var splittedQuery = DataProcessing.QueryModel.SliceQuerySplitter.SplitQuery(queryKeyPoint);
 					var isClientMode = splittedQuery.ClientSideMeasures.Any(s => s.ContainsPatches);
 					InferredType serverType;
 					// When the split leaves patched measures on the client, each server-side
