@@ -50,6 +50,8 @@ namespace DevExpress.DashboardCommon {
 			return type;
 		}
 		public InferredType QueryExpressionType(CalculatedField field) { return QueryExpressionType(field.Expression, field.DataMember, field.Name); }
+		// The criteria a calculated field's type is resolved on; this build resolves types on the criteria as they are.
+		public static DevExpress.Data.Filtering.CriteriaOperator PatchCriteriaForTypeResolving(DevExpress.Data.Filtering.CriteriaOperator criteria) { return criteria; }
 		public string GetPatchedFinalExpression(CalculatedField field, Type toType) { return field.FinalExpression; }
 		public void SaveToXml(XElement element) {
 			if(CalculatedFields.Count == 0) return;

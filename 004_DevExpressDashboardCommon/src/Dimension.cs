@@ -31,6 +31,12 @@ namespace DevExpress.DashboardCommon {
 				DateTimeGroupInterval = dimension.DateTimeGroupInterval;
 		}
 		public bool GroupChildValues { get; set; }
+		public DimensionSortOrder SortOrder { get; set; } = DimensionSortOrder.Ascending;
+		public DimensionSortMode? SortMode { get; set; }
+		public Measure SortByMeasure { get; set; }
+		public DimensionTopNOptions TopNOptions { get; } = new DimensionTopNOptions();
+		// The sorting the dimension is set to (the metadata of its data source does not change it here).
+		public SortingOptions GetActualSortingOptions(Native.IDataSourceMetadata metadata) { return new SortingOptions(SortOrder, SortMode, SortByMeasure); }
 		internal System.Type DataSourceFieldType { get; set; }
 		internal DateTimeGroupInterval ActualDateTimeGroupInterval { get { return DataSourceFieldType == null || DataSourceFieldType == typeof(System.DateTime) ? DateTimeGroupInterval : DateTimeGroupInterval.None; } }
 		internal override void SaveItemXml(System.Xml.Linq.XElement element) {

@@ -25,6 +25,12 @@ namespace DevExpress.DashboardCommon {
 			return new MeasureDefinition(DataMember, summaryType);
 		}
 		public MeasureCalculationWindowDefinition WindowDefinition { get; set; }
+		public bool HasCalculationOptions { get { return !MeasureCalculationOptions.Scan(this).IsEmpty; } }
+		// The calculation's window expression over the argument (the measure's field when none is given); the argument itself without a calculation.
+		public DevExpress.Data.Filtering.CriteriaOperator GetWindowCriteria(DevExpress.Data.Filtering.CriteriaOperator argument) {
+			if(Calculation == null) return argument;
+			return ((IWindowCalculation)Calculation).GetWindowCriteria(ReferenceEquals(argument, null) ? new DevExpress.Data.Filtering.OperandProperty(DataMember) : argument);
+		}
 		public override void Assign(DataItem dataItem) {
 			base.Assign(dataItem);
 			Measure measure = dataItem as Measure;

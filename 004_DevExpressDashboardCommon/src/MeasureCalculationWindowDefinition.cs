@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using DevExpress.DashboardCommon.Native;
 namespace DevExpress.DashboardCommon {
-	public abstract class MeasureCalculationWindowDefinition : ClonableModelBase<MeasureCalculationWindowDefinition> {
+	public abstract class MeasureCalculationWindowDefinition : ClonableModelBase<MeasureCalculationWindowDefinition>, IWindowDefinition {
 		protected const string xmlDefinitionMode = "DefinitionMode";
 		static readonly Dictionary<string, Func<MeasureCalculationWindowDefinition>> factory = new Dictionary<string, Func<MeasureCalculationWindowDefinition>>() {
 			{ CardWindowDefinition.xmlName, () => new CardWindowDefinition() },
@@ -29,6 +29,8 @@ namespace DevExpress.DashboardCommon {
 				}
 			}
 		}
+		WindowDefinitionMode IWindowDefinition.DefinitionMode { get { return definitionMode; } }
+		SpecificWindowDefinition IWindowDefinition.SpecificDefinition { get { return this as SpecificWindowDefinition; } }
 		public event EventHandler Changed;
 		protected override void OnChanged() {
 			Changed?.Invoke(this, EventArgs.Empty);

@@ -80,6 +80,7 @@ namespace DevExpress.DashboardCommon.DataProcessing {
 				this.keys = keys;
 				this.measures = measures;
 			}
+			public RowBuilder(StorageSlice slice, IEnumerable<StorageColumn> keys, IEnumerable<StorageColumn> measures, int capacity) : this(slice, keys.ToArray(), measures.ToArray(), capacity) { }
 			public void AddKeyValue(object value) { keyValues.Add(value); }
 			public void AddMeasureValue(object value) { measureValues.Add(value); }
 			public void Push() {

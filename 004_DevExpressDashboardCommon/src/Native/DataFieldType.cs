@@ -14,5 +14,6 @@ namespace DevExpress.DashboardCommon.Native {
         Enum,
         Custom,
         Unknown,
+        Object,
     }
 }

@@ -9,6 +9,8 @@ namespace DevExpress.DashboardCommon.Native {
 		const string xmlUniqueName = "UniqueName";
 		public SpecificWindowDefinition() : base(WindowDefinitionMode.Specific) { }
 		public List<string> DimensionNames { get; } = new List<string>();
+		// The dimensions the window is given by, as the item resolves them.
+		public List<Dimension> Dimensions { get; } = new List<Dimension>();
 		protected override MeasureCalculationWindowDefinition CreateInstance() {
 			return new SpecificWindowDefinition();
 		}

@@ -33,5 +33,13 @@ namespace DevExpress.DataProcessing {
 		public static bool IsSubsetOf<T>(this IEnumerable<T> source, IEnumerable<T> other) {
 			return new HashSet<T>(other).IsSupersetOf(source);
 		}
+		// True when both sequences hold the same distinct items, in any order.
+		public static bool SequenceEqualsAsSet<T>(this IEnumerable<T> source, IEnumerable<T> other) {
+			return new HashSet<T>(source).SetEquals(other);
+		}
+		// Concatenates two sequences, either of which may be null.
+		public static IEnumerable<T> SafeConcat<T>(this IEnumerable<T> first, IEnumerable<T> second) {
+			return (first ?? Enumerable.Empty<T>()).Concat(second ?? Enumerable.Empty<T>());
+		}
 	}
 }

@@ -13,5 +13,7 @@ namespace DevExpress.DataProcessing {
 		public T Query { get; private set; }
 		public IDictionary<string, CriteriaOperator> Columns { get; private set; }
 		public IList<Tuple<DimensionModel, object>> ValuesMapping { get; private set; }
+		// The requested columns by name with their criteria (the same as Columns).
+		public IDictionary<string, CriteriaOperator> RequestedExpressions { get { return Columns; } }
 	}
 }

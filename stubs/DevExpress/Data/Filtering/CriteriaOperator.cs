@@ -20,6 +20,14 @@ namespace DevExpress.Data.Filtering {
 			if(present.Length == 0) return null;
 			return present.Length == 1 ? present[0] : new GroupOperator(type, present);
 		}
+		// Comparisons build the comparison node; == and != take a number, so a comparison with null stays a reference test.
+		public static implicit operator CriteriaOperator(decimal value) { return new OperandValue(value); }
+		public static CriteriaOperator operator ==(CriteriaOperator left, int right) { return new BinaryOperator(left, right, BinaryOperatorType.Equal); }
+		public static CriteriaOperator operator !=(CriteriaOperator left, int right) { return new BinaryOperator(left, right, BinaryOperatorType.NotEqual); }
+		public static CriteriaOperator operator <(CriteriaOperator left, CriteriaOperator right) { return new BinaryOperator(left, right, BinaryOperatorType.Less); }
+		public static CriteriaOperator operator >(CriteriaOperator left, CriteriaOperator right) { return new BinaryOperator(left, right, BinaryOperatorType.Greater); }
+		public static CriteriaOperator operator <=(CriteriaOperator left, CriteriaOperator right) { return new BinaryOperator(left, right, BinaryOperatorType.LessOrEqual); }
+		public static CriteriaOperator operator >=(CriteriaOperator left, CriteriaOperator right) { return new BinaryOperator(left, right, BinaryOperatorType.GreaterOrEqual); }
 		public static CriteriaOperator operator &(CriteriaOperator left, CriteriaOperator right) { return And(left, right); }
 		public static bool ReferenceEquals(CriteriaOperator left, CriteriaOperator right) { return object.ReferenceEquals(left, right); }
 		public static CriteriaOperator Parse(string text, params object[] parameters) {

@@ -9,6 +9,9 @@ namespace DevExpress.DataProcessing.InMemoryDataProcessor {
 		}
 		public T[] Data { get; }
 		public SpecialDataValue[] SpecialData { get; }
-		public int Count { get; set; }
+		public override IEnumerable<object> GetUntypedData() {
+			for(int i = 0; i < Data.Length; i++)
+				yield return SpecialData[i] != SpecialDataValue.OK ? (object)SpecialData[i] : Data[i];
+		}
 	}
 }

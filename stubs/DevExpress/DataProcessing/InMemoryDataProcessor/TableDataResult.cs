@@ -1,7 +1,16 @@
-// Stand-in for DevExpress.DataProcessing.InMemoryDataProcessor.TableDataResult: the members the parts call.
+// Stand-in for DevExpress.DataProcessing.InMemoryDataProcessor.TableDataResult: the computed columns of one slice (by its dimensions) and its summary values.
 using System;
 using System.Collections.Generic;
+using DevExpress.Data;
 namespace DevExpress.DataProcessing.InMemoryDataProcessor {
 	public class TableDataResult {
+		public TableDataResult(IEnumerable<DimensionModel> signature, IDictionary<string, DataVectorBase> columnsData, IDictionary<Tuple<string, SummaryItemTypeEx>, DataVectorBase> summaryData) {
+			Signature = signature;
+			ColumnsData = columnsData;
+			SummaryData = summaryData;
+		}
+		public IEnumerable<DimensionModel> Signature { get; }
+		public IDictionary<string, DataVectorBase> ColumnsData { get; }
+		public IDictionary<Tuple<string, SummaryItemTypeEx>, DataVectorBase> SummaryData { get; }
 	}
 }

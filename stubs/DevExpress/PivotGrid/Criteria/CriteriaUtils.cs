@@ -9,5 +9,7 @@ namespace DevExpress.PivotGrid.Criteria {
 		public static CriteriaOperator Abs(CriteriaOperator operand) { return new FunctionOperator(FunctionOperatorType.Abs, operand); }
 		public static CriteriaOperator Iif(CriteriaOperator condition, CriteriaOperator trueValue, CriteriaOperator falseValue) { return new FunctionOperator(FunctionOperatorType.Iif, condition, trueValue, falseValue); }
 		public static OperandProperty Property(string name) { return new OperandProperty(name); }
+		// Marks an aggregate as an attribute-level value (the same per row of its group): a function call around it.
+		public static CriteriaOperator ToAttributeAggregate(CriteriaOperator aggregate) { return new FunctionOperator("AttributeAggregate", aggregate); }
 	}
 }
