@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace DevExpress.Data.Browsing.Design {
 	public class TypeDescriptorPropertiesProvider : IPropertiesProvider {
 		public void GetItemProperties(object dataSource, string dataMember, EventHandler<GetPropertiesEventArgs> callback) {
-			PropertyDescriptorCollection properties = dataSource != null ? ListBindingHelper.GetListItemProperties(dataSource, dataMember ?? string.Empty, null) : PropertyDescriptorCollection.Empty;
+			PropertyDescriptorCollection properties = dataSource != null ? ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(dataSource, dataMember ?? string.Empty)) : PropertyDescriptorCollection.Empty;
 			callback(this, new GetPropertiesEventArgs(properties.Cast<PropertyDescriptor>().Select(p => (IPropertyDescriptor)new PropertyDescriptorWrapper(p)).ToArray()));
 		}
 	}
