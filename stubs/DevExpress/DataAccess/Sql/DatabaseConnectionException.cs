@@ -2,6 +2,5 @@
 using System;
 namespace DevExpress.DataAccess.Sql {
 	public class DatabaseConnectionException : Exception {
-		public DatabaseConnectionException(string message, Exception innerException) : base(message, innerException) { }
 	}
 }

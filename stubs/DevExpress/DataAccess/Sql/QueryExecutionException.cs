@@ -2,6 +2,5 @@
 using System;
 namespace DevExpress.DataAccess.Sql {
 	public class QueryExecutionException : Exception {
-		public QueryExecutionException(string message, Exception innerException) : base(message, innerException) { }
 	}
 }

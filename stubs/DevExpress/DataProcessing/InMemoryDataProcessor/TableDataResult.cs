@@ -4,11 +4,6 @@ using System.Collections.Generic;
 using DevExpress.Data;
 namespace DevExpress.DataProcessing.InMemoryDataProcessor {
 	public class TableDataResult {
-		public TableDataResult(IEnumerable<DimensionModel> signature, IDictionary<string, DataVectorBase> columnsData, IDictionary<Tuple<string, SummaryItemTypeEx>, DataVectorBase> summaryData) {
-			Signature = signature;
-			ColumnsData = columnsData;
-			SummaryData = summaryData;
-		}
 		public IEnumerable<DimensionModel> Signature { get; }
 		public IDictionary<string, DataVectorBase> ColumnsData { get; }
 		public IDictionary<Tuple<string, SummaryItemTypeEx>, DataVectorBase> SummaryData { get; }

@@ -1,9 +1,7 @@
-// Stand-in for DevExpress.DataAccess.Wizard.Services.CancellationTokenHook: lets a wait form's cancel button cancel a token source.
+// Stand-in for DevExpress.DataAccess.Wizard.Services.CancellationTokenHook: wraps the token source of a load for a wait form (no wait form here cancels).
 using System.Threading;
 namespace DevExpress.DataAccess.Wizard.Services {
 	public class CancellationTokenHook : ISupportCancel {
-		readonly CancellationTokenSource source;
-		public CancellationTokenHook(CancellationTokenSource source) { this.source = source; }
-		public void Cancel() { source.Cancel(); }
+		public CancellationTokenHook(CancellationTokenSource source) { }
 	}
 }
