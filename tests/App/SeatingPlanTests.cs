@@ -182,6 +182,35 @@ namespace Tests.App
             typeof(SeatingPlanControl).GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { plate });
 
         [Fact]
+        public void KindAndChecklistTilesShowTheirNamesAndCounts()
+        {
+            using (var db = new AppDatabase())
+            {
+                var cls = new SchoolClass { Id = -1, Name = "6b" };
+                db.Hub.ClassController.Save(cls);
+                db.Hub.CategoryController.Save(new Category { Id = -1, Name = "HA vergessen", ShortText = "HA", Type = 2 });
+                Checklist list = db.Hub.CreateNew<Checklist>();
+                list.Title = "Elternbrief"; list.Level = cls.Id; list.Chkl_uchke = 4;
+                db.Hub.ChecklistController.Save(list);
+                var model = db.Context.GetSeatingPlanDataSource();
+                model.SelectedClassId = cls.Id;
+
+                // The lists go to the grids as the control's bindings would put them there (their names are blank hidden strings).
+                var control = new SeatingPlanControl();
+                var entries = (DevExpress.XtraGrid.GridControl)Field("gridControlEntries").GetValue(control);
+                entries.DataSource = model.OnetimeEntrycategoryList;
+                var checklists = (DevExpress.XtraGrid.GridControl)Field("gridControlChecklists").GetValue(control);
+                checklists.DataSource = model.ListOfChecklists;
+
+                string cell(DevExpress.XtraGrid.GridControl grid, string column) =>
+                    ((DevExpress.XtraGrid.Views.Base.ColumnView)grid.MainView).GetRowCellDisplayText(0, (DevExpress.XtraGrid.Columns.GridColumn)Field(column).GetValue(control));
+                Assert.Equal("HA vergessen", cell(entries, "nameColumn"));
+                Assert.Equal("HA", cell(entries, "shortName"));
+                Assert.Equal("4", cell(checklists, "openColumn"));
+            }
+        }
+
+        [Fact]
         public void PlateClickInMultiEntryModeAddsAnEntryPerClick()
         {
             using (var db = new AppDatabase())

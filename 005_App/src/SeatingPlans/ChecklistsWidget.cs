@@ -95,7 +95,7 @@ namespace SeatingPlans
 		{
 			// The grid's DataSource goes through bindingSource, so moving Position swaps the list
 			// shown.
-			BindingHelper.BindComponent(barButtonItemOrientation, "TabularItemsOrientation", this, "ControlOrientation", null);
+			BindingHelper.BindComponent(barButtonItemOrientation, "Down", this, "ControlOrientation", null);
 			BindingHelper.BindComponent(gridControl, "DataSource", bindingSource, "FilteredChecklistList", null);
 		}
 		
@@ -614,7 +614,7 @@ namespace SeatingPlans
 			// descriptionColumn
 			// 
 			this.descriptionColumn.Caption = "Description";
-			this.descriptionColumn.FieldName = "Chkl_d";
+			this.descriptionColumn.FieldName = "Chkl_rem";
 			this.descriptionColumn.MinWidth = 10;
 			this.descriptionColumn.Name = "tileViewColumnCL_Chkl_d";
 			this.descriptionColumn.Visible = true;
@@ -626,7 +626,7 @@ namespace SeatingPlans
 			this.titleColumn.AppearanceCell.Options.UseTextOptions = true;
 			this.titleColumn.AppearanceCell.TextOptions.Trimming = DevExpress.Utils.Trimming.Word;
 			this.titleColumn.Caption = "Title";
-			this.titleColumn.FieldName = "Chkl_n";
+			this.titleColumn.FieldName = "Title";
 			this.titleColumn.Name = "tileViewColumn_Chkl_n";
 			this.titleColumn.Visible = true;
 			this.titleColumn.VisibleIndex = 4;
@@ -634,7 +634,7 @@ namespace SeatingPlans
 			// dateColumn
 			// 
 			this.dateColumn.Caption = "Date";
-			this.dateColumn.FieldName = "Chkl_cd";
+			this.dateColumn.FieldName = "CreatedDate";
 			this.dateColumn.MinWidth = 10;
 			this.dateColumn.Name = "tileViewColumnDate";
 			this.dateColumn.Visible = true;
@@ -644,7 +644,7 @@ namespace SeatingPlans
 			// targetDateColumn
 			// 
 			this.targetDateColumn.Caption = "Target date";
-			this.targetDateColumn.FieldName = "Chkl_ltd";
+			this.targetDateColumn.FieldName = "DueDate";
 			this.targetDateColumn.MinWidth = 10;
 			this.targetDateColumn.Name = "tileViewColumnTargetDate";
 			this.targetDateColumn.Visible = true;
@@ -654,7 +654,7 @@ namespace SeatingPlans
 			// StateColumn
 			// 
 			this.StateColumn.Caption = "State";
-			this.StateColumn.FieldName = "Chkl_color";
+			this.StateColumn.FieldName = "Status";
 			this.StateColumn.Name = "tileViewColumn";
 			this.StateColumn.Visible = true;
 			this.StateColumn.VisibleIndex = 0;
@@ -1010,7 +1010,7 @@ namespace SeatingPlans
 			this.gridView.OptionsSelection.EnableAppearanceFocusedCell = false;
 			this.gridView.OptionsView.AutoCalcPreviewLineCount = true;
 			this.gridView.OptionsView.ShowPreview = true;
-			this.gridView.PreviewFieldName = "Chkl_d";
+			this.gridView.PreviewFieldName = "Chkl_rem";
 			this.gridView.PreviewIndent = 60;
 			this.gridView.RowHeight = 0;
 			this.gridView.ViewCaptionHeight = 0;
@@ -1021,7 +1021,7 @@ namespace SeatingPlans
 			// targetDateGridColumn
 			// 
 			this.targetDateGridColumn.Caption = "Target date";
-			this.targetDateGridColumn.FieldName = "Chkl_ltd";
+			this.targetDateGridColumn.FieldName = "DueDate";
 			this.targetDateGridColumn.MinWidth = 80;
 			this.targetDateGridColumn.Name = "columnTargetDate";
 			this.targetDateGridColumn.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.False;
@@ -1038,7 +1038,7 @@ namespace SeatingPlans
 			this.titleGridColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
 			this.titleGridColumn.Caption = "Title";
 			this.titleGridColumn.ColumnEdit = this.repositoryItemTitleTextEdit;
-			this.titleGridColumn.FieldName = "Chkl_n";
+			this.titleGridColumn.FieldName = "Title";
 			this.titleGridColumn.MinWidth = 10;
 			this.titleGridColumn.Name = "columnTitle";
 			this.titleGridColumn.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.False;
@@ -1048,7 +1048,7 @@ namespace SeatingPlans
 			// dateGridColumn
 			// 
 			this.dateGridColumn.Caption = "Date";
-			this.dateGridColumn.FieldName = "Chkl_cd";
+			this.dateGridColumn.FieldName = "CreatedDate";
 			this.dateGridColumn.Name = "gridColumnDate";
 			this.dateGridColumn.OptionsColumn.AllowEdit = false;
 			this.dateGridColumn.OptionsColumn.FixedWidth = true;
@@ -1058,7 +1058,7 @@ namespace SeatingPlans
 			// 
 			this.colorGridColumn.Caption = "State";
 			this.colorGridColumn.ColumnEdit = this.repositoryItemStatePictureEdit1;
-			this.colorGridColumn.FieldName = "Chkl_color";
+			this.colorGridColumn.FieldName = "Status";
 			this.colorGridColumn.MaxWidth = 28;
 			this.colorGridColumn.MinWidth = 28;
 			this.colorGridColumn.Name = "gridColumnColor";

@@ -121,10 +121,10 @@ namespace SeatingPlans {
             repositoryItemSubjectLookUpEdit.DataSource = editValue.SubjectNames;
             repositoryItemCategoryLookUpEdit.DataSource = editValue.CategoryNames;
             // Keeps the orientation button's ItemChecked in line with IsHorizontalButtonChecked.
-            BindingHelper.BindComponent(barButtonItemOrientation, "ItemChecked", this, "IsHorizontalButtonChecked", null);
-            // Binds the grid's Dataness to the source's mm member, so the rows shown follow the
-            // source's current model.
-            BindingHelper.BindComponent(gridControl, "Dataness", bindingSource, "mm", null);
+            BindingHelper.BindComponent(barButtonItemOrientation, "Down", this, "IsHorizontalButtonChecked", null);
+            // Binds the grid's DataSource to the source's Classentries member, so the rows
+            // shown follow the source's current model.
+            BindingHelper.BindComponent(gridControl, "DataSource", bindingSource, "Classentries", null);
 
 
         }

@@ -172,7 +172,7 @@ namespace SeatingPlans
             // tileViewColumn1
             // 
             this.tileViewColumn1.Caption = "_label";
-            this.tileViewColumn1.FieldName = "_label";
+            this.tileViewColumn1.FieldName = "Name";
             this.tileViewColumn1.Name = "Choose";
             this.tileViewColumn1.Visible = true;
             this.tileViewColumn1.VisibleIndex = 0;
@@ -188,7 +188,7 @@ namespace SeatingPlans
             // tileViewColumn3
             // 
             this.tileViewColumn3.Caption = "ShortName";
-            this.tileViewColumn3.FieldName = "ShortName";
+            this.tileViewColumn3.FieldName = "ShortText";
             this.tileViewColumn3.Name = "colItemLevel";
             this.tileViewColumn3.Visible = true;
             this.tileViewColumn3.VisibleIndex = 2;
@@ -196,7 +196,7 @@ namespace SeatingPlans
             // descriptionColumn
             // 
             this.descriptionColumn.Caption = "Description";
-            this.descriptionColumn.FieldName = "Memo";
+            this.descriptionColumn.FieldName = "Chkl_rem";
             this.descriptionColumn.MinWidth = 10;
             this.descriptionColumn.Name = "colTitle1";
             this.descriptionColumn.Visible = true;
@@ -216,7 +216,7 @@ namespace SeatingPlans
             // dateColumn
             // 
             this.dateColumn.Caption = "Date";
-            this.dateColumn.FieldName = "ControlledDate";
+            this.dateColumn.FieldName = "CreatedDate";
             this.dateColumn.MinWidth = 10;
             this.dateColumn.Name = "colItemLevel1";
             this.dateColumn.Visible = true;
@@ -226,7 +226,7 @@ namespace SeatingPlans
             // targetDateColumn
             // 
             this.targetDateColumn.Caption = "Zieldatum";
-            this.targetDateColumn.FieldName = "TargetDate";
+            this.targetDateColumn.FieldName = "DueDate";
             this.targetDateColumn.MinWidth = 10;
             this.targetDateColumn.Name = "TiefView_ItemLevel";
             this.targetDateColumn.Visible = true;
@@ -236,7 +236,7 @@ namespace SeatingPlans
             // StateColumn
             // 
             this.StateColumn.Caption = "State";
-            this.StateColumn.FieldName = "State";
+            this.StateColumn.FieldName = "Status";
             this.StateColumn.Name = "colColor";
             this.StateColumn.Visible = true;
             this.StateColumn.VisibleIndex = 0;
@@ -244,7 +244,7 @@ namespace SeatingPlans
             // openColumn
             // 
             this.openColumn.Caption = "Open";
-            this.openColumn.FieldName = "Open";
+            this.openColumn.FieldName = "Chkl_uchke";
             this.openColumn.Name = "colItemLevel2";
             this.openColumn.Visible = true;
             this.openColumn.VisibleIndex = 5;
@@ -252,7 +252,7 @@ namespace SeatingPlans
             // doneColumn
             // 
             this.doneColumn.Caption = "Done";
-            this.doneColumn.FieldName = "Done";
+            this.doneColumn.FieldName = "Chkl_chke";
             this.doneColumn.Name = "colText2";
             this.doneColumn.Visible = true;
             this.doneColumn.VisibleIndex = 6;
@@ -260,7 +260,7 @@ namespace SeatingPlans
             // nameColumn
             // 
             this.nameColumn.Caption = "_label";
-            this.nameColumn.FieldName = "_label";
+            this.nameColumn.FieldName = "Name";
             this.nameColumn.Name = "colTitle";
             this.nameColumn.Visible = true;
             this.nameColumn.VisibleIndex = 0;
@@ -276,7 +276,7 @@ namespace SeatingPlans
             // shortName
             // 
             this.shortName.Caption = "ShortName";
-            this.shortName.FieldName = "ShortName";
+            this.shortName.FieldName = "ShortText";
             this.shortName.Name = "ShortName";
             this.shortName.Visible = true;
             this.shortName.VisibleIndex = 2;

@@ -420,7 +420,7 @@ namespace SeatingPlans
         private void tileView1_ItemCustomize(object sender, TileViewItemCustomizeEventArgs e)
         {
             var view = sender as TileView;
-            var c = (Color)view.GetRowCellValue(e.RowHandle, "Color");
+            var c = (Color)view.GetRowCellValue(e.RowHandle, "BackgroundColor");
 
             var pc = (int)view.GetRowCellValue(e.RowHandle, "ReminderOpenCount");
 

@@ -146,7 +146,7 @@ namespace App.PupilMarks
         {
             readonly ControllerHub controllerManager;
             public ReminderOverdueCountPropertyDescriptor(ControllerHub controllerManager, Attribute[] attrs = null, bool isReadOnly = true, bool canResetValue = false)
-                : base("Überfällige Aufträge", attrs, isReadOnly, canResetValue)
+                : base("ReminderOverdueCount", attrs, isReadOnly, canResetValue)
             {
                 this.controllerManager = controllerManager;
             }
@@ -164,7 +164,7 @@ namespace App.PupilMarks
         {
             readonly ControllerHub controllerManager;
             public ReminderOpenCountPropertyDescriptor(ControllerHub controllerManager, Attribute[] attrs = null, bool isReadOnly = true, bool canResetValue = false)
-                : base("Ausstehende Aufträge", attrs, isReadOnly, canResetValue)
+                : base("ReminderOpenCount", attrs, isReadOnly, canResetValue)
             {
                 this.controllerManager = controllerManager;
             }

@@ -54,7 +54,7 @@ namespace App.PupilMarks
 			// 
 			this.tileViewPictureColumn.Caption = "PictureColumn";
 			this.tileViewPictureColumn.ColumnEdit = this.repositoryItemImageEdit1;
-			this.tileViewPictureColumn.FieldName = "ComboStudentFirstLastImage";
+			this.tileViewPictureColumn.FieldName = "PupilImage";
 			this.tileViewPictureColumn.MinWidth = 30;
 			this.tileViewPictureColumn.Name = "tileViewPictureColumn";
 			this.tileViewPictureColumn.Visible = true;
@@ -71,7 +71,7 @@ namespace App.PupilMarks
 			// tileViewColumnName
 			// 
 			this.tileViewColumnName.Caption = "Category";
-			this.tileViewColumnName.FieldName = "Category";
+			this.tileViewColumnName.FieldName = "Name";
 			this.tileViewColumnName.MinWidth = 27;
 			this.tileViewColumnName.Name = "tileViewColumnName";
 			this.tileViewColumnName.Visible = true;
@@ -81,7 +81,7 @@ namespace App.PupilMarks
 			// tileViewColumnValue
 			// 
 			this.tileViewColumnValue.Caption = "Grade";
-			this.tileViewColumnValue.FieldName = "Grade";
+			this.tileViewColumnValue.FieldName = "Value";
 			this.tileViewColumnValue.MinWidth = 27;
 			this.tileViewColumnValue.Name = "tileViewColumnValue";
 			this.tileViewColumnValue.Visible = true;
@@ -204,7 +204,7 @@ namespace App.PupilMarks
 			// tileViewColumnPupilname
 			// 
 			this.tileViewColumnPupilname.Caption = "Student";
-			this.tileViewColumnPupilname.FieldName = "Student";
+			this.tileViewColumnPupilname.FieldName = "Pupilname";
 			this.tileViewColumnPupilname.MinWidth = 27;
 			this.tileViewColumnPupilname.Name = "tileViewColumnPupilname";
 			this.tileViewColumnPupilname.SortMode = DevExpress.XtraGrid.ColumnSortMode.Custom;

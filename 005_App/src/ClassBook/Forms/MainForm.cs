@@ -300,7 +300,7 @@ namespace ClassBook.Forms
 
                     initTimerangeFilterPopup();
 
-                    BindingHelper.AddDataBinding(gridControlClasses, "DataSource", bindingSource, "ClassBySchoolyearGridItems", null);
+                    BindingHelper.AddDataBinding(gridControlClasses, "DataSource", bindingSource, "Classes", null);
                     BindingHelper.AddDataBinding(gridControlPupils, "DataSource", bindingSource, "Pupils", null);
                     BindingHelper.AddDataBinding(this, "SelectedPupilNameType", bindingSource, "SelectedPupilNameType", null);
                     BindingHelper.AddDataBinding(this, "SelectedClassPupilSortOrder", bindingSource, "SelectedClassSortOrder", null);
