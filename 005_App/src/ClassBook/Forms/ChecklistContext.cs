@@ -21,6 +21,7 @@ namespace ClassBook.Forms
         public ChecklistContext(AppContext mainDataSource)
         {
             MainDataSource = mainDataSource;
+            filteredChecklistList = new ChecklistBindingList(new Checklist[0], mainDataSource.ControllerManager);
             mainDataSource.ControllerManager.ChecklistController.EntityUpserted += handleChecklistUpserted;
             mainDataSource.ControllerManager.ChecklistController.EntityRemoved += handleChecklistRemoved;
         }
@@ -51,14 +52,13 @@ namespace ClassBook.Forms
             }
         }
 
+        /// <summary>
+        /// One list, refilled on every reload: the widget's grid is bound to it through a binding
+        /// source, and on Mono that does not follow a list put in its place.
+        /// </summary>
         public ChecklistBindingList FilteredChecklistList
         {
             get { return filteredChecklistList; }
-            private set
-            {
-                filteredChecklistList = value;
-                OnPropertyChanged();
-            }
         }
 
         public void Dispose()
@@ -75,8 +75,17 @@ namespace ClassBook.Forms
 
         private void reload()
         {
-            FilteredChecklistList = new ChecklistBindingList(
+            var rows = new ChecklistBindingList(
                 MainDataSource.ControllerManager.ChecklistController.CopyEntityToRow(selectedClassId, dateFilter), MainDataSource.ControllerManager);
+            filteredChecklistList.RaiseListChangedEvents = false;
+            filteredChecklistList.Clear();
+            foreach (Checklist checklist in rows)
+            {
+                filteredChecklistList.Add(checklist);
+            }
+            filteredChecklistList.RaiseListChangedEvents = true;
+            filteredChecklistList.ResetBindings();
+            OnPropertyChanged(nameof(FilteredChecklistList));
         }
 
         private void handleChecklistUpserted(object sender, TrackedEntry<Checklist> e)
