@@ -34,6 +34,8 @@ namespace Tests.App
         {
             var cat = new Category { Id = -1, Name = name, Type = 1, Option1 = 1, Option3 = 1, CategoryParent = 0, CategoryValue = 1 };
             db.Hub.CategoryController.Save(cat);
+            cat.CategoryId = cat.Id;  // a main category's CategoryId is its own Id
+            db.Hub.CategoryController.Save(cat);
             return cat;
         }
 
@@ -160,6 +162,96 @@ namespace Tests.App
                 EditCategoryGroupWeights.ShowEditor(db.Hub, null);
 
                 Assert.Equal(3f, db.Hub.SubjectCategoryController.FindOption(c.Id, subject.Id, tests.Id).Type);
+            }
+        }
+
+        [Fact]
+        public void GradesOverviewTotal_FollowsADeletedMark_AndLeavesOutANotAvailableMark()
+        {
+            using (var db = new AppDatabase())
+            {
+                var c = new SchoolClass { Id = -1, Name = "5a", MarkschemaId = 1, BackgroundColor = Color.White };
+                db.Hub.ClassController.Save(c);
+                var subject = new SubjectInfo { Id = -1, Subject = "Mathe", Schoolclass = c.Id };
+                db.Hub.SubjectController.Save(subject);
+                // PupilController.Save runs a hidden SQL string first: the row goes in as ClassPupilTests puts it.
+                var row = new global::App.Pupils.PupilMapping { lastname = "Kurz", firstname = "Ben", birthday = "01.02.2012", _class = c.Id };
+                db.Context.DatabaseResult.OpenedConnection.Insert(row);
+                Pupil2 ben = db.Hub.PupilController.GetPupil(row._id);
+                db.Hub.PupilSchoolclassController.Save(new PupilClassLink { Id = -1, ClassId = c.Id, PupilId = ben.Id });
+                Category oral = mainCategory(db, "oral");
+                MarkEntry mark(string name, float value, float weight)
+                {
+                    // As AddMarkToday: a new mark of weight -1, the dialog's view model, n/v given weight 0.
+                    MarkEntry m = db.Hub.CreateNew<MarkEntry>();
+                    m.Date = DateTime.Now; m.Pupil_id = ben.Id; m.Weight = -1;
+                    var vm = new MarkEditViewModel(db.Context, m, ben, subject) { Markname = name, Mark_value = value, Weight = weight };
+                    vm.SelectedMarkCategoryViewModel = vm.MarkCategoryItemList.Single(k => k.Maincategory.Id == oral.Id && k.Subcategory == null);
+                    vm.AssignTo(m);
+                    db.Hub.MarkController.Save(m);
+                    return m;
+                }
+                mark("2", 2, -1);
+                MarkEntry three = mark("3", 3, -1);
+                // A new class is selected when saved, before its subject exists: the overview is set again as on a class change.
+                db.Context.PupilGradesOverviewControlDataSource.SelectedClassId = c.Id;
+                double total() => db.Context.PupilGradesOverviewControlDataSource.PanelsList
+                    .OfType<Selriro.Source.UserInterface.TotalWeightedAverageMarkPanelViewModel>().Single().TotalWeightedAverageMark.Value;
+                Assert.Equal(2.5, total(), 6);
+
+                db.Hub.MarkController.Delete2222222222222222222(three);
+                Assert.Equal(2.0, total(), 6);
+
+                mark(MarkSchemaMapper.NotAvailableMarkName, 0, 0);
+                Assert.Equal(2.0, total(), 6);
+            }
+        }
+
+        [Fact]
+        public void NewMarkCategories_FromTheWeightsEditorAndTheCategoryDialog_AreListedAndCountTheirMarks()
+        {
+            using (var db = new AppDatabase())
+            {
+                var (_, subject, pupil) = classWithSubject(db);
+                Category oral = mainCategory(db, "oral");
+                var quiz = new Category { Id = -1, Name = "quiz", Type = 1, Option1 = 1, Option3 = 1, CategoryParent = oral.Id, CategoryId = oral.Id, CategoryValue = 1 };
+                db.Hub.CategoryController.Save(quiz);
+
+                // The weights editor: the sub-category quiz is chosen, then "Neu" makes a main category.
+                string shownName = null;
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    var form = System.Windows.Forms.Application.OpenForms.OfType<EditCategoryGroupWeights>().Single();
+                    var list = all(form).OfType<System.Windows.Forms.ListBox>().Single();
+                    list.SelectedItem = list.Items.Cast<Category>().Single(k => k.Id == quiz.Id);
+                    all(form).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Neu").PerformClick();
+                    shownName = all(form).OfType<System.Windows.Forms.TextBox>().First().Text;
+                    form.Close();
+                };
+                timer.Start();
+                EditCategoryGroupWeights.ShowEditor(db.Hub, null);
+                Assert.Equal("Neue Kategorie", shownName);
+                Category made = db.Hub.CategoryController.GetTopCategories(0).Single(k => k.Name == "Neue Kategorie");
+                Assert.Contains(new CategoryViewModel2(db.Hub).MainCategories, k => k.Id == made.Id);
+
+                // The category dialog ("Kategorien..."): a name typed into a new row, confirmed.
+                var dialogModel = Selriro.UserInterface.ControllerDialogModel.CreateFor(db.Hub, (int)ThemeKind.Value1);
+                dialogModel.Items.Add(new Selriro.UserInterface.ControllerDialogModel.CategoryItem { Name = "Referat" });
+                dialogModel.SaveTo(db.Hub, (int)ThemeKind.Value1);
+
+                foreach (string name in new[] { "Neue Kategorie", "Referat" })
+                {
+                    MarkEntry mark = db.Hub.CreateNew<MarkEntry>();
+                    mark.Date = DateTime.Now; mark.Pupil_id = pupil.Id; mark.Weight = -1;
+                    var vm = new MarkEditViewModel(db.Context, mark, pupil, subject) { Markname = "2", Mark_value = 2 };
+                    vm.SelectedMarkCategoryViewModel = vm.MarkCategoryItemList.Single(k => k.Subcategory == null && k.Maincategory.Name == name);
+                    vm.AssignTo(mark);
+                    db.Hub.MarkController.Save(mark);
+                    Category category = vm.SelectedMarkCategoryViewModel.Maincategory;
+                    Assert.Single(db.Context.CachedData.A(pupil.Id, subject.Id).B(category.Id));
+                }
             }
         }
 

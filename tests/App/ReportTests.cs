@@ -48,7 +48,8 @@ namespace Tests.App
             {
                 SchoolClass cls = saveClass(db);
                 SubjectInfo math = saveSubject(db, cls.Id, "Mathe");
-                var kind = new Category { Id = -1, Name = "Klassenarbeit", ShortText = "KA", Type = 3, OnFirstIndex = 1 };
+                // A class-entry kind as the entry kinds editor's "Neu" makes it: name and type only.
+                var kind = new Category { Id = -1, Name = "Klassenarbeit", Type = 3 };
                 db.Hub.CategoryController.Save(kind);
                 saveEntry(db, cls.Id, -1, math.Id, "Test", DateTime.Today, kind.Id);
                 var model = db.Context.ClassEntriesWidgetControlDataSource;
@@ -62,6 +63,7 @@ namespace Tests.App
                 Assert.Equal("5a", report.Course.Name);
                 Selriro.Reporting.ClassEntrySubject subject = report.Course.Subjects.Single();
                 Assert.Equal("Mathe", subject.Name);
+                Assert.Equal("Klassenarbeit", subject.ClassEntryCategories.Single().Name);
                 Assert.Equal("Test", subject.ClassEntryCategories.Single().ClassEntries.Single().Title);
             }
         }

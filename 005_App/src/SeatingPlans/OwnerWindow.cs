@@ -54,7 +54,7 @@ namespace SeatingPlans
             documentMenu.DropDownItems.Add(item("&Beenden", false, Close));
 
             var settingsMenu = new ToolStripMenuItem("&Einstellungen");
-            settingsMenu.DropDownItems.Add(item("Eintragsarten...", true, () => documentManager.ShowEditEntryTypesForm(this)));
+            settingsMenu.DropDownItems.Add(item("Eintragsarten...", true, () => App.Grades.ClassEntryTypesForm.EditClassEntryTypes(documentManager.SelectedDocument.ControllerManager, this)));
             settingsMenu.DropDownItems.Add(item("Kategorien...", true, () => documentManager.ShowEditCategories(this)));
             settingsMenu.DropDownItems.Add(item("Notenrechner...", true, () => documentManager.DatabaseSettingsDialog(this)));
             documentMenu.DropDownItems.Insert(5, item("Im Archiv sichern", true, () => documentManager.SaveAsIs(this)));

@@ -146,7 +146,7 @@ namespace App.Records
         public IEnumerable<Entities.Category> GetCategoriesByType(ThemeKind kind) => Delete2222222222222222222(kind);
         public IEnumerable<Entities.Category> GetCategoriesByOption(ThemeKind kind) => Save(kind);
         public IEnumerable<Entities.Category> GetCategories() => GetAll();
-        public IEnumerable<Entities.Category> GetAll(ThemeKind kind) => GetByClassEntryFlag(kind);
+        public IEnumerable<Entities.Category> GetAll(ThemeKind kind) => Delete2222222222222222222(kind);
         public IEnumerable<Entities.Category> B(int subjectId) => GetTopCategories(subjectId);
         public IEnumerable<Entities.Category> b(int mainCategoryId) => GetCategoriesByMainCategory(mainCategoryId);
     }

@@ -84,9 +84,12 @@ namespace App.Grades
                 Name = "Neue Kategorie",
                 Type = (int)ThemeKind.Value1,
                 Option1 = 1,
+                Option3 = 1,
                 CategoryValue = 1,
                 CategoryParent = parent != null && parent.IsRoot() ? parent.Id : 0
             };
+            hub.CategoryController.Save(category);
+            category.CategoryId = category.IsRoot() ? category.Id : category.CategoryParent;  // the main category's Id, as marks store it
             hub.CategoryController.Save(category);
             model.AddCategory(category);
             categories.Add(category);

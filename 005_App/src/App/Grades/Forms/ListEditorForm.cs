@@ -42,6 +42,8 @@ namespace App.Grades
             Controls.Add(split);
             Controls.Add(buttons);
             List.SelectedIndexChanged += (s, e) => run(() => OnSelectedItemChanged(List.SelectedItem));
+            // Mono's bindings do not re-read on the view model's PropertyChanged: read them anew.
+            List.SelectedIndexChanged += (s, e) => run(() => { foreach (Control field in fields.Controls) foreach (Binding binding in field.DataBindings) binding.ReadValue(); });
         }
 
         protected ListBox List { get; } = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false };

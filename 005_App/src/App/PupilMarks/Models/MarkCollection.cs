@@ -26,10 +26,10 @@ namespace App.PupilMarks
 
         public List<MarkCollection> SubMarklists { get; } = new List<MarkCollection>();
 
-        /// <summary>True when the list or one of its sub-lists holds a mark.</summary>
+        /// <summary>True when the list or one of its sub-lists holds a mark that counts (an n/v mark weighs 0).</summary>
         public bool a()
         {
-            return Count > 0 || SubMarklists.Any(s => s.a());
+            return this.Any(m => m.Weight != 0) || SubMarklists.Any(s => s.a());
         }
 
         public double A()
@@ -41,13 +41,13 @@ namespace App.PupilMarks
         public double Average()
         {
             double sum = 0, weights = 0;
-            if (Count > 0)
+            if (this.Any(m => m.Weight != 0))
             {
                 double ownSum = 0, ownWeights = 0;
                 foreach (MarkEntry mark in this)
                 {
                     double w = Convert.ToDouble(mark.Weight);
-                    if (w <= 0)
+                    if (w < 0)
                     {
                         w = 1;
                     }

@@ -165,11 +165,13 @@ namespace App.PupilMarks
 
         private void handleMarkUpserted(object sender, TrackedEntry<MarkEntry> e)
         {
+            MainDataSource.CachedData.PupilSubjectMarkTreeDict.Clear();  // the cache hears of the change after this model
             rebuild();
         }
 
         private void handleMarkRemoved(object sender, EntityWithId<MarkEntry> e)
         {
+            MainDataSource.CachedData.PupilSubjectMarkTreeDict.Clear();
             rebuild();
         }
     }

@@ -41,7 +41,9 @@ namespace Selriro.UserInterface
                 Category category = original.FirstOrDefault(c => c.Id == item.Id && item.Id != 0);
                 if (category == null)
                 {
-                    category = new Category { Type = kind };
+                    category = new Category { Type = kind, Option1 = 1, Option3 = 1 };
+                    controllerManager.CategoryController.Save(category);
+                    category.CategoryId = category.Id;  // a main category's CategoryId is its own Id, as marks store it
                 }
                 else if (category.Name == item.Name)
                 {
