@@ -24,6 +24,7 @@ namespace DevExpress.XtraBars
         {
             if (ButtonStyle == BarButtonStyle.Check) Down = !Down;
             if (ActAsDropDown && DropDownControl is PopupMenu menu) menu.ShowPopup(Control.MousePosition);
+            if (ActAsDropDown && DropDownControl is PopupControlContainer container) container.ShowPopup(Control.MousePosition);
         }
         public bool CloseOwnerMenuOnlyOnClick { get; set; }
         public DevExpress.Utils.DefaultBoolean CloseSubMenuOnClickMode { get; set; }

@@ -12,5 +12,6 @@ namespace DevExpress.XtraBars
     {
         public System.Collections.Specialized.StringCollection Strings { get; } = new System.Collections.Specialized.StringCollection();
         public event ListItemClickEventHandler ListItemClick;
+        internal void RaiseListItemClick(int index) { ListItemClick?.Invoke(this, new ListItemClickEventArgs(index)); }
     }
 }

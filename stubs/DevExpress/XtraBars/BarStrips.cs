@@ -44,6 +44,13 @@ namespace DevExpress.XtraBars
                 split.DropDownItems.Add(new ToolStripMenuItem());
                 view = split;
             }
+            else if (item is BarListItem list)
+            {
+                var dd = new ToolStripDropDownButton();
+                dd.DropDownOpening += (s, e) => { dd.DropDownItems.Clear(); for (int i = 0; i < list.Strings.Count; i++) { int index = i; dd.DropDownItems.Add(list.Strings[i], null, (s2, e2) => list.RaiseListItemClick(index)); } };
+                dd.DropDownItems.Add(new ToolStripMenuItem());
+                view = dd;
+            }
             else if (item is BarStaticItem) view = new ToolStripLabel();
             else if (item is BarEditItem edit) view = EditorHost.Create(edit);
             else

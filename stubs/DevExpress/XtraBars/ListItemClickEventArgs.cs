@@ -10,6 +10,7 @@ namespace DevExpress.XtraBars
 {
     public class ListItemClickEventArgs : EventArgs
     {
+        public ListItemClickEventArgs(int index) { Index = index; }
         public int Index { get; }
     }
 }

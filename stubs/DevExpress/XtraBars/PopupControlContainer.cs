@@ -18,6 +18,15 @@ namespace DevExpress.XtraBars
         public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon { get; set; }
         public bool ShowCloseButton { get; set; }
         public void HidePopup() { (Parent as ToolStripDropDown)?.Close(); }
+        /// <summary>Shows the container in a drop-down at the screen point, after raising Popup.</summary>
+        internal void ShowPopup(Point screenPoint)
+        {
+            Popup?.Invoke(this, EventArgs.Empty);
+            var dropDown = new ToolStripDropDown();
+            dropDown.Items.Add(new ToolStripControlHost(this) { AutoSize = false, Size = Size });
+            Visible = true;
+            dropDown.Show(screenPoint);
+        }
         public event EventHandler Popup;
     }
 }

@@ -15,5 +15,18 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemButtonEdit(); }
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
         public event ButtonPressedEventHandler ButtonClick { add { Properties.ButtonClick += value; } remove { Properties.ButtonClick -= value; } }
+        /// <summary>Shows the editor's buttons beside the text box; a click on one raises ButtonClick.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            foreach (var b in Properties.Buttons)
+            {
+                if (!b.Visible) continue;
+                var editorButton = b;
+                var button = new Button { Text = !string.IsNullOrEmpty(b.Caption) ? b.Caption : b.Kind == ButtonPredefines.Ellipsis ? "..." : string.Empty, Image = b.ImageOptions.SvgImage?.Picture, Enabled = b.Enabled, Width = b.Width > 0 ? b.Width : Height, Dock = b.IsLeft ? DockStyle.Left : DockStyle.Right };
+                button.Click += (s, e) => Properties.RaiseButtonClick(this, editorButton);
+                Controls.Add(button);
+            }
+        }
     }
 }

@@ -16,7 +16,7 @@ namespace DevExpress.XtraEditors
         {
             var box = new ComboBox { DropDownStyle = ComboBoxStyle.DropDown };
             box.DropDown += (s, e) => FillItems();
-            box.SelectedIndexChanged += (s, e) => { if (!filling) { InnerValueChanged(box.SelectedItem); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); } };
+            box.SelectedIndexChanged += (s, e) => { if (!filling) { InnerValueChanged(ValueOf(box.SelectedItem)); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); } };
             box.TextUpdate += (s, e) => InnerValueChanged(box.Text);
             SetInner(box);
         }

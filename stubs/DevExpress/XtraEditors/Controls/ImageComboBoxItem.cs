@@ -13,7 +13,6 @@ namespace DevExpress.XtraEditors.Controls
         public ImageComboBoxItem() { }
         public ImageComboBoxItem(string description, object value) { Description = description; Value = value; }
         public ImageComboBoxItem(string description, object value, int imageIndex) { Description = description; Value = value; ImageIndex = imageIndex; }
-        public ImageComboBoxItem(string description, int imageIndex) { Description = description; Value = description; ImageIndex = imageIndex; }
         public string Description { get; set; }
         public int ImageIndex { get; set; } = -1;
         public override string ToString() { return Description; }

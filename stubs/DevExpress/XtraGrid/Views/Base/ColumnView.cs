@@ -27,12 +27,14 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event CustomColumnSortEventHandler CustomColumnSort;
         public override bool Editable => false;
+        PropertyDescriptorCollection itemProperties;
         internal void Reload()
         {
-            var focusedRow = GetRow(focused);
+            var focusedRow = IsValidRowHandle(focused) && order[focused] < list.Count ? list[order[focused]] : null;
             list = GridControl?.GetDataList() ?? new object[0];
+            itemProperties = (list as ITypedList)?.GetItemProperties(null);
             if (Columns.Count == 0 && GridControl?.DataSource != null)
-                foreach (PropertyDescriptor p in (list as ITypedList)?.GetItemProperties(null) ?? TypeDescriptor.GetProperties(ListBindingHelper.GetListItemType(list)))
+                foreach (PropertyDescriptor p in itemProperties ?? TypeDescriptor.GetProperties(ListBindingHelper.GetListItemType(list)))
                     if (p.IsBrowsable) Columns.AddVisible(p.Name, p.DisplayName);
             order = new List<int>();
             for (int i = 0; i < list.Count; i++) order.Add(i);
@@ -133,12 +135,12 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             return GetMemberValue(row, column.FieldName);
         }
-        static bool HasProperty(object row, string name) { return row != null && !string.IsNullOrEmpty(name) && TypeDescriptor.GetProperties(row)[name] != null; }
-        internal static object GetMemberValue(object row, string name)
+        bool HasProperty(object row, string name) { return row != null && !string.IsNullOrEmpty(name) && (itemProperties?[name] ?? TypeDescriptor.GetProperties(row)[name]) != null; }
+        internal object GetMemberValue(object row, string name)
         {
             if (row == null || string.IsNullOrEmpty(name)) return null;
             if (row is System.Data.DataRowView drv) return drv.Row.Table.Columns.Contains(name) ? (drv[name] is DBNull ? null : drv[name]) : null;
-            return TypeDescriptor.GetProperties(row)[name]?.GetValue(row);
+            return (itemProperties?[name] ?? TypeDescriptor.GetProperties(row)[name])?.GetValue(row);
         }
         public object GetRowCellValue(int rowHandle, GridColumn column) { return IsValidRowHandle(rowHandle) ? GetListValue(order[rowHandle], column) : null; }
         public object GetRowCellValue(int rowHandle, string fieldName) { return GetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }); }

@@ -48,12 +48,12 @@ namespace DevExpress.XtraGrid.Views.Tile
         }
         internal bool AllowDragRows => OptionsDragDrop.AllowDrag;
         internal void RaiseItemDrop(int prevRowHandle, int newRowHandle) { ItemDrop?.Invoke(this, new ItemDropEventArgs(prevRowHandle, newRowHandle)); }
-        internal override void OnRowClick(int rowHandle) { ItemClick?.Invoke(this, new TileViewItemClickEventArgs(ItemOf(rowHandle))); base.OnRowClick(rowHandle); }
-        internal override void OnRowDoubleClick(int rowHandle) { ItemDoubleClick?.Invoke(this, new TileViewItemClickEventArgs(ItemOf(rowHandle))); base.OnRowDoubleClick(rowHandle); }
+        internal override void OnRowClick(int rowHandle) { ItemClick?.Invoke(this, new TileViewItemClickEventArgs(new TileViewItem(this, rowHandle))); base.OnRowClick(rowHandle); }
+        internal override void OnRowDoubleClick(int rowHandle) { ItemDoubleClick?.Invoke(this, new TileViewItemClickEventArgs(new TileViewItem(this, rowHandle))); base.OnRowDoubleClick(rowHandle); }
         internal override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
-            if (e.Button == MouseButtons.Right && GridControl != null) { int row = GridControl.RowAt(e.Location); if (row >= 0) ItemRightClick?.Invoke(this, new TileViewItemClickEventArgs(ItemOf(row))); }
+            if (e.Button == MouseButtons.Right && GridControl != null) { int row = GridControl.RowAt(e.Location); if (row >= 0) ItemRightClick?.Invoke(this, new TileViewItemClickEventArgs(new TileViewItem(this, row))); }
         }
         public TileViewHitInfo CalcHitInfo(Point point) { int row = GridControl?.RowAt(point) ?? -1; return new TileViewHitInfo(row < 0 ? InvalidRowHandle : row, row < 0 ? null : new TileViewItem(this, row), point); }
         public int Position { get; set; }
