@@ -1,8 +1,13 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using App.Classroom;
+using App.PupilMarks;
 using App.Records;
 using Entities;
+using SeatingPlans;
 using Selriro;
 using Selriro.UserInterface;
 using Xunit;
@@ -154,7 +159,7 @@ namespace Tests.App {
                 dialog.DialogResult = System.Windows.Forms.DialogResult.OK;
             };
             timer.Start();
-            string newPassword = PasswordChangeDialog.Create(null, context.DatabaseResult.InternalEncryptionPassword);
+            string newPassword = PasswordChangeDialog.Create(null, context.DatabaseResult.InternalEncryptionPassword, path);
             context.DatabaseResult.InternalEncryptionPassword = newPassword ?? context.DatabaseResult.InternalEncryptionPassword;
             context.ReopenDatabase();
             context.DiscardChanges();
@@ -171,6 +176,130 @@ namespace Tests.App {
                 yield return child;
                 foreach (var grandChild in Flatten(child)) yield return grandChild;
             }
+        }
+
+        // The menu methods below the main window act on DocumentManager.SelectedDocument.
+        sealed class Document : IDocumentView {
+            readonly AppContext context;
+            public Document(AppContext context) { this.context = context; }
+            public string DocumentCaption => "";
+            public void Refresh2() { context.ReopenDatabase(); }
+            public ControllerHub ControllerManager => context.ControllerManager;
+            public void Reset() { }
+            public string FormatCaption(OwnerWindow window) => null;
+            public void ApplyContext(OwnerWindow window) { }
+            public AppSession DatabaseResult => context.DatabaseResult;
+        }
+
+        [Fact]
+        public void OpenExisting_AsksForItsPassword_AndTheNextStartOpensIt() {
+            string path = Path.Combine(dir, "kollege.db3");
+            NewDatabase(path, "geheim").DiscardChanges();
+            NewDatabase(Path.Combine(dir, "eigene.db3"), "erst").DiscardChanges();   // the default so far
+            // Datei > Neu, "open an existing database", then the password dialog. MainForm itself
+            // stops on blank hidden binding names; its error message is closed.
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) => {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) {
+                    if (f is NewDocumentForm) {
+                        Flatten(f).OfType<RadioButton>().Last().Checked = true;
+                        Flatten(f).OfType<TextBox>().Last(t => !t.UseSystemPasswordChar).Text = path;
+                        f.DialogResult = DialogResult.OK;
+                    } else if (f is PasswordDialog) {
+                        Flatten(f).OfType<DevExpress.XtraEditors.ButtonEdit>().Single().Text = "geheim";
+                        f.DialogResult = DialogResult.OK;
+                    } else if (f.Modal) {
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            using (var owner = new OwnerWindow()) {
+                owner.DocumentManager.NewDocument(owner);
+            }
+            timer.Stop();
+
+            DatabaseSettings settings = SelriroApplication.LoadDatabaseSettings();
+            Assert.Equal(path, settings.DatabaseFileName);
+            Assert.Equal("geheim", settings.Password);
+            // The next start: OpenDefaultDatabase passes an empty password.
+            AppContext reopened = AppContext.Create(null, settings.DatabaseFileName, "", true);
+            Assert.Equal("geheim", reopened.DatabaseResult.InternalEncryptionPassword);
+            reopened.DiscardChanges();
+        }
+
+        [Fact]
+        public void AnonymisedCopy_OpensWithTheOpenPathsPassword_LeavesNoWorkingCopy_AndItsOwnPasswordStaysOutOfTheSettings() {
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.GetTempPath());   // the save dialog's fallback folder
+            string path = Path.Combine(dir, "live.db3");
+            string copy = Path.Combine(dir, "anonym.db3");
+            string marker = Guid.NewGuid().ToString("N");   // a field the anonymiser keeps
+            AppContext context = NewDatabase(path, "geheim");
+            context.ControllerManager.PersonController.SaveChanges(new Contact { Lastname = "Echtname", Firstname = "Anna", City = marker, Birthday = new DateTime(1980, 5, 1) });
+            var manager = new DocumentManager { SelectedDocument = new Document(context) };
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) => {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) {
+                    Button save = Flatten(f).OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Speichern");
+                    if (save != null) {
+                        Flatten(f).OfType<ComboBox>().First(c => !c.Text.Contains("*.")).Text = copy;
+                        save.PerformClick();
+                    } else if (f is PasswordChangeDialog) {
+                        var boxes = Flatten(f).OfType<TextBox>().ToList();
+                        boxes[1].Text = "kopie"; boxes[2].Text = "kopie";
+                        f.DialogResult = DialogResult.OK;
+                    } else if (f.Modal) {
+                        f.Close();   // e.g. a password dialog: the open then fails instead of waiting
+                    }
+                }
+            };
+            timer.Start();
+            string[] before = Directory.GetFiles(Path.GetTempPath(), "selriro-*.db");
+            AppContext exported;
+            try {
+                manager.BackupUnanonymised(null);   // Datei > Anonymisiert speichern
+                Assert.DoesNotContain(Directory.GetFiles(Path.GetTempPath(), "selriro-*.db").Except(before), f => {
+                    try { return System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(f)).Contains(marker); } catch (IOException) { return false; }
+                });
+                // Datei > Öffnen passes an empty password.
+                exported = AppContext.Create(null, copy, "", false);
+                // Kennwort ändern on the copy.
+                manager.SelectedDocument = new Document(exported);
+                manager.DatabaseSettingsModel(null);
+            } finally {
+                timer.Stop();
+            }
+            Assert.False(HasContact(exported, "Echtname"));
+            Assert.Equal("kopie", exported.DatabaseResult.InternalEncryptionPassword);
+            Assert.Equal("geheim", SelriroApplication.LoadDatabaseSettings().Password);
+            exported.DiscardChanges();
+            context.DiscardChanges();
+        }
+
+        [Fact]
+        public void NewDatabase_TakesAClassAndAClassEntry() {
+            AppContext context = NewDatabase(Path.Combine(dir, "neu.db3"), "");
+            ControllerHub hub = context.ControllerManager;
+            // ClassDialogs.ShowNew: the new class gets mark scheme 1, which the dialog's scheme list must hold.
+            var schoolClass = new SchoolClass { Id = -1, MarkschemaId = 1, TotalCount = Color.Black.ToArgb(), BackgroundColor = Color.White };
+            var model = new ClassViewModel(hub);
+            model.Load(schoolClass);
+            Assert.Contains(model.MarkSchemaVieModels, m => m.Id == schoolClass.MarkschemaId);
+            model.Name = "5a";
+            model.Save(schoolClass);
+
+            // EntryEditForm.ShowNewEntryForCategory preselects the first class-entry kind.
+            PupilEntry entry = hub.CreateEntity<PupilEntry>();
+            entry.E_cid = schoolClass.Id;
+            entry.Type = hub.CategoryController.GetByKind(ThemeKind.Value3).First().Id;
+            var editor = new EntryEditor(hub);
+            editor.Load(entry, false);
+            editor.Title = "Wandertag";
+            editor.Save(entry);
+            Assert.Equal("Wandertag", hub.EntryController.GetEntriesBy(schoolClass.Id).Single().Title);
+            // PupilEntryDialog preselects the first pupil-entry kind.
+            Assert.NotEmpty(hub.CategoryController.A(ThemeKind.Value2));
+            context.DiscardChanges();
         }
 
         [Fact]

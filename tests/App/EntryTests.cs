@@ -241,7 +241,7 @@ namespace Tests.App
                     kinds[0].Name = "Hausaufgabe vergessen";
                     form.Close();
                 }
-                Assert.Equal("Hausaufgabe vergessen", db.Hub.CategoryController.GetCategoriesByType(ThemeKind.Value2).Single().Name);
+                Assert.Equal("Hausaufgabe vergessen", db.Hub.CategoryController.GetCategoriesByType(ThemeKind.Value2).Single(c => c.Id == kinds[0].Id).Name);
             }
         }
     }

@@ -43,5 +43,37 @@ namespace Tests.App
                 Assert.Single(db.Hub.SerialInputController.FindByClassFiltered(6));
             }
         }
+
+        [Fact]
+        public void TimePlansDialog_StoresAnEditedPeriod()
+        {
+            using (var db = new AppDatabase())
+            {
+                db.Hub.TimeperiodController.Save(new TimeperiodEntity { Id = -1, Name = "1. Halbjahr", ShortName = "HJ1", Remark = "", StartDate = new DateTime(2026, 2, 1), EndDate = new DateTime(2026, 7, 31) });
+                // The time plans command: pick the period and type a new name, then close.
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    var form = System.Windows.Forms.Application.OpenForms.OfType<global::App.Grades.TimerOptions>().FirstOrDefault();
+                    if (form == null) return;
+                    timer.Stop();
+                    Flatten(form).OfType<System.Windows.Forms.ListBox>().Single().SelectedIndex = 0;
+                    Flatten(form).OfType<System.Windows.Forms.TextBox>().First().Text = "Erstes Halbjahr";
+                    form.Close();
+                };
+                timer.Start();
+                global::App.Grades.TimerOptions.ShowEditor(db.Hub, null);
+                Assert.Equal("Erstes Halbjahr", db.Hub.TimeperiodController.GetAll().Single().Name);
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> Flatten(System.Windows.Forms.Control parent)
+        {
+            foreach (System.Windows.Forms.Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (var grandChild in Flatten(child)) yield return grandChild;
+            }
+        }
     }
 }

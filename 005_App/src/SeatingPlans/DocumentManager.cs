@@ -303,6 +303,7 @@ namespace SeatingPlans
 								DatabaseFileName = e.ExistingDatabasePath
 							};
 							q = AppContext.Create(selriroMainFormInterface, e.ExistingDatabasePath, StringTable.GetString34(), true);
+							dbSettings.Password = q.DatabaseResult.InternalEncryptionPassword;
 						}
 						// The chosen path is stored as the default, which is what
 						// OpenDefaultDatabase reads at the next start.
@@ -881,6 +882,7 @@ namespace SeatingPlans
 							}
 						}
 						AppContext.EncryptDatabaseFile(target, string.Empty);
+						AppContext.DeleteTempDatabase(target);
 						File.Delete(tempLastSessionFilePath);
 						source.OpenedConnection = SqliteConnectionProvider.OpenConnection(source.TempFileName);
 					}
@@ -919,7 +921,7 @@ namespace SeatingPlans
 			{
 				// Hands the selection's current internal encryption password to the password
 				// change dialog.
-				this.selectedDocument.DatabaseResult.InternalEncryptionPassword = PasswordChangeDialog.Create(selriroMainForm, this.selectedDocument.DatabaseResult.InternalEncryptionPassword) ?? this.selectedDocument.DatabaseResult.InternalEncryptionPassword;
+				this.selectedDocument.DatabaseResult.InternalEncryptionPassword = PasswordChangeDialog.Create(selriroMainForm, this.selectedDocument.DatabaseResult.InternalEncryptionPassword, this.selectedDocument.DatabaseResult.OriginalFileName) ?? this.selectedDocument.DatabaseResult.InternalEncryptionPassword;
 			}
 			catch (Exception ex)
 			{

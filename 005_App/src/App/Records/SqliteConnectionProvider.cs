@@ -51,13 +51,7 @@ namespace App.Records
             byte[] content = File.ReadAllBytes(fileName);
             if (DatabaseEncryptor.IsEncrypted(content))
             {
-                // The open paths pass an empty password: the database's password is the one kept
-                // in the database settings (NewDocument, PasswordChangeDialog store it there).
-                if (string.IsNullOrEmpty(password))
-                {
-                    password = Selriro.SelriroApplication.GetDatabasePassword();
-                }
-                content = new DatabaseEncryptor(password, false).Decrypt(content);
+                content = decrypt(content, ref password, owner, isDefaultDatabase);
             }
             else if (!IsPlainSqlite(content))
             {
@@ -95,11 +89,51 @@ namespace App.Records
                 connection.Execute("PRAGMA user_version = " + CurrentVersion);
             }
             AppSession session = CreateSession(fileName, password, tempFileName, false);
+            // The rows the program takes for granted: mark scheme 1 (new classes get it) and one
+            // kind of pupil entry and of class entry (the entry dialogs start with the first).
+            session.ControllerManager.MarkschemaDescriptionController.Save(new Entities.MarkSchema { Id = 1 });
+            session.ControllerManager.CategoryController.Save(new Entities.Category { Id = -1, Type = (int)ThemeKind.Value2 });
+            session.ControllerManager.CategoryController.Save(new Entities.Category { Id = -1, Type = (int)ThemeKind.Value3 });
 
             session.OpenedConnection.Close();
             File.WriteAllBytes(fileName, session.CryptoProvider.Encrypt(File.ReadAllBytes(tempFileName), password));
             session.OpenedConnection = OpenConnection(tempFileName);
             return session;
+        }
+
+        /// <summary>
+        /// The open paths pass an empty password. Then an empty password is tried (the anonymised
+        /// copy is written with one), then the one kept in the database settings (NewDocument,
+        /// PasswordChangeDialog store it there), and when neither fits the user is asked through
+        /// the PasswordDialog. password is left at the one that opened the file.
+        /// </summary>
+        private static byte[] decrypt(byte[] content, ref string password, IWin32Window owner, bool isDefaultDatabase)
+        {
+            if (string.IsNullOrEmpty(password))
+            {
+                foreach (string candidate in new[] { string.Empty, Selriro.SelriroApplication.GetDatabasePassword() })
+                {
+                    try
+                    {
+                        byte[] plain = new DatabaseEncryptor(candidate, false).Decrypt(content);
+                        if (IsPlainSqlite(plain))
+                        {
+                            password = candidate;
+                            return plain;
+                        }
+                    }
+                    catch (CryptographicException)
+                    {
+                    }
+                }
+                var answer = App.PupilMarks.PasswordDialog.PromptForPassword(isDefaultDatabase, owner);
+                if (answer.TransactionCancelled)
+                {
+                    throw new OperationCanceledException();
+                }
+                password = answer.ConfirmedPassword;
+            }
+            return new DatabaseEncryptor(password, false).Decrypt(content);
         }
 
         public static SQLiteConnection OpenConnection(string tempFileName)

@@ -450,7 +450,7 @@ namespace ClassBook.Forms {
             // reports the container as stale, so an unchanged image set is not written again.
             if (Directory.Exists(session.Paths.EncryptedImagesPath) &&
                 ImageContainer.IsOutdated(session.CryptoProvider.OpenStore(CipherMode2.Value0, Compression.Value0, null), session.ImageContainerFileName, session.Paths.EncryptedImagesPath)) {
-                ImageContainer.Write(session.CryptoProvider, session.ImageContainerFileName, session.Paths.EncryptedImagesPath, session.InternalEncryptionPassword);
+                ImageContainer.Write(session.CryptoProvider, session.ImageContainerFileName, session.Paths.EncryptedImagesPath, password);
             }
 
             // Automatic archives apply only to the default database and only when saved archive

@@ -1,6 +1,7 @@
 /*
  * The time plans editor: named periods (e.g. terms) with start, end and remark, which the date
- * filter offers. Edits are saved by TimePeriodViewModel as they are made.
+ * filter offers. Edits land in the periods through TimePeriodViewModel; they are written when the
+ * editor closes.
  */
 namespace App.Grades
 {
@@ -32,6 +33,15 @@ namespace App.Grades
             {
                 form.ShowDialog(owner);
             }
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            foreach (TimeperiodEntity period in model.Timeperiods)
+            {
+                hub.TimeperiodController.Save(period);
+            }
+            base.OnFormClosed(e);
         }
 
         protected override void OnSelectedItemChanged(object item)

@@ -1,6 +1,7 @@
 /*
  * Changes the stored database password: the current password must be typed correctly and the
- * new one twice; the new password is then kept in the database settings (used at the next open).
+ * new one twice; when the open database is the default one, the new password is then kept in the
+ * database settings (used at the next open).
  */
 namespace Selriro.UserInterface
 {
@@ -29,7 +30,7 @@ namespace Selriro.UserInterface
         }
 
         /// <summary>Shows the dialog; returns the new password, or null when cancelled.</summary>
-        public static string Create(IWin32Window owner, string currentPassword)
+        public static string Create(IWin32Window owner, string currentPassword, string databaseFileName)
         {
             using (var dialog = new PasswordChangeDialog(currentPassword))
             {
@@ -37,9 +38,12 @@ namespace Selriro.UserInterface
                 {
                     return null;
                 }
-                DatabaseSettings settings = SelriroApplication.LoadDatabaseSettings() ?? DatabaseSettings.CreateDefault();
-                settings.Password = dialog.NewPassword;
-                SelriroApplication.SaveDatabaseSettings(settings);
+                DatabaseSettings settings = SelriroApplication.LoadDatabaseSettings();
+                if (settings != null && settings.DatabaseFileName == databaseFileName)
+                {
+                    settings.Password = dialog.NewPassword;
+                    SelriroApplication.SaveDatabaseSettings(settings);
+                }
                 return dialog.NewPassword;
             }
         }
