@@ -188,7 +188,9 @@ namespace Tests.App
             {
                 var cls = new SchoolClass { Id = -1, Name = "6b" };
                 db.Hub.ClassController.Save(cls);
-                db.Hub.CategoryController.Save(new Category { Id = -1, Name = "HA vergessen", ShortText = "HA", Type = 2 });
+                Category kind = db.Hub.CategoryController.GetAll(global::App.Records.ThemeKind.Value2).First(); // a new database's pupil entry kind
+                kind.Name = "HA vergessen"; kind.ShortText = "HA";
+                db.Hub.CategoryController.Save(kind);
                 Checklist list = db.Hub.CreateNew<Checklist>();
                 list.Title = "Elternbrief"; list.Level = cls.Id; list.Chkl_uchke = 4;
                 db.Hub.ChecklistController.Save(list);

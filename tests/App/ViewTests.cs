@@ -143,8 +143,8 @@ namespace Tests.App
 
                 var control = new global::App.PupilMarks.PupilGradesOverviewControl { EditValue = model };
                 ColumnView view = ViewOf(control, "gridControl");
-                Assert.Equal(3, view.RowCount); // picture, the mark category, the average
-                int markRow = Enumerable.Range(0, 3).Single(r => view.GetRow(r) is ClassBook.Forms.PupilMarkRow);
+                Assert.Equal(4, view.RowCount); // picture, the mark category, the new database's pupil entry kind, the average
+                int markRow = Enumerable.Range(0, 4).Single(r => view.GetRow(r) is ClassBook.Forms.PupilMarkRow);
                 Assert.Equal("SA", Cell(control, view, markRow, "tileViewColumnName"));
                 Assert.Equal(((Selriro.Core.PupilRowBase)view.GetRow(markRow)).Value, view.GetRowCellValue(markRow, Field<DevExpress.XtraGrid.Columns.GridColumn>(control, "tileViewColumnValue")));
                 Assert.StartsWith("Ann", Cell(control, view, markRow, "tileViewColumnPupilname"));
