@@ -144,29 +144,42 @@ namespace Tests.App {
         }
 
         [Fact]
-        public void ChangedPassword_OpensTheSavedDatabase_AndTheOldOneNoLonger() {
+        public void ChangedPassword_OpensTheSavedDatabase_WithItsPicture_AndTheOldOneNoLonger() {
             string path = Path.Combine(dir, "change.db3");
             AppContext context = NewDatabase(path, "alt");
             AddContact(context, "Muster");
+            // A pupil with a picture (stored as PictureImporter stores one), saved under the old password.
+            var row = new global::App.Pupils.PupilMapping { lastname = "Bild", firstname = "Ben", image = "ben.png" };
+            context.DatabaseResult.OpenedConnection.Insert(row);
+            context.ControllerManager.PictureController.EncryptImage(row.image, new Bitmap(8, 8));
+            context.ReopenDatabase();
             // DocumentManager.DatabaseSettingsModel: the dialog is filled in and confirmed by a timer.
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) => {
-                var dialog = System.Windows.Forms.Application.OpenForms.OfType<PasswordChangeDialog>().FirstOrDefault();
-                if (dialog == null) return;
-                timer.Stop();
-                var boxes = Flatten(dialog).OfType<System.Windows.Forms.TextBox>().ToList();
-                boxes[0].Text = "alt"; boxes[1].Text = "neu"; boxes[2].Text = "neu";
-                dialog.DialogResult = System.Windows.Forms.DialogResult.OK;
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) {
+                    if (f is PasswordChangeDialog) {
+                        var boxes = Flatten(f).OfType<TextBox>().ToList();
+                        boxes[0].Text = "alt"; boxes[1].Text = "neu"; boxes[2].Text = "neu";
+                        f.DialogResult = DialogResult.OK;
+                    } else if (f.Modal) {
+                        f.Close();   // an error message
+                    }
+                }
             };
             timer.Start();
-            string newPassword = PasswordChangeDialog.Create(null, context.DatabaseResult.InternalEncryptionPassword, path);
-            context.DatabaseResult.InternalEncryptionPassword = newPassword ?? context.DatabaseResult.InternalEncryptionPassword;
+            new DocumentManager { SelectedDocument = new Document(context) }.DatabaseSettingsModel(null);
+            timer.Stop();
+            // The pictures are now under the new password, so the next save rewrites the picture archive.
+            Assert.True(ImageContainer.IsOutdated(null, context.DatabaseResult.ImageContainerFileName, context.DatabaseResult.Paths.EncryptedImagesPath));
             context.ReopenDatabase();
             context.DiscardChanges();
 
-            Assert.Equal("neu", newPassword);
+            Assert.Equal("neu", context.DatabaseResult.InternalEncryptionPassword);
             AppContext reopened = AppContext.Create(null, path, "", true);
             Assert.True(HasContact(reopened, "Muster"));
+            Pupil2 pupil = reopened.ControllerManager.PupilController.GetPupil(row._id);
+            reopened.ControllerManager.PictureController.LoadImage(pupil.Image, pupil, out bool placeholder);
+            Assert.False(placeholder);
             reopened.DiscardChanges();
             Assert.ThrowsAny<Exception>(() => AppContext.Create(null, path, "alt", false));
         }

@@ -922,6 +922,7 @@ namespace SeatingPlans
 				// Hands the selection's current internal encryption password to the password
 				// change dialog.
 				this.selectedDocument.DatabaseResult.InternalEncryptionPassword = PasswordChangeDialog.Create(selriroMainForm, this.selectedDocument.DatabaseResult.InternalEncryptionPassword, this.selectedDocument.DatabaseResult.OriginalFileName) ?? this.selectedDocument.DatabaseResult.InternalEncryptionPassword;
+				((ImageStore)this.selectedDocument.DatabaseResult.CryptoProvider).ChangePassword(this.selectedDocument.DatabaseResult.Paths.EncryptedImagesPath, this.selectedDocument.DatabaseResult.InternalEncryptionPassword);
 			}
 			catch (Exception ex)
 			{

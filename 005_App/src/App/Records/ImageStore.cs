@@ -12,7 +12,7 @@ namespace App.Records
     /// </summary>
     public class ImageStore : IImageStore
     {
-        private readonly string password;
+        private string password;
 
         public ImageStore(string password)
         {
@@ -28,6 +28,28 @@ namespace App.Records
             }
             CipherMode mode = format == CipherMode2.Value0 ? CipherMode.ECB : format == CipherMode2.Value2 ? CipherMode.CFB : CipherMode.CBC;
             return new AesCipher(secretKey ?? password, mode);
+        }
+
+        /// <summary>
+        /// After a password change: the pictures of the images folder are encrypted again under the
+        /// new password, which the store uses from then on. Their new write times make the image
+        /// container outdated, so the next save writes it under the new password as well.
+        /// </summary>
+        public void ChangePassword(string imagesFolder, string newPassword)
+        {
+            if (newPassword == password)
+            {
+                return;
+            }
+            foreach (string file in Directory.GetFiles(imagesFolder))
+            {
+                byte[] data = File.ReadAllBytes(file);
+                if (DatabaseEncryptor.IsEncrypted(data))
+                {
+                    File.WriteAllBytes(file, new DatabaseEncryptor(newPassword, false).Encrypt(new DatabaseEncryptor(password, false).Decrypt(data)));
+                }
+            }
+            password = newPassword;
         }
 
         public byte[] Encrypt(byte[] data, string filePassword)
