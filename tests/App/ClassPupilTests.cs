@@ -11,8 +11,8 @@ namespace Tests.App
     /// <summary>
     /// Classes and pupils (issue 9), driven below the dialogs: ClassDialogs.ShowNew/ShowEdit hand
     /// the class to ClassViewModel.Load/Save, the other jobs go through the repositories the
-    /// handlers call. Pupil listing and saving run blank hidden SQL (PupilMapper), so the pupil
-    /// jobs are tested on their class links and preferences.
+    /// handlers call. Pupil saving runs blank hidden SQL (PupilMapper), so pupil rows are put in
+    /// directly and the pupil jobs are tested on their class links and preferences.
     /// </summary>
     public class ClassPupilTests
     {
@@ -70,11 +70,13 @@ namespace Tests.App
         }
 
         [Fact]
-        public void ClassDelete_RemovesTheClassAndItsSubjectCategories()
+        public void ClassDelete_RemovesTheClassItsSubjectsAndSubjectCategories_AndTheWeightsModelStillOpens()
         {
             using (var db = new AppDatabase())
             {
+                db.Hub.CategoryController.Save(new Entities.Category { Id = -1, Name = "Klassenarbeiten", Type = 1, Option1 = 1 });
                 SchoolClass c = newClass(db.Hub, "5a");
+                db.Hub.SubjectController.RecordSubject(new SubjectInfo { Id = -1, Subject = "Musik", Schoolclass = c.Id });
                 SchoolClass other = newClass(db.Hub, "6a");
                 db.Hub.SubjectCategoryController.RecordNewSubjectCategory(new SubjectCategory { Id = -1, Option2 = c.Id, Option1 = -1 });
                 db.Hub.SubjectCategoryController.RecordNewSubjectCategory(new SubjectCategory { Id = -1, Option2 = other.Id, Option1 = -1 });
@@ -90,6 +92,8 @@ namespace Tests.App
                 Assert.NotNull(db.Hub.ClassController.GetById(other.Id));
                 Assert.Empty(db.Hub.SubjectCategoryController.FindAll(s => s.option2 == c.Id));
                 Assert.Single(db.Hub.SubjectCategoryController.FindAll(s => s.option2 == other.Id));
+                Assert.Empty(db.Hub.SubjectController.GetSubjectsByClass(c.Id));
+                new global::App.Grades.CategoryViewModel2(db.Hub);   // the category weights dialog's model
             }
         }
 
@@ -144,6 +148,31 @@ namespace Tests.App
 
                 Assert.Empty(db.Hub.PupilSchoolclassController.FindAll(l => l.pu_cl_c == a.Id));
                 Assert.Single(db.Hub.PupilSchoolclassController.FindAll(l => l.pu_cl_p == 42));
+            }
+        }
+
+        [Fact]
+        public void ClassPupils_AreItsHomeClassPupilsAndItsLinkedPupils_EachOnce()
+        {
+            using (var db = new AppDatabase())
+            {
+                SchoolClass a = newClass(db.Hub, "5a");
+                SchoolClass b = newClass(db.Hub, "6a");
+                var connection = db.Context.DatabaseResult.OpenedConnection;
+                var home = new global::App.Pupils.PupilMapping { lastname = "Home", _class = a.Id };
+                var added = new global::App.Pupils.PupilMapping { lastname = "Added", _class = b.Id };
+                var created = new global::App.Pupils.PupilMapping { lastname = "Created", _class = a.Id };
+                connection.Insert(home);
+                connection.Insert(added);
+                connection.Insert(created);
+                // "Add existing" links a pupil of 6a; PupilEditor's new pupil gets 5a as home class and a link.
+                db.Hub.PupilSchoolclassController.Save(new PupilClassLink { Id = -1, ClassId = a.Id, PupilId = added._id });
+                db.Hub.PupilSchoolclassController.Save(new PupilClassLink { Id = -1, ClassId = a.Id, PupilId = created._id });
+
+                // As the class is selected after a reload (the main window's pupil list).
+                db.Context.SelectedClass = a;
+                Assert.Equal(new[] { "Added", "Created", "Home" }, db.Context.Pupils.Select(p => p.LastName).OrderBy(n => n));
+                Assert.Equal(new[] { "Added" }, db.Hub.PupilController.GetPupilsOfClass(b.Id).Select(p => p.LastName));
             }
         }
 

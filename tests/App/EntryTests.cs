@@ -68,6 +68,69 @@ namespace Tests.App
         }
 
         [Fact]
+        public void PupilEntryAttachment_AddedInTheDialog_ComesBackWhenTheEntryIsReopened()
+        {
+            using (var db = new AppDatabase())
+            {
+                SchoolClass c = newClass(db, "5a", "Mathe");
+                db.Hub.CategoryController.Save(new Entities.Category { Id = -1, Name = "Hausaufgabe", Type = 2 });
+                var row = new global::App.Pupils.PupilMapping { lastname = "Berg", firstname = "Ann", birthday = "01.02.2012", _class = c.Id };
+                db.Context.DatabaseResult.OpenedConnection.Insert(row);
+                string folder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+                string file = System.IO.Path.Combine(folder, "brief.pdf");
+                System.IO.File.WriteAllText(file, "x");
+
+                // As PupilEntryDialog.AddEntry: the dialog's attachment control adds the file picked in
+                // Mono's file dialog (a timer opens the folder, then the file), then OK saves.
+                PupilEntry entry = db.Hub.CreateEntity<PupilEntry>();
+                var editor = new EntryEditor2(db.Hub, c.Id, null, null, row._id);
+                entry.Subject_id = editor.Subjects.First().Id;
+                entry.Type = editor.PupilentryTypes.First().Id;
+                entry.E_cid = c.Id;
+                entry.Pupil_id = row._id;
+                editor.LoadEntry(entry, false);
+                using (var dialog = new PupilEntryDialog(editor))
+                {
+                    dialog.Show();
+                    var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                    timer.Tick += (s, e) =>
+                    {
+                        timer.Stop();
+                        var picker = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Single(f => f.Text == "Datei anhängen");
+                        var name = all(picker).OfType<System.Windows.Forms.ComboBox>().First(x => x.GetType() == typeof(System.Windows.Forms.ComboBox) && x.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown);
+                        var open = all(picker).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Open");
+                        foreach (string typed in new[] { folder, "brief.pdf" })
+                        {
+                            name.Text = typed;
+                            open.PerformClick();
+                        }
+                    };
+                    timer.Start();
+                    all(dialog).OfType<SeatingPlans.AttachmentControl>().Single().Controls.OfType<System.Windows.Forms.ToolStrip>().Single().Items[0].PerformClick();
+                    timer.Dispose();
+                }
+                editor.SaveEntry(entry, true);
+                db.Hub.EntryController.Add(entry);
+                editor.SyncAttachments(entry, true);
+                System.IO.Directory.Delete(folder, true);
+
+                // As PupilEntryDialog.EditEntry: the reopened entry loads its attachments.
+                var reopened = new EntryEditor2(db.Hub, c.Id, null, null, row._id);
+                reopened.LoadEntry(db.Hub.EntryController.GetEntries(c.Id, row._id).Single(), true);
+                Assert.Equal(file, reopened.Attachments.Single().Name);
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> all(System.Windows.Forms.Control parent)
+        {
+            foreach (System.Windows.Forms.Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (var c in all(child)) yield return c;
+            }
+        }
+
+        [Fact]
         public void ClassEntryNew_IsListedForTheClass_AndCopyToOtherClassesMatchesTheSubjectByName()
         {
             using (var db = new AppDatabase())

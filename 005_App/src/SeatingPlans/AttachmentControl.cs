@@ -2,7 +2,8 @@
  * The attachment list of an entry or class: files that belong to it, with buttons to add a file
  * (a new attachment made by CreateUserAttachmentFunc), open one and remove one. The list edited is
  * the caller's (Uats); with CopyAttachmentsToDocumentDirectory an added file is first copied into
- * the program's attachment folder.
+ * the program's attachment folder. A file is kept as a link: its path in Name, AttachmentFileName
+ * left empty (the entry and class editors load only those).
  */
 namespace SeatingPlans
 {
@@ -61,7 +62,7 @@ namespace SeatingPlans
             }
             foreach (UserAttachment attachment in uats)
             {
-                list.Items.Add(new ListViewItem(new[] { Path.GetFileName(attachment.AttachmentFileName ?? attachment.Name ?? string.Empty), attachment.Date.ToShortDateString(), attachment.Remark }) { Tag = attachment });
+                list.Items.Add(new ListViewItem(new[] { Path.GetFileName(attachment.Name ?? string.Empty), attachment.Date.ToShortDateString(), attachment.Remark }) { Tag = attachment });
             }
         }
 
@@ -86,8 +87,7 @@ namespace SeatingPlans
                     fileName = target;
                 }
                 UserAttachment attachment = CreateUserAttachmentFunc();
-                attachment.AttachmentFileName = fileName;
-                attachment.Name = Path.GetFileName(dialog.FileName);
+                attachment.Name = fileName;
                 attachment.LastChanged = DateTime.Now;
                 uats.Add(attachment);
                 fill();
@@ -102,9 +102,9 @@ namespace SeatingPlans
         private void openSelected()
         {
             UserAttachment attachment = selected();
-            if (attachment != null && File.Exists(attachment.AttachmentFileName))
+            if (attachment != null && File.Exists(attachment.Name))
             {
-                Process.Start(attachment.AttachmentFileName);
+                Process.Start(attachment.Name);
             }
         }
 

@@ -2,9 +2,9 @@
  * Maps school classes between entity objects and stored rows, adding queries to the shared
  * repository base. Lookup by id, listing all classes and listing by pupil each read rows through
  * the open connection on Result and turn each row into an entity with CreateEntity. Deleting a
- * class first gives its pupils a ClassId of -1, then calls the base delete. CopyEntityToRow and
- * CreateEntity are the two directions of one field mapping, so a field added to one must be added
- * to the other.
+ * class first gives its pupils a ClassId of -1 and deletes its subjects, then calls the base
+ * delete. CopyEntityToRow and CreateEntity are the two directions of one field mapping, so a field
+ * added to one must be added to the other.
  */
 using System.Collections.Generic;
 using System.Drawing;
@@ -37,6 +37,8 @@ namespace App.Records
                 ac.ClassId = -1;
                 Result.ControllerManager.PupilController.Save(ac);
             }
+            foreach (SubjectInfo subject in Result.ControllerManager.SubjectController.GetSubjectsByClass(aa.Id).ToList())
+                Result.ControllerManager.SubjectController.DeleteSubject(subject);
             return base.Delete2222222222222222222(aa);
         }
 

@@ -156,19 +156,26 @@ namespace App.Records
             return pupil;
         }
 
+        // A class's pupils as they are written: home class (_class) or a class link (PupilClassLink), each once.
+        public IEnumerable<Pupil2> GetClassPupils(int classId)
+        {
+            List<int> linked = Result.ControllerManager.PupilSchoolclassController.FindAll(l => l.pu_cl_c == classId).Select(l => l.PupilId).ToList();
+            return this.FindAll(x => x._class == classId || linked.Contains(x._id));
+        }
+
         // The names callers use for the methods above.
         public Pupil2 A(int pupilId) => Delete2222222222222222222(pupilId);
         public Pupil2 GetPupil(int pupilId) => Delete2222222222222222222(pupilId);
         public Pupil2 GetById(int pupilId) => Delete2222222222222222222(pupilId);
         public Pupil2 GetItem(int pupilId) => Delete2222222222222222222(pupilId);
         public Pupil2 FetchById(int pupilId) => Delete2222222222222222222(pupilId);
-        public IEnumerable<Pupil2> B(int classId) => Save(classId);
-        public IEnumerable<Pupil2> GetItems(int classId) => Save(classId);
-        public IEnumerable<Pupil2> listPupilsInClass(int classId) => Save(classId);
-        public IEnumerable<Pupil2> GetPupilsFromClass(int classId) => Save(classId);
-        public IEnumerable<Pupil2> GetPupilsOfClass(int classId) => Save(classId);
-        public IEnumerable<Pupil2> GetAllForClass(int classId) => Save(classId);
-        public IEnumerable<Pupil2> GetPupilsByClassId(int classId) => Save(classId);
+        public IEnumerable<Pupil2> B(int classId) => GetClassPupils(classId);
+        public IEnumerable<Pupil2> GetItems(int classId) => GetClassPupils(classId);
+        public IEnumerable<Pupil2> listPupilsInClass(int classId) => GetClassPupils(classId);
+        public IEnumerable<Pupil2> GetPupilsFromClass(int classId) => GetClassPupils(classId);
+        public IEnumerable<Pupil2> GetPupilsOfClass(int classId) => GetClassPupils(classId);
+        public IEnumerable<Pupil2> GetAllForClass(int classId) => GetClassPupils(classId);
+        public IEnumerable<Pupil2> GetPupilsByClassId(int classId) => GetClassPupils(classId);
         public IEnumerable<Pupil2> EnumerateAll() => GetAll();
         public int SaveChanges(Pupil2 pupil) => Save(pupil);
         public int SaveItem(Pupil2 pupil) => Save(pupil);
