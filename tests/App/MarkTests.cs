@@ -195,7 +195,11 @@ namespace Tests.App
                 MarkEntry three = mark("3", 3, -1);
                 // A new class is selected when saved, before its subject exists: the overview is set again as on a class change.
                 db.Context.PupilGradesOverviewControlDataSource.SelectedClassId = c.Id;
-                double total() => db.Context.PupilGradesOverviewControlDataSource.PanelsList
+                // The total as the overview control's grid shows it.
+                var control = new global::App.PupilMarks.PupilGradesOverviewControl { EditValue = db.Context.PupilGradesOverviewControlDataSource };
+                var grid = (DevExpress.XtraGrid.GridControl)typeof(global::App.PupilMarks.PupilGradesOverviewControl).GetField("gridControl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(control);
+                var view = (DevExpress.XtraGrid.Views.Base.ColumnView)grid.MainView;
+                double total() => Enumerable.Range(0, view.RowCount).Select(view.GetRow)
                     .OfType<Selriro.Source.UserInterface.TotalWeightedAverageMarkPanelViewModel>().Single().TotalWeightedAverageMark.Value;
                 Assert.Equal(2.5, total(), 6);
 

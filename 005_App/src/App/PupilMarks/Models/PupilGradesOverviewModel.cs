@@ -111,14 +111,13 @@ namespace App.PupilMarks
             }
         }
 
+        /// <summary>
+        /// One list, refilled on every rebuild: the control's grid is bound to it through a binding
+        /// source, and on Mono that does not follow a list put in its place.
+        /// </summary>
         public BindingList<PupilRowBase> PanelsList
         {
             get { return panelsList; }
-            private set
-            {
-                panelsList = value;
-                OnPropertyChanged();
-            }
         }
 
         public void Dispose()
@@ -135,7 +134,9 @@ namespace App.PupilMarks
 
         private void rebuild()
         {
-            var rows = new BindingList<PupilRowBase>();
+            BindingList<PupilRowBase> rows = panelsList;
+            rows.RaiseListChangedEvents = false;
+            rows.Clear();
             SubjectInfo subject = selectedSubject;
             if (subject != null && selectedClassId > 0)
             {
@@ -160,7 +161,9 @@ namespace App.PupilMarks
                     }
                 }
             }
-            PanelsList = rows;
+            rows.RaiseListChangedEvents = true;
+            rows.ResetBindings();
+            OnPropertyChanged(nameof(PanelsList));
         }
 
         private void handleMarkUpserted(object sender, TrackedEntry<MarkEntry> e)
