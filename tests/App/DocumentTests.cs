@@ -10,6 +10,7 @@ using Entities;
 using SeatingPlans;
 using Selriro;
 using Selriro.UserInterface;
+using Selriro.UserInterface.Archive;
 using Xunit;
 using AppContext = ClassBook.Forms.AppContext;
 
@@ -43,6 +44,20 @@ namespace Tests.App {
 
         static bool HasContact(AppContext context, string lastname) {
             return context.ControllerManager.PersonController.EnumerateAll().Any(c => c.Lastname == lastname);
+        }
+
+        // A pupil with a picture, stored as PictureImporter stores one; returns the pupil's id.
+        static int AddPupilWithPicture(AppContext context) {
+            var row = new global::App.Pupils.PupilMapping { lastname = "Bild", firstname = "Ben", image = "ben.png" };
+            context.DatabaseResult.OpenedConnection.Insert(row);
+            context.ControllerManager.PictureController.EncryptImage(row.image, new Bitmap(8, 8));
+            return row._id;
+        }
+
+        static bool ShowsPicture(AppContext context, int pupilId) {
+            Pupil2 pupil = context.ControllerManager.PupilController.GetPupil(pupilId);
+            context.ControllerManager.PictureController.LoadImage(pupil.Image, pupil, out bool placeholder);
+            return !placeholder;
         }
 
         [Fact]
@@ -114,11 +129,13 @@ namespace Tests.App {
         }
 
         [Fact]
-        public void SaveAs_ExportedCopyOpensWithThePassword_AndTheLiveFileStays() {
+        public void SaveAs_ExportedCopyOpensWithThePasswordAndItsPicture_AndTheLiveFileStays() {
             string path = Path.Combine(dir, "live.db3");
             string copy = Path.Combine(dir, "export.db3");
             AppContext context = NewDatabase(path, "geheim");
             AddContact(context, "Exportiert");
+            int pupil = AddPupilWithPicture(context);
+            context.ReopenDatabase();
             byte[] originalBefore = File.ReadAllBytes(path);
             byte[] workingBefore = File.ReadAllBytes(context.DatabaseResult.TempFileName);
             // MainForm.FormatCaption -> AppContext.ExportDatabase: the save dialog gets the target name.
@@ -138,9 +155,26 @@ namespace Tests.App {
             Assert.True(HasContact(context, "Exportiert"));
             AppContext exported = AppContext.Create(null, copy, "geheim", false);
             Assert.True(HasContact(exported, "Exportiert"));
+            Assert.True(ShowsPicture(exported, pupil));
             exported.DiscardChanges();
             context.DiscardChanges();
             Assert.ThrowsAny<Exception>(() => AppContext.Create(null, copy, "falsch", false));
+        }
+
+        [Fact]
+        public void Archive_WithTheStaticPassword_OpensWithItsPicture() {
+            AppContext context = NewDatabase(Path.Combine(dir, "schule.db3"), "geheim");
+            // Saved after the database settings: with blank hidden file names both settings share one file.
+            SelriroApplication.SaveArchiveSettings(new ArchiveSettings { IsAutomaticArchivesEnabled = true, UseCustomStoragePath = true, ArchiveStoragePath = Path.Combine(dir, "archiv"), ArchivePasswordMode = global::App.Grades.Scope.Value1, StaticPassword = "archiv-pw" });
+            context.DatabaseResult.IsDefaultDatabase = true;   // as OpenDefaultDatabase opens it
+            int pupil = AddPupilWithPicture(context);
+            context.ReopenDatabase();   // Save: the automatic archive is written under the static password
+            context.DiscardChanges();
+
+            string archive = Directory.GetFiles(Path.Combine(dir, "archiv"), "*.db3").Single();
+            AppContext restored = AppContext.Create(null, archive, "archiv-pw", false);
+            Assert.True(ShowsPicture(restored, pupil));
+            restored.DiscardChanges();
         }
 
         [Fact]
@@ -148,10 +182,7 @@ namespace Tests.App {
             string path = Path.Combine(dir, "change.db3");
             AppContext context = NewDatabase(path, "alt");
             AddContact(context, "Muster");
-            // A pupil with a picture (stored as PictureImporter stores one), saved under the old password.
-            var row = new global::App.Pupils.PupilMapping { lastname = "Bild", firstname = "Ben", image = "ben.png" };
-            context.DatabaseResult.OpenedConnection.Insert(row);
-            context.ControllerManager.PictureController.EncryptImage(row.image, new Bitmap(8, 8));
+            int pupil = AddPupilWithPicture(context);   // saved under the old password
             context.ReopenDatabase();
             // DocumentManager.DatabaseSettingsModel: the dialog is filled in and confirmed by a timer.
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -177,9 +208,7 @@ namespace Tests.App {
             Assert.Equal("neu", context.DatabaseResult.InternalEncryptionPassword);
             AppContext reopened = AppContext.Create(null, path, "", true);
             Assert.True(HasContact(reopened, "Muster"));
-            Pupil2 pupil = reopened.ControllerManager.PupilController.GetPupil(row._id);
-            reopened.ControllerManager.PictureController.LoadImage(pupil.Image, pupil, out bool placeholder);
-            Assert.False(placeholder);
+            Assert.True(ShowsPicture(reopened, pupil));
             reopened.DiscardChanges();
             Assert.ThrowsAny<Exception>(() => AppContext.Create(null, path, "alt", false));
         }

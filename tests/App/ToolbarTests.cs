@@ -72,6 +72,28 @@ namespace Tests.App
             }
         }
 
+        [Fact]
+        public void ClassPickerOpensOnTheSelectedClass()
+        {
+            using (var db = new AppDatabase())
+            using (var form = new MainForm())
+            {
+                foreach (string name in new[] { "6b", "7a" })
+                    db.Hub.ClassController.Save(new SchoolClass { Id = -1, Name = name });
+                SchoolClass selected = db.Context.Classes.Last();
+                db.Context.SelectedClass = selected;
+                // As in the test above: what EditValue's setter would give the form.
+                typeof(MainForm).GetField("editValue", Private).SetValue(form, db.Context);
+                var grid = (DevExpress.XtraGrid.GridControl)typeof(MainForm).GetField("gridControlClasses", Private).GetValue(form);
+                grid.DataSource = db.Context.Classes;
+                form.Show();
+
+                var picker = (DevExpress.XtraBars.BarButtonItem)typeof(MainForm).GetField("barButtonItemSelectedClass", Private).GetValue(form);
+                ((ToolStripButton)picker.Views.Single()).PerformClick();
+                Assert.Equal(db.Context.Classes.IndexOf(selected), Flatten(grid).OfType<DataGridView>().Single().CurrentCell.RowIndex);
+            }
+        }
+
         /// <summary>Confirms the next modal dialog (the plan name dialog) as the user would.</summary>
         private static void ConfirmNextDialog()
         {

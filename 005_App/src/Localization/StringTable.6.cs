@@ -202,7 +202,6 @@ namespace Localization
 		public static string PeriodNameColumn() { return Cache[543] ?? DecodeAndCache(543, 9042, 19); }
 		public static string CachedString544() { return Cache[544] ?? DecodeAndCache(544, 9061, 19); }
 		public static string PeriodShortNameColumn() { return Cache[545] ?? DecodeAndCache(545, 9080, 19); }
-		public static string PictureContainerExtension() { return Cache[546] ?? DecodeAndCache(546, 9099, 19); }
 		public static string Privileges_ClassId() { return Cache[547] ?? DecodeAndCache(547, 9118, 19); }
 		public static string PupilGradesOverviewDataMember() { return Cache[548] ?? DecodeAndCache(548, 9137, 19); }
 		public static string PupilNamePropertyName() { return Cache[549] ?? DecodeAndCache(549, 9156, 19); }

@@ -147,6 +147,14 @@ namespace DevExpress.XtraGrid
                 e.Graphics.DrawImage(image, table.Location);
             }
         }
+        /// <summary>Makes the table's handle with the grid's: mono's DataGridView moves its current cell to the first row when its handle is made, which must not undo a row focused after the grid's Handle was read (as the ribbon's pickers do when they open).</summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            updating++;
+            try { table.Handle.ToInt64(); } finally { updating--; }
+            ShowFocusedRow((mainView as ColumnView)?.FocusedRowHandle ?? -1);
+        }
         public void BeginInit() { updating++; }
         public void EndInit() { if (updating > 0) updating--; RefreshDataSource(); }
         public DevExpress.XtraBars.BarManager MenuManager { get; set; }

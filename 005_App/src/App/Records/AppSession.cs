@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Localization;
 using SQLite;
 
@@ -19,7 +20,7 @@ namespace App.Records
         {
             get
             {
-                return OriginalFileName + StringTable.PictureContainerExtension();
+                return Path.ChangeExtension(OriginalFileName, StringTable.GetString1422());
             }
         }
 

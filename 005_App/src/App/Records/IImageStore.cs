@@ -10,6 +10,8 @@ namespace App.Records
 
         byte[] Encrypt(byte[] data, string password);
 
+        byte[] ExportImage(byte[] data, string password);
+
         Image LoadImage(string path);
 
         void SaveImage(Image bitmap, string destFolder);

@@ -5,7 +5,8 @@ namespace App.Records
 {
     /// <summary>
     /// The image container beside a database file: all files of the images folder packed into
-    /// one file (count, then name, length and bytes of each file), encrypted as a whole through
+    /// one file (count, then name, length and bytes of each file, a picture encrypted under the
+    /// container's password through IImageStore.ExportImage), encrypted as a whole through
     /// IImageStore.Encrypt, behind the 4 bytes "SLRC". Write never replaces a file without that
     /// marker, so a container name that comes out equal to the database's own name cannot
     /// overwrite the database.
@@ -53,7 +54,7 @@ namespace App.Records
                     writer.Write(files.Length);
                     foreach (string file in files)
                     {
-                        byte[] content = File.ReadAllBytes(file);
+                        byte[] content = store.ExportImage(File.ReadAllBytes(file), password);
                         writer.Write(Path.GetFileName(file));
                         writer.Write(content.Length);
                         writer.Write(content);

@@ -57,6 +57,12 @@ namespace App.Records
             return new DatabaseEncryptor(filePassword, false).Encrypt(data);
         }
 
+        /// <summary>The bytes of a picture file of the images folder encrypted under another password (an image container's); an unencrypted one stays as it is.</summary>
+        public byte[] ExportImage(byte[] data, string filePassword)
+        {
+            return DatabaseEncryptor.IsEncrypted(data) ? new DatabaseEncryptor(filePassword, false).Encrypt(new DatabaseEncryptor(password, false).Decrypt(data)) : data;
+        }
+
         /// <summary>The bytes of a picture file as they are stored in the images folder.</summary>
         public byte[] EncodeImage(byte[] content, string extension)
         {

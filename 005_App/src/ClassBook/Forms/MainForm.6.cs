@@ -1152,6 +1152,8 @@ namespace ClassBook.Forms
             this.popupClasses.Size = new System.Drawing.Size(179, 662);
             this.popupClasses.TabIndex = 2;
             this.popupClasses.Visible = false;
+            this.popupClasses.Popup +=
+              (f, g) => { this.handleClassGridPopup(f, g); };
             // 
             // gridControlClasses
             // 
