@@ -21,15 +21,16 @@ namespace Tests.App
         private static IEnumerable<Control> Flatten(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(Flatten));
 
         [Fact]
-        public void ClassPickerShowsTheClassesATileClickSelectsOneAndItsDeleteLeavesNoError()
+        public void ClassPickerOpensOnTheSelectedClassATileClickSelectsAnotherAndItsDeleteLeavesNoError()
         {
             using (var db = new AppDatabase())
             using (var form = new MainForm())
             {
-                var full = new SchoolClass { Id = -1, Name = "6b" };
-                db.Hub.ClassController.Save(full);
-                var empty = new SchoolClass { Id = -1, Name = "7a" };
+                var empty = new SchoolClass { Id = -1, Name = "6b" };
                 db.Hub.ClassController.Save(empty);
+                var full = new SchoolClass { Id = -1, Name = "7a" };
+                db.Hub.ClassController.Save(full);
+                db.Context.SelectedClass = full;
                 // PupilMapper's save runs blank hidden SQL, so the pupil rows are put in directly (as in ClassPupilTests).
                 foreach (string name in new[] { "Ann", "Ben" })
                     db.Context.DatabaseResult.OpenedConnection.Insert(new global::App.Pupils.PupilMapping { lastname = "Berg", firstname = name, birthday = "01.02.2012", _class = full.Id });
@@ -46,16 +47,17 @@ namespace Tests.App
                 ((ToolStripButton)picker.Views.Single()).PerformClick();
                 Assert.True(popup.Parent is ToolStripDropDown shown && shown.Visible && popup.Visible);
                 Assert.Equal(size, popup.Size);
+                // It opens on the selected class (handleClassGridPopup).
+                var table = Flatten(grid).OfType<DataGridView>().Single();
+                Assert.Equal(db.Context.Classes.IndexOf(full), table.CurrentCell.RowIndex);
 
                 // Its tiles show the pupil count, a column the class list gives itself (ClassBindingList is an ITypedList).
-                var table = Flatten(grid).OfType<DataGridView>().Single();
                 Assert.Equal("2", table.Rows[db.Context.Classes.IndexOf(full)].Cells[3].FormattedValue);
 
-                // A click on the last tile selects that class and closes the picker.
-                int last = db.Context.Classes.IndexOf(empty);
-                Assert.Equal(table.RowCount - 1, last);
-                table.CurrentCell = table.Rows[last].Cells[0];
-                typeof(DataGridView).GetMethod("OnCellClick", Private).Invoke(table, new object[] { new DataGridViewCellEventArgs(0, last) });
+                // A click on the other tile selects that class and closes the picker.
+                int other = db.Context.Classes.IndexOf(empty);
+                table.CurrentCell = table.Rows[other].Cells[0];
+                typeof(DataGridView).GetMethod("OnCellClick", Private).Invoke(table, new object[] { new DataGridViewCellEventArgs(0, other) });
                 Assert.Equal(empty.Id, db.Context.SelectedClass.Id);
                 Assert.False(popup.Parent.Visible);
 
@@ -69,28 +71,6 @@ namespace Tests.App
                 }
                 Assert.Empty(errors);
                 Assert.Equal(1, table.RowCount);
-            }
-        }
-
-        [Fact]
-        public void ClassPickerOpensOnTheSelectedClass()
-        {
-            using (var db = new AppDatabase())
-            using (var form = new MainForm())
-            {
-                foreach (string name in new[] { "6b", "7a" })
-                    db.Hub.ClassController.Save(new SchoolClass { Id = -1, Name = name });
-                SchoolClass selected = db.Context.Classes.Last();
-                db.Context.SelectedClass = selected;
-                // As in the test above: what EditValue's setter would give the form.
-                typeof(MainForm).GetField("editValue", Private).SetValue(form, db.Context);
-                var grid = (DevExpress.XtraGrid.GridControl)typeof(MainForm).GetField("gridControlClasses", Private).GetValue(form);
-                grid.DataSource = db.Context.Classes;
-                form.Show();
-
-                var picker = (DevExpress.XtraBars.BarButtonItem)typeof(MainForm).GetField("barButtonItemSelectedClass", Private).GetValue(form);
-                ((ToolStripButton)picker.Views.Single()).PerformClick();
-                Assert.Equal(db.Context.Classes.IndexOf(selected), Flatten(grid).OfType<DataGridView>().Single().CurrentCell.RowIndex);
             }
         }
 
