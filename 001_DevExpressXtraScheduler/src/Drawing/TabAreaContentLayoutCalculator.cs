@@ -188,7 +188,7 @@ namespace DevExpress.XtraScheduler.Drawing {
                 SchedulerHeaderPreliminaryLayoutResult result = tab.CalculateHeaderPreliminaryLayout(cache, TabAreaPreliminaryResult.TabPainter, PreliminaryResult.ViewSize);
                 if (requestedWidth < 0) {
                     requestedWidth = tab.CalcMinimumWidth(cache, result);
-                    tabsCount = tabWidth / requestedWidth + 2;
+                    tabsCount = tabWidth / Math.Min(requestedWidth, minTabWidth) + 2;
                 }
                 TabsPreliminaryResults.Add(result);
             }
