@@ -20,6 +20,7 @@ namespace DevExpress.XtraScheduler.Internal {
 		internal int calculatedViewInfosCount;
 		private int intermediateViewInfosToCalculateCount;
 		private int appointmentViewInfoHeight;
+		private int finalLayoutCalculated;
 		public AppointmentFinalLayoutCalculator(SchedulerViewInfoBase viewInfo, GraphicsCache cache) {
 			Guard.ArgumentNotNull(viewInfo, "viewInfo");
 			this.viewInfo = viewInfo;
@@ -51,6 +52,7 @@ namespace DevExpress.XtraScheduler.Internal {
 				intermediateViewInfosToCalculateCount = ViewInfo.PreliminaryLayoutResult.AppointmentLayoutInfoCollections.Count;
 				BeforeFinalLayoutCalculation();
 				this.calculatedViewInfosCount = 0;
+				this.finalLayoutCalculated = 0;
 				if (ViewInfo.UseAsyncMode != SchedulerAsyncMode.Async) {
 					RunParallelCalculations(ViewInfo, cellContainers);
 					if (ViewInfo.UseAsyncMode == SchedulerAsyncMode.SemiAsync)
@@ -92,7 +94,7 @@ namespace DevExpress.XtraScheduler.Internal {
 								cellContainer = containers.FirstOrDefault(ci => ci.Resource == intermediateViewInfos1.Resource && ci.Interval.Equals(intermediateViewInfos1.Interval));
 							CalculateLayoutCore(intermediateViewInfos1, cellContainer);
 							
-							if (calculatedViewInfosCount == intermediateViewInfosToCalculateCount && !ViewInfo.CancellationToken.IsCancellationRequested) {
+							if (calculatedViewInfosCount == intermediateViewInfosToCalculateCount && !ViewInfo.CancellationToken.IsCancellationRequested && Interlocked.Exchange(ref finalLayoutCalculated, 1) == 0) {
 								AfterFinalLayoutCalculation();
 							}
 						} catch (Exception e) {
