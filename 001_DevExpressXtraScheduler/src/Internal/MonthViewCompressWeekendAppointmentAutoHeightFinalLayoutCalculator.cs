@@ -14,7 +14,7 @@ namespace DevExpress.XtraScheduler.Internal {
 			SchedulerViewCellBaseCollection cells = cellContainerLayoutInfo.CellContainer.Cells;
 			for (int i = 0; i < cells.Count; i++) {
 				TimeInterval cellInterval = cells[i].Interval;
-				if (cellInterval.Start.DayOfWeek == DayOfWeek.Friday) {
+				if (cellInterval.Start.DayOfWeek == DayOfWeek.Saturday) {
 					dateTimeCollection.Add(cellInterval.End);
 					break;
 				}
