@@ -22,7 +22,7 @@ namespace DevExpress.XtraScheduler.Internal {
 		}
 		AppointmentLayoutInfoCollection CalculateAppointmentLayoutInfoCollection(CellContainerLayoutInfo containerLayoutInfo) {
 			AppointmentLayoutInfoCollection appLayoutInfoCollection = new AppointmentLayoutInfoCollection();
-			if (containerLayoutInfo.FirstCellIndex < 0 || containerLayoutInfo.LastCellIndex <= 0)
+			if (containerLayoutInfo.FirstCellIndex < 0 || containerLayoutInfo.LastCellIndex < containerLayoutInfo.FirstCellIndex)
 				return appLayoutInfoCollection;
 			AppointmentLayoutInfoCalculator layoutInfoCalculator = CreateAppointmentLayoutInfoCalculator(containerLayoutInfo);
 			DateTime maxAppTime = DateTime.MinValue;
