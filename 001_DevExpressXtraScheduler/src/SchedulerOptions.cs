@@ -82,6 +82,7 @@ namespace DevExpress.XtraScheduler {
 		protected internal override void ResetCore() {
 			base.ResetCore();
 			ResetTimeRegionValidationInterval();
+			UseAsyncMode = DefaultUseAsyncMode;
 		}
 	}
 	#endregion
@@ -511,6 +512,9 @@ namespace DevExpress.XtraScheduler {
 				TimelineViewAppointmentDisplayOptionsEx _options = options as TimelineViewAppointmentDisplayOptionsEx;
 				if (_options != null) {
 					this.AutoAdjustForeColor = _options.AutoAdjustForeColor;
+					this.ShowAppointmentStatusVertically = _options.ShowAppointmentStatusVertically;
+					this.StretchAppointments = _options.StretchAppointments;
+					this.AllowHtmlText = _options.AllowHtmlText;
 				}
 			} finally {
 				this.EndUpdate();
