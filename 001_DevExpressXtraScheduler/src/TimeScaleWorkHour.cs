@@ -27,12 +27,12 @@ namespace DevExpress.XtraScheduler {
 		int StartHour { get { return WorkTime.Start.Hours; } }
 		#endregion
 		#region EndHour
-		int EndHour { get { return WorkTime.End.Hours; } }
+		int EndHour { get { TimeSpan end = WorkTime.End; return end.Hours + ((end.Ticks % TimeSpan.TicksPerHour) != 0 ? 1 : 0); } }
 		#endregion
 		#region IsDateVisible
 		public override bool IsDateVisible(DateTime date) {
 			// The range wraps midnight. For 22 to 6, hours 22, 23 and 0 to 5 are visible.
-			if (StartHour >= EndHour)
+			if (StartHour >= EndHour || WorkTime.Start > WorkTime.End)
 				return date.Hour >= StartHour || date.Hour < EndHour;
 			// For 9 to 18, hours 9 through 17 are visible.
 			return date.Hour >= StartHour && date.Hour < EndHour;
