@@ -76,9 +76,9 @@ namespace DevExpress.XtraTreeMap {
         bool ShouldSerializeColor() { return this.color != defaultColor; }
         void ResetColor() { this.Color = defaultColor; }
         bool ShouldSerializeVisible() { return !(this.visible == defaultVisible); }
-        bool ResetVisible() { return this.visible = defaultVisible; }
+        void ResetVisible() { this.Visible = defaultVisible; }
         protected internal override bool ShouldSerialize() {
-            return ShouldSerializeColor() || ShouldSerializeVisible();
+            return ShouldSerializeColor() || ShouldSerializeVisible() || thickness != DefaultThickness;
         }
         #endregion
         int GetActualThickness(bool visible) {
@@ -107,6 +107,7 @@ namespace DevExpress.XtraTreeMap {
             BorderBase border = obj as BorderBase;
             if(border != null) {
                 color = border.color;
+                isColorDefault = border.isColorDefault;
                 thickness = border.thickness;
                 visible = border.visible;
             }
