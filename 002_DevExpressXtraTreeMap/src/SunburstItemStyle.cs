@@ -44,5 +44,9 @@ namespace DevExpress.XtraTreeMap {
 									TextGlowColor = style.TextGlowColor;
 									base.Assign(style);
 					}
+					public void Assign(SunburstItemStyle style) {
+									TextGlowColor = style.TextGlowColor;
+									base.Assign(style);
+					}
 	}
 }

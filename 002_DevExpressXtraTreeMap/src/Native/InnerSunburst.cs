@@ -219,6 +219,7 @@ namespace DevExpress.XtraTreeMap.Native {
 				this.SelectionMode = sm.SelectionMode;
 				this.label.Assign(sm.label);
 				this.centerLabel.Assign(sm.centerLabel);
+				this.style.Assign(sm.style);
 			}
 		}
 		public override ToolTipControlInfo GetToolTipControlInfo(Point point) {
