@@ -69,7 +69,7 @@ namespace DevExpress.XtraTreeMap.Native {
 			return element == null ? true : element.ShouldSerialize();
 		}
 		public void ResetColorizer() {
-			colorizer = defaultColorizer;
+			Colorizer = defaultColorizer;
 		}
 	}
 }
