@@ -176,7 +176,7 @@ namespace DevExpress.XtraTreeMap.Native {
 					}
 				}
 			}
-			if(sweepAngle - startAngle < halfPi) {
+			if(sweepAngle < halfPi) {
 				float chordAtLabelDist = Math.Max(labelCenterDist - (characterSize.Width * label.Length * 0.8f) / 2, HoleRadius) * Math.Abs((float)Math.Tan(labelAngleRad - MathUtils.Degree2Radian(startAngle))) * 2;
 				if(chordAtLabelDist < characterSize.Height * 0.8f)
 					return RectangleF.Empty;
