@@ -50,7 +50,7 @@ namespace DevExpress.XtraTreeMap.Native {
 		}
 		void RenderItem(SunburstItemViewData item, bool useHighlighting) {
 			if(!item.CanRender) return;
-			GraphicsPath path = GetPath(item);
+			using(GraphicsPath path = GetPath(item)) {
 			if(useHighlighting) {
 				if(item.IsSelected)
 					renderer.FillPath(path, appearance.SelectedItemHatch.HatchStyle, item.ActualFill, appearance.SelectedItemHatch.HatchColor); 
@@ -58,7 +58,9 @@ namespace DevExpress.XtraTreeMap.Native {
 					renderer.FillPath(path, appearance.HighlightedItemHatch.HatchStyle, item.ActualFill, appearance.HighlightedItemHatch.HatchColor);
 			}
 			else renderer.FillPath(item.ActualFill, path);
-			renderer.DrawPath(new Pen(GraphicUtils.ApplyTransparency(item.ActualFill, item.BorderColor)), path);
+			using(Pen pen = new Pen(GraphicUtils.ApplyTransparency(item.ActualFill, item.BorderColor)))
+				renderer.DrawPath(pen, path);
+			}
 			if(item.CanRenderLabel) {
 				using(NativeFont font = new NativeFont(item.Font))					
 					renderer.DrawTextWithAngle(item.Label, item.TextColor, item.TextGlowColor, font, item.LabelBounds, StringAlignment.Center, TreeMapItemViewData.DefaultStrokeSize, item.LabelAngle, center);
