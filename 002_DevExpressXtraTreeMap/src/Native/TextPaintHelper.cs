@@ -35,6 +35,8 @@ namespace DevExpress.XtraTreeMap.Native {
 					acceptedText += line.EllipsisText;
 				textAreaHeight += drawText.FontHeight;
 			}
+			gcache.Dispose();
+			textFormat.Dispose();
 			return acceptedText;
 		}
 		static FontCache GetFontCache(Font font) {
