@@ -77,7 +77,7 @@ namespace DevExpress.XtraTreeMap.Native {
 			return colorizer != defaultColorizer || defaultColorizer.Palette != null;
 		}
 		public void ResetColorizer() {
-			colorizer = defaultColorizer;
+			Colorizer = defaultColorizer;
 		}
 	}
 }
