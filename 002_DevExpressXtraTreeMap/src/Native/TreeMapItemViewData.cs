@@ -63,6 +63,7 @@ namespace DevExpress.XtraTreeMap.Native {
 				viewData.SelectionChanged -= OnSelectionChanged;
 			}
 			viewDataCollection.Clear();
+			selectedNodeCount = 0;
 		}
 		public IEnumerator<TreeMapItemViewData> GetEnumerator() {
 			return viewDataCollection.GetEnumerator();
