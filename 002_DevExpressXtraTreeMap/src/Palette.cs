@@ -31,7 +31,10 @@ namespace DevExpress.XtraTreeMap {
 		internal bool ShouldSerialize() { return Count > 0 && !IsFromSkin; }
 		public new Color this[int index] {
 			get { return base[index]; }
-			set { InnerList[index] = value; }
+			set {
+				TestIsPredefined();
+				InnerList[index] = value;
+			}
 		}
 		public void Add(Color color) {
 			TestIsPredefined();
@@ -584,6 +587,15 @@ namespace DevExpress.XtraTreeMap {
 	public class PaletteTypeConverter : TypeConverter {
 		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) {
 			return sourceType == typeof(string) ? true : base.CanConvertFrom(context, sourceType);
+		}
+		public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value) {
+			string name = value as string;
+			if(name != null) {
+				Palette palette = Palettes.GetPalette(name);
+				if(palette != null)
+					return palette;
+			}
+			return base.ConvertFrom(context, culture, value);
 		}
 		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType) {
 			return destinationType == typeof(InstanceDescriptor) || destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
