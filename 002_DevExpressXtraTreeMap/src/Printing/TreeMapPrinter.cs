@@ -255,7 +255,7 @@ namespace DevExpress.XtraTreeMap.Printing {
 		}
 		public void Finalize(IPrintingSystem ps, ILink link) {
 			SetPrintingSystem(null);
-			link = null;
+			this.link = null;
 		}
 		public void CreateArea(string areaName, IBrickGraphics graphics) {
 			if (areaName == "Detail")
