@@ -216,7 +216,7 @@ namespace DevExpress.XtraTreeMap {
 			SubGroupFont = styleToCopy.SubGroupFont;
 			HeaderPadding = styleToCopy.HeaderPadding;
 			SubGroupHeaderPadding = styleToCopy.SubGroupHeaderPadding;
-			subGroupBorderColor = styleToCopy.SubGroupBorderColor;
+			SubGroupBorderColor = styleToCopy.SubGroupBorderColor;
 		}
 	}
 }
