@@ -145,7 +145,8 @@ namespace DevExpress.XtraTreeMap {
 													LabelVerticalAlignment = localStyle.LabelVerticalAlignment;
 									if(localStyle.BorderColor != TreeMapItemStyleProvider.DefaultItemBorderColor)
 													BorderColor = localStyle.BorderColor;
-									FillStyle = localStyle.FillStyle;
+									if(localStyle.FillStyle != TreeMapItemStyleProvider.DefaultFillStyle)
+													FillStyle = localStyle.FillStyle;
 					}
 					internal override bool ShouldSerialize() {
 									return ShouldSerializeFill() || ShouldSerializeFont() || ShouldSerializeTextColor() || ShouldSerializeTextGlowColor() ||
