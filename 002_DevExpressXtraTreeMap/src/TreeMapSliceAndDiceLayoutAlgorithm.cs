@@ -30,7 +30,7 @@ namespace DevExpress.XtraTreeMap {
 		TreeMapSliceAndDiceLayoutMode GetActualLayoutMode(double width, double height, int groupLevel) {
 			if(groupLevel == 0) {
 				CalculateMode(width, height);
-				return layoutMode;
+				return groupLevelsDirections[0];
 			} else {
 				return groupLevelsDirections[groupLevel % 2];
 			}
