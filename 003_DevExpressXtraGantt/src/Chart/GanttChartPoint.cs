@@ -25,7 +25,7 @@ namespace DevExpress.XtraGantt.Chart {
 			return Equals((GanttChartPoint)obj);
 		}
 		public override int GetHashCode() {
-			return HashCodeHelper.Calculate(Index, DateTime.GetHashCode());
+			return HashCodeHelper.Calculate(VisibleIndex, DateTime.GetHashCode());
 		}
 		/// <summary>
 		/// Index is not compared, so two points on the same visible row and date are equal whatever
