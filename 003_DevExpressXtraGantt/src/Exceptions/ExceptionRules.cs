@@ -232,7 +232,7 @@ namespace DevExpress.XtraGantt.Exceptions {
 			bool rulePreStrDate = (startDate.Month == StartDate.Month) && (startDate.Day < StartDate.Day);
 			if(rulePreStrDate)
 				occurrences--;
-			bool ruleFlDate = ((preDayWeek.Month < endDate.Month) || (preDayWeek.Month == endDate.Month) && (preDayWeek.Day > endDate.Day));
+			bool ruleFlDate = ((preDayWeek.Year > endDate.Year || preDayWeek.Month > endDate.Month) || (preDayWeek.Month == endDate.Month) && (preDayWeek.Day > endDate.Day));
 			bool rule = ((countMonth - 1) % (this.Interval + 1)) == 0;
 			if(rule & ruleFlDate)
 				occurrences--;
