@@ -107,7 +107,7 @@ namespace DevExpress.XtraGantt {
 		 XtraSerializableProperty]
 		public string BaselineDurationFieldName {
 			get { return baselineDurationFieldName; }
-			set { SetValue("DurationFieldName", value, ref baselineDurationFieldName); }
+			set { SetValue("BaselineDurationFieldName", value, ref baselineDurationFieldName); }
 		}
 	}
 }
