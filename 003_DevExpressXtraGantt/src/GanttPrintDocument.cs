@@ -35,7 +35,7 @@ namespace DevExpress.XtraGantt {
                 throw new System.ArgumentException();
             int rangeStart = System.Math.Min(pageCount, System.Math.Max(0, fromPage - 1));
             int rangeLength = rangeStart > pageCount - 1 ? 0 :
-                System.Math.Min(pageCount, rangeSize);
+                System.Math.Min(pageCount - rangeStart, rangeSize);
             return new GanttPrintDocumentHelper.PrintRange(rangeStart, rangeLength);
         }
         PageSettings CreateDefaultPageSettings(PrinterSettings.PaperSizeCollection paperSizes, SizeF pageSize, MarginsF pageMargin) {
@@ -72,7 +72,7 @@ namespace DevExpress.XtraGantt {
                 base.OnPrintPage(e);
                 return;
             }
-            RectangleF page = PrintPages.Pages[PrintedPageCount];
+            RectangleF page = PrintPages.Pages[PrintRange.From + PrintedPageCount];
             Print(e.Graphics, GanttPrintDocumentHelper.ToDrawingRectangle(page), e.MarginBounds.Location);
             PrintedPageCount++;
             e.HasMorePages = PrintedPageCount < PrintRange.Count;
