@@ -179,6 +179,7 @@ namespace DevExpress.XtraGantt {
         }
         public GanttTimescaleRulerCollection Clone() {
             GanttTimescaleRulerCollection result = new GanttTimescaleRulerCollection(ViewInfo);
+            result.List.Clear();
             for(int i = 0; i < List.Count; i++) {
                 GanttTimescaleRuler ruler = List[i];
                 GanttTimescaleRuler rulerClone = new GanttTimescaleRuler();
