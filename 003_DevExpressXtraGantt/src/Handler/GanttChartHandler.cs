@@ -87,7 +87,10 @@ namespace DevExpress.XtraGantt.Handler {
             InvalidateChart();
         }
         public virtual void OnMouseLeave(MouseEventArgs e) {
+            var prevInfo = HotInfo.ItemInfo;
             this.HotInfo = GanttChartHitTest.Empty;
+            if (!this.Capture && prevInfo != null)
+                OnHotItemChanged(prevInfo, null);
         }
 
         protected internal GanttChartHitTest HotInfo { get; private set; }
