@@ -31,12 +31,12 @@ namespace DevExpress.XtraGantt.Handler {
             if (resizing > 0) return;
             resizing++;
             lastMousePosition = e.X;
-            newSplitterPosition = GanttControl.IsRightToLeft ? GanttControl.Right - GanttControl.SplitterPosition : GanttControl.SplitterPosition;
+            newSplitterPosition = GanttControl.IsRightToLeft ? GanttControl.Width - GanttControl.SplitterPosition : GanttControl.SplitterPosition;
             ShowSplitter(new Point(newSplitterPosition - splitterWindowPadding.Left, SplitterViewInfo.Bounds.Y));
         }
         protected void EndResize(MouseEventArgs e) {
             resizing = 0;
-            GanttControl.SplitterPosition = GanttControl.IsRightToLeft ? GanttControl.Right - newSplitterPosition : newSplitterPosition;
+            GanttControl.SplitterPosition = GanttControl.IsRightToLeft ? GanttControl.Width - newSplitterPosition : newSplitterPosition;
             HideSplitter();
         }
         private void Resize(MouseEventArgs e) {
@@ -48,7 +48,7 @@ namespace DevExpress.XtraGantt.Handler {
 
         private int GetSplitterPositionResized(int x) {
             int result = x - lastMousePosition;
-            int pos = GanttControl.IsRightToLeft ? GanttControl.Right - GanttControl.SplitterPosition + result : GanttControl.SplitterPosition + result;
+            int pos = GanttControl.IsRightToLeft ? GanttControl.Width - GanttControl.SplitterPosition + result : GanttControl.SplitterPosition + result;
             return GanttControl.ValidateSplitterPosition(pos);
         }
 
