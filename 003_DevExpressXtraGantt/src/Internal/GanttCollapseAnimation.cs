@@ -46,7 +46,7 @@ namespace DevExpress.XtraGantt.Internal {
             Rectangle dest = new Rectangle(left, AnimationBottomRect.Y, width, AnimationBottomRect.Height);
             EndImage.Draw(cache, dest, src);
             if(!IsDirectXAnimation) return;
-            int additionalSrcHeight = Math.Min(BottomImageBounds.Height, StartImage.Size.Height - ContentImageBounds.Bottom);
+            int additionalSrcHeight = Math.Min(BottomImageBounds.Height, StartImage.Size.Height - (ContentImageBounds.Bottom - Bounds.Top));
             if(additionalSrcHeight <= 0) return;
             src = new Rectangle(left - Bounds.X, ContentImageBounds.Bottom - Bounds.Top, width, additionalSrcHeight);
             dest = new Rectangle(left, AnimationBottomRect.Y, width, additionalSrcHeight);
