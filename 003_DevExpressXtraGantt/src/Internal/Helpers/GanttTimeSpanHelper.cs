@@ -13,7 +13,7 @@ namespace DevExpress.XtraGantt.Internal.Helpers {
 			return hours * 36000000000;
 		}
 		public static long MinutesToTicks(int minutes) {
-			return minutes * 600000000;
+			return minutes * 600000000L;
 		}
 		public static long TicksPerDay { get { return 864000000000; } }
 	}
