@@ -163,6 +163,7 @@ namespace DevExpress.XtraGantt.Internal.ViewInfo {
             if(arrowImage == null || lastVerticalAngle != angle) {
                 Image defaultImage = GetArrowDefaultImage(arrowElement, scaleFactor, false);
                 if(defaultImage != null) {
+                    arrowImage?.Dispose();
                     arrowImage = RotateImageVertical(defaultImage, angle);
                     lastVerticalAngle = angle;
                 }
@@ -171,7 +172,7 @@ namespace DevExpress.XtraGantt.Internal.ViewInfo {
         }
         Image RotateImageHorizontal(Image img, float angle) {
             Size size = img.Size;
-            Bitmap bmp = new Bitmap(size.Height, size.Width);
+            Bitmap bmp = new Bitmap(size.Width, size.Height);
             using(Graphics gfx = Graphics.FromImage(bmp)) {
                 gfx.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
                 gfx.RotateTransform(angle);
