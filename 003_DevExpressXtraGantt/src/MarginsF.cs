@@ -46,7 +46,8 @@ namespace DevExpress.XtraGantt {
 			return this == thickness;
 		}
 		public override int GetHashCode() {
-			return Left.GetHashCode() ^ Top.GetHashCode() ^ Right.GetHashCode() ^ Bottom.GetHashCode();
+			// Tolerant equality is not transitive, so a hash that depends on the side values cannot stay consistent with it.
+			return 0;
 		}
 
 		public MarginsF Invert() {
