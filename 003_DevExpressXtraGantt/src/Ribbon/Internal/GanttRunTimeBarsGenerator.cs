@@ -131,6 +131,8 @@ namespace DevExpress.XtraGantt.Ribbon.Internal {
                 controlContainer.Controls.Add(statusBar);
                 return true;
             }
+            if(ribbonSite == null)
+                return false;
             IDesignerHost host = ribbonSite.GetService(typeof(IDesignerHost)) as IDesignerHost;
             if(host != null) {
                 Form form = host.RootComponent as Form;
