@@ -8,7 +8,7 @@ namespace DevExpress.XtraGantt.Scheduling {
             task.IsReady = (task.ScheduledStartDate != null);
             if (task.IsReady)
             {
-                task.ValidationResult = task.ValidationResult |
+                task.ValidationResult = (task.ValidationResult & ~TaskValidationResult.FinishDateIsCorrect) |
                     (GanttControl.ScheduleCalculator.CheckNonWorkTime(task.ScheduledFinishDate.Value) ? TaskValidationResult.FinishDateIsCorrect : TaskValidationResult.None);
             }
         }
