@@ -99,6 +99,11 @@ namespace DevExpress.XtraGantt.Utils {
             this.progressColor = cAppearanceObj.ProgressColor;
             this.baselineColor = cAppearanceObj.BaselineColor;
         }
+        public override object Clone() {
+            GanttChartTaskAppearance res = new GanttChartTaskAppearance();
+            res.Assign(this);
+            return res;
+        }
         public override bool IsEqual(AppearanceObject obj) {
             GanttChartTaskAppearance cAppearanceObj = obj as GanttChartTaskAppearance;
             if(cAppearanceObj == null) return false;
