@@ -158,7 +158,7 @@ namespace DevExpress.XtraGantt.ViewInfo {
                                   ? 0
                                   : chartRect.Width - treeListRect.Width - indent - RC.SplitterThickness;
             if(!IsRightToLeft)
-                chartRect.X = scrollRect.Right - chartRect.Width + indent;
+                chartRect.X = scrollRect.Right - chartRect.Width;
             chartRect.Height = treeListRect.Height;
             return chartRect;
         }
