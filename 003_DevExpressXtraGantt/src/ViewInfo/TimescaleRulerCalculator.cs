@@ -344,9 +344,9 @@ namespace DevExpress.XtraGantt.ViewInfo {
             int indent = ViewInfo.GetHeaderSkinElement().ContentMargins.Width;
             AppearanceObject appearance = ViewInfo.GanttViewInfo.PaintAppearance.ChartTimescaleRuler;
             if(ViewInfo.GanttControl.TimescaleRulerCount == 1) {
-                return indent + DateTimeFormatHelper.HalfFormat.GetLongFormatWidth(cache);
+                return indent + DateTimeFormatHelper.QuarterFormat.GetLongFormatWidth(cache);
             }
-            return indent + DateTimeFormatHelper.HalfFormat.GetFormatWidth(cache);
+            return indent + DateTimeFormatHelper.QuarterFormat.GetFormatWidth(cache);
         }
 
         private int GetHalfUnitMinWidth(GraphicsCache cache) {
