@@ -113,7 +113,8 @@ namespace DevExpress.DashboardCommon {
 		}
 
 		protected internal virtual void SaveToXml(XElement element) {
-			element.Save(xmlMinWidth, minWidth, DefaultMinWidth);
+			if (minWidth != DefaultMinWidth || DefaultMinimumWidth != DefaultMinWidth)
+				element.Save(xmlMinWidth, minWidth);
 			if (maxWidth != null)
 				element.Save(xmlMaxWidth, maxWidth.Value);
 			element.Save(XmlType, Type);
