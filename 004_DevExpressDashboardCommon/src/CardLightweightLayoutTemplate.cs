@@ -93,12 +93,14 @@ namespace DevExpress.DashboardCommon {
         protected override string ClassName { get { return Name; } }
 
         /// <summary>
-        /// Only mainValue and subValue get their Context set to this template. bottomValue,
-        /// deltaIndicator and sparkline keep whatever Context they had from construction.
+        /// All five elements get their Context set to this template.
         /// </summary>
         public CardLightweightLayoutTemplate() {
             mainValue.Context = this;
             subValue.Context = this;
+            bottomValue.Context = this;
+            deltaIndicator.Context = this;
+            sparkline.Context = this;
         }
 
         public override CardLayout GetLayout() {
