@@ -37,7 +37,7 @@ namespace DevExpress.DashboardCommon {
         private const string xmlSavedSchemaColumnName = "Name";
         private const string xmlSavedSchemaColumnType = "Type";
         public static void UpdateFile(DashboardExtractDataSource dataSource, Action<string, ExtractUpdateResult> onDataUpdated, Action<string, ExtractUpdateResult> onFileUpdated) {
-            dataSource.UpdateExtractFileAsync(CancellationToken.None, dataSource.fileName, string.Empty, onDataUpdated, onFileUpdated);
+            dataSource.UpdateExtractFileAsync(CancellationToken.None, dataSource.fileName, dataSource.driverName, onDataUpdated, onFileUpdated);
         }
         const string DefaultSavedSchema = null;
         readonly CalculatedFieldsController calculatedFieldsController;
