@@ -100,8 +100,11 @@ namespace DevExpress.DashboardCommon {
 			if(!string.IsNullOrWhiteSpace(layer))
 				SelectedLayerIndex = layer.FromString<int>();
 			XElement rangeElement = element.Element(xmlRangeFilterState);
-			if(rangeElement != null)
+			if(rangeElement != null) {
+				if(range == null)
+					range = new RangeFilterState();
 				range.LoadFromXml(rangeElement);
+			}
 			else
 				range = null;
 			masterFilterValues = element.LoadArrayValuesFromXml(xmlMasterFilterValues);
