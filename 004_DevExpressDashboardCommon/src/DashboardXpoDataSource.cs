@@ -358,7 +358,7 @@ namespace DevExpress.DashboardCommon {
 			return DataProcessingMode == DashboardCommon.DataProcessingMode.Server;
 		}
 		bool IDashboardDataSourceInternal.GetIsSqlServerMode(DataProcessingMode dataProcessingMode, string queryName) {
-			return DataProcessingMode == DashboardCommon.DataProcessingMode.Server;
+			return dataProcessingMode == DashboardCommon.DataProcessingMode.Server;
 		}		
 		object IDashboardDataSourceInternal.GetDataSchema(string queryName) {
 			return this;
