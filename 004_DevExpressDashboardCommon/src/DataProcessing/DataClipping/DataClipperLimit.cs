@@ -219,7 +219,7 @@ namespace DevExpress.DashboardCommon.DataProcessing.DataClipping {
 				return false;
 			}
 			bool MoveNextSlice() {
-				if(topPosition == 0 || slicePositions[currentSliceIndex] / slices[currentSliceIndex].Count < topPosition)
+				if((topPosition == 0 && slicePositions[currentSliceIndex] < slices[currentSliceIndex].Count) || slicePositions[currentSliceIndex] / slices[currentSliceIndex].Count < topPosition)
 					return true;
 				int nextIndex = (currentSliceIndex + 1) % slices.Length;
 				while(nextIndex != currentSliceIndex) {
