@@ -184,7 +184,7 @@ namespace DevExpress.DashboardCommon.DataProcessing {
 			string mainValueName = string.Format(DeltaMainValuePivotFieldNameFormat, actualModel.Name, targetModel.Name);
 			string subValue1Name = string.Format(DeltaSubValue1PivotFieldName, actualModel.Name, targetModel.Name);
 			string subValue2Name = string.Format(DeltaSubValue2PivotFieldName, actualModel.Name, targetModel.Name);
-			MeasureModel mainValue, subValue1, subValue2;
+			MeasureModel mainValue = null, subValue1 = null, subValue2 = null;
 			switch(options.ValueType) {
 				case DeltaValueType.ActualValue:
 					mainValue = createMeasureModel(CriteriaUtils.Property(actualModel.Name), mainValueName, typeof(decimal));
@@ -244,7 +244,7 @@ namespace DevExpress.DashboardCommon.DataProcessing {
 					indicatorType = createMeasureModel(0, indicatorTypeName, typeof(int));
 					break;
 			}
-			return new MeasureModel[] { actualModel, targetModel, absVariation, percentVariation, percentOfTarget, isGood, indicatorType};
+			return EnumerableHelper.NotNull(new MeasureModel[] { actualModel, targetModel, absVariation, percentVariation, percentOfTarget, isGood, indicatorType, mainValue, subValue1, subValue2 }).ToList();
 		}
 		public CriteriaOperator Process(CriteriaOperator criteriaOperator) {
 			if(criteriaOperator == null)
@@ -264,7 +264,7 @@ namespace DevExpress.DashboardCommon.DataProcessing {
 				dimensionCriteria = new OperandProperty(dimension.DataMember);
 			if(metadata == null || !metadata.IsOlap) {
 				GroupIntervalInfo interval = GroupIntervalInfo.GetInstance(dimension, metadata == null ? DataFieldType.Object : metadata.GetFieldType(dimension.DataMember));
-				if(interval == null && !replaceSimple && dimensionCriteria == null)
+				if(interval == null && !replaceSimple && !calculatedFieldCriteria.Item2)
 					return null; 
 				var pivotInterval = interval != null ? interval.PivotGroupInterval : PivotGroupInterval.Default;
 				dimensionCriteria = DataBindingHelper.GetGroupIntervalCriteria(pivotInterval, dimensionCriteria);
