@@ -49,7 +49,7 @@ namespace DevExpress.DashboardCommon.DataProcessing.QueryModel {
                     var clientSortModel = CreateCloneWithMeasure(sort, sortByMeasure, true, sortIndex);
                     dimensionSortModels.Add(clientSortModel);
                     if (slice.DimensionsTopN.Any(d => d.DimensionModel == sort.SortedDimension)) {
-                        serverSlice.DimensionsSort.Add(CreateCloneWithMeasure(sort, sort.SortByMeasure.Measure, false, sortIndex));
+                        serverSlice.DimensionsSort.Add(CreateCloneWithMeasure(sort, sort.SortByMeasure != null ? sort.SortByMeasure.Measure : null, false, sortIndex));
                     }
                 }
                 foreach (var aggregation in slice.SummaryAggregations) {
@@ -136,7 +136,7 @@ namespace DevExpress.DashboardCommon.DataProcessing.QueryModel {
             } else {
                 var patchedMeasure = patcher.Patch(m.Criteria);
                 foreach(var addMsDef in patchedMeasure.Item2) {
-                    serverMeasures.Add(new MeasureModel(CriteriaOperator.Parse(string.Format(addMsDef.Value.ToString(), addMsDef.Key)), ExpressionMode.ExpandedNonAggregative, addMsDef.Key));
+                    serverMeasures.Add(new MeasureModel(CriteriaOperator.Parse(addMsDef.Value.ToString()), ExpressionMode.ExpandedNonAggregative, addMsDef.Key));
                 }
                 return GetByCriteria(m, patchedMeasure.Item1);
             }
