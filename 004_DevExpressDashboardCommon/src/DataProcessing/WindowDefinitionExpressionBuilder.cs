@@ -27,6 +27,7 @@ namespace DevExpress.DashboardCommon.DataProcessing {
                     firstSort = GetOrderByExpression(s.ToArray());
                 }
                 catch {
+                    throw;
                 }
             } else {
                 switch(wDef.DefinitionMode) {
