@@ -59,9 +59,9 @@ namespace DevExpress.DashboardExport {
                 // For an Exact filter both columns read index 0, so From and To show the same
                 // value; otherwise From reads index 0 and To reads index 1.
                 int logicalPosition = DateFilterViewModel.FilterType == DateFilterType.Exact ? 0 : column.LogicalPosition;
-                // Only the first selected entry is read, and it must be a list with at least
-                // logicalPosition plus one items.
-                DateTime? dateTime = ToDateTime(((IList)ServerData.SelectedValues[0])[logicalPosition]);
+                // Only the first selected entry is read; a missing bound gives an empty cell.
+                IList selectedRange = (IList)ServerData.SelectedValues[0];
+                DateTime? dateTime = logicalPosition < selectedRange.Count ? ToDateTime(selectedRange[logicalPosition]) : null;
                 if (dateTime != null) {
                     // With Year grouping the cell holds the year as an int rather than the full
                     // date.
