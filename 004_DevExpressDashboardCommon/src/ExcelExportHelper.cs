@@ -18,7 +18,7 @@ namespace DevExpress.DashboardCommon {
                 if(sheetName.Length + (separator + count).Length > 31) {
                     sheetName = sheetName.Substring(0, 31 - (separator + count).Length);
                 }
-                sheetName += separator + count;
+                sheetName = CorrectSheetName(sheetNames, sheetName + separator + count);
             }
             else {
                 sheetNames[sheetName] = 0;
