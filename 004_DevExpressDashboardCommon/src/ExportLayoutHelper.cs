@@ -58,17 +58,18 @@ namespace DevExpress.DashboardCommon {
                             string itemName = dashboardItem.ComponentName;
 
                             if (!dashboardItem.IsGroup || dashboardItem.ShowCaption) {
+                                DashboardItemPadding padding = itemPadding;
                                 if (dashboardItem.ParentContainer != null)
-                                    itemPadding += groupPadding;
-                                int widthPadding = itemPadding.Left + itemPadding.Right;
+                                    padding += groupPadding;
+                                int widthPadding = padding.Left + padding.Right;
                                 if (widthPadding < width) {
                                     width -= widthPadding;
-                                    itemLeft += itemPadding.Left;
+                                    itemLeft += padding.Left;
                                 }
-                                int heightPadding = itemPadding.Top + itemPadding.Bottom;
+                                int heightPadding = padding.Top + padding.Bottom;
                                 if (heightPadding < height) {
                                     height -= heightPadding;
-                                    itemTop += itemPadding.Top;
+                                    itemTop += padding.Top;
                                 }
                             }
                             ClientArea caption = null;
