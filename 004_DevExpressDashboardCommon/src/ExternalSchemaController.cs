@@ -28,7 +28,7 @@ namespace DevExpress.DashboardCommon {
         }
 
         public void ClearSchema(string queryName) {
-            schemas.Remove(queryName);
+            schemas.Remove(ExternalSchemaConsumerHelper.SafeDataMember(queryName));
         }
 
         /// <summary>
@@ -38,6 +38,7 @@ namespace DevExpress.DashboardCommon {
         /// </summary>
         public bool RefreshSchema(string queryName, string[] fieldNames, string[] calculatedFields, ICalculatedFieldsController cfProvider) {
             DXContract.Requires(fieldNames != null);
+            queryName = ExternalSchemaConsumerHelper.SafeDataMember(queryName);
 
             fieldNames = ExpandCalculatedFields(fieldNames, calculatedFields, cfProvider);
 
