@@ -34,8 +34,8 @@ namespace DevExpress.DashboardCommon {
         [EditorAttribute(DevExpress.DashboardCommon.Native.DesignUtils.DashboardListSelectorEditorTypeNameWin, typeof(UITypeEditor))]
         [System.Obsolete("This property is obsolete. Use the UriDataMember property instead")]
         public Dimension Uri {
-            get { return (Dimension)GetDataItem(displayValueName); }
-            set { SetDataItem(displayValueName, value); }
+            get { return (Dimension)GetDataItem(uriNameObsolete); }
+            set { SetDataItem(uriNameObsolete, value); }
         }
         [DefaultValue(null), Localizable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [XtraSerializableProperty(XtraSerializationVisibility.Attribute, true, false, false, 230, XtraSerializationFlags.DefaultValue)]
