@@ -119,7 +119,7 @@ namespace DevExpress.DashboardCommon.Native {
             // Example: while expanding A, where B = [A] * 2, visiting B pushes B. Parsing [A] * 2
             // then reaches A, which equals calculatedFieldName, so the error lists "B, A".
             if(theOperand.PropertyName == calculatedFieldName || fieldsOnStack.Contains(theOperand.PropertyName)) {
-                OnInvalid(Validity.Invalid(ErrorId.SortRecursiveComparison, string.Join(", ", fieldsOnStack.Concat(new string[] { theOperand.PropertyName }))));
+                OnInvalid(Validity.Invalid(ErrorId.SortRecursiveComparison, string.Join(", ", fieldsOnStack.Reverse().Concat(new string[] { theOperand.PropertyName }))));
                 return null;
             }
             // A null expression means the name is not a calculated field, so the base visitor
