@@ -22,7 +22,7 @@ namespace DevExpress.DashboardCommon.Native {
 				records.Remove(key);
 			foreach(var repositoryRecord in repository.Records) {
 				if(!records.ContainsKey(repositoryRecord.Key))
-					records.Add(repositoryRecord.Key, repositoryRecord.Value);
+					records.Add(repositoryRecord.Key, repositoryRecord.Value.Clone());
 			}
 		}
 		public ColorTablePair GetTable(ColorRepositoryKey repositoryKey, bool withMeasures, bool createNew) {
