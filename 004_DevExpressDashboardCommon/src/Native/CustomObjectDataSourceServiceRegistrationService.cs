@@ -4,12 +4,14 @@ using DevExpress.DataAccess.ObjectBinding;
 namespace DevExpress.DashboardCommon.Native {
 	public class CustomObjectDataSourceServiceRegistrationService {
 		object oldCustomFillService;
+		bool customFillServiceReplaced;
 		readonly IDataSourceEventsProvider dataConnectionParametersProvider;
 		public CustomObjectDataSourceServiceRegistrationService(IDataSourceEventsProvider dataConnectionParametersProvider) {
 			this.dataConnectionParametersProvider = dataConnectionParametersProvider;
 		}
 		public void Register(IObjectDataSourceCustomFillService customFillService, DashboardObjectDataSource objectDataSource) {
 			((IServiceContainer)objectDataSource).AddService(typeof(CustomObjectDataSourceServiceRegistrationService), this);
+			customFillServiceReplaced = customFillService != null;
 			if (customFillService != null) {
 				oldCustomFillService = objectDataSource.GetService(typeof(IObjectDataSourceCustomFillService));
 				((IServiceContainer)objectDataSource).RemoveService(typeof(IObjectDataSourceCustomFillService));
@@ -27,9 +29,11 @@ namespace DevExpress.DashboardCommon.Native {
 			}
 		}
 		public void Unregister(DashboardObjectDataSource objectDataSource) {
-			((IServiceContainer)objectDataSource).RemoveService(typeof(IObjectDataSourceCustomFillService));
-			if (oldCustomFillService != null)
-				((IServiceContainer)objectDataSource).AddService(typeof(IObjectDataSourceCustomFillService), oldCustomFillService);
+			if (customFillServiceReplaced) {
+				((IServiceContainer)objectDataSource).RemoveService(typeof(IObjectDataSourceCustomFillService));
+				if (oldCustomFillService != null)
+					((IServiceContainer)objectDataSource).AddService(typeof(IObjectDataSourceCustomFillService), oldCustomFillService);
+			}
 			objectDataSource.DataLoading -= ObjectDataSource_DataLoading;
 			((IServiceContainer)objectDataSource).RemoveService(typeof(CustomObjectDataSourceServiceRegistrationService));
 		}
