@@ -31,6 +31,7 @@ namespace DevExpress.DashboardCommon.Native {
         readonly bool disableDataLoading;
         readonly bool clearObjectDataSourceDataOnFill;
         readonly IErrorHandler errorHandler;
+        readonly Dictionary<IDashboardDataSource, BeforeLoadCustomAssemblyEventHandler> federationEFHandlers = new Dictionary<IDashboardDataSource, BeforeLoadCustomAssemblyEventHandler>();
         protected abstract void RaiseHandleConnectionError(string dataSourceName, ConnectionErrorEventArgs e);
 
         public IErrorHandler ErrorHandler {
@@ -204,8 +205,6 @@ namespace DevExpress.DashboardCommon.Native {
                     if(sqlDsCustomization != null)
                         sqlDsCustomization.Unregister(sqlDataSource);
                 }
-                if(objectDataSource != null)
-                    RestoreObjectDataSource(objectDataSource);
                 if(excelDataSource != null)
                     UnsubscribeExcelDataSourceEvents(excelDataSource);
                 if(ExcelCustomizationService != null)
@@ -214,8 +213,6 @@ namespace DevExpress.DashboardCommon.Native {
                     UnsubscribeExtractDataSourceEvents(extractDataSource);
                 if(ExtractCustomizationService != null)
                     ExtractCustomizationService.CurrentWaitFormActivator = null;
-                if(efDataSource != null)
-                    UnSubscribeEFDataSourceEvents(efDataSource, efHandler);
                 if(federationDataSource != null)
                     UnsubscribeFederationDataSourceEvents(subscribed, federationDataSource);
                 if(jsonDataSource != null)
@@ -225,6 +222,10 @@ namespace DevExpress.DashboardCommon.Native {
             }
             if(olapDataSource != null)
                 UnsubscribeOlapDataSourceEvents(olapDataSource);
+            if(efDataSource != null)
+                UnSubscribeEFDataSourceEvents(efDataSource, efHandler);
+            if(objectDataSource != null)
+                RestoreObjectDataSource(objectDataSource);
         }
         void SubscribeFederationDataSourceEvents(HashSet<IDashboardDataSource> subscribed, DashboardFederationDataSource federationDataSource, IWaitFormActivator waitFormActivator, IEnumerable<IParameter> parameters) {
             foreach(QueryNode query in federationDataSource.Queries) {
@@ -241,6 +242,8 @@ namespace DevExpress.DashboardCommon.Native {
                             if(dataProvider != null) {
                                 BeforeLoadCustomAssemblyEventHandler efHandler = null;
                                 SubscribeEvents(subscribed, dashboardDataSource, waitFormActivator, out efHandler, dashboardDataSource.Name, dashboardDataSource.ComponentName, parameters);
+                                if(efHandler != null)
+                                    federationEFHandlers[dashboardDataSource] = efHandler;
                             }
                         }
                     }
@@ -253,7 +256,10 @@ namespace DevExpress.DashboardCommon.Native {
                 foreach(Source source in sources) {
                     var dashboardDataSource = source.DataSource as IDashboardDataSource;
                     if(dashboardDataSource != null) {
-                        UnsubscribeEvents(subscribed, dashboardDataSource, null);
+                        BeforeLoadCustomAssemblyEventHandler efHandler = null;
+                        if(federationEFHandlers.TryGetValue(dashboardDataSource, out efHandler))
+                            federationEFHandlers.Remove(dashboardDataSource);
+                        UnsubscribeEvents(subscribed, dashboardDataSource, efHandler);
                         var federationSource = dashboardDataSource as DashboardFederationDataSource;
                         if(federationSource != null) {
                             UnsubscribeFederationDataSourceEvents(subscribed, federationSource);
