@@ -679,7 +679,7 @@ namespace DevExpress.DashboardCommon.Native {
                         if(createExportFilters) {
                             var mdDData = owner.GetMultiDimensionalData(itemName, stateModel);
                             List<DevExpress.DashboardCommon.ViewerData.AxisPoint> axisPoints = new List<DevExpress.DashboardCommon.ViewerData.AxisPoint>();
-                            for(var i = 0; i < selectedValues.Count; i++) {
+                            for(var i = 0; i < selectedValuesEx.Count; i++) {
                                 var unicalValues = masterFilterValues.Select(val => new KeyValuePair<string, object>(val.Key.UniqueId, val.Value[i])).ToList();
                                 axisPoints.AddRange(mdDData.GetAxisPointsByUniqueValues("Default", unicalValues).ToList());
                             }
