@@ -32,10 +32,10 @@ namespace DevExpress.DashboardCommon.Native.DashboardRestfulService {
         }
 
         public Tuple<DataSourceKey[], long> MarkDataSourcesForReload(Func<DataSourceKey, bool> predicate) {
-            DataSourceKey[] keysToReload;
-            keysToReload = (keys.Count > 0 ? keys.Where(k => predicate(k)) : keys.Where(k => predicate(k)))
-                    .ToArray();
+            DataSourceKey[] keysToReload = null;
             DoSync(() => {
+                keysToReload = (keys.Count > 0 ? keys.Where(k => predicate(k)) : keys.Where(k => predicate(k)))
+                        .ToArray();
                 keys.ExceptWith(keysToReload);
                 foreach(DataSourceKey key in keysToReload)
                     repository.MarkAsOutdated(key);
