@@ -117,6 +117,9 @@ namespace DevExpress.DashboardCommon.Native.DashboardRestfulService {
             }
 
             bool IServiceDataConnectionParametersProvider.RaiseCustomAssemblyLoading(string dashboardId, string dataSourceName, string dataSourceComponentName, BeforeLoadCustomAssemblyEventArgs eventArgs) {
+                if(dto.CustomAssemblyLoadingResult == null) {
+                    return eventArgs.AllowLoading;
+                }
                 eventArgs.AllowLoading = dto.CustomAssemblyLoadingResult.AllowLoading;
                 eventArgs.AssemblyPath = dto.CustomAssemblyLoadingResult.AssemblyPath;
                 eventArgs.ContextName = dto.CustomAssemblyLoadingResult.ContextName;
