@@ -117,13 +117,14 @@ namespace DevExpress.DashboardCommon.Native.DashboardRestfulService {
 			} catch(Exception e) {
 				var sliceDataError = new CalculatedSliceData() { Error = e.Message };
 				var metaData = new MultiDimensionalMetadataDTO() { };
-				var dashboardItem = p.DashboardFactory.CreateDashboardItem(p.DashboardId, itemId) as DataDashboardItem;
+				var item = p.DashboardFactory.CreateDashboardItem(p.DashboardId, itemId);
+				var dashboardItem = item as DataDashboardItem;
 				if(dashboardItem != null) {
 					DataQueryParameters queryParameters = new DataQueryParameters(null);
 					queryParameters.UseDataSourceFrom(dashboardItem);
 					metaData = dashboardItem.GetMetadata(queryParameters);
 				}
-				return CreateItemExportData(dashboardItem, sliceDataError, metaData, exportModels[itemId], uriResolver);
+				return CreateItemExportData(item, sliceDataError, metaData, exportModels[itemId], uriResolver);
 			}
 		}
 		List<DashboardExportParametersValues> GetExportParametersValues(
@@ -189,9 +190,11 @@ namespace DevExpress.DashboardCommon.Native.DashboardRestfulService {
 			}
 			if(parameterValueType != null && actualValueType != null) {
 				if(!parameterValueType.Equals(actualValueType)) {
+					var convertedValues = new List<object>(actualValues.Count);
 					for(int i = 0; i < actualValues.Count; i++) {
-						actualValues[i] = DashboardParameterHelper.ConvertValue(actualValues[i], parameterValueType);
+						convertedValues.Add(DashboardParameterHelper.ConvertValue(actualValues[i], parameterValueType));
 					}
+					actualValues = convertedValues;
 				}
 			}
 			return actualValues;
