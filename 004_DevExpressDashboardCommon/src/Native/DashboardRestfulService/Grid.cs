@@ -44,7 +44,7 @@ namespace DevExpress.DashboardCommon.Native.DashboardRestfulService {
         }
 
         public override Type PropertyType {
-            get { return typeof(System.Collections.Generic.List<int>); }
+            get { return typeof(string); }
         }
 
         public override object GetValue(object component) {
