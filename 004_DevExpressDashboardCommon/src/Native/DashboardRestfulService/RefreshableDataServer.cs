@@ -214,6 +214,8 @@ namespace DevExpress.DashboardCommon.Native.DashboardRestfulService {
                         } // We must fill datasource here, because asynciall timestamps later will cause wrong values of TimeMarker.
                     } catch {
                         if (broker != null) broker.Dispose();
+                        broker = null;
+                        throw;
                     }
                     lock (serverSync) {
                         updatedMeta.UpdateTrigger = false;
