@@ -111,12 +111,12 @@ namespace DevExpress.DashboardCommon.Native {
 	public class ServerModeSelectQueryHandler : ServerModeQueryHandler {
         /// <summary>
         /// Only columns with a TableName are kept, meaning columns that the converter linked to a
-        /// table or view. Every column must be a DashboardResultColumn, otherwise the Cast fails
-        /// when the result is enumerated. Name is the database column name and Alias is the result
+        /// table or view. Columns that are not DashboardResultColumn objects are skipped. Name is
+        /// the database column name and Alias is the result
         /// column name.
         /// </summary>
         static public IEnumerable<ServerModeColumnModel> GetColumns(DevExpress.DataAccess.Native.Sql.ResultTable querySchema) {
-            return querySchema.Columns.Cast<DashboardResultColumn>().Where(c => c.TableName != null)
+            return querySchema.Columns.OfType<DashboardResultColumn>().Where(c => c.TableName != null)
                 .Select(column => new ServerModeColumnModel() {
                     Name = column.ColumnName,
                     Alias = column.Name,
