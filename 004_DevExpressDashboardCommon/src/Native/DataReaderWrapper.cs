@@ -23,7 +23,7 @@ namespace DevExpress.DashboardCommon.Native {
 		static Dictionary<string, Type> GetAggregatesSchema(ServerModeQueryCriteria request, ColumnarData data) {
 			var schema = new Dictionary<string, Type>(request.Aggregates.Count);
 			for(int i = 0; i < request.Aggregates.Count; i++) {
-				schema.Add(request.Aggregates[i].Name, data.Schema[i + request.Grouping.Count].Type);
+				schema.Add(request.Aggregates[i].Name, data == null ? null : data.Schema[i + request.Grouping.Count].Type);
 			}
 			return schema;
 		}
@@ -49,8 +49,8 @@ namespace DevExpress.DashboardCommon.Native {
 		readonly SelectStatementResultRow[] data;
 		public DataReaderWrapper(ServerModeQueryCriteria request, SelectedData data, Dictionary<string, Type> aggregatesSchema, int top) 
 			: base(request, aggregatesSchema, data == null ? 0 : data.ResultSet[0].Rows.Length, top) {
-			SelectStatementResult result = data.ResultSet[0];
-			this.data = result.Rows;
+			SelectStatementResult result = data == null ? null : data.ResultSet[0];
+			this.data = result == null ? new SelectStatementResultRow[0] : result.Rows;
 		}
 		protected override object[] GetValues(int counter) {
 			return data[counter].Values;
