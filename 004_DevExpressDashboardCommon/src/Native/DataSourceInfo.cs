@@ -116,7 +116,10 @@ namespace DevExpress.DashboardCommon.Native {
 
         public int GetHashCode(DataSourceInfo obj) {
             var sourceHashCode = obj.DataSourceName;
-            var memberHashCode = obj.DataMember;
+            bool hasManyDataMembers = obj.DataSource != null
+                    ? obj.DataSource.GetDataSourceInternal().ContainsMultipleDataMembers
+                    : obj.DataSourceMetadata != null && obj.DataSourceMetadata.ContainsMultipleDataMembers;
+            var memberHashCode = hasManyDataMembers ? obj.DataMember : null;
 
             // A null name or member contributes 1 in place of its string hash.
             return HashcodeHelper.GetCompositeHashCode(sourceHashCode?.GetHashCode() ?? 1, memberHashCode?.GetHashCode() ?? 1);
