@@ -97,7 +97,7 @@ namespace DevExpress.DashboardCommon.Native {
 					SourceType = schema.GetFieldSourceType(name),
 					Type = schema.GetFieldType(name),
 					Caption = caption,
-					DataMemberCaption = caption,
+					DataMemberCaption = schema.GetDataMemberCaption(name),
 					DisplayName = schema.GetFieldDisplayName(name),
 					IsAggregateCalcField = schema.IsAggregateCalcField(name),
 					IsOlapHierarchyDataField = schema.IsOlapHierarchyDataField(name),
