@@ -104,7 +104,10 @@ namespace DevExpress.DashboardCommon.Native {
                 TopLatitude = 90d
             };
             if(itemState != null && itemState.SpecificState != null) {
-                viewport = (MapViewportState)itemState.SpecificState["MapViewportState"];
+                object result = null;
+                if(itemState.SpecificState.TryGetValue("MapViewportState", out result)) {
+                    viewport = (MapViewportState)result;
+                }
             }
             return new MapClusterizationStateModel() { ClientSize = itemSize, Viewport = viewport };
         }
