@@ -61,7 +61,13 @@ namespace DevExpress.DashboardCommon.Native {
 					return;
 				}
 				string newFileName = fileName + "." + Guid.NewGuid();
-				if(!CreateExtractInternal(newFileName, dataSource, dataMember, context)) {
+				bool created;
+				try {
+					created = CreateExtractInternal(newFileName, dataSource, dataMember, context);
+				} catch(Exception) {
+					created = false;
+				}
+				if(!created) {
 					onDataUpdated(fileName, ExtractUpdateResult.Error);
 					onFileUpdated(fileName, ExtractUpdateResult.Error);
 					return;
