@@ -133,7 +133,7 @@ namespace DevExpress.DashboardCommon.Native {
 				if(actual[i].Length != expected[i].Length)
 					return false;
 				for(int j = 0; j < actual[i].Length; j++) 
-					if(!actual[i][j].Equals(expected[i][j]))
+					if(!ObjectEquals(actual[i][j], expected[i][j]))
 						return false;
 			}
 			return true;
@@ -146,7 +146,7 @@ namespace DevExpress.DashboardCommon.Native {
 			if (actual.Count != expected.Count)
 				return false;
 			for (int i = 0; i < actual.Count; i++)
-				if (!actual[i].Equals(expected[i]))
+				if (!ObjectEquals(actual[i], expected[i]))
 					return false;
 			return true;
 		}
@@ -161,7 +161,7 @@ namespace DevExpress.DashboardCommon.Native {
 				return ObjectEquals(state1.Selection.Minimum, state2.Selection.Minimum) &&
 					ObjectEquals(state1.Selection.Maximum, state2.Selection.Maximum);
 			}
-			return false;
+			return state1 == null && state2 == null;
 		}
 		static bool ObjectEquals(object obj1, object obj2) {
 			if(obj1 == null && obj2 == null)
