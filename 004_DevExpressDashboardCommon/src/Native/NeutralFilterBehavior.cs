@@ -84,7 +84,7 @@ namespace DevExpress.DashboardCommon.Native {
 			RaiseInteractivityPerformed(true, false);
 		}
 		public virtual object GetSelection(bool isChecked, params FilterElementData[] items) {
-			List<object[]> masterFilter = itemState.MasterFilterValues;
+			List<object[]> masterFilter = itemState.MasterFilterValues ?? new List<object[]>();
 			if(masterFilter != null && masterFilter.Count == 0) {
 				if(!isChecked && !ActualShowAllValue && items.Length > 0) {
 					if(MfContainsNotExistedItems) {
