@@ -185,7 +185,11 @@ namespace DevExpress.DashboardCommon.Native {
 		/// forced '+'.
 		/// </summary>
 		NumericCustomFormatter AppendZeroValuePattern() {
-			switch (GetPatternNumber(true)) {
+			int patternNumber = GetPatternNumber(true);
+			// Percent numbering differs from currency numbering, so map it to the matching currency layout.
+			if(this is NumericPercentFormatter && patternNumber >= 0 && patternNumber <= 3)
+				patternNumber = new int[] { 3, 1, 0, 2 }[patternNumber];
+			switch (patternNumber) {
 				case 0:
 					return AppendSymbol().AppendValueFormat().AppendUnitSymbol();
 				case 1:
