@@ -77,12 +77,12 @@ namespace DevExpress.DashboardCommon.Native {
             // yields a zero-length key.
             this.count = count == 0 ? indexMapper.Length : count;
             IndexMapper = indexMapper;
-            // The hash covers every mapped column, even when count is smaller.
-            hashcode = CalcHashcode(compositeKey.Keys, indexMapper.KeyMap);
+            // The hash covers only the first count mapped columns.
+            hashcode = CalcHashcode(compositeKey.Keys, indexMapper.KeyMap, this.count);
         }
-        static int CalcHashcode(int[] keys, int[] mapperKeyMap) {
+        static int CalcHashcode(int[] keys, int[] mapperKeyMap, int count) {
             int hashcode = HashcodeBaseValue;
-            for(int i = 0; i < mapperKeyMap.Length; i++) {
+            for(int i = 0; i < count; i++) {
                 hashcode = HashCodeHelper.Combine(mapperKeyMap[i] < 0 ? -1 : keys[mapperKeyMap[i]], hashcode);
             }
             return hashcode;
