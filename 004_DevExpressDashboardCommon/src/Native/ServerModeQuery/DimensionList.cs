@@ -19,9 +19,9 @@ namespace DevExpress.DashboardCommon.Native.ServerModeQuery {
 		}
 		public override bool Equals(object obj) {
 			DimensionList other = (DimensionList)obj;
-			// Counts the distinct dimensions this list shares with the other. For example, [A, B]
-			// against [B, A, C] shares {A, B}, and 2 equals 2.
-			return dimensions.Intersect(other.dimensions).Count() == dimensions.Count;
+			// Requires equal sizes and counts the distinct dimensions this list shares with the other.
+			// For example, [A, B] against [B, A] shares {A, B}, and 2 equals 2.
+			return dimensions.Count == other.dimensions.Count && dimensions.Intersect(other.dimensions).Count() == dimensions.Count;
 		}
 		public override int GetHashCode() {
 			int result = 0;
