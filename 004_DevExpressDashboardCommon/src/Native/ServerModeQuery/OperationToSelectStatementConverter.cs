@@ -180,7 +180,7 @@ namespace DevExpress.DashboardCommon.Native.ServerModeQuery {
             int operandsStart = sort.InnerTableOperation.Operands.Count;
             sort.InnerTableOperation.AddOperands(sort.Sorting.Select(s => new TableSourceColumn(s.Criteria)));
             SelectStatement result = sort.OperationBase.Accept(this);
-            List<CriteriaOperator> sortOperands = result.Operands.Skip(operandsStart).ToList();
+            List<CriteriaOperator> sortOperands = result.Operands.Skip(operandsStart).Take(sort.Sorting.Count).ToList();
             result.Operands.RemoveRange(operandsStart, sort.Sorting.Count);
             for(int i = 0; i < sortOperands.Count; i++)
                 sort.Sorting[i].Criteria = sortOperands[i];
