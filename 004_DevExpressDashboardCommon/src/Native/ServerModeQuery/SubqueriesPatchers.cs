@@ -194,7 +194,7 @@ namespace DevExpress.DashboardCommon.Native.ServerModeQuery {
 				throw new ArgumentException("Aggrc criteria cannot be mixed with the Aggr criteria or DataSource operands");
 			}
 			if(hasAggregates)
-				return new AggregateOperand(theOperand.CollectionProperty, result, theOperand.AggregateType, null);
+				return new AggregateOperand(theOperand.CollectionProperty, result, theOperand.AggregateType, theOperand.Condition);
 			return theOperand;
 		}
 		public override CriteriaOperator Visit(FunctionOperator theOperator) {
