@@ -50,7 +50,7 @@ namespace DevExpress.DashboardCommon.Native
                 return false;
 
             var browsable = formattable as ICustomFunctionOperatorBrowsable;
-            if (browsable == null || browsable.MinOperandCount > browsable.MaxOperandCount)
+            if (browsable == null || operandsCount < browsable.MinOperandCount || (browsable.MaxOperandCount >= 0 && operandsCount > browsable.MaxOperandCount))
                 return false;
 
             string[] args = Enumerable.Repeat(string.Empty, operandsCount).ToArray();
