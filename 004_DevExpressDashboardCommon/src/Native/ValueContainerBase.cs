@@ -156,7 +156,7 @@ namespace DevExpress.DashboardCommon.Native {
             if(!(IsNull = dataReader.IsNull(colIndex))) {
                 DateTime excelDateTime = dataReader.GetDateTime(colIndex);
                 Value = excelDateTime.Year < 1900 ? excelDateTime.TimeOfDay :
-                    DataAccess.Native.Excel.ExcelDataLoaderHelper.BaseDateTime - excelDateTime;
+                    excelDateTime - DataAccess.Native.Excel.ExcelDataLoaderHelper.BaseDateTime;
             }
         }
     }
