@@ -158,12 +158,14 @@ namespace DevExpress.DashboardCommon.Native {
             }
         }
         bool IsSelectionChanged(IEnumerable<AxisPointTuple> axisPointTuples) {
+            int count = 0;
             foreach(var axisPointTuple in axisPointTuples) {
+                count++;
                 int index = Contains(selection, axisPointTuple);
                 if(index == -1)
                     return true;
             }
-            return false;
+            return count > 0 && count != selection.Count;
         }
         int Contains(IList<AxisPointTuple> tupleList, AxisPointTuple tuple) {
             for(int i = 0; i < tupleList.Count; i++) {
