@@ -55,6 +55,9 @@ namespace DevExpress.DashboardCommon {
             base.Dispose(disposing);
         }
         void OnTabPagesCollectionChanged(object sender, NotifyingCollectionChangedEventArgs<DashboardTabPage> e) {
+            foreach(var page in e.RemovedItems)
+                if(page.TabContainer == this)
+                    page.TabContainer = null;
             foreach(var page in e.AddedItems)
                 page.TabContainer = this;
             if(Dashboard != null) {
