@@ -410,7 +410,7 @@ namespace DevExpress.DashboardCommon {
             }
             return new ViewModel.TreemapDashboardItemViewModel(this) {
                 ValueDataMembers = Values.Select(value => value.GetUniqueId()).ToArray(),
-                ColorArgument = colorArgument.GetUniqueId(),
+                ColorArgument = colorArgument != null ? colorArgument.GetUniqueId() : null,
                 LayoutAlgorithm = layoutAlgorithm,
                 LayoutDirection = layoutDirection,
                 ProvideValuesAsArguments = ProvideValuesAsArguments,
