@@ -62,7 +62,7 @@ namespace DevExpress.DashboardCommon.Viewer {
 						MeasureDescriptor colorMeasure = data.GetMeasureDescriptorByID(viewModel.ColorDataMembers[i]);
 						object colorARGB = data.GetValue(colorMeasure).Value;
 						label = GetText(viewModel.TilesLabelContentType, label, value.DisplayText);
-						string toolTip = GetText(viewModel.TilesTooltipContentType, label, value.DisplayText);
+						string toolTip = GetText(viewModel.TilesTooltipContentType, measure.Name, value.DisplayText);
 						nodes.Add(CreateNode(measure, label, value, colorARGB, toolTip));
 					}
 				}
