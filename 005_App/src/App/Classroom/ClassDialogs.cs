@@ -355,7 +355,7 @@ namespace App.Classroom {
 			// tileViewColumnName
 			// 
 			this.tileViewColumnName.Caption = Resource.SchoolclassDetailsForm_fieldname_Name;
-			this.tileViewColumnName.FieldName = Resource.Subject_Name;
+			this.tileViewColumnName.FieldName = "Subject";
 			this.tileViewColumnName.Name = "tileViewColumnName";
 			this.tileViewColumnName.Visible = true;
 			this.tileViewColumnName.VisibleIndex = 0;
