@@ -138,6 +138,8 @@ namespace App.Classroom
         int categoryColor2 = classEntryType.CategoryColor >> 16 & 255;
         Brush aj = (Brush) new SolidBrush(Color.FromArgb((int) byte.MaxValue, categoryColor2, num1, categoryColor1));
         graphics.FillRectangle(aj, 0, 0, 16, 16);
+        aj.Dispose();
+        graphics.Dispose();
         this.imageCollection.AddImage((Image) bitmap);
         this.cboCategory.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(classEntryType.Name, (object) classEntryType.Id, num));
         ++num;
