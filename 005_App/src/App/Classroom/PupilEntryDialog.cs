@@ -50,7 +50,7 @@ namespace App.Classroom
             else
             {
 
-                entry.Subject_id = dataSource.Subjects.First().Id;
+                entry.Subject_id = defaultsubject != null ? defaultsubject.Id : dataSource.Subjects.First().Id;
                 entry.Type = dataSource.PupilentryTypes.First().Id;
             }
 
@@ -264,6 +264,8 @@ namespace App.Classroom
 
         private void cboCategory_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (cboCategory.SelectedIndex < 0)
+                return;
             if (editValue.PupilentryTypes[cboCategory.SelectedIndex].OnFinalOrder != 0)
             {
                 layoutControlItemToDate.Enabled = true;
