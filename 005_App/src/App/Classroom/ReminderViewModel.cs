@@ -45,6 +45,7 @@ namespace App.Classroom
                 // Schülererinnerung
                 Pupil2 pupil = controllerManager.PupilController.A(reminder.Pupil_id);
                 reminderCaption = controllerManager.PreferenceController.A(pupil?.FirstName, pupil?.LastName);
+                reminderImage = null;
 
                 if (pupil != null && !string.IsNullOrEmpty(pupil.Image))
                 {
