@@ -167,7 +167,8 @@ namespace App.Grades
 			this.useActiveDatabasePasswordCheckEdititem.Size = new System.Drawing.Size(444, 48);
 			this.useActiveDatabasePasswordCheckEdititem.Text = "useActiveDatabasePasswordCheckEdititem";
 			this.useActiveDatabasePasswordCheckEdititem.TextLocation = DevExpress.Utils.Locations.Right;
-			this.useActiveDatabasePasswordCheckEdititem.TextSize = new System.Drawing.Size(334, 13);
+			this.useActiveDatabasePasswordCheckEdititem.TextSize = new System.Drawing.Size(0, 0);
+			this.useActiveDatabasePasswordCheckEdititem.TextVisible = false;
 			// 
 			// automaticArchivesCheckEdititem
 			// 
