@@ -62,6 +62,7 @@ namespace App.Grades
                 OnPropertyChanged(nameof(SelectedCategoryEntryColor));
                 OnPropertyChanged(nameof(SelectedCategoryEntryShowErledigt));
                 OnPropertyChanged(nameof(SelectedCategoryEntryShowValue));
+                OnPropertyChanged(nameof(SelectedCategoryEntryShowTargetdate));
             }
         }
 
