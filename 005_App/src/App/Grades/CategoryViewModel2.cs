@@ -155,7 +155,7 @@ namespace App.Grades
 
 
                 SubjectCategory subCat = new SubjectCategory();
-                subCat.Id = newCategory.Id;
+                subCat.Id = -1;
                 subCat.IsDigital = false;
                 subCat.Option1 = subject.Id;
                 subCat.Option2 = subject.Schoolclass;
@@ -205,6 +205,8 @@ namespace App.Grades
                 OnPropertyChanged(nameof(SelectedCategoryEntryShortName));
                 OnPropertyChanged(nameof(SelectedCategoryEntryUseCategory));
                 OnPropertyChanged(nameof(SelectedCategoryEntryShowClasslist));
+                OnPropertyChanged(nameof(SelectedCategoryEntryWeight));
+                OnPropertyChanged(nameof(SelectedCategorySubCatList));
             }
         }
 
