@@ -421,9 +421,10 @@ namespace App.Grades
 
         Brush backBrush = new SolidBrush( Color.FromArgb( 255 , r , g , b ) );
         e.Cache.Graphics.FillRectangle( backBrush , e.Bounds.Left , e.Bounds.Top , 20 * m_DPIScale , 40 * m_DPIScale );
+        backBrush.Dispose();
         e.Cache.Graphics.DrawRectangle( Pens.White , e.Bounds.Left , e.Bounds.Top , 20 * m_DPIScale , 40 * m_DPIScale );
         Rectangle textRect = new Rectangle( e.Bounds.Left + (int)( 20 * m_DPIScale ) , e.Bounds.Top + (int)( 5 * m_DPIScale ) , e.Bounds.Width - (int)( 20 * m_DPIScale ) , e.Bounds.Height - (int)( 5 * m_DPIScale ) );
-        e.Cache.Graphics.DrawString( markViewModel.Maincategory.Name , new Font( StringTable.GetString101() , 20 , FontStyle.Regular ) , new SolidBrush( m_SkinTextColor ) , textRect );
+        using( Font font = new Font( StringTable.GetString101() , 20 , FontStyle.Regular ) ) using( Brush textBrush = new SolidBrush( m_SkinTextColor ) ) e.Cache.Graphics.DrawString( markViewModel.Maincategory.Name , font , textBrush , textRect );
       }
       else
       {
@@ -432,18 +433,20 @@ namespace App.Grades
         int r = ( markViewModel.Maincategory.CategoryColor >> 16 ) & 255;
         Brush backBrush = new SolidBrush( Color.FromArgb( 255 , r , g , b ) );
         e.Cache.Graphics.FillRectangle( backBrush , e.Bounds.Left , e.Bounds.Top , 20 * m_DPIScale , 40 * m_DPIScale );
+        backBrush.Dispose();
         e.Cache.Graphics.DrawRectangle( Pens.White , e.Bounds.Left , e.Bounds.Top , 20 * m_DPIScale , 40 * m_DPIScale );
         Rectangle textRect = new Rectangle( e.Bounds.Left + (int)( 50 * m_DPIScale ) , e.Bounds.Top + (int)( 2 * m_DPIScale ) , e.Bounds.Width - (int)( 50 * m_DPIScale ) , e.Bounds.Height - (int)( 2 * m_DPIScale ) );
-        e.Cache.Graphics.DrawString( markViewModel.Maincategory.Name , new Font( StringTable.GetString101() , 8 , FontStyle.Italic ) , new SolidBrush( m_SkinTextColor ) , textRect );
+        using( Font font = new Font( StringTable.GetString101() , 8 , FontStyle.Italic ) ) using( Brush textBrush = new SolidBrush( m_SkinTextColor ) ) e.Cache.Graphics.DrawString( markViewModel.Maincategory.Name , font , textBrush , textRect );
 
         b = markViewModel.Subcategory.CategoryColor & 255;
         g = ( markViewModel.Subcategory.CategoryColor >> 8 ) & 255;
         r = ( markViewModel.Subcategory.CategoryColor >> 16 ) & 255;
         backBrush = new SolidBrush( Color.FromArgb( 255 , r , g , b ) );
         e.Cache.Graphics.FillRectangle( backBrush , e.Bounds.Left + (int)( 10 * m_DPIScale ) , e.Bounds.Top + (int)( 10 * m_DPIScale ) , 10 * m_DPIScale , 30 * m_DPIScale );
+        backBrush.Dispose();
         e.Cache.Graphics.DrawRectangle( Pens.White , e.Bounds.Left + (int)( 10 * m_DPIScale ) , e.Bounds.Top + (int)( 10 * m_DPIScale ) , 10 * m_DPIScale , 30 * m_DPIScale );
         textRect = new Rectangle( e.Bounds.Left + (int)( 50 * m_DPIScale ) , e.Bounds.Top + (int)( 13 * m_DPIScale ) , e.Bounds.Width - (int)( 50 * m_DPIScale ) , e.Bounds.Height - (int)( 13 * m_DPIScale ) );
-        e.Cache.Graphics.DrawString( markViewModel.Subcategory.Name , new Font( StringTable.GetString101() , 16 , FontStyle.Regular ) , new SolidBrush( m_SkinTextColor ) , textRect );
+        using( Font font = new Font( StringTable.GetString101() , 16 , FontStyle.Regular ) ) using( Brush textBrush = new SolidBrush( m_SkinTextColor ) ) e.Cache.Graphics.DrawString( markViewModel.Subcategory.Name , font , textBrush , textRect );
       }
       e.Handled = true;
     }
@@ -462,9 +465,10 @@ namespace App.Grades
         int r = ( markViewModel.Maincategory.CategoryColor >> 16 ) & 255;
         Brush backBrush = new SolidBrush( Color.FromArgb( 255 , r , g , b ) );
         e.Graphics.FillRectangle( backBrush , e.ClipRectangle.Left + (int)( 4 * m_DPIScale ) , e.ClipRectangle.Top + (int)( 4 * m_DPIScale ) , 12 * m_DPIScale , e.ClipRectangle.Height - 8 * m_DPIScale );
+        backBrush.Dispose();
         e.Graphics.DrawRectangle( Pens.White , e.ClipRectangle.Left + (int)( 4 * m_DPIScale ) , e.ClipRectangle.Top + (int)( 4 * m_DPIScale ) , 12 * m_DPIScale , e.ClipRectangle.Height - 8 * m_DPIScale );
         Rectangle textRect = new Rectangle( e.ClipRectangle.Left + (int)( 20 * m_DPIScale ) , e.ClipRectangle.Top + (int)( 2 * m_DPIScale ) , e.ClipRectangle.Width - (int)( 20 * m_DPIScale ) , e.ClipRectangle.Height - (int)( 2 * m_DPIScale ) );
-        e.Graphics.DrawString( markViewModel.Maincategory.Name , new Font( StringTable.GetString101() , 20 , FontStyle.Regular ) , new SolidBrush( m_SkinTextColor ) , textRect );
+        using( Font font = new Font( StringTable.GetString101() , 20 , FontStyle.Regular ) ) using( Brush textBrush = new SolidBrush( m_SkinTextColor ) ) e.Graphics.DrawString( markViewModel.Maincategory.Name , font , textBrush , textRect );
       }
       else
       {
@@ -473,18 +477,20 @@ namespace App.Grades
         int r = ( markViewModel.Maincategory.CategoryColor >> 16 ) & 255;
         Brush backBrush = new SolidBrush( Color.FromArgb( 255 , r , g , b ) );
         e.Graphics.FillRectangle( backBrush , e.ClipRectangle.Left + (int)( 4 * m_DPIScale ) , e.ClipRectangle.Top + (int)( 4 * m_DPIScale ) , 12 * m_DPIScale , e.ClipRectangle.Height - 8 * m_DPIScale );
+        backBrush.Dispose();
         e.Graphics.DrawRectangle( Pens.White , e.ClipRectangle.Left + (int)( 4 * m_DPIScale ) , e.ClipRectangle.Top + (int)( 4 * m_DPIScale ) , 12 * m_DPIScale , e.ClipRectangle.Height - 8 * m_DPIScale );
         Rectangle textRect = new Rectangle( e.ClipRectangle.Left + (int)( 20 * m_DPIScale ) , e.ClipRectangle.Top + (int)( 2 * m_DPIScale ) , e.ClipRectangle.Width - (int)( 20 * m_DPIScale ) , e.ClipRectangle.Height - (int)( 2 * m_DPIScale ) );
-        e.Graphics.DrawString( markViewModel.Maincategory.Name , new Font( StringTable.GetString101() , 8 , FontStyle.Italic ) , new SolidBrush( m_SkinTextColor ) , textRect );
+        using( Font font = new Font( StringTable.GetString101() , 8 , FontStyle.Italic ) ) using( Brush textBrush = new SolidBrush( m_SkinTextColor ) ) e.Graphics.DrawString( markViewModel.Maincategory.Name , font , textBrush , textRect );
 
         b = markViewModel.Subcategory.CategoryColor & 255;
         g = ( markViewModel.Subcategory.CategoryColor >> 8 ) & 255;
         r = ( markViewModel.Subcategory.CategoryColor >> 16 ) & 255;
         backBrush = new SolidBrush( Color.FromArgb( 255 , r , g , b ) );
         e.Graphics.FillRectangle( backBrush , e.ClipRectangle.Left + (int)( 10 * m_DPIScale ) , e.ClipRectangle.Top + (int)( 10 * m_DPIScale ) , 6 * m_DPIScale , e.ClipRectangle.Height - 14 * m_DPIScale );
+        backBrush.Dispose();
         e.Graphics.DrawRectangle( Pens.White , e.ClipRectangle.Left + (int)( 10 * m_DPIScale ) , e.ClipRectangle.Top + (int)( 10 * m_DPIScale ) , 6 * m_DPIScale , e.ClipRectangle.Height - 14 * m_DPIScale );
         textRect = new Rectangle( e.ClipRectangle.Left + (int)( 20 * m_DPIScale ) , e.ClipRectangle.Top + (int)( 10 * m_DPIScale ) , e.ClipRectangle.Width - (int)( 20 * m_DPIScale ) , e.ClipRectangle.Height - (int)( 10 * m_DPIScale ) );
-        e.Graphics.DrawString( markViewModel.Subcategory.Name , new Font( StringTable.GetString101() , 16 , FontStyle.Regular ) , new SolidBrush( m_SkinTextColor ) , textRect );
+        using( Font font = new Font( StringTable.GetString101() , 16 , FontStyle.Regular ) ) using( Brush textBrush = new SolidBrush( m_SkinTextColor ) ) e.Graphics.DrawString( markViewModel.Subcategory.Name , font , textBrush , textRect );
       }
     }
 
