@@ -389,6 +389,9 @@ namespace App.Grades {
                     // Ignore exception
                 }
             }
+            if (m_CancellationTokenSource.IsCancellationRequested) {
+                return;
+            }
             // Reset 
             cmdPersonname.Text = StringTable.GetString2325();
             m_MarkCorrectAndWrongPersons = false;
@@ -608,6 +611,9 @@ namespace App.Grades {
                         } catch (Exception) {
                             // Ignores the exception
                         }
+                    }
+                    if (m_CancellationTokenSource.IsCancellationRequested) {
+                        return;
                     }
                     // Reset 
                     m_MarkCorrectAndWrongPersons = false;
