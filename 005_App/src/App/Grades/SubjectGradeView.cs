@@ -62,7 +62,7 @@ namespace App.Grades
             set
             {
                 if (value)
-                    this.source.Type = -2;
+                    this.source.Type = this.source.Type == -1 ? -2 : this.source.Type;
                 else
                     this.source.Type = -1;
             }
