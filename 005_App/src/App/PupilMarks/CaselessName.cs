@@ -48,7 +48,7 @@ namespace App.PupilMarks
 		{
 			if (this.name != null)
 			{
-				return this.name.GetHashCode();
+				return StringComparer.InvariantCultureIgnoreCase.GetHashCode(this.name);
 			}
 			return 0;
 		}
