@@ -99,7 +99,7 @@ namespace App.PupilMarks
         {
             base.RaiseDropDownCustomDrawItem(e);
             e.Handled = true;
-            if (e.State == System.Windows.Forms.DrawItemState.Selected)
+            if ((e.State & System.Windows.Forms.DrawItemState.Selected) != 0)
             {
                 e.Cache.FillRectangle(e.Cache.GetSolidBrush(e.Appearance.GetBackColor()), e.Bounds);
             }
