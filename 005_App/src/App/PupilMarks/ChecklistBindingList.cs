@@ -132,7 +132,7 @@ namespace App.PupilMarks
 
             public override Type PropertyType
             {
-                get { return typeof(SvgImage); }
+                get { return typeof(System.Drawing.Image); }
             }
         }
     }
