@@ -134,7 +134,7 @@ namespace App.PupilMarks
                         exceptionHandler?.Invoke(task, task.Exception);
                     }
 
-                    if (!task.IsCanceled)
+                    else if (!task.IsCanceled)
                     {
                         succesHandler?.Invoke(task);
                     }
