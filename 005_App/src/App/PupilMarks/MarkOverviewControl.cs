@@ -240,8 +240,8 @@ namespace App.PupilMarks {
 
         private void handleMarkUpserted(object sender, TrackedEntry<MarkEntry> e) {
 
-            if (e.Entity.Subject == this.editValue.SelectedSubject.Id &&
-                       e.Entity.Pupil_id == this.editValue.SelectedPupil.Id) {
+            if (e.Entity.Subject == this.editValue.SelectedSubject?.Id &&
+                       e.Entity.Pupil_id == this.editValue.SelectedPupil?.Id) {
 
                 this.initPanels();
             }
@@ -268,8 +268,8 @@ namespace App.PupilMarks {
 
         private void handleMarkRemoved(object sender, EntityWithId<MarkEntry> e) {
   
-            if (e.Entity.Subject == this.editValue.SelectedSubject.Id &&
-                       e.Entity.Pupil_id == this.editValue.SelectedPupil.Id) {
+            if (e.Entity.Subject == this.editValue.SelectedSubject?.Id &&
+                       e.Entity.Pupil_id == this.editValue.SelectedPupil?.Id) {
 
                 this.initPanels();
             }
@@ -279,8 +279,8 @@ namespace App.PupilMarks {
 
         private void handleFinalMarkUpserted(object sender, TrackedEntry<DatedItem> e)
         {
-            if (e.Entity.Subject_id == this.editValue.SelectedSubject.Id &&
-                       e.Entity.Pupil_id == this.editValue.SelectedPupil.Id)
+            if (e.Entity.Subject_id == this.editValue.SelectedSubject?.Id &&
+                       e.Entity.Pupil_id == this.editValue.SelectedPupil?.Id)
             {
 
                 this.initPanels();
@@ -290,8 +290,8 @@ namespace App.PupilMarks {
         }
         private void handleFinalMarkRemoved(object sender, EntityWithId<DatedItem> e)
         {
-            if (e.Entity.Subject_id == this.editValue.SelectedSubject.Id &&
-                       e.Entity.Pupil_id == this.editValue.SelectedPupil.Id)
+            if (e.Entity.Subject_id == this.editValue.SelectedSubject?.Id &&
+                       e.Entity.Pupil_id == this.editValue.SelectedPupil?.Id)
             {
 
                 this.initPanels();
@@ -360,6 +360,7 @@ namespace App.PupilMarks {
 
                         return;
                     }
+                    this.registerGlobalEventHandler();
                     if (this.bindingSource.Contains(this.editValue))
                     {
                         this.bindingSource.Position = this.bindingSource.IndexOf(this.editValue);
