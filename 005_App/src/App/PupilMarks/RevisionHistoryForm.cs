@@ -123,6 +123,7 @@ namespace App.PupilMarks
                     return;
                 }
                 
+                CancellationTokenSource currentTokenSource = this.cancellationTokenSource;
                 Task.Factory.StartNew(() =>
                 {
                     // Create auto-update operation facade.
@@ -134,6 +135,12 @@ namespace App.PupilMarks
                 {
                     try
                     {
+                        if (currentTokenSource != this.cancellationTokenSource)
+                        {
+                            // A newer update run has been started; this continuation belongs to an earlier run.
+                            return;
+                        }
+
                         if (_task.IsCanceled)
                         {
                             // User has clicked Cancel button during download. We reset the UI and don't do anything else.
