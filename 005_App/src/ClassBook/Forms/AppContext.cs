@@ -150,7 +150,6 @@ namespace ClassBook.Forms {
                 classEntriesWidgetControlDataSource,
                 remindersWidgetControlDataSource,
                 seriesWidgetControlDataSource,
-                seriesWidgetControlDataSource,
                 checklistsWidgetControlDataSource,
                 pupilGradesOverviewControlDataSource,
                 pupilViewControlDataSource
@@ -192,7 +191,7 @@ namespace ClassBook.Forms {
         /// arrive here.
         /// </summary>
         private void handleSubjectUpserted(object sender, TrackedEntry<SubjectInfo> e) {
-            if (e.Entity.Schoolclass == SelectedClass.Id) {
+            if (SelectedClass != null && e.Entity.Schoolclass == SelectedClass.Id) {
                 refreshCanAddNewMark();
             }
         }
@@ -203,7 +202,7 @@ namespace ClassBook.Forms {
         /// the setter, which falls back to the first remaining pupil.
         /// </summary>
         private void handlePupilSchoolClassRemoved(object sender, EntityWithId<PupilClassLink> e) {
-            if (this.SelectedClass.Id == e.Entity.ClassId) {
+            if (this.SelectedClass != null && this.SelectedClass.Id == e.Entity.ClassId) {
                 this.Pupils
                     .WhereT(p => p.Id == e.Entity.PupilId)
                     .ToList()
@@ -414,6 +413,7 @@ namespace ClassBook.Forms {
         /// </summary>
         public void ReopenDatabase() {
             EncryptDatabaseFile(databaseResult, databaseResult.InternalEncryptionPassword);
+            databaseResult.OpenedConnection.Close();
             databaseResult.OpenedConnection = SqliteConnectionProvider.OpenConnection(databaseResult.TempFileName);
         }
 
@@ -820,6 +820,7 @@ namespace ClassBook.Forms {
                     this.RaiseSelectedPupilChanged();
 
                     this.onPropertyChanged(nameof(IsPupilButtonsEnabled));
+                    this.onPropertyChanged(nameof(CanAddNewMark));
                 }
             }
         }
