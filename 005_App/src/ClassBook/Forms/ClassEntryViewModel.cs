@@ -168,7 +168,7 @@ namespace ClassBook.Forms
         {
             try
             {
-                var entry = classentries.FirstOrDefault(c => c.Id == e.Id);
+                var entry = classentries?.FirstOrDefault(c => c.Id == e.Id);
                 if (entry != null)
                 {
                     Classentries.Remove(entry);
