@@ -170,6 +170,7 @@ namespace ClassBook.Forms
                     Font bb = new Font(e.Item.AppearanceCaption.Normal.Font, FontStyle.Bold);
                     Brush cc = e.Cache.GetSolidBrush(Color.DarkGray);
                     e.Cache.DrawString(e.Item.Caption, bb, Brushes.Black, ab, this.ribbonButtonTextFormat);
+                    bb.Dispose();
                     e.Cache.DrawString(cl.Room, e.Item.AppearanceCaption.Normal.Font, cc, e.Bounds, this.ribbonButtonTextFormat);
                     e.Handled = true;
                     return;
