@@ -79,8 +79,8 @@ namespace ClassBook.Forms {
                 if (l != null &&
                     l.Item.Name == StringTable.SelectClassItemName()) {
                     float w = 10 * (e.Graphics.DpiX / 96);
-                    Font f = new Font(WindowsFormsSettings.DefaultFont.FontFamily, 8, FontStyle.Regular);
-                    Font b = new Font(WindowsFormsSettings.DefaultFont.FontFamily, 12, FontStyle.Bold);
+                    using (Font f = new Font(WindowsFormsSettings.DefaultFont.FontFamily, 8, FontStyle.Regular))
+                    using (Font b = new Font(WindowsFormsSettings.DefaultFont.FontFamily, 12, FontStyle.Bold)) {
                     Brush fontColor = e.Cache.GetSolidBrush(
                         CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default)
                             .TranslateColor(System.Drawing.SystemColors.ControlText));
@@ -118,6 +118,7 @@ namespace ClassBook.Forms {
                         drawNumericInfos((int) pc, (int) nr, (int) ne, (int) nec,
                             new Rectangle(e.Bounds.X, e.Bounds.Y + 2, e.Bounds.Width, e.Bounds.Height - 2),
                             e.Cache, f, ribbonButtonTextFormat);
+                    }
                     }
                 }
             }
