@@ -277,6 +277,12 @@ namespace ClassBook.Forms
             set {
                 if(editValue != value && value != null) {
 
+                    if(editValue != null) {
+                        editValue.ControllerManager.TimeperiodController.EntityUpserted -= handleTimeperiodUpserted;
+                        editValue.ControllerManager.TimeperiodController.EntityRemoved -= handleTimeperiodRemoved;
+                        editValue.SelectedPupilChanged -= handleSelectedPupilChanged;
+                    }
+
                     editValue = value;
 
                     if(bindingSource == null) {
