@@ -155,6 +155,9 @@ namespace ClassBook.Forms {
         /// </summary>
         private void handleReminderRemoved(object sender, EntityWithId<PupilReminder> e) {
             try {
+                if (reminders == null) {
+                    return;
+                }
                 PupilReminder removed = reminders.FirstOrDefault(delegate (PupilReminder r) {
                     return r.Id == e.Id;
                 });
