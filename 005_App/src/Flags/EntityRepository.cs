@@ -74,19 +74,19 @@ namespace Flags
 
 		public IEnumerable<TEntity> FindAll(Expression<Func<TRow, bool>> predExpr)
 		{
-			TableQuery<TRow> table;
+			List<TRow> table;
 
 			
 			try
 			{
-				table = databaseResult.OpenedConnection.Table<TRow>();
+				table = databaseResult.OpenedConnection.Table<TRow>().Where(predExpr).ToList();
 			}
 			catch (SQLiteException e) when (e.Message.StartsWith("no such table"))
 			{
 				yield break;
 			}
 
-			foreach (var entity in table.Where(predExpr))
+			foreach (var entity in table)
 			{
 				yield return CreateEntity(entity);
 			}
