@@ -100,7 +100,7 @@ namespace SeatingPlans
 		}
 		
 		[XtraSerializableProperty]
-		[DefaultValue(true)]
+		[DefaultValue(false)]
 		public bool ShowToolbar
 		{
 			get { return barTools.Visible; }
