@@ -439,6 +439,9 @@ namespace SeatingPlans {
 
                 // Opens the report in the DevExpress ribbon preview dialog.
                 tool.ShowRibbonPreviewDialog();
+                tool.Dispose();
+                report1.Dispose();
+                dataSource.Dispose();
 
 
             }
@@ -516,9 +519,9 @@ namespace SeatingPlans {
                 if (entryWrapper.Subject_id != subjectId) {
 
                     subjectId = entryWrapper.Subject_id;
-                    // Positive ids are looked up in subjectMap; when the id is missing, no node is
-                    // created here and subjectEntry stays as it was.
-                    if (subjectId > 0) {
+                    // Positive ids found in subjectMap get their named subject; any other id goes
+                    // to the no-subject branch below.
+                    if (subjectId > 0 && subjectMap.ContainsKey(subjectId)) {
 
                         // Does the current course Id map to an existing subject
                         if (subjectMap.ContainsKey(subjectId)) {
@@ -530,8 +533,7 @@ namespace SeatingPlans {
                             categoryLevel = entryWrapper.Type;
                             // A positive Type resolves to the mapped category, or to a placeholder
                             // named StringTable.CachedString406() with Color.FromArgb(0), which is
-                            // fully transparent. For any other Type, categoryEntry keeps its
-                            // previous node.
+                            // fully transparent. Any other Type gets the same placeholder.
                             if (categoryLevel > 0) { // It is not by default but has been set 
 
                                 // Does the current subject map to an existing category
@@ -548,6 +550,12 @@ namespace SeatingPlans {
                                         System.Drawing.Color.FromArgb( 0 )
                                         );
                                 }
+                            } else {
+                                categoryEntry = new ClassEntryCategory(
+                                    StringTable.CachedString406(),
+                                    StringTable.CachedString406(),
+                                    System.Drawing.Color.FromArgb( 0 )
+                                    );
                             }
 
                             // categoryLevel already holds this entry's Type, so the category check
@@ -564,8 +572,8 @@ namespace SeatingPlans {
                         // Create associated categories based on the subject reference
                         subjectEntry = new ClassEntrySubject(StringTable.GetString34());
 
-                        // Same category handling for subject ids of zero or less, grouped under a
-                        // subject named StringTable.GetString34().
+                        // Same category handling for subject ids of zero or less or not in
+                        // subjectMap, grouped under a subject named StringTable.GetString34().
                         categoryLevel = entryWrapper.Type;
                         if (categoryLevel > 0) { // It is not by default but has been set 
 
@@ -583,6 +591,12 @@ namespace SeatingPlans {
                                     System.Drawing.Color.FromArgb( 0 )
                                     );
                             }
+                        } else {
+                            categoryEntry = new ClassEntryCategory(
+                                StringTable.CachedString406(),
+                                StringTable.CachedString406(),
+                                System.Drawing.Color.FromArgb( 0 )
+                                );
                         }
 
                         subjectEntry.ClassEntryCategories.Add(categoryEntry);
@@ -596,9 +610,8 @@ namespace SeatingPlans {
                 // Own categories
                 if (entryWrapper.Type != categoryLevel) { // Check whether it is a different category to the current one
 
-                    // Type changed within the same subject. Only a Type found in _categoryMap
-                    // produces a new node; otherwise categoryLevel moves on while categoryEntry
-                    // stays the previous node.
+                    // Type changed within the same subject. A Type found in _categoryMap produces
+                    // a mapped node; any other Type gets a placeholder node.
                     categoryLevel = entryWrapper.Type;
                     if (_categoryMap.ContainsKey(categoryLevel)) {
                         categoryEntry = new ClassEntryCategory(
@@ -629,6 +642,13 @@ namespace SeatingPlans {
                         }
 
                         // The new category node is added to the current subject.
+                        subjectEntry.ClassEntryCategories.Add(categoryEntry);
+                    } else {
+                        categoryEntry = new ClassEntryCategory(
+                            StringTable.CachedString406(),
+                            StringTable.CachedString406(),
+                            System.Drawing.Color.FromArgb( 0 )
+                            );
                         subjectEntry.ClassEntryCategories.Add(categoryEntry);
                     }
 
