@@ -146,8 +146,7 @@ namespace SeatingPlans
         {
             try
             {
-                gridView.DeleteSelectedRows();
-                gridView.MoveNext();
+                ((ColumnView)gridControl.MainView).DeleteSelectedRows();
             }
             catch (Exception ex)
             {
