@@ -92,7 +92,7 @@ namespace SeatingPlans
             // subjectColumn
             // 
             this.subjectColumn.Caption = "Subject";
-            this.subjectColumn.FieldName = "Class";
+            this.subjectColumn.FieldName = "Subject";
             this.subjectColumn.MinWidth = 10;
             this.subjectColumn.Name = "subjectColumn";
             this.subjectColumn.Visible = true;
