@@ -52,7 +52,7 @@ namespace SeatingPlans
 			if (e.WasInserted)
 			{
 				int classId = e.Entity.ClassId;
-				_ = SelectedSchoolClass.Id;
+				_ = SelectedSchoolClass?.Id;
 			}
 		}
 
@@ -95,7 +95,7 @@ namespace SeatingPlans
 		{
 			get
 			{
-				return SelectedSchoolClass.Name;
+				return SelectedSchoolClass?.Name;
 			}
 		}
 
