@@ -336,6 +336,7 @@ namespace SeatingPlans
         int num3 = tag.Maincategory.CategoryColor >> 16 & 0xFF;
         SolidBrush brush = new SolidBrush(Color.FromArgb((int) byte.MaxValue, num3, num2, num1));
         e.Cache.Graphics.FillRectangle((Brush) brush, (float) e.Bounds.Left, (float) e.Bounds.Top, 20f * m_DPIScale, 40f * m_DPIScale);
+        brush.Dispose();
         e.Cache.Graphics.DrawRectangle(Pens.White, (float) e.Bounds.Left, (float) e.Bounds.Top, 20f * m_DPIScale, 40f * m_DPIScale);
         Rectangle bounds = e.Bounds;
         int x = bounds.Left + (int) (20.0 * m_DPIScale);
@@ -346,7 +347,9 @@ namespace SeatingPlans
         bounds = e.Bounds;
         int height = bounds.Height - (int) (5.0 * m_DPIScale);
         Rectangle layoutRectangle = new Rectangle(x, y, width, height);
-        e.Cache.Graphics.DrawString(tag.Maincategory.Name, new Font(StringTable.GetString101(), 14f, FontStyle.Bold), (Brush) new SolidBrush(m_SkinTextColor), (RectangleF) layoutRectangle);
+        using (Font textFont = new Font(StringTable.GetString101(), 14f, FontStyle.Bold))
+        using (SolidBrush textBrush = new SolidBrush(m_SkinTextColor))
+          e.Cache.Graphics.DrawString(tag.Maincategory.Name, textFont, (Brush) textBrush, (RectangleF) layoutRectangle);
       }
       else
       {
@@ -355,6 +358,7 @@ namespace SeatingPlans
         int num6 = tag.Maincategory.CategoryColor >> 16 & 0xFF;
         SolidBrush brush1 = new SolidBrush(Color.FromArgb((int) byte.MaxValue, num6, num5, num4));
         e.Cache.Graphics.FillRectangle((Brush) brush1, (float) e.Bounds.Left, (float) e.Bounds.Top, 20f * m_DPIScale, 40f * m_DPIScale);
+        brush1.Dispose();
         e.Cache.Graphics.DrawRectangle(Pens.White, (float) e.Bounds.Left, (float) e.Bounds.Top, 20f * m_DPIScale, 40f * m_DPIScale);
         Rectangle bounds = e.Bounds;
         int x1 = bounds.Left + (int) (50.0 * m_DPIScale);
@@ -365,12 +369,15 @@ namespace SeatingPlans
         bounds = e.Bounds;
         int height1 = bounds.Height - (int) (2.0 * m_DPIScale);
         Rectangle layoutRectangle1 = new Rectangle(x1, y1, width1, height1);
-        e.Cache.Graphics.DrawString(tag.Maincategory.Name, new Font(StringTable.GetString101(), 8f, FontStyle.Italic), (Brush) new SolidBrush(m_SkinTextColor), (RectangleF) layoutRectangle1);
+        using (Font textFont = new Font(StringTable.GetString101(), 8f, FontStyle.Italic))
+        using (SolidBrush textBrush = new SolidBrush(m_SkinTextColor))
+          e.Cache.Graphics.DrawString(tag.Maincategory.Name, textFont, (Brush) textBrush, (RectangleF) layoutRectangle1);
         int num7 = tag.Subcategory.CategoryColor & 0xFF;
         int num8 = tag.Subcategory.CategoryColor >> 8 & 0xFF;
         int num9 = tag.Subcategory.CategoryColor >> 16 & 0xFF;
         SolidBrush brush2 = new SolidBrush(Color.FromArgb((int) byte.MaxValue, num9, num8, num7));
         e.Cache.Graphics.FillRectangle((Brush) brush2, (float) (e.Bounds.Left + (int) (10.0 * m_DPIScale)), (float) (e.Bounds.Top + (int) (10.0 * m_DPIScale)), 10f * m_DPIScale, 30f * m_DPIScale);
+        brush2.Dispose();
         e.Cache.Graphics.DrawRectangle(Pens.White, (float) (e.Bounds.Left + (int) (10.0 * m_DPIScale)), (float) (e.Bounds.Top + (int) (10.0 * m_DPIScale)), 10f * m_DPIScale, 30f * m_DPIScale);
         bounds = e.Bounds;
         int x2 = bounds.Left + (int) (50.0 * m_DPIScale);
@@ -381,7 +388,9 @@ namespace SeatingPlans
         bounds = e.Bounds;
         int height2 = bounds.Height - (int) (13.0 * m_DPIScale);
         Rectangle layoutRectangle2 = new Rectangle(x2, y2, width2, height2);
-        e.Cache.Graphics.DrawString(tag.Subcategory.Name, new Font(StringTable.GetString101(), 14f, FontStyle.Regular), (Brush) new SolidBrush(m_SkinTextColor), (RectangleF) layoutRectangle2);
+        using (Font textFont = new Font(StringTable.GetString101(), 14f, FontStyle.Regular))
+        using (SolidBrush textBrush = new SolidBrush(m_SkinTextColor))
+          e.Cache.Graphics.DrawString(tag.Subcategory.Name, textFont, (Brush) textBrush, (RectangleF) layoutRectangle2);
       }
       e.Handled = true;
     }
@@ -409,6 +418,7 @@ namespace SeatingPlans
         clipRectangle = e.ClipRectangle;
         double num7 = (double) clipRectangle.Height - 8.0 * m_DPIScale;
         graphics1.FillRectangle((Brush) solidBrush1, (float) num4, (float) num5, (float) num6, (float) num7);
+        solidBrush.Dispose();
         Graphics graphics2 = e.Graphics;
         Pen white = Pens.White;
         clipRectangle = e.ClipRectangle;
@@ -428,7 +438,9 @@ namespace SeatingPlans
         clipRectangle = e.ClipRectangle;
         double num15 = (double) (clipRectangle.Height - (int) (2.0 * m_DPIScale));
         Rectangle layoutRectangle = new Rectangle((int) num12, (int) num13, (int) num14, (int) num15);
-        e.Graphics.DrawString(editValue.Maincategory.Name, new Font(StringTable.GetString101(), 14f, FontStyle.Bold), (Brush) new SolidBrush(m_SkinTextColor), (RectangleF) layoutRectangle);
+        using (Font textFont = new Font(StringTable.GetString101(), 14f, FontStyle.Bold))
+        using (SolidBrush textBrush = new SolidBrush(m_SkinTextColor))
+          e.Graphics.DrawString(editValue.Maincategory.Name, textFont, (Brush) textBrush, (RectangleF) layoutRectangle);
       }
       else
       {
@@ -446,6 +458,7 @@ namespace SeatingPlans
         clipRectangle = e.ClipRectangle;
         double num22 = (double) clipRectangle.Height - 8.0 * m_DPIScale;
         graphics3.FillRectangle((Brush) solidBrush3, (float) num19, (float) num20, (float) num21, (float) num22);
+        solidBrush2.Dispose();
         Graphics graphics4 = e.Graphics;
         Pen white = Pens.White;
         clipRectangle = e.ClipRectangle;
@@ -465,7 +478,9 @@ namespace SeatingPlans
         clipRectangle = e.ClipRectangle;
         double num30 = (double) (clipRectangle.Height - (int) (2.0 * m_DPIScale));
         Rectangle layoutRectangle1 = new Rectangle((int) num27, (int) num28, (int) num29, (int) num30);
-        e.Graphics.DrawString(editValue.Maincategory.Name, new Font(StringTable.GetString101(), 8f, FontStyle.Italic), (Brush) new SolidBrush(m_SkinTextColor), (RectangleF) layoutRectangle1);
+        using (Font textFont = new Font(StringTable.GetString101(), 8f, FontStyle.Italic))
+        using (SolidBrush textBrush = new SolidBrush(m_SkinTextColor))
+          e.Graphics.DrawString(editValue.Maincategory.Name, textFont, (Brush) textBrush, (RectangleF) layoutRectangle1);
         int num31 = editValue.Subcategory.CategoryColor & 0xFF;
         int num32 = editValue.Subcategory.CategoryColor >> 8 & 0xFF;
         int num33 = editValue.Subcategory.CategoryColor >> 16 & 0xFF;
@@ -480,6 +495,7 @@ namespace SeatingPlans
         clipRectangle = e.ClipRectangle;
         double num37 = (double) clipRectangle.Height - 14.0 * m_DPIScale;
         graphics5.FillRectangle((Brush) solidBrush5, (float) num34, (float) num35, (float) num36, (float) num37);
+        solidBrush4.Dispose();
         Graphics graphics6 = e.Graphics;
         Pen white1 = Pens.White;
         clipRectangle = e.ClipRectangle;
@@ -499,7 +515,9 @@ namespace SeatingPlans
         clipRectangle = e.ClipRectangle;
         double num45 = (double) (clipRectangle.Height - (int) (10.0 * m_DPIScale));
         Rectangle layoutRectangle2 = new Rectangle((int) num42, (int) num43, (int) num44, (int) num45);
-        e.Graphics.DrawString(editValue.Subcategory.Name, new Font(StringTable.GetString101(), 14f, FontStyle.Regular), (Brush) new SolidBrush(m_SkinTextColor), (RectangleF) layoutRectangle2);
+        using (Font textFont = new Font(StringTable.GetString101(), 14f, FontStyle.Regular))
+        using (SolidBrush textBrush = new SolidBrush(m_SkinTextColor))
+          e.Graphics.DrawString(editValue.Subcategory.Name, textFont, (Brush) textBrush, (RectangleF) layoutRectangle2);
       }
     }
 
