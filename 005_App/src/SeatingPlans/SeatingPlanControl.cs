@@ -348,6 +348,10 @@ namespace SeatingPlans {
             EditValue.ControllerManager.ReminderController.EntityRemoved -= handleReminderRemoved;
             EditValue.ControllerManager.ChecklistController.EntityUpserted -= handleChecklistUpserted;
             EditValue.ControllerManager.ChecklistController.EntityRemoved -= handleChecklistRemoved;
+            EditValue.MainDataSource.BeginBulkUpdate -= MainDataSource_BeginBulkUpdate;
+            EditValue.MainDataSource.EndBulkUpdate -= MainDataSource_EndBulkUpdate;
+            EditValue.ControllerManager.CategoryController.EntityUpserted -= handleCategoryUpserted;
+            EditValue.ControllerManager.CategoryController.EntityRemoved -= handleCategoryControllerEntityRemoved;
         }
 
         private void handlePupilUpserted(object sender, global::App.Pupils.TrackedEntry<global::Entities.Pupil2> e) {
@@ -479,6 +483,11 @@ namespace SeatingPlans {
             set {
                 if (editValue != value) {
                     if (value != null) {
+                        if (editValue != null) {
+                            unRegisterGlobalEventHandler();
+                            editValue.SeatsChanged -= handleEditValueSeatsChanged;
+                            editValue.MainDataSource.SelectedPupilNameTypeChanged -= mainDataSource_SelectedPupilNameTypeChanged;
+                        }
                         editValue = value;
                         registerGlobalEventHandler();
                         if (bindingSource == null) {
