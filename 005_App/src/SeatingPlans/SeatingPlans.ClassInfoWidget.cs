@@ -143,7 +143,7 @@ namespace SeatingPlans
         /// Saved with the layout because of XtraSerializableProperty. It reads and writes the tools
         /// bar's Visible flag directly and keeps no field of its own.
         /// </summary>
-        [DefaultValue(true), XtraSerializableProperty]
+        [DefaultValue(false), XtraSerializableProperty]
         public bool ShowToolbar
         {
             get => barTools.Visible;
@@ -493,12 +493,14 @@ namespace SeatingPlans
             // centred horizontally at the top of the grid's bounds, as a visual marker.
             if (barCheckItemSort.Checked)
             {
-                var sf = new StringFormat();
-                sf.Alignment = StringAlignment.Center;
-                sf.LineAlignment = StringAlignment.Near;
-                var f = new Font("Arial", 36, FontStyle.Bold);
-                var b = new SolidBrush(Color.FromArgb(128, 0, 0, 0));
-                e.Cache.DrawString("SELRIRO", f, b, gridControl.Bounds, sf);
+                using (var sf = new StringFormat())
+                using (var f = new Font("Arial", 36, FontStyle.Bold))
+                using (var b = new SolidBrush(Color.FromArgb(128, 0, 0, 0)))
+                {
+                    sf.Alignment = StringAlignment.Center;
+                    sf.LineAlignment = StringAlignment.Near;
+                    e.Cache.DrawString("SELRIRO", f, b, gridControl.Bounds, sf);
+                }
             }
         }
 
