@@ -12,7 +12,7 @@ namespace Selriro.Core {
             dlg.Title = "Select database file";
             dlg.Filter = "All storage files (*.xml, *.mdf)|*.xml;*.mdf";
             if (includeJson) {
-                dlg.Filter += "|database file (*.json)|*.mdf";
+                dlg.Filter += "|database file (*.json)|*.json";
             }
             dlg.FilterIndex = 3;
             dlg.FileName = fileName;
@@ -47,7 +47,7 @@ namespace Selriro.Core {
                         saveDatabaseDialog.InitialDirectory = Path.GetDirectoryName(preselectedText);
                     } catch {
                     }
-                } else if (string.IsNullOrEmpty(preselectedText) && !Directory.Exists(preselectedText)) {
+                } else if (string.IsNullOrEmpty(preselectedText) || !Directory.Exists(preselectedText)) {
                     RegistrySettings settings = SelriroApplication.Instance.RegSettings;
                     //preselect a valid filepath for convenience
 
