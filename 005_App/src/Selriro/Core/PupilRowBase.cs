@@ -69,8 +69,10 @@ namespace Selriro.Core
 			this.OnPropertyChanged("Subject");
 			this.OnPropertyChanged("Name");
 			this.OnPropertyChanged("Value");
+			this.OnPropertyChanged("Count");
 			this.OnPropertyChanged("NameColor");
 			this.OnPropertyChanged("ValueColor");
+			this.OnPropertyChanged("CountColor");
 			this.OnPropertyChanged("PupilImage");
 		}
 
