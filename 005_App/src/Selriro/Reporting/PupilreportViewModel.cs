@@ -472,8 +472,9 @@ namespace Selriro.Reporting
             markCategory = new ReportMarkCategory("Fußball", Color.Blue, gewichtungDerHaupkategorie: 1);
             markCategory.Marks.Add(new ReportMark("3", 3, new DateTime(2015, 3, 1), 1.0f, "Turnier", "Bemerkung zu Turnier"));
             markCategory.Marks.Add(new ReportMark("2-", 2.3f, new DateTime(2015, 3, 12), 1.0f));
-            markSubcategory.CalculatedMark.Name = "3+";
-            markSubcategory.CalculatedMark.MarkValue = 2.65;
+            markCategory.CalculatedMark.Name = "3+";
+            markCategory.CalculatedMark.MarkValue = 2.65;
+            subject.MarkCategories.Add(markCategory);
 
             subject.Finalmarks.Add(new ReportFinalmark("Halbj.", "1-", 1.8f, 1.5, new DateTime(2015, 1, 15), new DateTime(2015, 1, 15), Color.Orange));
             subject.Finalmarks.Add(new ReportFinalmark("Zeugnis", "2", 3.5, 2, new DateTime(2015, 7, 15), new DateTime(2015, 7, 15), Color.OrangeRed));
