@@ -6,7 +6,7 @@ namespace Selriro.Tools {
     using Selriro.Core;
 
     internal class HandyDatabaseManager : IDisposable {
-        private WebClient webClient = new WebClient();
+        private WebClient webClient;
 
         public HandyDatabaseManager() {
             webClient = new WebClient();
@@ -25,19 +25,30 @@ namespace Selriro.Tools {
                 var downloadDatabase = webClient.DownloadFileTaskAsync(new Uri(resultFileNames.RemoteDatabaseFilePath),
                     resultFileNames.LocalDatabaseFilePath);
 
-                downloadDatabase.Wait(cancellationToken);
+                try {
+                    using (cancellationToken.Register(webClient.CancelAsync)) {
+                        downloadDatabase.Wait(cancellationToken);
 
-                if (downloadImageDatabase) {
-                    var imgTargetFileName = targetFileName + ".imgs";
-                    if (prog != null) {
-                        prog.Report("Downloading sensor image database...");
+                        if (downloadImageDatabase) {
+                            var imgTargetFileName = targetFileName + ".imgs";
+                            if (prog != null) {
+                                prog.Report("Downloading sensor image database...");
+                            }
+
+                            resultFileNames.LocalImageDatabaseFilePath = imgTargetFileName;
+                            resultFileNames.RemoteImageDatabaseFilePath = "http://" + ipOrHostName + "/" + "databases/database.tcstatic.img";
+
+                            webClient.DownloadFileTaskAsync(new Uri(resultFileNames.RemoteImageDatabaseFilePath),
+                                resultFileNames.LocalImageDatabaseFilePath).Wait(cancellationToken);
+                        }
                     }
-
-                    resultFileNames.LocalImageDatabaseFilePath = imgTargetFileName;
-                    resultFileNames.RemoteImageDatabaseFilePath = "http://" + ipOrHostName + "/" + "databases/database.tcstatic.img";
-
-                    webClient.DownloadFileTaskAsync(new Uri(resultFileNames.RemoteImageDatabaseFilePath),
-                        resultFileNames.LocalImageDatabaseFilePath).Wait(cancellationToken);
+                } catch (Exception) {
+                    if (prog != null && cancellationToken.IsCancellationRequested) {
+                        prog.Report("Database sync got cancelled.");
+                    } else if (prog != null) {
+                        prog.Report("an unknown error occurred");
+                    }
+                    throw;
                 }
                 
                 if (prog != null && !downloadDatabase.IsFaulted && !cancellationToken.IsCancellationRequested) {
