@@ -47,6 +47,18 @@ namespace Tests.Library001 {
 		}
 
 		[Fact]
+		public void WorkHourScaleShowsAPartialLastHour() {
+			SchedulerControl control = new SchedulerControl();
+			TimeScaleWorkHour scale = new TimeScaleWorkHour(control);
+			control.TimelineView.WorkTime = new TimeOfDayInterval(TimeSpan.FromHours(8.5), TimeSpan.FromHours(17.5));
+			Assert.Equal(Enumerable.Range(8, 10), Enumerable.Range(0, 24).Where(h => scale.IsDateVisible(Monday.AddHours(h))));
+			control.TimelineView.WorkTime = new TimeOfDayInterval(TimeSpan.FromHours(9), TimeSpan.FromHours(9.75));
+			Assert.Equal(new[] { 9 }, Enumerable.Range(0, 24).Where(h => scale.IsDateVisible(Monday.AddHours(h))));
+			control.TimelineView.WorkTime = new TimeOfDayInterval(TimeSpan.FromHours(9.75), TimeSpan.FromHours(9.25));
+			Assert.Equal(24, Enumerable.Range(0, 24).Count(h => scale.IsDateVisible(Monday.AddHours(h))));
+		}
+
+		[Fact]
 		public void TabAreaHidesTabsThatWouldBeNarrowerThan40Pixels() {
 			BaseHeaderAppearance appearance = new BaseHeaderAppearance();
 			TabArea area = new TabArea(appearance) { Bounds = new Rectangle(0, 0, 100, 22) };
@@ -92,6 +104,23 @@ namespace Tests.Library001 {
 				area.CalcLayout(GraphicsCachePool.GetCache(), area.CalculateHeaderPreliminaryLayout(GraphicsCachePool.GetCache(), painter));
 				Assert.InRange(area.HeaderTabs[2].Bounds.Right, width - 4, width);
 			}
+		}
+
+		class WideTabPainter : SchedulerHeaderTabPainter {
+			public WideTabPainter() : base(false) { }
+			public override int GetContentLeftPadding(SchedulerHeader header) { return 30; }
+			public override int GetContentRightPadding(SchedulerHeader header) { return 30; }
+		}
+
+		[Fact]
+		public void TabAreaLaysOutManyTabsWhoseMinimumWidthExceeds40Pixels() {
+			BaseHeaderAppearance appearance = new BaseHeaderAppearance();
+			TabArea area = new TabArea(appearance) { Bounds = new Rectangle(0, 0, 1000, 22) };
+			for (int i = 0; i < 20; i++)
+				area.HeaderTabs.Add(new Tab(appearance, "R" + i));
+			TabAreaFlatPainter painter = new TabAreaFlatPainter(false, new WideTabPainter());
+			area.CalcLayout(GraphicsCachePool.GetCache(), area.CalculateHeaderPreliminaryLayout(GraphicsCachePool.GetCache(), painter));
+			Assert.True(area.HeaderTabs.All(t => t.IsVisible));
 		}
 
 		[Fact]
@@ -273,6 +302,18 @@ namespace Tests.Library001 {
 			Assert.Equal(new Rectangle(101, 1, 298, 18), trip.Bounds);
 			Assert.Equal(new[] { "trip", "a", "b" }, week.AppointmentViewInfos.OrderBy(v => v.Bounds.Top).Select(v => v.Appointment.Subject).ToArray());
 			Assert.Equal(new[] { Monday.AddDays(2) }, week.MoreButtons.SelectMany(x => x.Value).Select(b => b.ViewStart.Date).ToArray());
+		}
+
+		[Fact]
+		public void CompressedWeekendLaysOutTheFirstCellOfAWeekStartingOnSaturday() {
+			SchedulerControl control = new SchedulerControl();
+			SchedulerDataStorage storage = new SchedulerDataStorage();
+			storage.Appointments.Items.Add(new Appointment(Monday.AddDays(5).AddHours(9), Monday.AddDays(5).AddHours(11), "match"));
+			control.DataStorage = storage;
+			MonthInfo viewInfo = new MonthInfo(control.MonthView);
+			viewInfo.PreliminaryLayoutResult.CellContainers.Add(Row(null, Monday.AddDays(5), TimeSpan.FromDays(1), 7, 100, 0, 62));
+			new MonthViewCompressWeekendAppointmentPreliminaryLayoutCalculator(viewInfo).CalculateLayout();
+			Assert.Equal(new[] { "match" }, viewInfo.PreliminaryLayoutResult.AppointmentLayoutInfoCollections[0].Select(l => l.Appointment.Subject).ToArray());
 		}
 
 		[Fact]
