@@ -201,6 +201,16 @@ namespace Tests.Library002 {
             }
         }
 
+        [Fact]
+        public void PredefinedPaletteColorsCannotBeReplaced() {
+            Color first = Palette.Office2013Palette[0];
+            Assert.ThrowsAny<Exception>(() => Palette.Office2013Palette[0] = Color.Red);
+            Assert.Equal(first, Palette.Office2013Palette[0]);
+            Palette custom = Palette.CreatePalette(Color.Blue);
+            custom[0] = Color.Red;
+            Assert.Equal(Color.Red, custom[0]);
+        }
+
         public class MouseTreeMap : TreeMapControl {
             public void Move(Point point) { OnMouseMove(new MouseEventArgs(MouseButtons.None, 0, point.X, point.Y, 0)); }
             public void Click(Point point) { OnMouseClick(new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0)); }
@@ -314,6 +324,27 @@ namespace Tests.Library002 {
                 Assert.Equal("Pears", sunburst.CalcHitInfo(new Point(40, 200)).SunburstItem.Label);
                 Assert.False(sunburst.CalcHitInfo(new Point(150, 150)).InSunburstItem);
                 Assert.False(sunburst.CalcHitInfo(new Point(2, 2)).InSunburstItem);
+            }
+        }
+
+        [Fact]
+        public void ResettingTheSunburstColorizerRepaintsWithTheDefaultColors() {
+            SunburstItemStorage storage = new SunburstItemStorage();
+            SunburstItem fruit = new SunburstItem { Label = "Fruit" };
+            fruit.Children.Add(new SunburstItem { Label = "Apples", Value = 30 });
+            storage.Items.Add(fruit);
+            using(SunburstControl plain = new SunburstControl { Size = new Size(300, 300), DataAdapter = storage })
+            using(SunburstControl sunburst = new SunburstControl { Size = new Size(300, 300), DataAdapter = storage }) {
+                sunburst.Colorizer = new SunburstPaletteColorizer { Palette = Palette.GreenYellowPalette };
+                Func<SunburstControl, int> pixel = control => {
+                    using(MemoryStream stream = new MemoryStream()) {
+                        control.ExportToImage(stream, ImageFormat.Png);
+                        using(Bitmap bitmap = new Bitmap(stream)) return bitmap.GetPixel(150, 90).ToArgb();
+                    }
+                };
+                Assert.NotEqual(pixel(plain), pixel(sunburst));
+                System.ComponentModel.TypeDescriptor.GetProperties(sunburst)["Colorizer"].ResetValue(sunburst);
+                Assert.Equal(pixel(plain), pixel(sunburst));
             }
         }
     }
