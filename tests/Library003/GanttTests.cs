@@ -102,6 +102,14 @@ namespace Tests.Library003 {
         }
 
         [Fact]
+        public void MonthlyExceptionUntilAnEndDateCountsOnlyTheFirstFridaysBeforeIt() {
+            // From 10 Jan: the first Fridays are 7 Feb, 7 Mar and 4 Apr; May's (2 May) lies past the end date.
+            var rule = new MonthlyDayOfWeekExceptionRule { StartDate = new DateTime(2025, 1, 10), DayOfWeek = DayOfWeek.Friday, WeekOfMonth = WeekOfMonth.First, EndDate = new DateTime(2025, 4, 20) };
+            Assert.Equal(3, rule.ActualOccurrences);
+            Assert.Equal(new[] { true, true, true, false }, new[] { new DateTime(2025, 2, 7), new DateTime(2025, 3, 7), new DateTime(2025, 4, 4), new DateTime(2025, 5, 2) }.Select(rule.Includes).ToArray());
+        }
+
+        [Fact]
         public void WeeklyExceptionWithWorkTimesReplacesTheHoursEveryOtherWeek() {
             var rule = new WeeklyExceptionRule { StartDate = new DateTime(2025, 7, 1), DayOfWeek = DayOfWeek.Wednesday, Occurrences = 2, Interval = 1 };
             rule.WorkTimes.Add(new WorkTime(10, 12));
