@@ -33,6 +33,18 @@ namespace Tests.Library004 {
         }
 
         [Fact]
+        public void ItemStatesWithoutRangeOrWithNullValuesCompareEqual() {
+            DashboardItemState first = new DashboardItemState("grid1") { RangeFilterState = null };
+            DashboardItemState second = new DashboardItemState("grid1") { RangeFilterState = null };
+            Assert.True(first.IsEquals(second));
+            first = new DashboardItemState("grid1");
+            second = new DashboardItemState("grid1");
+            first.MasterFilterValues.Add(new object[] { "North", null });
+            second.MasterFilterValues.Add(new object[] { "North", null });
+            Assert.True(first.IsEquals(second));
+        }
+
+        [Fact]
         public void CalculationsBuildWindowExpressionsAndCaptions() {
             CriteriaOperator sales = new OperandProperty("Sales");
             IWindowCalculation moving = new MovingCalculation { PreviousValuesCount = 3, SummaryType = SummaryType.Max };
@@ -48,6 +60,16 @@ namespace Tests.Library004 {
             NumericFormatter formatter = new NumericNumberFormatter(CultureInfo.InvariantCulture, thousands, true);
             Assert.Equal("#,0,.0K;-#,0,.0K;#,0,.0K", formatter.FormatPattern);
             Assert.Equal("1,234.6K", formatter.Format(1234567));
+        }
+
+        [Fact]
+        public void PercentFormatterPlacesTheSymbolOfZeroLikeThatOfOtherValues() {
+            CultureInfo culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            culture.NumberFormat.PercentPositivePattern = 0;
+            var percent = new NumericFormatViewModel(NumericFormatType.Percent, 1, DataUnit.Ones, false, false, null);
+            string[] sections = new NumericPercentFormatter(culture, percent).FormatPattern.Split(';');
+            Assert.Equal("#0.0\u00A0%", sections[0]);
+            Assert.Equal(sections[0], sections[2]);
         }
 
         [Fact]
@@ -84,6 +106,20 @@ namespace Tests.Library004 {
             Assert.Equal("Austria", group.Label);
             Assert.Equal(12.0, Convert.ToDouble(group.Value));
             Assert.Equal(new[] { "Bikes: 5", "Cars: 7" }, group.Children.Select(tile => tile.Label));
+        }
+
+        [Fact]
+        public void TreemapValuesAsArgumentsShowTheValueOnceInTheTooltip() {
+            MultiDimensionalData data = new MultiDimensionalData();
+            MeasureDescriptor sales = data.AddMeasure("Sales", "Sales");
+            data.SetValue(data.AddAxis("Default"), sales, new MeasureValue(12, "12"));
+            var viewModel = new TreemapDashboardItemViewModel {
+                ProvideValuesAsArguments = true, ValueDataMembers = new[] { "Sales" }, ColorDataMembers = new[] { "Sales" },
+                TilesLabelContentType = TreemapValueType.ArgumentAndValue, TilesTooltipContentType = TreemapValueType.ArgumentAndValue
+            };
+            DashboardTreemapNode tile = new DashboardTreemapNodeGenerator(viewModel, data, null).Generate().Single();
+            Assert.Equal("Sales: 12", tile.Label);
+            Assert.Equal("Sales: 12", tile.ToolTip);
         }
     }
 }
