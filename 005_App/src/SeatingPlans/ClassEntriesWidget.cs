@@ -159,7 +159,7 @@ namespace SeatingPlans {
         /// Has no backing field: it reads and writes barTools.Visible directly, so the value saved
         /// with the layout is the bar's visibility at that moment.
         /// </summary>
-        [XtraSerializableProperty(), DefaultValue(true)]
+        [XtraSerializableProperty(), DefaultValue(false)]
         public bool ShowToolbar {
             get {
                 return barTools.Visible;
