@@ -161,7 +161,7 @@ namespace SeatingPlans
             }
         }
 
-        [XtraSerializableProperty(), DefaultValue(true)]
+        [XtraSerializableProperty(), DefaultValue(false)]
         public bool ShowToolbar
         {
             // Backed directly by barTools.Visible, so the serialized value is the bar's
