@@ -108,6 +108,23 @@ namespace Tests.App {
         }
 
         [Fact]
+        public void DownloadFromAHandheldWithoutDatabase_ReportsTheError() {
+            var reports = new Reports();
+            using (var handheld = new HandheldServer())
+            using (var manager = new HandyDatabaseManager()) {
+                var download = manager.DownloadDatabase(handheld.Address, Path.Combine(dir, "none.db3"), CancellationToken.None, false, reports);
+                Assert.ThrowsAny<Exception>(() => download.Wait());
+            }
+            // The progress form shows what DocumentManager.downloadDatabase's progress receives.
+            Assert.Contains("an unknown error occurred", reports.Texts);
+        }
+
+        sealed class Reports : IProgress<string> {
+            public readonly System.Collections.Concurrent.ConcurrentQueue<string> Texts = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            public void Report(string value) { Texts.Enqueue(value); }
+        }
+
+        [Fact]
         public void SaveOfTheDefaultDatabase_WithAutomaticArchives_WritesAnArchiveThatOpens() {
             string archiveFolder = Path.Combine(dir, "archive");
             SelriroApplication.SaveArchiveSettings(new ArchiveSettings { IsAutomaticArchivesEnabled = true, UseCustomStoragePath = true, ArchiveStoragePath = archiveFolder, ArchivePasswordMode = global::App.Grades.Scope.Value1, StaticPassword = "archiv" });
