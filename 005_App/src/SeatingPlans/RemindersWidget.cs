@@ -204,7 +204,7 @@ namespace SeatingPlans
         /// </summary>
         public bool IsHorizontalButtonChecked => (ControlOrientation == ReportKind.Value0);
 
-        [XtraSerializableProperty, DefaultValue(true)]
+        [XtraSerializableProperty, DefaultValue(false)]
         public bool ShowToolbar
         {
             // No backing field; the bar's own Visible flag is the stored state, so serialization
