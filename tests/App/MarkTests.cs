@@ -166,6 +166,34 @@ namespace Tests.App
         }
 
         [Fact]
+        public void CategoryWeightsDialog_TickingAnAlreadyUsedWeightedSubject_KeepsItsWeight()
+        {
+            using (var db = new AppDatabase())
+            {
+                var (c, subject, _) = classWithSubject(db);
+                Category tests = mainCategory(db, "tests");
+                db.Hub.SubjectCategoryController.Save(new SubjectCategory { Id = -1, Option2 = c.Id, Option1 = subject.Id, CategoryValue = tests.Id, Type = 3 });
+
+                // The grid's "used" check box writes IsActive = true back although the row is already used.
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    var form = System.Windows.Forms.Application.OpenForms.OfType<EditCategoryGroupWeights>().Single();
+                    var list = all(form).OfType<System.Windows.Forms.ListBox>().Single();
+                    list.SelectedItem = list.Items.Cast<Category>().Single(k => k.Id == tests.Id);
+                    var grid = all(form).OfType<System.Windows.Forms.DataGridView>().Single();
+                    ((System.ComponentModel.BindingList<SubjectGradeView>)grid.DataSource).Single().IsActive = true;
+                    form.Close();
+                };
+                timer.Start();
+                EditCategoryGroupWeights.ShowEditor(db.Hub, null);
+
+                Assert.Equal(3f, db.Hub.SubjectCategoryController.FindOption(c.Id, subject.Id, tests.Id).Type);
+            }
+        }
+
+        [Fact]
         public void GradesOverviewTotal_FollowsADeletedMark_AndLeavesOutANotAvailableMark()
         {
             using (var db = new AppDatabase())
