@@ -68,6 +68,32 @@ namespace Tests.App
         }
 
         [Fact]
+        public void PupilEntryAdd_WithASubjectButNoKind_StoresThatSubject()
+        {
+            using (var db = new AppDatabase())
+            {
+                SchoolClass c = newClass(db, "5a", "Mathe", "Kunst");
+                SubjectInfo art = db.Hub.SubjectController.GetByClass(c.Id).Single(s => s.Subject == "Kunst");
+                db.Hub.CategoryController.Save(new Entities.Category { Id = -1, Name = "Hausaufgabe", Type = 2 });
+                var row = new global::App.Pupils.PupilMapping { lastname = "Berg", firstname = "Ann", birthday = "01.02.2012", _class = c.Id };
+                db.Context.DatabaseResult.OpenedConnection.Insert(row);
+
+                // As the mark overview's "new entry" with Kunst selected and no entry kind: OK at once.
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    System.Windows.Forms.Application.OpenForms.OfType<PupilEntryDialog>().Single().DialogResult = System.Windows.Forms.DialogResult.OK;
+                };
+                timer.Start();
+                PupilEntryDialog.AddEntry(db.Hub, c.Id, row._id, art, null, null);
+                timer.Dispose();
+
+                Assert.Equal(art.Id, db.Hub.EntryController.GetEntries(c.Id, row._id).Single().Subject_id);
+            }
+        }
+
+        [Fact]
         public void PupilEntryAttachment_AddedInTheDialog_ComesBackWhenTheEntryIsReopened()
         {
             using (var db = new AppDatabase())
