@@ -81,7 +81,7 @@ namespace Tests.App
                 db.Hub.MarkController.Save(new MarkEntry { Id = -1, Name = "2", Mark_value = 2, Pupil_id = 5, Subject = math.Id, Kind = oral.Id, Weight = 1, Date = DateTime.Today, Description = "", Note = "" });
                 db.Context.SelectedClass = cls;
 
-                // MainForm.4 createReportData as the pupil report button calls it (MainForm itself cannot open: its bindings name blank strings).
+                // MainForm.DockButtonsAndPupilReport createReportData as the pupil report button calls it (MainForm itself cannot open: its bindings name blank strings).
                 var form = (ClassBook.Forms.MainForm)FormatterServices.GetUninitializedObject(typeof(ClassBook.Forms.MainForm));
                 setField(form, "editValue", db.Context);
                 var pupils = new global::App.PupilMarks.PupilCollection(new[] { new Pupil2 { Id = 5, LastName = "Muster", FirstName = "Max", ClassId = cls.Id } }.ToList(), db.Hub.PictureController, db.Hub.PreferenceController);
