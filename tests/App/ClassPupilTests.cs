@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests.App
 {
     /// <summary>
-    /// Classes and pupils (issue 9), driven below the dialogs: ClassDialogs.ShowNew/ShowEdit hand
+    /// Classes and pupils, driven below the dialogs: ClassDialogs.ShowNew/ShowEdit hand
     /// the class to ClassViewModel.Load/Save, the other jobs go through the repositories the
     /// handlers call. Pupil saving runs blank hidden SQL (PupilMapper), so pupil rows are put in
     /// directly and the pupil jobs are tested on their class links and preferences.

@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests.App
 {
     /// <summary>
-    /// Pupil entries, class entries, reminders, series entries and checklists (issue 11), driven
+    /// Pupil entries, class entries, reminders, series entries and checklists, driven
     /// below their dialogs: the editors' view models (EntryEditor2, EntryEditor, ReminderViewModel,
     /// SeriesEntryViewModel) and the repositories the widget handlers call.
     /// </summary>

@@ -13,7 +13,7 @@ using Category = Entities.Category;
 namespace Tests.App
 {
     /// <summary>
-    /// Marks and grades (issue 10), driven below MarkEditForm and the overview controls: the
+    /// Marks and grades, driven below MarkEditForm and the overview controls: the
     /// dialog's view model (MarkEditViewModel.AssignTo) and the MarkRepository it saves through,
     /// the mark scheme mapper, and the weighted average the overviews show (MarkCalculator over
     /// the context's cached mark tree).

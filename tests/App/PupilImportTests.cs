@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests.App
 {
-    /// <summary>Issue 9, pupils: import with face crop, the CSV reader under the CSV import, the random pupil.</summary>
+    /// <summary>Pupils: import with face crop, the CSV reader under the CSV import, the random pupil.</summary>
     public class PupilImportTests
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;

@@ -11,7 +11,7 @@ namespace Tests.App
 {
     /// <summary>
     /// Toolbar, picker and editor jobs that run through the stand-ins' drop-downs, editor buttons and tile
-    /// grids (issue 20): the seating plan list, the ribbon's class picker, the archive password button and
+    /// grids: the seating plan list, the ribbon's class picker, the archive password button and
     /// the pupil entry dialog's subject list, each driven through the program's own forms and controls.
     /// </summary>
     public class ToolbarTests
