@@ -1,6 +1,6 @@
 namespace SeatingPlans
 {
-    public enum Rounding
+    public enum SeriesViewMode
     {
         Value0,
         Value1

@@ -47,7 +47,7 @@ namespace SeatingPlans
         /// as already built.
         /// </summary>
         BindingSource bindingSource;
-        Rounding viewMode;
+        SeriesViewMode viewMode;
         ReportKind controlOrientation;
         /// <summary>
         /// Per-instance key for this control's Events list, keeping ControlOrientationChanged
@@ -199,7 +199,7 @@ namespace SeatingPlans
         {
             bool inRow = false;
             if(e.Button == MouseButtons.Right) {
-                if(ViewMode == Rounding.Value1) {
+                if(ViewMode == SeriesViewMode.Value1) {
                     // グリッドビュー上の右クリック処理
                     inRow = gridView.CalcHitInfo(e.Location).InRow;
                 }
@@ -389,9 +389,9 @@ namespace SeatingPlans
             // Compares the clicked item's name with the tile and grid menu items; any other name
             // leaves ViewMode unchanged.
             if(e.Item.Name == StringTable.GetString871())
-                ViewMode = Rounding.Value0;
+                ViewMode = SeriesViewMode.Value0;
             else if(e.Item.Name == StringTable.GetString872())
-                ViewMode = Rounding.Value1;
+                ViewMode = SeriesViewMode.Value1;
         }
 
         private void barButtonItemOrientation_ItemClick(object sender, ItemClickEventArgs e)
@@ -410,20 +410,20 @@ namespace SeatingPlans
         /// tileView. Any other value throws.
         /// </summary>
         [XtraSerializableProperty(), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Rounding ViewMode
+        public SeriesViewMode ViewMode
         {
             get { return viewMode; }
             set
             {
                 viewMode = value;
                 switch(viewMode) {
-                    case Rounding.Value0:
+                    case SeriesViewMode.Value0:
                         gridControl.MainView = tileView;
                         barButtonItemOrientation.Enabled = true;
                         barButtonItemView.Caption = barButtonItemViewTile.Caption;
                         barButtonItemView.ImageOptions.SvgImage = barButtonItemViewTile.ImageOptions.SvgImage;
                         break;
-                    case Rounding.Value1:
+                    case SeriesViewMode.Value1:
                         gridControl.MainView = gridView;
                         barButtonItemOrientation.Enabled = false;
                         barButtonItemView.Caption = barButtonItemViewGrid.Caption;
