@@ -1,6 +1,6 @@
 namespace SeatingPlans
 {
-    public enum Alignment
+    public enum RemindersViewMode
     {
         Value0,
         Value1

@@ -42,7 +42,7 @@ namespace SeatingPlans
         /// Backing field for ViewMode; only the setter changes it, together with the grid's
         /// MainView.
         /// </summary>
-        private Alignment viewMode;
+        private RemindersViewMode viewMode;
         /// <summary>
         /// Backing field for ControlOrientation; only the setter changes it, together with the tile
         /// orientation.
@@ -222,7 +222,7 @@ namespace SeatingPlans
             bool isDataRow = false;
             if (e.Button == MouseButtons.Right)
             {
-                if (ViewMode == Alignment.Value0)
+                if (ViewMode == RemindersViewMode.Value0)
                 {
                     isDataRow = tileView.CalcHitInfo(e.Location).InItem;
                 }
@@ -351,12 +351,12 @@ namespace SeatingPlans
             // other item changes nothing.
             if (e.Item.Name == nameof(barButtonItemViewTile))
             {
-                ViewMode = Alignment.Value0;
+                ViewMode = RemindersViewMode.Value0;
                 return;
             }
 
             if (e.Item.Name == nameof(barButtonItemViewGrid))
-                ViewMode = Alignment.Value1;
+                ViewMode = RemindersViewMode.Value1;
         }
 
         private void barButtonItemOrientation_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -368,7 +368,7 @@ namespace SeatingPlans
         }
 
         [XtraSerializableProperty, DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Alignment ViewMode
+        public RemindersViewMode ViewMode
         {
             get { return viewMode; }
             set
@@ -378,7 +378,7 @@ namespace SeatingPlans
                 {
                     // Tile mode enables the orientation button; grid mode disables it, because
                     // orientation applies only to tiles.
-                    case Alignment.Value0:
+                    case RemindersViewMode.Value0:
                         gridControl.MainView = tileView;
                         barButtonItemOrientation.Enabled = true;
                         // Copying the chosen item's caption and icon onto the drop-down button
@@ -386,7 +386,7 @@ namespace SeatingPlans
                         barButtonItemView.Caption = barButtonItemViewTile.Caption;
                         barButtonItemView.ImageOptions.SvgImage = barButtonItemViewTile.ImageOptions.SvgImage;
                         break;
-                    case Alignment.Value1:
+                    case RemindersViewMode.Value1:
                         gridControl.MainView = gridView;
                         barButtonItemOrientation.Enabled = false;
                         barButtonItemView.Caption = barButtonItemViewGrid.Caption;
