@@ -59,7 +59,7 @@ namespace SeatingPlans {
         /// Backing field for ViewMode; writing it directly would not swap gridControl.MainView or
         /// the menu items.
         /// </summary>
-        private ExportFormat viewMode;
+        private ClassEntriesViewMode viewMode;
 
         public ClassEntriesWidget() {
             InitializeComponent();
@@ -197,9 +197,9 @@ namespace SeatingPlans {
             bool iscell = false;
             if (e.Button == MouseButtons.Right) {
 
-                // ExportFormat.Value1 is the mode whose setter makes gridView the main view, so
+                // ClassEntriesViewMode.Value1 is the mode whose setter makes gridView the main view, so
                 // the hit test has to use gridView in that mode.
-                if (this.ViewMode == ExportFormat.Value1) {
+                if (this.ViewMode == ClassEntriesViewMode.Value1) {
                     DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hitInfo = gridView.CalcHitInfo(e.Location);
                     iscell = hitInfo.InRow;
                 } else {
@@ -739,9 +739,9 @@ namespace SeatingPlans {
         /// </summary>
         void barButtonItemView_ItemClick(object sender, ItemClickEventArgs e) {
             if (e.Item.Name == barButtonItemViewTile.Name) {
-                ViewMode = ExportFormat.Value0;
+                ViewMode = ClassEntriesViewMode.Value0;
             } else if (e.Item.Name == barButtonItemViewGrid.Name) {
-                ViewMode = ExportFormat.Value1;
+                ViewMode = ClassEntriesViewMode.Value1;
             }
         }
 
@@ -770,12 +770,12 @@ namespace SeatingPlans {
         /// field is set.
         /// </summary>
         [XtraSerializableProperty(), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public ExportFormat ViewMode {
+        public ClassEntriesViewMode ViewMode {
             get { return viewMode; }
             set {
                 viewMode = value;
                 switch (viewMode) {
-                    case ExportFormat.Value0:
+                    case ClassEntriesViewMode.Value0:
                         gridControl.MainView = tileView;
                         barButtonItemOrientation.Enabled = true;
                         barCheckItemAutoRowHeight.Enabled = false;
@@ -786,7 +786,7 @@ namespace SeatingPlans {
                         barButtonItemView.ImageOptions.SvgImage = barButtonItemViewTile.ImageOptions.SvgImage;
 
                         break;
-                    case ExportFormat.Value1:
+                    case ClassEntriesViewMode.Value1:
                         gridControl.MainView = gridView;
                         barButtonItemOrientation.Enabled = false;
                         barCheckItemAutoRowHeight.Enabled = true;
