@@ -52,7 +52,7 @@ namespace SeatingPlans
 		private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit repositoryItemDateEdit1;
 		private DevExpress.XtraBars.PopupMenu popupMenuView;
 		private global::ClassBook.Forms.ChecklistContext editValue;
-		private global::SeatingPlans.Visibility viewMode;
+		private global::SeatingPlans.ChecklistsViewMode viewMode;
 		private global::SeatingPlans.ReportKind controlOrientation;
 	}
 }

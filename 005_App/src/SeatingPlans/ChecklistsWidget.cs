@@ -114,7 +114,7 @@ namespace SeatingPlans
 			// four row commands only when the click lands on a grid row or a tile, then opening
 			// the shared menu at the cursor.
 			if (e.Button != MouseButtons.Right) return;
-			if (ViewMode == Visibility.Value1)
+			if (ViewMode == ChecklistsViewMode.Value1)
 				enabled = gridView.CalcHitInfo(e.Location).InRow;
 			else
 				enabled = tileView.CalcHitInfo(e.Location).InItem;
@@ -321,9 +321,9 @@ namespace SeatingPlans
 		{
 			// Any other item name leaves ViewMode unchanged.
 			if (e.Item.Name == "barButtonItemViewTile")
-				ViewMode = Visibility.Value0;
+				ViewMode = ChecklistsViewMode.Value0;
 			else if (e.Item.Name == "barButtonItemViewGrid")
-				ViewMode = Visibility.Value1;
+				ViewMode = ChecklistsViewMode.Value1;
 		}
 
 		private void barButtonItemOrientation_ItemClick(object sender, ItemClickEventArgs e)
@@ -338,7 +338,7 @@ namespace SeatingPlans
 
 		[XtraSerializableProperty]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public Visibility ViewMode
+		public ChecklistsViewMode ViewMode
 		{
 			get { return viewMode; }
 			set
@@ -349,13 +349,13 @@ namespace SeatingPlans
 				// copies the chosen entry's caption and image.
 				switch (viewMode)
 				{
-					case Visibility.Value0:
+					case ChecklistsViewMode.Value0:
 						gridControl.MainView = tileView;
 						this.barButtonItemOrientation.Enabled = true;
 						barButtonItemView.Caption = barButtonItemViewTile.Caption;
 						barButtonItemView.ImageOptions.SvgImage = barButtonItemViewTile.ImageOptions.SvgImage;
 						break;
-					case Visibility.Value1:
+					case ChecklistsViewMode.Value1:
 						gridControl.MainView = gridView;
 						this.barButtonItemOrientation.Enabled = false;
 						barButtonItemView.Caption = barButtonItemViewGrid.Caption;

@@ -1,6 +1,6 @@
 namespace SeatingPlans
 {
-    public enum Visibility
+    public enum ChecklistsViewMode
     {
         Value0,
         Value1
