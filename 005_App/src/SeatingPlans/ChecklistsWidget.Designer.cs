@@ -53,6 +53,6 @@ namespace SeatingPlans
 		private DevExpress.XtraBars.PopupMenu popupMenuView;
 		private global::ClassBook.Forms.ChecklistContext editValue;
 		private global::SeatingPlans.ChecklistsViewMode viewMode;
-		private global::SeatingPlans.ReportKind controlOrientation;
+		private global::SeatingPlans.TileOrientation controlOrientation;
 	}
 }

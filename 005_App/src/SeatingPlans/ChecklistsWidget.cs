@@ -88,7 +88,7 @@ namespace SeatingPlans
 
 		public bool IsHorizontalButtonChecked
 		{
-			get { return ControlOrientation == ReportKind.Value0; }
+			get { return ControlOrientation == TileOrientation.Value0; }
 		}
 		
 		private void initializeDataBindings()
@@ -330,10 +330,10 @@ namespace SeatingPlans
 		{
 			// The setter applies the toggled value to the tiles and raises
 			// ControlOrientationChanged.
-			if (ControlOrientation == ReportKind.Value0)
-				ControlOrientation = ReportKind.Value1;
+			if (ControlOrientation == TileOrientation.Value0)
+				ControlOrientation = TileOrientation.Value1;
 			else
-				ControlOrientation = ReportKind.Value0;
+				ControlOrientation = TileOrientation.Value0;
 		}
 
 		[XtraSerializableProperty]
@@ -404,7 +404,7 @@ namespace SeatingPlans
 		
 		[XtraSerializableProperty]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public ReportKind ControlOrientation
+		public TileOrientation ControlOrientation
 		{
 			get { return controlOrientation; }
 			set
@@ -412,10 +412,10 @@ namespace SeatingPlans
 				controlOrientation = value;
 				switch (controlOrientation)
 				{
-					case ReportKind.Value0:
+					case TileOrientation.Value0:
 						tileView.OptionsTiles.Orientation = System.Windows.Forms.Orientation.Horizontal;
 						break;
-					case ReportKind.Value1:
+					case TileOrientation.Value1:
 						tileView.OptionsTiles.Orientation = System.Windows.Forms.Orientation.Vertical;
 						break;
 					default:

@@ -49,7 +49,7 @@ namespace SeatingPlans {
         /// Backing field for ControlOrientation; only the property setter keeps tileView's
         /// orientation and the event in step, so assign through the property.
         /// </summary>
-        private ReportKind controlOrientation;
+        private TileOrientation controlOrientation;
         /// <summary>
         /// Null until EditValue is first assigned; the command handlers read ControllerManager,
         /// SelectedClassId and Classentries from it.
@@ -104,11 +104,11 @@ namespace SeatingPlans {
         }
 
         /// <summary>
-        /// True only for ReportKind.Value0, the value the ControlOrientation setter maps to
+        /// True only for TileOrientation.Value0, the value the ControlOrientation setter maps to
         /// horizontal tiles; bound to the orientation button's checked state.
         /// </summary>
         public bool IsHorizontalButtonChecked {
-            get { return this.ControlOrientation == ReportKind.Value0 ? true : false; }
+            get { return this.ControlOrientation == TileOrientation.Value0 ? true : false; }
         }
 
         /// <summary>
@@ -134,17 +134,17 @@ namespace SeatingPlans {
         /// Saved with the layout; Value0 gives horizontal tiles and Value1 vertical tiles.
         /// </summary>
         [XtraSerializableProperty(), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public ReportKind ControlOrientation {
+        public TileOrientation ControlOrientation {
             get { return controlOrientation; }
             set {
                 controlOrientation = value;
                 // Any other value throws ArgumentOutOfRangeException, after the field has already
                 // been set.
                 switch (controlOrientation) {
-                    case ReportKind.Value0:
+                    case TileOrientation.Value0:
                         this.tileView.OptionsTiles.Orientation = System.Windows.Forms.Orientation.Horizontal;
                         break;
-                    case ReportKind.Value1:
+                    case TileOrientation.Value1:
                         this.tileView.OptionsTiles.Orientation = System.Windows.Forms.Orientation.Vertical;
                         break;
                     default:
@@ -750,9 +750,9 @@ namespace SeatingPlans {
         /// inside the two values its setter accepts.
         /// </summary>
         void barButtonItemOrientation_ItemClick(object sender, ItemClickEventArgs e) {
-            ControlOrientation = ControlOrientation == ReportKind.Value0 ?
-                                 ReportKind.Value1 :
-                                 ReportKind.Value0;
+            ControlOrientation = ControlOrientation == TileOrientation.Value0 ?
+                                 TileOrientation.Value1 :
+                                 TileOrientation.Value0;
         }
 
         /// <summary>

@@ -47,7 +47,7 @@ namespace SeatingPlans
         /// Backing field for ControlOrientation; only the setter changes it, together with the tile
         /// orientation.
         /// </summary>
-        private ReportKind controlOrientation;
+        private TileOrientation controlOrientation;
         private System.ComponentModel.IContainer components;
 
         private DevExpress.XtraGrid.GridControl gridControl;
@@ -175,7 +175,7 @@ namespace SeatingPlans
         }
 
         [XtraSerializableProperty, DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public ReportKind ControlOrientation
+        public TileOrientation ControlOrientation
         {
             get { return controlOrientation; }
             set
@@ -185,10 +185,10 @@ namespace SeatingPlans
                 controlOrientation = value;
                 switch (controlOrientation)
                 {
-                    case ReportKind.Value0:
+                    case TileOrientation.Value0:
                         tileView.OptionsTiles.Orientation = Orientation.Horizontal;
                         break;
-                    case ReportKind.Value1:
+                    case TileOrientation.Value1:
                         tileView.OptionsTiles.Orientation = Orientation.Vertical;
                         break;
                     default:
@@ -202,7 +202,7 @@ namespace SeatingPlans
         /// <summary>
         /// True exactly when the orientation is Value0, which the setter maps to horizontal tiles.
         /// </summary>
-        public bool IsHorizontalButtonChecked => (ControlOrientation == ReportKind.Value0);
+        public bool IsHorizontalButtonChecked => (ControlOrientation == TileOrientation.Value0);
 
         [XtraSerializableProperty, DefaultValue(false)]
         public bool ShowToolbar
@@ -362,9 +362,9 @@ namespace SeatingPlans
         private void barButtonItemOrientation_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Toggles between the two values only. Any other current value becomes Value0.
-            ControlOrientation = (ControlOrientation == ReportKind.Value0
-                ? ReportKind.Value1
-                : ReportKind.Value0);
+            ControlOrientation = (ControlOrientation == TileOrientation.Value0
+                ? TileOrientation.Value1
+                : TileOrientation.Value0);
         }
 
         [XtraSerializableProperty, DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]

@@ -1,6 +1,6 @@
 namespace SeatingPlans
 {
-    public enum ReportKind
+    public enum TileOrientation
     {
         Value0,
         Value1

@@ -48,7 +48,7 @@ namespace SeatingPlans
         /// </summary>
         BindingSource bindingSource;
         SeriesViewMode viewMode;
-        ReportKind controlOrientation;
+        TileOrientation controlOrientation;
         /// <summary>
         /// Per-instance key for this control's Events list, keeping ControlOrientationChanged
         /// handlers apart from any other event stored there.
@@ -108,9 +108,9 @@ namespace SeatingPlans
 
         public bool IsHorizontalButtonChecked
         {
-            // True only for ReportKind.Value0, which the ControlOrientation setter maps to
+            // True only for TileOrientation.Value0, which the ControlOrientation setter maps to
             // horizontal tiles.
-            get { return (ControlOrientation == ReportKind.Value0); }
+            get { return (ControlOrientation == TileOrientation.Value0); }
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace SeatingPlans
         /// raised on every successful set, even when the value is unchanged.
         /// </summary>
         [XtraSerializableProperty(), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public ReportKind ControlOrientation
+        public TileOrientation ControlOrientation
         {
             get { return controlOrientation; }
             set
@@ -148,10 +148,10 @@ namespace SeatingPlans
                 controlOrientation = value;
 
                 switch(controlOrientation) {
-                    case ReportKind.Value0:
+                    case TileOrientation.Value0:
                         tileView.OptionsTiles.Orientation = Orientation.Horizontal;
                         break;
-                    case ReportKind.Value1:
+                    case TileOrientation.Value1:
                         tileView.OptionsTiles.Orientation = Orientation.Vertical;
                         break;
                     default:
@@ -397,7 +397,7 @@ namespace SeatingPlans
         private void barButtonItemOrientation_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Goes through the setter, so the tiles re-orient and the change event fires.
-            ControlOrientation = (ControlOrientation == ReportKind.Value0) ? ReportKind.Value1 : ReportKind.Value0;
+            ControlOrientation = (ControlOrientation == TileOrientation.Value0) ? TileOrientation.Value1 : TileOrientation.Value0;
         }
 
         #endregion
