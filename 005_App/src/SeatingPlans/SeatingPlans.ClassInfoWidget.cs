@@ -103,7 +103,7 @@ namespace SeatingPlans
         /// True exactly when the tiles flow horizontally, which matches the Value0 case of
         /// ControlOrientation.
         /// </summary>
-        public bool IsHorizontalButtonChecked => ControlOrientation == SortOrder.Value0;
+        public bool IsHorizontalButtonChecked => ControlOrientation == ClassInfoTileOrientation.Value0;
 
         #endregion
 
@@ -152,7 +152,7 @@ namespace SeatingPlans
 
         [XtraSerializableProperty,
          DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public SortOrder ControlOrientation
+        public ClassInfoTileOrientation ControlOrientation
         {
             get => controlOrientation;
             set
@@ -162,10 +162,10 @@ namespace SeatingPlans
                 // throws, but only after the field has already been assigned.
                 switch (controlOrientation)
                 {
-                    case SortOrder.Value0:
+                    case ClassInfoTileOrientation.Value0:
                         tileView1.OptionsTiles.Orientation = Orientation.Horizontal;
                         break;
-                    case SortOrder.Value1:
+                    case ClassInfoTileOrientation.Value1:
                         tileView1.OptionsTiles.Orientation = Orientation.Vertical;
                         break;
                     default:
@@ -409,7 +409,7 @@ namespace SeatingPlans
         {
             // Flips between the two orientations; the setter updates the tile layout and raises
             // ControlOrientationChanged.
-            ControlOrientation = ControlOrientation == SortOrder.Value0 ? SortOrder.Value1 : SortOrder.Value0;
+            ControlOrientation = ControlOrientation == ClassInfoTileOrientation.Value0 ? ClassInfoTileOrientation.Value1 : ClassInfoTileOrientation.Value0;
         }
 
         /// <summary>
@@ -532,7 +532,7 @@ namespace SeatingPlans
         /// while only the SelectedClass setter writes this field.
         /// </summary>
         private SchoolClass m_SelectedClass = null;
-        private SortOrder controlOrientation;
+        private ClassInfoTileOrientation controlOrientation;
 
         #endregion
 

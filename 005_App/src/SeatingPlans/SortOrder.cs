@@ -1,6 +1,6 @@
 namespace SeatingPlans
 {
-    public enum SortOrder
+    public enum ClassInfoTileOrientation
     {
         Value0,
         Value1
