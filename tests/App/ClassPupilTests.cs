@@ -104,10 +104,10 @@ namespace Tests.App
             {
                 SchoolClass c = newClass(db.Hub, "5a");
                 db.Context.SelectedClass = c;
-                db.Context.SelectedClassSortOrder = ErrorCode.ValueMinus12;
+                db.Context.SelectedClassSortOrder = PupilSortOrder.ValueMinus12;
 
                 Assert.Equal(c.Id, db.Hub.PreferenceController.LoadSelectedClassId());
-                Assert.Equal((int)ErrorCode.ValueMinus12, db.Hub.ClassController.GetById(c.Id).Sorting);
+                Assert.Equal((int)PupilSortOrder.ValueMinus12, db.Hub.ClassController.GetById(c.Id).Sorting);
             }
         }
 

@@ -33,7 +33,7 @@ namespace App.Grades {
         public static void ShowForClass(int classId, AppContext context, IWin32Window owner) {
             PupilCollection pupils = new PupilCollection(context.ControllerManager.PupilController.GetPupilsOfClass(classId).ToList(), context.ControllerManager.PictureController, context.ControllerManager.PreferenceController);
             SchoolClass schoolClass = context.ControllerManager.ClassController.GetClass(classId);
-            pupils.PupilSortOrder = (ErrorCode)schoolClass.Sorting;
+            pupils.PupilSortOrder = (PupilSortOrder)schoolClass.Sorting;
             using (NameLearningForm form = new NameLearningForm(pupils, context)) {
                 form.ShowDialog(owner);
             }

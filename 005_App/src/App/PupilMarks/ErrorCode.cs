@@ -1,6 +1,6 @@
 namespace App.PupilMarks
 {
-    public enum ErrorCode
+    public enum PupilSortOrder
     {
         ValueMinus1 = -1,
         ValueMinus2 = -2,

@@ -16,7 +16,7 @@ namespace App.PupilMarks
     public class PupilCollection : BindingList<Pupil2>
     {
         private readonly Dictionary<int, bool> checkedValues = new Dictionary<int, bool>();
-        private ErrorCode pupilSortOrder = ErrorCode.ValueMinus1;
+        private PupilSortOrder pupilSortOrder = PupilSortOrder.ValueMinus1;
 
         public PupilCollection(ImageHelper pictureController, PupilNameTypeFormatter preferenceController)
             : this(new List<Pupil2>(), pictureController, preferenceController)
@@ -35,13 +35,13 @@ namespace App.PupilMarks
         public PupilNameTypeFormatter PreferenceController { get; }
 
         /// <summary>The class's sort order; setting it re-sorts the list (-1: as loaded).</summary>
-        public ErrorCode PupilSortOrder
+        public PupilSortOrder PupilSortOrder
         {
             get { return pupilSortOrder; }
             set
             {
                 pupilSortOrder = value;
-                if (value == ErrorCode.ValueMinus1 || Count < 2)
+                if (value == PupilSortOrder.ValueMinus1 || Count < 2)
                 {
                     return;
                 }

@@ -27,7 +27,7 @@ namespace App.PupilMarks
         private FilterPeriodRange dateFilter;
         private IEnumerable<SubjectInfo> selectedSubjects = new List<SubjectInfo>();
         private SubjectInfo selectedSubject;
-        private StudentSortComparer pupilComparer = new StudentSortComparer(ErrorCode.ValueMinus1);
+        private StudentSortComparer pupilComparer = new StudentSortComparer(PupilSortOrder.ValueMinus1);
         private bool showPupilAge;
         private BindingList<PupilRowBase> panelsList = new BindingList<PupilRowBase>();
 

@@ -6,9 +6,9 @@ namespace App.PupilMarks
 {
     public class StudentSortComparer : IComparer<Pupil2> //Studenten Sortierung
     {
-        readonly ErrorCode sortOrder;
+        readonly PupilSortOrder sortOrder;
 
-        public StudentSortComparer(ErrorCode order)
+        public StudentSortComparer(PupilSortOrder order)
         {
             sortOrder = order;
         }
@@ -32,59 +32,59 @@ namespace App.PupilMarks
 
             switch (sortOrder)
             {
-                case ErrorCode.ValueMinus15:
+                case PupilSortOrder.ValueMinus15:
                     result = x.ClassId.CompareTo(y.ClassId);
                     break;
-                case ErrorCode.ValueMinus14:
+                case PupilSortOrder.ValueMinus14:
                     result = x.TextColor.CompareTo(y.TextColor);
                     break;
-                case ErrorCode.ValueMinus13:
+                case PupilSortOrder.ValueMinus13:
                     result = string.Compare(x.Reminder, y.Reminder, StringComparison.InvariantCulture);
                     if (result != 0) break;
                     result = string.Compare(x.LastName, y.LastName, StringComparison.InvariantCulture);
                     break;
-                case ErrorCode.ValueMinus12:
+                case PupilSortOrder.ValueMinus12:
                     result = x.Id.CompareTo(y.Id);
                     if (result == 0) //only if Ids are the same
                         result = string.Compare(x.LastName, y.LastName, StringComparison.InvariantCulture); //second by nachname
                     return result;
-                case ErrorCode.ValueMinus11:
+                case PupilSortOrder.ValueMinus11:
                     result = x.BackColorCode.CompareTo(y.BackColorCode);
                     break;
-                case ErrorCode.ValueMinus10:
+                case PupilSortOrder.ValueMinus10:
                     result = string.Compare(x.ClassListMarker, y.ClassListMarker, StringComparison.InvariantCulture);//marker
                     break;
-                case ErrorCode.ValueMinus9:
+                case PupilSortOrder.ValueMinus9:
                     result = string.Compare(x.BaseClassName, y.BaseClassName, StringComparison.InvariantCulture);
                     if (result != 0) break; //sort to class
                     result = string.Compare(x.LastName, y.LastName, StringComparison.InvariantCulture);
                     break;
-                case ErrorCode.ValueMinus8:
+                case PupilSortOrder.ValueMinus8:
                     return x.Birthday.CompareTo(y.Birthday);
-                case ErrorCode.ValueMinus7:
+                case PupilSortOrder.ValueMinus7:
                     result = x.Gender.CompareTo(y.Gender);
                     if (result != 0) break; //sort to gender
                     result = x.Birthday.CompareTo(y.Birthday);
                     break;
-                case ErrorCode.ValueMinus6:
+                case PupilSortOrder.ValueMinus6:
                     result = x.Sortindex.CompareTo(y.Sortindex);
                     break;
-                case ErrorCode.ValueMinus5:
+                case PupilSortOrder.ValueMinus5:
                     result = string.Compare(x.Note, y.Note, StringComparison.InvariantCulture);
                     if (result != 0) break; //sort to note
                     result = string.Compare(x.LastName, y.LastName, StringComparison.InvariantCulture);
                     break;
-                case ErrorCode.ValueMinus4:
+                case PupilSortOrder.ValueMinus4:
                     result = x.Gender.CompareTo(y.Gender);
                     if (result != 0) break; //sort to gender
                     result = string.Compare(x.FirstName, y.FirstName, StringComparison.InvariantCulture);
                     break;
-                case ErrorCode.ValueMinus3:
+                case PupilSortOrder.ValueMinus3:
                     result = x.Gender.CompareTo(y.Gender);
                     if (result != 0) break; //sort to gender
                     result = string.Compare(x.LastName, y.LastName, StringComparison.InvariantCulture);
                     break;
-                case ErrorCode.ValueMinus2:
+                case PupilSortOrder.ValueMinus2:
                     result = string.Compare(x.FirstName, y.FirstName, StringComparison.InvariantCulture);
                     break;
                 default: //sort to last name

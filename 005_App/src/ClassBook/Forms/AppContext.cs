@@ -934,19 +934,19 @@ namespace ClassBook.Forms {
         }
 
         /// <summary>
-        /// Reads the class's integer Sorting as ErrorCode and returns its -1 value when no class is
+        /// Reads the class's integer Sorting as PupilSortOrder and returns its -1 value when no class is
         /// selected. The setter saves only a real change for a selected class; for example, Sorting
         /// 2 set to 2 does nothing, while 2 set to 3 saves through UpdateSorting and re-sorts the
         /// lists.
         /// </summary>
-        public ErrorCode SelectedClassSortOrder {
+        public PupilSortOrder SelectedClassSortOrder {
             get {
                 var c = this.selectedClass;
 
                 if (c == null)
-                    return ErrorCode.ValueMinus1;
+                    return PupilSortOrder.ValueMinus1;
 
-                return (ErrorCode)c.Sorting;
+                return (PupilSortOrder)c.Sorting;
             }
             set {
                 if (this.selectedClass != null && this.selectedClass.Sorting != (int)value) {
@@ -985,9 +985,9 @@ namespace ClassBook.Forms {
         /// </summary>
         private void refreshSelectedClassSortOrder() {
             if (this.selectedClass != null) {
-                this.pupilGridWidgetControlDataSource.Pupils.PupilSortOrder =  (ErrorCode) this.selectedClass.Sorting;
-                this.pupilGradesOverviewControlDataSource.PupilComparer = new StudentSortComparer((ErrorCode) selectedClass.Sorting);
-                this.Pupils.PupilSortOrder =  (ErrorCode) this.selectedClass.Sorting;
+                this.pupilGridWidgetControlDataSource.Pupils.PupilSortOrder =  (PupilSortOrder) this.selectedClass.Sorting;
+                this.pupilGradesOverviewControlDataSource.PupilComparer = new StudentSortComparer((PupilSortOrder) selectedClass.Sorting);
+                this.Pupils.PupilSortOrder =  (PupilSortOrder) this.selectedClass.Sorting;
             }
         }
 

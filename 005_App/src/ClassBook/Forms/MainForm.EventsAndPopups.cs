@@ -223,7 +223,7 @@ namespace ClassBook.Forms
 
         private void handlePupilSortOrderEditItemEditValueChanged(object sender, EventArgs e)
         {
-            var hup = (ErrorCode)((BarEditItem)sender).EditValue;
+            var hup = (PupilSortOrder)((BarEditItem)sender).EditValue;
         }
 
         private void handleTimeperiodRemoved(object sender, EntityWithId<TimeperiodEntity> e)
@@ -278,37 +278,37 @@ namespace ClassBook.Forms
             BindingHelper.Bind(this, StringTable.SharedBindingName(), this.bindingSource, StringTable.SharedBindingName(), null);
         }
 
-        private static string getSortOrderDescription(ErrorCode sortOrder)
+        private static string getSortOrderDescription(PupilSortOrder sortOrder)
         {
             switch (sortOrder)
             {
-                case ErrorCode.ValueMinus15:
+                case PupilSortOrder.ValueMinus15:
                     return StringTable.SortOrderValueMinus15Description();
-                case ErrorCode.ValueMinus14:
+                case PupilSortOrder.ValueMinus14:
                     return StringTable.SortOrderValueMinus14Description();
-                case ErrorCode.ValueMinus13:
+                case PupilSortOrder.ValueMinus13:
                     return StringTable.SortOrderValueMinus13Description();
-                case ErrorCode.ValueMinus12:
+                case PupilSortOrder.ValueMinus12:
                     return StringTable.SortOrderValueMinus12Description();
-                case ErrorCode.ValueMinus11:
+                case PupilSortOrder.ValueMinus11:
                     return StringTable.SortOrderValueMinus11Description();
-                case ErrorCode.ValueMinus10:
+                case PupilSortOrder.ValueMinus10:
                     return StringTable.SortOrderValueMinus10Description();
-                case ErrorCode.ValueMinus9:
+                case PupilSortOrder.ValueMinus9:
                     return StringTable.SortOrderValueMinus9Description();
-                case ErrorCode.ValueMinus8:
+                case PupilSortOrder.ValueMinus8:
                     return StringTable.SortOrderValueMinus8Description();
-                case ErrorCode.ValueMinus7:
+                case PupilSortOrder.ValueMinus7:
                     return StringTable.SortOrderValueMinus7Description();
-                case ErrorCode.ValueMinus6:
+                case PupilSortOrder.ValueMinus6:
                     return StringTable.SortOrderValueMinus6Description();
-                case ErrorCode.ValueMinus5:
+                case PupilSortOrder.ValueMinus5:
                     return StringTable.SortOrderValueMinus5Description();
-                case ErrorCode.ValueMinus4:
+                case PupilSortOrder.ValueMinus4:
                     return StringTable.SortOrderValueMinus4Description();
-                case ErrorCode.ValueMinus3:
+                case PupilSortOrder.ValueMinus3:
                     return StringTable.SortOrderValueMinus3Description();
-                case ErrorCode.ValueMinus2:
+                case PupilSortOrder.ValueMinus2:
                     return StringTable.SortOrderValueMinus2Description();
                 default:
                     return StringTable.SortOrderValueMinus1Description();
@@ -340,10 +340,10 @@ namespace ClassBook.Forms
 
         private void initPupilSortPopup()
         {
-            this.repoItemPupilSortOrderImageComboBox.Items.AddEnum(typeof(ErrorCode));
+            this.repoItemPupilSortOrderImageComboBox.Items.AddEnum(typeof(PupilSortOrder));
             this.pupilSortPopupMenu.AddItems(
-                Enum.GetValues(typeof(ErrorCode))
-                .OfType<ErrorCode>()
+                Enum.GetValues(typeof(PupilSortOrder))
+                .OfType<PupilSortOrder>()
                 .OrderByDescending(e => e)
                 .Select(sortOrder =>
                 {
@@ -457,7 +457,7 @@ namespace ClassBook.Forms
 
         private void pupilSortButton_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.SelectedClassPupilSortOrder = (ErrorCode)e.Item.Tag;
+            this.SelectedClassPupilSortOrder = (PupilSortOrder)e.Item.Tag;
         }
 
         private void pupilNameTypeButton_ItemClick(object sender, ItemClickEventArgs e)

@@ -57,9 +57,9 @@ namespace ClassBook.Forms
         private AppContext editValue;
         private ClassViewType lastClassViewType;
         private bool lockDocking;
-        private ErrorCode selectedClassPupilSortOrder;
+        private PupilSortOrder selectedClassPupilSortOrder;
         private Layer selectedPupilNameType;
-        private ErrorCode activePupilSortOrder;
+        private PupilSortOrder activePupilSortOrder;
 
         private readonly string workspaceName = StringTable.GetWorkspaceName();
 
@@ -459,7 +459,7 @@ namespace ClassBook.Forms
             }
         }
 
-        private void createSortOrderTooltip(ErrorCode enumPupilSortOrder)
+        private void createSortOrderTooltip(PupilSortOrder enumPupilSortOrder)
         {
             var tooltip = new SuperToolTip();
             var setupArgs = new SuperToolTipSetupArgs();
@@ -471,7 +471,7 @@ namespace ClassBook.Forms
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [Bindable(true, BindingDirection.TwoWay)]
-        public ErrorCode SelectedClassPupilSortOrder {
+        public PupilSortOrder SelectedClassPupilSortOrder {
             get {
                 return selectedClassPupilSortOrder;
             }
@@ -485,11 +485,11 @@ namespace ClassBook.Forms
                 createSortOrderTooltip(selectedClassPupilSortOrder);
 
                 foreach (BarItemLink barItemLink in pupilSortPopupMenu.ItemLinks) {
-                    ErrorCode enumPupilSortOrder;
+                    PupilSortOrder enumPupilSortOrder;
 
                     object tag = barItemLink.Item?.Tag;
-                    if (tag is ErrorCode) {
-                        enumPupilSortOrder = (ErrorCode)tag;
+                    if (tag is PupilSortOrder) {
+                        enumPupilSortOrder = (PupilSortOrder)tag;
                         if (barItemLink is BarButtonItemLink barButtonLink) {
                             if (enumPupilSortOrder == value) {
                                 barButtonLink.Item.Down = true;
