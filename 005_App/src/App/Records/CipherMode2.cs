@@ -1,6 +1,6 @@
 namespace App.Records
 {
-    public enum CipherMode2
+    public enum BlockCipherMode
     {
         Value0,
         Value1,

@@ -20,13 +20,13 @@ namespace App.Records
         }
 
         /// <summary>Compression.Value1 gives AES under the key (or the session password); any other kind stores values as they are.</summary>
-        public IEncryptionService OpenStore(CipherMode2 format, Compression encryptionType, string secretKey = null)
+        public IEncryptionService OpenStore(BlockCipherMode format, Compression encryptionType, string secretKey = null)
         {
             if (encryptionType != Compression.Value1)
             {
                 return new PlainCipher();
             }
-            CipherMode mode = format == CipherMode2.Value0 ? CipherMode.ECB : format == CipherMode2.Value2 ? CipherMode.CFB : CipherMode.CBC;
+            CipherMode mode = format == BlockCipherMode.Value0 ? CipherMode.ECB : format == BlockCipherMode.Value2 ? CipherMode.CFB : CipherMode.CBC;
             return new AesCipher(secretKey ?? password, mode);
         }
 
