@@ -2,8 +2,8 @@ namespace App.Records
 {
     public enum BlockCipherMode
     {
-        Value0,
-        Value1,
-        Value2
+        Ecb,
+        Cbc,
+        Cfb
     }
 }

@@ -26,7 +26,7 @@ namespace App.Records
             {
                 return new PlainCipher();
             }
-            CipherMode mode = format == BlockCipherMode.Value0 ? CipherMode.ECB : format == BlockCipherMode.Value2 ? CipherMode.CFB : CipherMode.CBC;
+            CipherMode mode = format == BlockCipherMode.Ecb ? CipherMode.ECB : format == BlockCipherMode.Cfb ? CipherMode.CFB : CipherMode.CBC;
             return new AesCipher(secretKey ?? password, mode);
         }
 

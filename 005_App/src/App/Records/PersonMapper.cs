@@ -39,7 +39,7 @@ namespace App.Records {
         
         protected override Contact CreateEntity(PersonRow aa) {
             Compression ab = ((Compression)(aa.pn_e));
-            IEncryptionService ac = Result.CryptoProvider.OpenStore(BlockCipherMode.Value1, ab, null);
+            IEncryptionService ac = Result.CryptoProvider.OpenStore(BlockCipherMode.Cbc, ab, null);
             return new Contact {
                     Id = aa._id, 
                     Lastname = ac.EncryptText(aa.lastname), 

@@ -64,7 +64,7 @@ namespace App.Records
 
         protected override void CopyEntityToRow(Pupil2 pupil, PupilMapping row)
         {
-            IEncryptionService crypto = Result.CryptoProvider.OpenStore(BlockCipherMode.Value1, pupil.EncryptionMode, null);
+            IEncryptionService crypto = Result.CryptoProvider.OpenStore(BlockCipherMode.Cbc, pupil.EncryptionMode, null);
             row._id = pupil.Id;
             row.lastname = crypto.DecryptText(pupil.LastName);
             row.firstname = crypto.DecryptText(pupil.FirstName);
@@ -109,7 +109,7 @@ namespace App.Records
                 return null;
             }
             Compression mode = (Compression)row.p_e;
-            IEncryptionService crypto = Result.CryptoProvider.OpenStore(BlockCipherMode.Value1, mode, null);
+            IEncryptionService crypto = Result.CryptoProvider.OpenStore(BlockCipherMode.Cbc, mode, null);
             Pupil2 pupil = new Pupil2
             {
                 Id = row._id,

@@ -38,7 +38,7 @@ namespace App.Records {
         }
         protected override UserAttachment CreateEntity(App.Pupils.UserAttachmentRow row) {
             Compression encryptionMode = (Compression)row.uat_e;
-            IEncryptionService cryptographicService = Result.CryptoProvider.OpenStore(BlockCipherMode.Value1, encryptionMode, null);
+            IEncryptionService cryptographicService = Result.CryptoProvider.OpenStore(BlockCipherMode.Cbc, encryptionMode, null);
             return new UserAttachment {
                 Id = row._id,
                 AttachmentId = row.uat_id,
