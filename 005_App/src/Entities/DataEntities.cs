@@ -84,7 +84,7 @@ namespace Entities
         public string Pn_ph3 { get; set; }
         public DateTime Pn_lc { get; set; }
         public int Pn_ri { get; set; }
-        public Compression EncryptionMode { get; set; }
+        public EncryptionKind EncryptionMode { get; set; }
 
         /// <summary>True while no name, address or phone field holds text.</summary>
         public bool IsClean()

@@ -246,7 +246,7 @@ namespace Entities
                 this.OnPropertyChanged(StringTable.Data_CustomTextId());
             }
         }
-        public Compression EncryptionMode {
+        public EncryptionKind EncryptionMode {
             get {
                 return encryptionMode;
             }
@@ -807,7 +807,7 @@ namespace Entities
         int _pupil_role;
         int activeNoteScheme;
         AppSession databaseResult;
-        Compression encryptionMode;
+        EncryptionKind encryptionMode;
         int id;
         float p_h;
         float p_w;
@@ -831,7 +831,7 @@ namespace Entities
         int savedCustomId;
         string savedCustomTextId;
         AppSession savedDatabaseResult;
-        Compression savedEncryptionMode;
+        EncryptionKind savedEncryptionMode;
         string savedFirstName;
         int savedGender;
         int savedId;

@@ -11,9 +11,9 @@ namespace Entities
     [EntityTableAttribute(Type = typeof(UserAttachmentRow))]
     public class UserAttachment : EditableBase, IIdentified, ISeriesSource<UserAttachment>, IExporter, IValueProvider, IProducer<UserAttachment>
     {
-        private Compression encryptionMode;
+        private EncryptionKind encryptionMode;
         private int id;
-        private Compression savedEncryptionMode;
+        private EncryptionKind savedEncryptionMode;
         private int savedId;
         private int savedUat_a;
         private string savedUat_afn;
@@ -27,7 +27,7 @@ namespace Entities
         private int uat_a;
         private Quality uat_t;
 
-        public Compression EncryptionMode
+        public EncryptionKind EncryptionMode
         {
             get
             {

@@ -24,9 +24,9 @@ namespace App.Records
             this.mode = mode;
         }
 
-        public Compression GetKind()
+        public EncryptionKind GetKind()
         {
-            return Compression.Value1;
+            return EncryptionKind.Value1;
         }
 
         public string EncryptText(string text)

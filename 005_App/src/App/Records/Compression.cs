@@ -1,6 +1,6 @@
 namespace App.Records
 {
-    public enum Compression
+    public enum EncryptionKind
     {
         ValueMinus1 = -1,
         Value0,

@@ -4,7 +4,7 @@ namespace App.Records
 {
     public interface IEncryptionService
     {
-        Compression GetKind();
+        EncryptionKind GetKind();
 
         string EncryptText(string text);
 

@@ -4,7 +4,7 @@ namespace App.Records
 {
     public interface IImageStore
     {
-        IEncryptionService OpenStore(BlockCipherMode format, Compression encryptionType, string secretKey = null);
+        IEncryptionService OpenStore(BlockCipherMode format, EncryptionKind encryptionType, string secretKey = null);
 
         byte[] EncodeImage(byte[] content, string extension);
 

@@ -38,7 +38,7 @@ namespace App.Records {
         }
         
         protected override Contact CreateEntity(PersonRow aa) {
-            Compression ab = ((Compression)(aa.pn_e));
+            EncryptionKind ab = ((EncryptionKind)(aa.pn_e));
             IEncryptionService ac = Result.CryptoProvider.OpenStore(BlockCipherMode.Cbc, ab, null);
             return new Contact {
                     Id = aa._id, 

@@ -3,13 +3,13 @@ using System.IO;
 namespace App.Records
 {
     /// <summary>
-    /// The encryption service of Compression.Value0: values are stored as they are.
+    /// The encryption service of EncryptionKind.Value0: values are stored as they are.
     /// </summary>
     public class PlainCipher : IEncryptionService
     {
-        public Compression GetKind()
+        public EncryptionKind GetKind()
         {
-            return Compression.Value0;
+            return EncryptionKind.Value0;
         }
 
         public string EncryptText(string text)

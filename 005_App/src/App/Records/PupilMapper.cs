@@ -108,7 +108,7 @@ namespace App.Records
             {
                 return null;
             }
-            Compression mode = (Compression)row.p_e;
+            EncryptionKind mode = (EncryptionKind)row.p_e;
             IEncryptionService crypto = Result.CryptoProvider.OpenStore(BlockCipherMode.Cbc, mode, null);
             Pupil2 pupil = new Pupil2
             {

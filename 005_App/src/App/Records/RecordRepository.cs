@@ -37,7 +37,7 @@ namespace App.Records {
             row.uat_lt = (int) entity.LookupType;
         }
         protected override UserAttachment CreateEntity(App.Pupils.UserAttachmentRow row) {
-            Compression encryptionMode = (Compression)row.uat_e;
+            EncryptionKind encryptionMode = (EncryptionKind)row.uat_e;
             IEncryptionService cryptographicService = Result.CryptoProvider.OpenStore(BlockCipherMode.Cbc, encryptionMode, null);
             return new UserAttachment {
                 Id = row._id,
