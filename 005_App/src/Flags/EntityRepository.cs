@@ -25,7 +25,7 @@ namespace Flags
 		{
 			databaseResult = database;
 
-			cryptEngine = database.CryptoProvider.OpenStore(BlockCipherMode.Cbc, EncryptionKind.Value0, null);
+			cryptEngine = database.CryptoProvider.OpenStore(BlockCipherMode.Cbc, EncryptionKind.Plain, null);
 		}
 
 		#endregion

@@ -26,7 +26,7 @@ namespace App.Records
 
         public EncryptionKind GetKind()
         {
-            return EncryptionKind.Value1;
+            return EncryptionKind.Aes;
         }
 
         public string EncryptText(string text)

@@ -3,7 +3,7 @@ namespace App.Records
     public enum EncryptionKind
     {
         ValueMinus1 = -1,
-        Value0,
-        Value1
+        Plain,
+        Aes
     }
 }

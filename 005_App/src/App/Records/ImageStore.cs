@@ -19,10 +19,10 @@ namespace App.Records
             this.password = password ?? string.Empty;
         }
 
-        /// <summary>EncryptionKind.Value1 gives AES under the key (or the session password); any other kind stores values as they are.</summary>
+        /// <summary>EncryptionKind.Aes gives AES under the key (or the session password); any other kind stores values as they are.</summary>
         public IEncryptionService OpenStore(BlockCipherMode format, EncryptionKind encryptionType, string secretKey = null)
         {
-            if (encryptionType != EncryptionKind.Value1)
+            if (encryptionType != EncryptionKind.Aes)
             {
                 return new PlainCipher();
             }

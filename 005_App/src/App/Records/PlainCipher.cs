@@ -3,13 +3,13 @@ using System.IO;
 namespace App.Records
 {
     /// <summary>
-    /// The encryption service of EncryptionKind.Value0: values are stored as they are.
+    /// The encryption service of EncryptionKind.Plain: values are stored as they are.
     /// </summary>
     public class PlainCipher : IEncryptionService
     {
         public EncryptionKind GetKind()
         {
-            return EncryptionKind.Value0;
+            return EncryptionKind.Plain;
         }
 
         public string EncryptText(string text)

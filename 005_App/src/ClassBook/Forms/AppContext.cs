@@ -449,7 +449,7 @@ namespace ClassBook.Forms {
             // The image container is rewritten only when the images folder exists and IsOutdated
             // reports the container as stale, so an unchanged image set is not written again.
             if (Directory.Exists(session.Paths.EncryptedImagesPath) &&
-                ImageContainer.IsOutdated(session.CryptoProvider.OpenStore(BlockCipherMode.Ecb, EncryptionKind.Value0, null), session.ImageContainerFileName, session.Paths.EncryptedImagesPath)) {
+                ImageContainer.IsOutdated(session.CryptoProvider.OpenStore(BlockCipherMode.Ecb, EncryptionKind.Plain, null), session.ImageContainerFileName, session.Paths.EncryptedImagesPath)) {
                 ImageContainer.Write(session.CryptoProvider, session.ImageContainerFileName, session.Paths.EncryptedImagesPath, password);
             }
 
