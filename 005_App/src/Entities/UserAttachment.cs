@@ -20,7 +20,7 @@ namespace Entities
         private DateTime savedUat_d;
         private int savedUat_id;
         private DateTime savedUat_lc;
-        private Orientation2 savedUat_lt;
+        private AttachmentLookupType savedUat_lt;
         private string savedUat_n;
         private string savedUat_r;
         private Quality savedUat_t;
@@ -99,7 +99,7 @@ namespace Entities
                 return uat_lc;
             }
         }
-        public Orientation2 LookupType
+        public AttachmentLookupType LookupType
         {
             set
             {
@@ -294,7 +294,7 @@ namespace Entities
         private System.DateTime uat_d = DateTime.MinValue;
         private int uat_id = -1;
         private System.DateTime uat_lc = DateTime.MinValue;
-        private Orientation2 uat_lt = Orientation2.ValueMinus1;
+        private AttachmentLookupType uat_lt = AttachmentLookupType.ValueMinus1;
         private string uat_n = string.Empty;
         private string uat_r = string.Empty;
     }

@@ -1,6 +1,6 @@
 namespace App.Records
 {
-    public enum Orientation2
+    public enum AttachmentLookupType
     {
         ValueMinus1 = -1,
         Value0,

@@ -50,7 +50,7 @@ namespace App.Records {
                 Date = row.uat_d,
                 LastChanged = row.uat_lc,
                 EncryptionMode = encryptionMode,
-                LookupType = (Orientation2) row.uat_lt
+                LookupType = (AttachmentLookupType) row.uat_lt
             };
         }
 
