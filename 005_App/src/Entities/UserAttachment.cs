@@ -23,9 +23,9 @@ namespace Entities
         private AttachmentLookupType savedUat_lt;
         private string savedUat_n;
         private string savedUat_r;
-        private Quality savedUat_t;
+        private AttachmentOwnerType savedUat_t;
         private int uat_a;
-        private Quality uat_t;
+        private AttachmentOwnerType uat_t;
 
         public EncryptionKind EncryptionMode
         {
@@ -135,7 +135,7 @@ namespace Entities
                 return uat_r;
             }
         }
-        public Quality AttachmentType
+        public AttachmentOwnerType AttachmentType
         {
             set
             {

@@ -161,7 +161,7 @@ namespace App.Classroom {
 			uatUsercontrol.CreateUserAttachmentFunc = () => new UserAttachment() {
 				Id = -1,
 				Access = dataSource.Id,
-				AttachmentType = Quality.Value3,
+				AttachmentType = AttachmentOwnerType.Value3,
 				Date = DateTime.Now
 			};
 			// The control gets the view model's own attachment collection, so its adds and removes

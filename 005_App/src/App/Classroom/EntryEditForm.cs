@@ -125,7 +125,7 @@ namespace App.Classroom
       {
         Id = -1,
         Access = dataSource.EntryId,
-        AttachmentType = Quality.Value1,
+        AttachmentType = AttachmentOwnerType.Value1,
         Date = DateTime.Now
       }));
       int num = 0;

@@ -155,7 +155,7 @@ namespace App.Classroom
             uatUsercontrol.CreateUserAttachmentFunc = new Func<UserAttachment>(() =>
             {
                 var mUAT = dataSource.ControllerManager.CreateEntity<UserAttachment>();
-                mUAT.AttachmentType = Quality.Value2;
+                mUAT.AttachmentType = AttachmentOwnerType.Value2;
                 mUAT.Date = DateTime.Now;
 
 

@@ -1,6 +1,6 @@
 namespace App.Records
 {
-    public enum Quality
+    public enum AttachmentOwnerType
     {
         Value0,
         Value1,
