@@ -50,7 +50,7 @@ namespace Tests.App
                 editor.CreateReminder = true;
                 editor.ReminderTargetDate = DateTime.Today.AddDays(2);
                 // An attachment made by the dialog's AttachmentControl (CreateUserAttachmentFunc).
-                editor.Attachments.Add(new UserAttachment { Id = -1, AttachmentType = AttachmentOwnerType.Value2, Name = "brief.pdf", Date = DateTime.Now });
+                editor.Attachments.Add(new UserAttachment { Id = -1, AttachmentType = AttachmentOwnerType.PupilEntry, Name = "brief.pdf", Date = DateTime.Now });
                 editor.SaveEntry(entry, true);
                 db.Hub.EntryController.Add(entry);
                 editor.SyncAttachments(entry, true);

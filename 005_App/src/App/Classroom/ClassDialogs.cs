@@ -161,7 +161,7 @@ namespace App.Classroom {
 			uatUsercontrol.CreateUserAttachmentFunc = () => new UserAttachment() {
 				Id = -1,
 				Access = dataSource.Id,
-				AttachmentType = AttachmentOwnerType.Value3,
+				AttachmentType = AttachmentOwnerType.SchoolClass,
 				Date = DateTime.Now
 			};
 			// The control gets the view model's own attachment collection, so its adds and removes

@@ -125,7 +125,7 @@ namespace App.Classroom
       {
         Id = -1,
         Access = dataSource.EntryId,
-        AttachmentType = AttachmentOwnerType.Value1,
+        AttachmentType = AttachmentOwnerType.ClassEntry,
         Date = DateTime.Now
       }));
       int num = 0;

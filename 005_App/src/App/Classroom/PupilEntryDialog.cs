@@ -155,7 +155,7 @@ namespace App.Classroom
             uatUsercontrol.CreateUserAttachmentFunc = new Func<UserAttachment>(() =>
             {
                 var mUAT = dataSource.ControllerManager.CreateEntity<UserAttachment>();
-                mUAT.AttachmentType = AttachmentOwnerType.Value2;
+                mUAT.AttachmentType = AttachmentOwnerType.PupilEntry;
                 mUAT.Date = DateTime.Now;
 
 

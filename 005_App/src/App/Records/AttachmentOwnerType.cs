@@ -2,10 +2,10 @@ namespace App.Records
 {
     public enum AttachmentOwnerType
     {
-        Value0,
-        Value1,
-        Value2,
-        Value3,
+        Pupil,
+        ClassEntry,
+        PupilEntry,
+        SchoolClass,
         Value4
     }
 }

@@ -11,17 +11,17 @@ namespace App.Records {
         }
 
         public IEnumerable<UserAttachment> Delete2222222222222222222(int pupilId) {
-            return FindAll(row => row.uat_t == (int) AttachmentOwnerType.Value0 && row.uat_a == pupilId);
+            return FindAll(row => row.uat_t == (int) AttachmentOwnerType.Pupil && row.uat_a == pupilId);
         }
         public IEnumerable<UserAttachment> Save(int schoolclassId) {
-            return FindAll(row => row.uat_t == (int) AttachmentOwnerType.Value3 && row.uat_a == schoolclassId);
+            return FindAll(row => row.uat_t == (int) AttachmentOwnerType.SchoolClass && row.uat_a == schoolclassId);
         }
         public IEnumerable<UserAttachment> FindByEntryId(int entryId) {
-            return FindAll(row => row.uat_t == (int) AttachmentOwnerType.Value1 && row.uat_a == entryId);
+            return FindAll(row => row.uat_t == (int) AttachmentOwnerType.ClassEntry && row.uat_a == entryId);
         }
 
         public IEnumerable<UserAttachment> FindByAltEntryId(int entryId) {
-            return FindAll(row => row.uat_t == (int) AttachmentOwnerType.Value2 && row.uat_a == entryId);
+            return FindAll(row => row.uat_t == (int) AttachmentOwnerType.PupilEntry && row.uat_a == entryId);
         }
         protected override void CopyEntityToRow(UserAttachment entity, App.Pupils.UserAttachmentRow row) {
             row._id = entity.Id;
