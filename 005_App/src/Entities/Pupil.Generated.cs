@@ -528,7 +528,7 @@ namespace Entities
                 this.OnPropertyChanged(StringTable.GetString159());
             }
         }
-        public Position Visibility {
+        public PupilVisibility Visibility {
             get {
                 return visibility;
             }
@@ -815,7 +815,7 @@ namespace Entities
         int sortindex;
         int status;
         float value;
-        Position visibility;
+        PupilVisibility visibility;
         int saved_languageSeriesId;
         int savedActiveNoteScheme;
         int savedBackColor;
@@ -853,7 +853,7 @@ namespace Entities
         int savedTextColor;
         string savedTraining;
         float savedValue;
-        Position savedVisibility;
+        PupilVisibility savedVisibility;
         int _languageSeriesId = -1;
         int _p_cstmid = -1;
         string _p_cstmn = string.Empty;

@@ -43,9 +43,9 @@ namespace App.Classroom {
             genderComboBoxEdit.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(Selriro.Resources.TextResources.GenderMale, 0, -1));
             genderComboBoxEdit.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(Selriro.Resources.TextResources.GenderFemale, 1, -1));
             genderComboBoxEdit.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(Selriro.Resources.TextResources.GenderNeutral, 2, -1));
-            visibilityComboBoxEdit.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(Selriro.Resources.TextResources.VisibilityAlways, global::App.Records.Position.Value0, -1));
-            visibilityComboBoxEdit.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(Selriro.Resources.TextResources.VisibilityList, global::App.Records.Position.Value1, -1));
-            visibilityComboBoxEdit.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(Selriro.Resources.TextResources.VisibilityListAndOverview, global::App.Records.Position.Value2, -1));
+            visibilityComboBoxEdit.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(Selriro.Resources.TextResources.VisibilityAlways, global::App.Records.PupilVisibility.Value0, -1));
+            visibilityComboBoxEdit.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(Selriro.Resources.TextResources.VisibilityList, global::App.Records.PupilVisibility.Value1, -1));
+            visibilityComboBoxEdit.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(Selriro.Resources.TextResources.VisibilityListAndOverview, global::App.Records.PupilVisibility.Value2, -1));
         }
 
         /// <summary>

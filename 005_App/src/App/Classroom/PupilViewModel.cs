@@ -77,7 +77,7 @@ namespace App.Classroom
         public int TextColor { get => Pupil.TextColor; set => Pupil.TextColor = value; }
         public string Training { get => Pupil.Training; set => Pupil.Training = value; }
         public float Value { get => Pupil.Value; set => Pupil.Value = value; }
-        public Position Visibility { get => Pupil.Visibility; set => Pupil.Visibility = value; }
+        public PupilVisibility Visibility { get => Pupil.Visibility; set => Pupil.Visibility = value; }
 
         /// <summary>
         /// Handlers are attached to the wrapped record's event, so notifications come only from

@@ -1,6 +1,6 @@
 namespace App.Records
 {
-    public enum Position
+    public enum PupilVisibility
     {
         Value0,
         Value1,

@@ -130,7 +130,7 @@ namespace App.Records
                 ContactId3 = row.p_c3_id,
                 CustomId = row.p_cstmid,
                 CustomTextId = crypto.EncryptText(row.p_cstmn),
-                Visibility = (Position)row.p_vis,
+                Visibility = (PupilVisibility)row.p_vis,
                 TextColor = row.p_tco,
                 BackColorCode = row.p_bco,
                 ClassListMarker = crypto.EncryptText(row.p_f),
