@@ -16,9 +16,9 @@ namespace App.Grades
         private readonly ControllerHub hub;
         private readonly CategoryViewModel model;
         private readonly BindingList<Category> kinds;
-        private readonly ThemeKind kind;
+        private readonly CategoryKind kind;
 
-        public EntryKindsForm(ControllerHub hub, string caption, BindingList<Category> kinds, ThemeKind kind) : base(caption)
+        public EntryKindsForm(ControllerHub hub, string caption, BindingList<Category> kinds, CategoryKind kind) : base(caption)
         {
             this.hub = hub;
             this.kinds = kinds;

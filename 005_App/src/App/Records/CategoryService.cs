@@ -99,15 +99,15 @@ namespace App.Records
                 SpacingBefore = record.cat_spb
             };
         }
-        public IEnumerable<Entities.Category> Delete2222222222222222222(ThemeKind classEntryCategory)
+        public IEnumerable<Entities.Category> Delete2222222222222222222(CategoryKind classEntryCategory)
         {
             return base.FindAll(_m => _m.type == (int)classEntryCategory);
         }
-        public IEnumerable<Entities.Category> Save(ThemeKind classEntryCategory)
+        public IEnumerable<Entities.Category> Save(CategoryKind classEntryCategory)
         {
             return base.FindAll(_m => _m.type == (int)classEntryCategory && _m.option3 == 1);
         }
-        public IEnumerable<Entities.Category> GetByClassEntryFlag(ThemeKind classEntryCategory)
+        public IEnumerable<Entities.Category> GetByClassEntryFlag(CategoryKind classEntryCategory)
         {
             return base.FindAll(_m => _m.type == (int)classEntryCategory && _m.cat_on_fi == 1);
         }
@@ -140,13 +140,13 @@ namespace App.Records
         public Entities.Category FindById(int id) => Delete2222222222222222222(id);
         public Entities.Category GetById(int id) => Delete2222222222222222222(id);
         public Entities.Category GetSubCategoryById(int id) => Delete2222222222222222222(id);
-        public IEnumerable<Entities.Category> A(ThemeKind kind) => Delete2222222222222222222(kind);
-        public IEnumerable<Entities.Category> GetByKind(ThemeKind kind) => Delete2222222222222222222(kind);
-        public IEnumerable<Entities.Category> GetCategories(ThemeKind kind) => Delete2222222222222222222(kind);
-        public IEnumerable<Entities.Category> GetCategoriesByType(ThemeKind kind) => Delete2222222222222222222(kind);
-        public IEnumerable<Entities.Category> GetCategoriesByOption(ThemeKind kind) => Save(kind);
+        public IEnumerable<Entities.Category> A(CategoryKind kind) => Delete2222222222222222222(kind);
+        public IEnumerable<Entities.Category> GetByKind(CategoryKind kind) => Delete2222222222222222222(kind);
+        public IEnumerable<Entities.Category> GetCategories(CategoryKind kind) => Delete2222222222222222222(kind);
+        public IEnumerable<Entities.Category> GetCategoriesByType(CategoryKind kind) => Delete2222222222222222222(kind);
+        public IEnumerable<Entities.Category> GetCategoriesByOption(CategoryKind kind) => Save(kind);
         public IEnumerable<Entities.Category> GetCategories() => GetAll();
-        public IEnumerable<Entities.Category> GetAll(ThemeKind kind) => Delete2222222222222222222(kind);
+        public IEnumerable<Entities.Category> GetAll(CategoryKind kind) => Delete2222222222222222222(kind);
         public IEnumerable<Entities.Category> B(int subjectId) => GetTopCategories(subjectId);
         public IEnumerable<Entities.Category> b(int mainCategoryId) => GetCategoriesByMainCategory(mainCategoryId);
     }

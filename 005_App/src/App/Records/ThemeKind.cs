@@ -2,7 +2,7 @@ using SeatingPlans;
 
 namespace App.Records
 {
-    public enum ThemeKind
+    public enum CategoryKind
     {
         Value0,
         Value1,

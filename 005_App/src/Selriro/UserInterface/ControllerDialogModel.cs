@@ -1,5 +1,5 @@
 /*
- * The categories of one kind (ThemeKind value: 1 marks, 2 pupil entries, 3 class entries) as the
+ * The categories of one kind (CategoryKind value: 1 marks, 2 pupil entries, 3 class entries) as the
  * ControllerDialog edits them: a working list of names; SaveTo writes new, renamed and removed
  * categories back through the hub's CategoryController.
  */
@@ -25,7 +25,7 @@ namespace Selriro.UserInterface
 
         public static ControllerDialogModel CreateFor(ControllerHub controllerManager, int kind)
         {
-            return new ControllerDialogModel(controllerManager.CategoryController.GetCategoriesByType((ThemeKind)kind).ToList());
+            return new ControllerDialogModel(controllerManager.CategoryController.GetCategoriesByType((CategoryKind)kind).ToList());
         }
 
         public BindingList<CategoryItem> Items { get; }
