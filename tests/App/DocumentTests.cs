@@ -333,14 +333,14 @@ namespace Tests.App {
             // EntryEditForm.ShowNewEntryForCategory preselects the first class-entry kind.
             PupilEntry entry = hub.CreateEntity<PupilEntry>();
             entry.E_cid = schoolClass.Id;
-            entry.Type = hub.CategoryController.GetByKind(CategoryKind.Value3).First().Id;
+            entry.Type = hub.CategoryController.GetByKind(CategoryKind.ClassEntry).First().Id;
             var editor = new EntryEditor(hub);
             editor.Load(entry, false);
             editor.Title = "Wandertag";
             editor.Save(entry);
             Assert.Equal("Wandertag", hub.EntryController.GetEntriesBy(schoolClass.Id).Single().Title);
             // PupilEntryDialog preselects the first pupil-entry kind.
-            Assert.NotEmpty(hub.CategoryController.A(CategoryKind.Value2));
+            Assert.NotEmpty(hub.CategoryController.A(CategoryKind.PupilEntry));
             context.DiscardChanges();
         }
 

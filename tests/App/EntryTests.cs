@@ -169,7 +169,7 @@ namespace Tests.App
                 PupilEntry entry = db.Hub.CreateEntity<PupilEntry>();
                 entry.E_cid = a.Id;
                 entry.Date = DateTime.Today;
-                entry.Type = db.Hub.CategoryController.GetByKind(CategoryKind.Value3).First().Id;
+                entry.Type = db.Hub.CategoryController.GetByKind(CategoryKind.ClassEntry).First().Id;
                 var editor = new EntryEditor(db.Hub);
                 editor.Load(entry, false);
                 editor.Title = "Wandertag";
@@ -323,14 +323,14 @@ namespace Tests.App
             {
                 db.Hub.CategoryController.Save(new Entities.Category { Id = -1, Name = "Hausaufgabe", Type = 2 });
                 // As EditCategoryOverallWeights.ShowEditor (the pupil-entry kinds command).
-                var kinds = new System.ComponentModel.BindingList<Entities.Category>(db.Hub.CategoryController.GetCategoriesByType(CategoryKind.Value2).ToList());
-                using (var form = new global::App.Grades.EntryKindsForm(db.Hub, "kinds", kinds, CategoryKind.Value2))
+                var kinds = new System.ComponentModel.BindingList<Entities.Category>(db.Hub.CategoryController.GetCategoriesByType(CategoryKind.PupilEntry).ToList());
+                using (var form = new global::App.Grades.EntryKindsForm(db.Hub, "kinds", kinds, CategoryKind.PupilEntry))
                 {
                     form.Show();
                     kinds[0].Name = "Hausaufgabe vergessen";
                     form.Close();
                 }
-                Assert.Equal("Hausaufgabe vergessen", db.Hub.CategoryController.GetCategoriesByType(CategoryKind.Value2).Single(c => c.Id == kinds[0].Id).Name);
+                Assert.Equal("Hausaufgabe vergessen", db.Hub.CategoryController.GetCategoriesByType(CategoryKind.PupilEntry).Single(c => c.Id == kinds[0].Id).Name);
             }
         }
     }

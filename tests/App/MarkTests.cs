@@ -269,9 +269,9 @@ namespace Tests.App
                 Assert.Contains(new CategoryViewModel2(db.Hub).MainCategories, k => k.Id == made.Id);
 
                 // The category dialog ("Kategorien..."): a name typed into a new row, confirmed.
-                var dialogModel = Selriro.UserInterface.ControllerDialogModel.CreateFor(db.Hub, (int)CategoryKind.Value1);
+                var dialogModel = Selriro.UserInterface.ControllerDialogModel.CreateFor(db.Hub, (int)CategoryKind.Mark);
                 dialogModel.Items.Add(new Selriro.UserInterface.ControllerDialogModel.CategoryItem { Name = "Referat" });
-                dialogModel.SaveTo(db.Hub, (int)CategoryKind.Value1);
+                dialogModel.SaveTo(db.Hub, (int)CategoryKind.Mark);
 
                 foreach (string name in new[] { "Neue Kategorie", "Referat" })
                 {

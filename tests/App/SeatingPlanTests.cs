@@ -188,7 +188,7 @@ namespace Tests.App
             {
                 var cls = new SchoolClass { Id = -1, Name = "6b" };
                 db.Hub.ClassController.Save(cls);
-                Category kind = db.Hub.CategoryController.GetAll(global::App.Records.CategoryKind.Value2).First(); // a new database's pupil entry kind
+                Category kind = db.Hub.CategoryController.GetAll(global::App.Records.CategoryKind.PupilEntry).First(); // a new database's pupil entry kind
                 kind.Name = "HA vergessen"; kind.ShortText = "HA";
                 db.Hub.CategoryController.Save(kind);
                 Checklist list = db.Hub.CreateNew<Checklist>();

@@ -471,9 +471,9 @@ namespace SeatingPlans {
             }
 
             Dictionary<int, Category> _categoryMap = new Dictionary<int, Category>();
-            // Only categories of CategoryKind.Value3 are loaded, and an entry's Type is looked up
+            // Only categories of CategoryKind.ClassEntry are loaded, and an entry's Type is looked up
             // against these ids.
-            foreach (Category catW in this.EditValue.ControllerManager.CategoryController.GetAll(CategoryKind.Value3)) {
+            foreach (Category catW in this.EditValue.ControllerManager.CategoryController.GetAll(CategoryKind.ClassEntry)) {
                 _categoryMap.Add (catW.Id, catW );
             }
 

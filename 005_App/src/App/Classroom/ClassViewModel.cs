@@ -57,7 +57,7 @@ namespace App.Classroom
 
             if (_clonedClass.Id < 0)
             {
-                var categories = controllerManager.CategoryController.GetCategoriesByType(CategoryKind.Value2);
+                var categories = controllerManager.CategoryController.GetCategoriesByType(CategoryKind.PupilEntry);
 
                 foreach (var category in categories)
                 {
@@ -107,7 +107,7 @@ namespace App.Classroom
                     subct.Schoolclass = schoolclass.Id;
                     controllerManager.SubjectController.RecordSubject(subct); 
                     
-                    var ratingCategories = controllerManager.CategoryController.GetCategoriesByType(CategoryKind.Value1).Where(_c => _c.Option1 == 1);
+                    var ratingCategories = controllerManager.CategoryController.GetCategoriesByType(CategoryKind.Mark).Where(_c => _c.Option1 == 1);
                     foreach (var categorie in ratingCategories)
                     {
                         var newSubjectCategory = new SubjectCategory();
@@ -124,7 +124,7 @@ namespace App.Classroom
                     
                     
                     
-                    var categories = controllerManager.CategoryController.GetCategoriesByType(CategoryKind.Value2);
+                    var categories = controllerManager.CategoryController.GetCategoriesByType(CategoryKind.PupilEntry);
 
                     foreach (var category in categories)
                     {

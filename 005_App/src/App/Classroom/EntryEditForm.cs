@@ -92,7 +92,7 @@ namespace App.Classroom
       entry.E_cid = categoryId;
       entry.Date = DateTime.Today;
       entry.EndDate = DateTime.Today.AddDays(7.0);
-      IEnumerable<Category> categories = hub.CategoryController.GetByKind(CategoryKind.Value3);
+      IEnumerable<Category> categories = hub.CategoryController.GetByKind(CategoryKind.ClassEntry);
       entry.Type = categories.First<Category>().Id;
       EntryEditor editor = new EntryEditor(hub);
       editor.Load(entry, false);

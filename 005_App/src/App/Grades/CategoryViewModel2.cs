@@ -52,7 +52,7 @@ namespace App.Grades
             m_Subjectlist = controllerManager.SubjectController.GetAllSubjectItems();
             m_SubjectCategoriesDict = new Dictionary<int, BindingList<SubjectGradeView>>();
 
-            foreach (Category cat in controllerManager.CategoryController.GetCategoriesByOption(CategoryKind.Value1))
+            foreach (Category cat in controllerManager.CategoryController.GetCategoriesByOption(CategoryKind.Mark))
             {
                 // This local list shadows the field of the same name, so the field holding sub
                 // categories is reached through this.subCatList further down.

@@ -15,7 +15,7 @@ namespace App.Grades
         {
             controllerManager = hub;
             // The list is fetched only here, so the property always returns this same list object.
-            classEntryTypes = new CategoryBindingList(hub.CategoryController.A(CategoryKind.Value3));
+            classEntryTypes = new CategoryBindingList(hub.CategoryController.A(CategoryKind.ClassEntry));
         }
         public CategoryBindingList ClassEntryTypes
         {

@@ -10,7 +10,7 @@ namespace App.Grades
     {
         public static void EditClassEntryTypes(ControllerHub hub, IWin32Window owner)
         {
-            using (var form = new EntryKindsForm(hub, "Arten von Klasseneinträgen", new ClassEntryModel(hub).ClassEntryTypes, CategoryKind.Value3))
+            using (var form = new EntryKindsForm(hub, "Arten von Klasseneinträgen", new ClassEntryModel(hub).ClassEntryTypes, CategoryKind.ClassEntry))
             {
                 form.ShowDialog(owner);
             }

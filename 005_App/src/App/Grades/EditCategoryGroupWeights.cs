@@ -82,7 +82,7 @@ namespace App.Grades
             var category = new Category
             {
                 Name = "Neue Kategorie",
-                Type = (int)CategoryKind.Value1,
+                Type = (int)CategoryKind.Mark,
                 Option1 = 1,
                 Option3 = 1,
                 CategoryValue = 1,

@@ -14,8 +14,8 @@ namespace App.Grades
     {
         public static void ShowEditor(ControllerHub hub, IWin32Window owner)
         {
-            var kinds = new BindingList<Category>(hub.CategoryController.GetCategoriesByType(CategoryKind.Value2).ToList());
-            using (var form = new EntryKindsForm(hub, "Arten von Schülereinträgen", kinds, CategoryKind.Value2))
+            var kinds = new BindingList<Category>(hub.CategoryController.GetCategoriesByType(CategoryKind.PupilEntry).ToList());
+            using (var form = new EntryKindsForm(hub, "Arten von Schülereinträgen", kinds, CategoryKind.PupilEntry))
             {
                 form.ShowDialog(owner);
             }

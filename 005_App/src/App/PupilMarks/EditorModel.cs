@@ -217,8 +217,8 @@ namespace App.PupilMarks
             Subjects = new SeatingPlans.CategoryBindingList(ControllerManager.SubjectController.GetPlainSubjectsFromClass(selectedClassId));
             SelectedSubject = subjects.FirstOrDefault();
             // The one-time and the multi-entry modes offer the same pupil-entry kinds.
-            OnetimeEntrycategoryList = new TypedBindingList(ControllerManager.CategoryController.GetCategoriesByType(CategoryKind.Value2));
-            MultiEntrycategoryList = new TypedBindingList(ControllerManager.CategoryController.GetCategoriesByType(CategoryKind.Value2));
+            OnetimeEntrycategoryList = new TypedBindingList(ControllerManager.CategoryController.GetCategoriesByType(CategoryKind.PupilEntry));
+            MultiEntrycategoryList = new TypedBindingList(ControllerManager.CategoryController.GetCategoriesByType(CategoryKind.PupilEntry));
             SelectedOnetimeEntrycategory = null;
             SelectedMultiEntrycategory = null;
             MarkCategoryItems = new MarkCategoryItemList(ControllerManager);

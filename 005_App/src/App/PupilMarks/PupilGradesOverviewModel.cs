@@ -142,7 +142,7 @@ namespace App.PupilMarks
             {
                 ControllerHub hub = MainDataSource.ControllerManager;
                 List<Category> markCategories = hub.CategoryController.GetTopCategories(0).ToList();
-                List<Category> entryKinds = hub.CategoryController.GetCategoriesByType(CategoryKind.Value2).ToList();
+                List<Category> entryKinds = hub.CategoryController.GetCategoriesByType(CategoryKind.PupilEntry).ToList();
                 foreach (Pupil2 pupil in hub.PupilController.GetPupilsFromClass(selectedClassId))
                 {
                     rows.Add(new PupilImagePanelViewModel(MainDataSource, pupil, subject));

@@ -30,7 +30,7 @@ namespace App.PupilMarks
         public PupilViewContext(AppContext mainDataSource)
         {
             MainDataSource = mainDataSource;
-            EntrycategoryList = new TypedBindingList(mainDataSource.ControllerManager.CategoryController.GetCategoriesByType(CategoryKind.Value2));
+            EntrycategoryList = new TypedBindingList(mainDataSource.ControllerManager.CategoryController.GetCategoriesByType(CategoryKind.PupilEntry));
             mainDataSource.SelectedPupilChanged += handleSelectedPupilChanged;
         }
 
@@ -160,7 +160,7 @@ namespace App.PupilMarks
                 Reminders = new ReminderCollection(null, hub);
                 return;
             }
-            Dictionary<int, Category> kinds = hub.CategoryController.GetCategoriesByType(CategoryKind.Value2).ToDictionary(c => c.Id);
+            Dictionary<int, Category> kinds = hub.CategoryController.GetCategoriesByType(CategoryKind.PupilEntry).ToDictionary(c => c.Id);
             Pupilentries = hub.EntryController.GetByClassPupil(selectedClassId, pupil.Id, dateFilter)
                 .Where(e => e.Subject_id == selectedSubject.Id)
                 .Select(e =>

@@ -5,8 +5,8 @@ namespace App.Records
     public enum CategoryKind
     {
         Value0,
-        Value1,
-        Value2,
-        Value3
+        Mark,
+        PupilEntry,
+        ClassEntry
     }
 }

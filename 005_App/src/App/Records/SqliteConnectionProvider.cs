@@ -92,8 +92,8 @@ namespace App.Records
             // The rows the program takes for granted: mark scheme 1 (new classes get it) and one
             // kind of pupil entry and of class entry (the entry dialogs start with the first).
             session.ControllerManager.MarkschemaDescriptionController.Save(new Entities.MarkSchema { Id = 1 });
-            session.ControllerManager.CategoryController.Save(new Entities.Category { Id = -1, Type = (int)CategoryKind.Value2 });
-            session.ControllerManager.CategoryController.Save(new Entities.Category { Id = -1, Type = (int)CategoryKind.Value3 });
+            session.ControllerManager.CategoryController.Save(new Entities.Category { Id = -1, Type = (int)CategoryKind.PupilEntry });
+            session.ControllerManager.CategoryController.Save(new Entities.Category { Id = -1, Type = (int)CategoryKind.ClassEntry });
 
             session.OpenedConnection.Close();
             File.WriteAllBytes(fileName, session.CryptoProvider.Encrypt(File.ReadAllBytes(tempFileName), password));

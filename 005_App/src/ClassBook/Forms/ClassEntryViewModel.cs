@@ -151,7 +151,7 @@ namespace ClassBook.Forms
 
             // Categories are loaded without the class id, so they come out the same whatever class
             // is selected.
-            var categories = ControllerManager.CategoryController.GetCategories(CategoryKind.Value3);
+            var categories = ControllerManager.CategoryController.GetCategories(CategoryKind.ClassEntry);
 
             this.categoryNames = new Dictionary<int, string>();
             foreach (var entr in categories)

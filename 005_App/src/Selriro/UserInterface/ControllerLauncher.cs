@@ -13,11 +13,11 @@ namespace Selriro.UserInterface
         {
             using (var dialog = new ControllerDialog())
             {
-                ControllerDialogModel model = ControllerDialogModel.CreateFor(controllerManager, (int)CategoryKind.Value1);
+                ControllerDialogModel model = ControllerDialogModel.CreateFor(controllerManager, (int)CategoryKind.Mark);
                 dialog.EditValue = model;
                 if (dialog.ShowDialog(owner) == DialogResult.OK)
                 {
-                    model.SaveTo(controllerManager, (int)CategoryKind.Value1);
+                    model.SaveTo(controllerManager, (int)CategoryKind.Mark);
                 }
             }
         }

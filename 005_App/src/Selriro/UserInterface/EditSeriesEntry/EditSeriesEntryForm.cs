@@ -67,7 +67,7 @@ namespace Selriro.UserInterface.EditSeriesEntry
             markCategoryCombo.DataSource = markCategories;
             markCategoryCombo.SelectedItem = markCategories.FirstOrDefault(c => (c.Subcategory ?? c.Maincategory).Id == (series.SubCategoryId > 0 ? series.SubCategoryId : series.CategoryId)) ?? markCategories.FirstOrDefault();
             var kinds = new List<Category> { new Category { Id = 0, Name = "(kein Eintrag)" } };
-            kinds.AddRange(hub.CategoryController.GetCategoriesByType(CategoryKind.Value2));
+            kinds.AddRange(hub.CategoryController.GetCategoriesByType(CategoryKind.PupilEntry));
             entryKindCombo.DataSource = kinds;
             titleText.Text = series.SubjectName;
             datePicker.Value = series.Date < DateTimePicker.MinimumDateTime ? DateTime.Today : series.Date;
