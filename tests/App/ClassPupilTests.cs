@@ -199,8 +199,8 @@ namespace Tests.App
         {
             using (var db = new AppDatabase())
             {
-                db.Context.SelectedPupilNameType = Layer.Value1;
-                Assert.Equal(Layer.Value1, db.Hub.PreferenceController.LoadPupilNameType());
+                db.Context.SelectedPupilNameType = PupilNameType.Value1;
+                Assert.Equal(PupilNameType.Value1, db.Hub.PreferenceController.LoadPupilNameType());
             }
         }
 

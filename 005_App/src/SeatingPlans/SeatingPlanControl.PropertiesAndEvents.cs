@@ -18,12 +18,12 @@ namespace SeatingPlans
 {
   public partial class SeatingPlanControl : DevExpress.XtraEditors.XtraUserControl
   {
-    private void mainDataSource_SelectedPupilNameTypeChanged(object sender, Layer e)
+    private void mainDataSource_SelectedPupilNameTypeChanged(object sender, PupilNameType e)
     {
-      Layer pupilTextMode = editValue.ControllerManager.PreferenceController.GetValue(1, Layer.Value3);
-      if (pupilTextMode == Layer.Value5 || pupilTextMode == Layer.Value4)
+      PupilNameType pupilTextMode = editValue.ControllerManager.PreferenceController.GetValue(1, PupilNameType.Value3);
+      if (pupilTextMode == PupilNameType.Value5 || pupilTextMode == PupilNameType.Value4)
         m_PupilFont = new Font(StringTable.GetString53(), 20f, FontStyle.Regular);
-      else if (pupilTextMode == Layer.Value2 || pupilTextMode == Layer.Value1)
+      else if (pupilTextMode == PupilNameType.Value2 || pupilTextMode == PupilNameType.Value1)
         m_PupilFont = new Font(StringTable.GetString53(), 18f, FontStyle.Regular);
       else
         m_PupilFont = new Font(StringTable.GetString53(), 14f, FontStyle.Regular);

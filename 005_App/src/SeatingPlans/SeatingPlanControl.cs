@@ -494,10 +494,10 @@ namespace SeatingPlans {
                             bindingSource = new BindingSource();
                             bindingSource.Add(editValue);
                             initializeDataBindings();
-                            var mode = editValue.ControllerManager.PreferenceController.GetPreference(1, global::App.Records.Layer.Value3);
-                            if (mode == global::App.Records.Layer.Value5 || mode == global::App.Records.Layer.Value4) {
+                            var mode = editValue.ControllerManager.PreferenceController.GetPreference(1, global::App.Records.PupilNameType.Value3);
+                            if (mode == global::App.Records.PupilNameType.Value5 || mode == global::App.Records.PupilNameType.Value4) {
                                 m_PupilFont = new Font(global::Localization.StringTable.GetString53(), 20f, FontStyle.Regular);
-                            } else if (mode == global::App.Records.Layer.Value2 || mode == global::App.Records.Layer.Value1) {
+                            } else if (mode == global::App.Records.PupilNameType.Value2 || mode == global::App.Records.PupilNameType.Value1) {
                                 m_PupilFont = new Font(global::Localization.StringTable.GetString53(), 18f, FontStyle.Regular);
                             } else {
                                 m_PupilFont = new Font(global::Localization.StringTable.GetString53(), 14f, FontStyle.Regular);

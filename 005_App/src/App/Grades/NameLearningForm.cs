@@ -155,10 +155,10 @@ namespace App.Grades {
             m_Seatingplans = new SeatingplanList(m_Datasource.ControllerManager.SeatingplanController.GetSeatingplans(klassenId));
 
             fillSeatingplanCombo();
-            App.Records.Layer layer = m_Datasource.ControllerManager.PreferenceController.GetLayer(1, App.Records.Layer.Value3);
-            if (layer == App.Records.Layer.Value5 || layer == App.Records.Layer.Value4) {
+            App.Records.PupilNameType layer = m_Datasource.ControllerManager.PreferenceController.GetLayer(1, App.Records.PupilNameType.Value3);
+            if (layer == App.Records.PupilNameType.Value5 || layer == App.Records.PupilNameType.Value4) {
                 m_PupilFont = new Font(StringTable.GetString53(), 20, FontStyle.Regular);
-            } else if (layer == App.Records.Layer.Value2 || layer == App.Records.Layer.Value1) {
+            } else if (layer == App.Records.PupilNameType.Value2 || layer == App.Records.PupilNameType.Value1) {
                 m_PupilFont = new Font(StringTable.GetString53(), 18, FontStyle.Regular);
             } else {
                 m_PupilFont = new Font(StringTable.GetString53(), 14, FontStyle.Regular);

@@ -1,6 +1,6 @@
 namespace App.Records
 {
-    public enum Layer
+    public enum PupilNameType
     {
         Value0,
         Value1,

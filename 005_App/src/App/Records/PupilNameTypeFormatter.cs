@@ -7,7 +7,7 @@ namespace App.Records
 {
     /// <summary>
     /// The preference controller: values stored per key and profile in the preference table,
-    /// read and written as numbers, texts, the pupil name type (Layer), the rounding method
+    /// read and written as numbers, texts, the pupil name type (PupilNameType), the rounding method
     /// (Category) and the number of decimal places; and pupil names formatted after the stored
     /// name type. The callers use several names for one getter; they forward to one another.
     /// </summary>
@@ -18,7 +18,7 @@ namespace App.Records
         private const int RoundingKey = 102;
         private const int DefaultProfile = 1;
         private const int DefaultDecimals = 2;
-        private Layer? nameType;
+        private PupilNameType? nameType;
 
         public PupilNameTypeFormatter(AppSession session) : base(session)
         {
@@ -77,18 +77,18 @@ namespace App.Records
 
         public string GetAverageDecimalDigits() => A(DefaultProfile);
 
-        public Layer GetLayer(int profile, Layer defaultValue)
+        public PupilNameType GetLayer(int profile, PupilNameType defaultValue)
         {
-            return (Layer)ReadInt(PupilNameTypeKey, profile, (int)defaultValue);
+            return (PupilNameType)ReadInt(PupilNameTypeKey, profile, (int)defaultValue);
         }
 
-        public Layer GetPreference(int profile, Layer defaultValue) => GetLayer(profile, defaultValue);
+        public PupilNameType GetPreference(int profile, PupilNameType defaultValue) => GetLayer(profile, defaultValue);
 
-        public Layer GetValue(int profile, Layer defaultValue) => GetLayer(profile, defaultValue);
+        public PupilNameType GetValue(int profile, PupilNameType defaultValue) => GetLayer(profile, defaultValue);
 
-        public Layer LoadPupilNameType() => GetLayer(DefaultProfile, Layer.Value3);
+        public PupilNameType LoadPupilNameType() => GetLayer(DefaultProfile, PupilNameType.Value3);
 
-        public void UpdatePupilNameType(Layer value)
+        public void UpdatePupilNameType(PupilNameType value)
         {
             nameType = value;
             Write(PupilNameTypeKey, DefaultProfile, ((int)value).ToString(CultureInfo.InvariantCulture));
@@ -119,22 +119,22 @@ namespace App.Records
         }
 
         /// <summary>The caption of a name type: how it shows the words Firstname and Lastname.</summary>
-        public static string Format(Layer nameType) => FormatAs(nameType, "Firstname", "Lastname");
+        public static string Format(PupilNameType nameType) => FormatAs(nameType, "Firstname", "Lastname");
 
         /// <summary>The caption of a rounding method: its name.</summary>
         public static string GetDescription(Category roundingMethod) => roundingMethod.ToString();
 
-        private static string FormatAs(Layer nameType, string firstName, string lastName)
+        private static string FormatAs(PupilNameType nameType, string firstName, string lastName)
         {
             firstName = firstName ?? string.Empty;
             lastName = lastName ?? string.Empty;
             switch (nameType)
             {
-                case Layer.Value0: return (firstName + " " + lastName).Trim();
-                case Layer.Value1: return (lastName + " " + firstName).Trim();
-                case Layer.Value2: return lastName.Length == 0 || firstName.Length == 0 ? (lastName + firstName) : lastName + ", " + firstName;
-                case Layer.Value4: return firstName;
-                case Layer.Value5: return lastName;
+                case PupilNameType.Value0: return (firstName + " " + lastName).Trim();
+                case PupilNameType.Value1: return (lastName + " " + firstName).Trim();
+                case PupilNameType.Value2: return lastName.Length == 0 || firstName.Length == 0 ? (lastName + firstName) : lastName + ", " + firstName;
+                case PupilNameType.Value4: return firstName;
+                case PupilNameType.Value5: return lastName;
                 default: return lastName.Length == 0 ? firstName : (firstName + " " + lastName.Substring(0, 1) + ".").Trim();
             }
         }

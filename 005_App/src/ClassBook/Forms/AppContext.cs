@@ -75,7 +75,7 @@ namespace ClassBook.Forms {
 
         private readonly SeatingPlanDataSource seatingPlanControlDataSource;
         private SchoolClass selectedClass;
-        private Layer selectedNameType;
+        private PupilNameType selectedNameType;
         private Pupil2 selectedPupil;
         private SubjectInfo selectedSubject;
         /// <summary>
@@ -963,7 +963,7 @@ namespace ClassBook.Forms {
         /// Saves the new name type to preferences and raises SelectedPupilNameTypeChanged before
         /// PropertyChanged.
         /// </summary>
-        public Layer SelectedPupilNameType {
+        public PupilNameType SelectedPupilNameType {
             get { return this.selectedNameType; }
             set {
                 if (value != this.selectedNameType) {
@@ -977,7 +977,7 @@ namespace ClassBook.Forms {
             }
         }
 
-        public event EventHandler<Layer> SelectedPupilNameTypeChanged;
+        public event EventHandler<PupilNameType> SelectedPupilNameTypeChanged;
 
         /// <summary>
         /// Applies the class's Sorting value to the grid's pupils, the grades overview comparer and
@@ -1050,7 +1050,7 @@ namespace ClassBook.Forms {
         /// Passes the new name type as the event argument so handlers need not read the property
         /// back.
         /// </summary>
-        protected virtual void RaiseSelectedPupilNameTypeChanged(Layer e) {
+        protected virtual void RaiseSelectedPupilNameTypeChanged(PupilNameType e) {
             this.SelectedPupilNameTypeChanged?.Invoke(this, e);
         }
     }

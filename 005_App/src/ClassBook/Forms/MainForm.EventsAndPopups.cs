@@ -317,10 +317,10 @@ namespace ClassBook.Forms
 
         private void initPupilNameTypePopup()
         {
-            this.repoItemPupilNameTypeImageComboBox.Items.AddEnum(typeof(Layer));
+            this.repoItemPupilNameTypeImageComboBox.Items.AddEnum(typeof(PupilNameType));
             this.pupilNameTypeMenu.AddItems(
-                Enum.GetValues(typeof(Layer))
-                .OfType<Layer>()
+                Enum.GetValues(typeof(PupilNameType))
+                .OfType<PupilNameType>()
                 .OrderByDescending(e => e)
                 .Select(nameType =>
                 {
@@ -462,7 +462,7 @@ namespace ClassBook.Forms
 
         private void pupilNameTypeButton_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.SelectedPupilNameType = (Layer)e.Item.Tag;
+            this.SelectedPupilNameType = (PupilNameType)e.Item.Tag;
         }
 
         private void reminderDockPanel_ClosedPanel(object sender, DevExpress.XtraBars.Docking.DockPanelEventArgs e)

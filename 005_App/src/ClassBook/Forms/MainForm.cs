@@ -58,7 +58,7 @@ namespace ClassBook.Forms
         private ClassViewType lastClassViewType;
         private bool lockDocking;
         private PupilSortOrder selectedClassPupilSortOrder;
-        private Layer selectedPupilNameType;
+        private PupilNameType selectedPupilNameType;
         private PupilSortOrder activePupilSortOrder;
 
         private readonly string workspaceName = StringTable.GetWorkspaceName();
@@ -512,7 +512,7 @@ namespace ClassBook.Forms
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [Bindable(true, BindingDirection.TwoWay)]
-        public Layer SelectedPupilNameType {
+        public PupilNameType SelectedPupilNameType {
             get {
                 return selectedPupilNameType;
             }
@@ -525,11 +525,11 @@ namespace ClassBook.Forms
                 selectedPupilNameType = value;
 
                 foreach (BarItemLink barItemLink in pupilNameTypeMenu.ItemLinks) {
-                    Layer enumPupilNameType;
+                    PupilNameType enumPupilNameType;
 
                     object tag = barItemLink.Item?.Tag;
-                    if (tag is Layer) {
-                        enumPupilNameType = (Layer)tag;
+                    if (tag is PupilNameType) {
+                        enumPupilNameType = (PupilNameType)tag;
                         if (barItemLink is BarButtonItemLink barButtonLink) {
                             if (enumPupilNameType == value) {
                                 barButtonLink.Item.Down = true;
