@@ -155,10 +155,10 @@ namespace App.Grades {
             m_Seatingplans = new SeatingplanList(m_Datasource.ControllerManager.SeatingplanController.GetSeatingplans(klassenId));
 
             fillSeatingplanCombo();
-            App.Records.PupilNameType layer = m_Datasource.ControllerManager.PreferenceController.GetLayer(1, App.Records.PupilNameType.Value3);
-            if (layer == App.Records.PupilNameType.Value5 || layer == App.Records.PupilNameType.Value4) {
+            App.Records.PupilNameType nameType = m_Datasource.ControllerManager.PreferenceController.GetPupilNameType(1, App.Records.PupilNameType.Value3);
+            if (nameType == App.Records.PupilNameType.Value5 || nameType == App.Records.PupilNameType.Value4) {
                 m_PupilFont = new Font(StringTable.GetString53(), 20, FontStyle.Regular);
-            } else if (layer == App.Records.PupilNameType.Value2 || layer == App.Records.PupilNameType.Value1) {
+            } else if (nameType == App.Records.PupilNameType.Value2 || nameType == App.Records.PupilNameType.Value1) {
                 m_PupilFont = new Font(StringTable.GetString53(), 18, FontStyle.Regular);
             } else {
                 m_PupilFont = new Font(StringTable.GetString53(), 14, FontStyle.Regular);

@@ -77,16 +77,16 @@ namespace App.Records
 
         public string GetAverageDecimalDigits() => A(DefaultProfile);
 
-        public PupilNameType GetLayer(int profile, PupilNameType defaultValue)
+        public PupilNameType GetPupilNameType(int profile, PupilNameType defaultValue)
         {
             return (PupilNameType)ReadInt(PupilNameTypeKey, profile, (int)defaultValue);
         }
 
-        public PupilNameType GetPreference(int profile, PupilNameType defaultValue) => GetLayer(profile, defaultValue);
+        public PupilNameType GetPreference(int profile, PupilNameType defaultValue) => GetPupilNameType(profile, defaultValue);
 
-        public PupilNameType GetValue(int profile, PupilNameType defaultValue) => GetLayer(profile, defaultValue);
+        public PupilNameType GetValue(int profile, PupilNameType defaultValue) => GetPupilNameType(profile, defaultValue);
 
-        public PupilNameType LoadPupilNameType() => GetLayer(DefaultProfile, PupilNameType.Value3);
+        public PupilNameType LoadPupilNameType() => GetPupilNameType(DefaultProfile, PupilNameType.Value3);
 
         public void UpdatePupilNameType(PupilNameType value)
         {
