@@ -209,7 +209,7 @@ namespace Tests.App
         {
             var persons = Enumerable.Range(1, 5).Select(i => new global::App.Grades.Person(i, "F" + i, "L" + i, null, "g")).ToList();
             var quiz = new global::App.Grades.PersonQuiz(persons);
-            quiz.StartGame(global::App.Grades.Gender.Value0);
+            quiz.StartGame(global::App.Grades.NameLearningLevel.Value0);
             var first = quiz.CurrentPerson;
             quiz.AdvanceTurn(false);   // a wrong answer puts the pupil back in the queue
             Assert.Equal(5, quiz.NumberOfRemaining + 1);

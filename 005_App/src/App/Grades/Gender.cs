@@ -1,6 +1,6 @@
 namespace App.Grades
 {
-    public enum Gender
+    public enum NameLearningLevel
     {
         Value0,
         Value1,

@@ -63,7 +63,7 @@ namespace App.Grades {
         private PersonQuiz m_Game;
         private List<Person> m_Persons;
 
-        private Gender m_Level;
+        private NameLearningLevel m_Level;
         private bool m_MarkCorrectAndWrongPersons;
         private Person m_WrongSelectedPerson;
 
@@ -171,13 +171,13 @@ namespace App.Grades {
             diagramControl1.OptionsBehavior.ActiveTool = diagramControl1.OptionsBehavior.PointerTool;
 
             repositoryItemImageComboBox2.Items.AddRange(new ImageComboBoxItem[] {
-                new ImageComboBoxItem(StringTable.GetString2326(), Gender.Value0),
-                new ImageComboBoxItem(StringTable.GetString2327(), Gender.Value1),
-                new ImageComboBoxItem(StringTable.GetString2328(), Gender.Value2)
+                new ImageComboBoxItem(StringTable.GetString2326(), NameLearningLevel.Value0),
+                new ImageComboBoxItem(StringTable.GetString2327(), NameLearningLevel.Value1),
+                new ImageComboBoxItem(StringTable.GetString2328(), NameLearningLevel.Value2)
             });
 
             if (m_Seatingplans.Count > 0) {
-                repositoryItemImageComboBox2.Items.Add(new ImageComboBoxItem(StringTable.CachedString510(), Gender.Value3));
+                repositoryItemImageComboBox2.Items.Add(new ImageComboBoxItem(StringTable.CachedString510(), NameLearningLevel.Value3));
                 barEditItemSeatinplans.Visibility = BarItemVisibility.Always;
 
                 barEditItemSeatinplans.EditValue = m_Seatingplans[0];
@@ -185,7 +185,7 @@ namespace App.Grades {
             else {
                 barEditItemSeatinplans.Visibility = BarItemVisibility.Never;
             }
-            cboLevel.EditValue = Gender.Value0;
+            cboLevel.EditValue = NameLearningLevel.Value0;
         }
 
         private void fillSeatingplanCombo() {
@@ -203,12 +203,12 @@ namespace App.Grades {
             m_MarkCorrectAndWrongPersons = false;
 
             IList<Pupil2> tmpList = m_ExistingPupils.GetSelectedPupils();
-            m_Level = (Gender)cboLevel.EditValue;
+            m_Level = (NameLearningLevel)cboLevel.EditValue;
             if (tmpList.Count == 0) {
                 tmpList = m_ExistingPupils;
             }
             layoutControlItemDiagram.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            if (m_Level == Gender.Value3) {
+            if (m_Level == NameLearningLevel.Value3) {
                 var selectedPupils = new List<Pupil2>();
                 m_SelectedSeatingplan = (ClassPlacement)barEditItemSeatinplans.EditValue;
                 m_SitzplanEntries = new BindingList<StationRecord>(m_Datasource.ControllerManager.SeatingplanSeatController.GetSeats(m_SelectedSeatingplan.Id).ToList());
@@ -227,25 +227,25 @@ namespace App.Grades {
                 if (invalid) {
                     image = null;
                 }
-                if (!invalid | m_Level == Gender.Value3) {
+                if (!invalid | m_Level == NameLearningLevel.Value3) {
                     m_Persons.Add(new Person(pupil.Id, pupil.FirstName, pupil.LastName, image, pupil.Gender.ToString()));
                 }
             }
-            if (m_Level == Gender.Value0) {
+            if (m_Level == NameLearningLevel.Value0) {
                 cmdPersonname.Text = StringTable.GetString2325();
                 cmdPersonname.Enabled = false;
 
                 layoutControlItemChoosebox.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 splitterItem1.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 layoutControlItemPicture.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
-            } else if (m_Level == Gender.Value1) {
+            } else if (m_Level == NameLearningLevel.Value1) {
                 cmdPersonname.Text = StringTable.GetString2325();
                 cmdPersonname.Enabled = false;
 
                 layoutControlItemChoosebox.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 splitterItem1.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 layoutControlItemPicture.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
-            } else if (m_Level == Gender.Value2) {
+            } else if (m_Level == NameLearningLevel.Value2) {
                 cmdPersonname.Text = StringTable.GetString2329();
                 cmdPersonname.Enabled = true;
 
@@ -254,7 +254,7 @@ namespace App.Grades {
                 layoutControlItemWrong.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 layoutControlItemChoosebox.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 layoutControlItemPicture.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
-            } else if (m_Level == Gender.Value3) {
+            } else if (m_Level == NameLearningLevel.Value3) {
                 layoutControlItemPicture.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 layoutControlItemDiagram.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 layoutControlItemCorrect.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
@@ -283,7 +283,7 @@ namespace App.Grades {
                 barStaticItemWrong.Visibility = BarItemVisibility.Always;
                 cboLevel.Visibility = BarItemVisibility.Never;
                 updateStatistik();
-                if (m_Level == Gender.Value3) {
+                if (m_Level == NameLearningLevel.Value3) {
                     readSeatingplandata();
                     updateDiagram();
                     diagramControl1.FitToItems(diagramControl1.Items);
@@ -304,7 +304,7 @@ namespace App.Grades {
         private void update() {
             updateStatistik();
             if (m_Game.IsRunning) {
-                if (m_Level == Gender.Value3) {
+                if (m_Level == NameLearningLevel.Value3) {
                     cmdPersonname.Text = m_Game.CurrentPerson.Fullname;
                 } else {
                     pictureEdit1.Image = m_Game.CurrentPerson.Image;
@@ -327,7 +327,7 @@ namespace App.Grades {
                 barStaticItemWrong.Visibility = BarItemVisibility.Never;
                 cboLevel.Visibility = BarItemVisibility.Always;
 
-                if (m_Level == Gender.Value3) {
+                if (m_Level == NameLearningLevel.Value3) {
                     barEditItemSeatinplans.Visibility = BarItemVisibility.Always;
                 }
 
@@ -415,7 +415,7 @@ namespace App.Grades {
         }
 
         private void cmdPersonname_Click(object sender, EventArgs e) {
-            if (m_Level == Gender.Value2) {
+            if (m_Level == NameLearningLevel.Value2) {
                 layoutControlItemCorrect.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 layoutControlItemWrong.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 cmdPersonname.Text = m_Game.CurrentPerson.Fullname;
@@ -565,7 +565,7 @@ namespace App.Grades {
         }
 
         private void cboLevel_EditValueChanged(object sender, EventArgs e) {
-            if (((Gender)cboLevel.EditValue) == Gender.Value3) {
+            if (((NameLearningLevel)cboLevel.EditValue) == NameLearningLevel.Value3) {
                 barEditItemSeatinplans.Visibility = BarItemVisibility.Always;
             } else {
                 barEditItemSeatinplans.Visibility = BarItemVisibility.Never;

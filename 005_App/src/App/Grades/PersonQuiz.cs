@@ -15,7 +15,7 @@ namespace App.Grades
         private List<Person> m_ChoosablePersons;
         private List<Person> m_PersonsToGuess;
         private Person m_CurrentPerson;
-        private Gender m_GameType;
+        private NameLearningLevel m_GameType;
 
         public PersonQuiz(List<Person> persons)
         {
@@ -29,7 +29,7 @@ namespace App.Grades
             m_NumberOfWrong = 0;
         }
 
-        public void StartGame(Gender gameType)
+        public void StartGame(NameLearningLevel gameType)
         {
             m_GameType = gameType;
             m_PersonsToGuess.Clear();
@@ -65,11 +65,11 @@ namespace App.Grades
                 m_CurrentPerson = m_PersonsToGuess[0];
                 m_PersonsToGuess.RemoveAt(0);
 
-                if (m_GameType == Gender.Value0)
+                if (m_GameType == NameLearningLevel.Value0)
                 {
                     fillChoosablePersons(m_CurrentPerson, 4);
                 }
-                else if (m_GameType == Gender.Value1)
+                else if (m_GameType == NameLearningLevel.Value1)
                 {
                     fillChoosablePersons(m_CurrentPerson, m_Persons.Count);
                 }
