@@ -33,9 +33,9 @@ namespace App.PupilMarks
             if (PlateInfo != null)
             {
                 // Handle click only for realized cells
-                if (PlateInfo.Platetype != SeatPosition.Value3)
+                if (PlateInfo.Platetype != MarkPlateType.Value3)
                 {
-                    if (PlateInfo.Platetype == SeatPosition.Value0)
+                    if (PlateInfo.Platetype == MarkPlateType.Value0)
                     {
                         MarkEditForm.AddMarkToday(
                             EditValue.MainDataSource, 
@@ -44,7 +44,7 @@ namespace App.PupilMarks
                             PlateInfo.MainCategory, 
                             null);
                     }
-                    else if (PlateInfo.Platetype == SeatPosition.Value1)
+                    else if (PlateInfo.Platetype == MarkPlateType.Value1)
                     {
                         MarkEditForm.AddMarkToday(
                             EditValue.MainDataSource,
@@ -53,11 +53,11 @@ namespace App.PupilMarks
                             PlateInfo.SubCategory,
                             null);
                     }
-                    else if (PlateInfo.Platetype == SeatPosition.Value5)
+                    else if (PlateInfo.Platetype == MarkPlateType.Value5)
                     {
                         PlateActions.ShowFinalMarkDialog(editValue.MainDataSource, editValue.SelectedSubject, editValue.SelectedPupil, this);
                     }
-                    else if (PlateInfo.Platetype == SeatPosition.Value2)
+                    else if (PlateInfo.Platetype == MarkPlateType.Value2)
                     { 
                         if (MarkEditForm.EditMarkById(EditValue.MainDataSource, PlateInfo.Mark.Id, null) == System.Windows.Forms.DialogResult.No)
                         {
@@ -67,7 +67,7 @@ namespace App.PupilMarks
                             }
                         }
                     }
-                    else if (PlateInfo.Platetype == SeatPosition.Value6)
+                    else if (PlateInfo.Platetype == MarkPlateType.Value6)
                     {
                         PlateActions.ShowFinalMarkDialog(EditValue.MainDataSource, PlateInfo.Finalmark, this);
                     }
@@ -87,14 +87,14 @@ namespace App.PupilMarks
             if (PlateInfo != null)
             {
                 // Handle click only for realized cells
-                if (PlateInfo.Platetype != SeatPosition.Value3 && PlateInfo.Platetype != SeatPosition.Value0 && PlateInfo.Platetype != SeatPosition.Value1 && PlateInfo.Platetype != SeatPosition.Value5)
+                if (PlateInfo.Platetype != MarkPlateType.Value3 && PlateInfo.Platetype != MarkPlateType.Value0 && PlateInfo.Platetype != MarkPlateType.Value1 && PlateInfo.Platetype != MarkPlateType.Value5)
                 {
-                    if (PlateInfo.Platetype == SeatPosition.Value2)
+                    if (PlateInfo.Platetype == MarkPlateType.Value2)
                     {
                         m_SelectedMarkPlate = PlateInfo;
                         popupMenuMarks.ShowPopup(Control.MousePosition);
                     }
-                    else if (PlateInfo.Platetype == SeatPosition.Value6)
+                    else if (PlateInfo.Platetype == MarkPlateType.Value6)
                     {
                         m_SelectedMarkPlate = PlateInfo;
                         popupMenuMarks.ShowPopup(Control.MousePosition);
@@ -383,7 +383,7 @@ namespace App.PupilMarks
 
         private void barButtonItemMarkAdd_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (m_SelectedMarkPlate.Platetype == SeatPosition.Value6)
+            if (m_SelectedMarkPlate.Platetype == MarkPlateType.Value6)
             {
                 PlateActions.ShowFinalMarkDialog(editValue.MainDataSource, editValue.SelectedSubject, editValue.SelectedPupil, this);
             }
@@ -413,7 +413,7 @@ namespace App.PupilMarks
         private void barButtonItemMarkDelete_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             DialogResult result = XtraMessageBox.Show(StringTable.GetString191(), StringTable.GetString192(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (m_SelectedMarkPlate.Platetype == SeatPosition.Value6)
+            if (m_SelectedMarkPlate.Platetype == MarkPlateType.Value6)
             {
                 if (result == DialogResult.Yes)
                 {
@@ -431,7 +431,7 @@ namespace App.PupilMarks
 
         private void barButtonItemMarkEdit_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (m_SelectedMarkPlate.Platetype == SeatPosition.Value6)
+            if (m_SelectedMarkPlate.Platetype == MarkPlateType.Value6)
             {
                 PlateActions.ShowFinalMarkDialog(EditValue.MainDataSource, m_SelectedMarkPlate.Finalmark, this);
             }

@@ -444,30 +444,30 @@ namespace App.PupilMarks {
 
                     cnt++;
 
-                    m_PupilMarks.Add(new MarkPlates(SeatPosition.Value0, subjecht_srt, platecolor, submarklist.Category.Name, submarklist.Category.ShortText, "", editValue.MainDataSource, submarklist.Category));
+                    m_PupilMarks.Add(new MarkPlates(MarkPlateType.Value0, subjecht_srt, platecolor, submarklist.Category.Name, submarklist.Category.ShortText, "", editValue.MainDataSource, submarklist.Category));
                     foreach (var mark in submarklist.OrderBy(m => m.Date))
                     {
-                        m_PupilMarks.Add(new MarkPlates(SeatPosition.Value2, subjecht_srt, platecolor, submarklist.Category.Name, mark.Name, mark.Description, editValue.MainDataSource, submarklist.Category, null , mark));
+                        m_PupilMarks.Add(new MarkPlates(MarkPlateType.Value2, subjecht_srt, platecolor, submarklist.Category.Name, mark.Name, mark.Description, editValue.MainDataSource, submarklist.Category, null , mark));
                     }
 
                     var weight = "";
                     if (submarklist.Weight > 0) weight = "Gew.: " + submarklist.Weight.ToString();
-                    m_PupilMarks.Add(new MarkPlates(SeatPosition.Value3, subjecht_srt, platecolor, submarklist.Category.Name, submarklist.Average().ToString("0.0#"), weight, editValue.MainDataSource, submarklist.Category));
+                    m_PupilMarks.Add(new MarkPlates(MarkPlateType.Value3, subjecht_srt, platecolor, submarklist.Category.Name, submarklist.Average().ToString("0.0#"), weight, editValue.MainDataSource, submarklist.Category));
 
                       
                     foreach ( var subMarklist in submarklist.SubMarklists)
                     {
                         var submarkcolor = CommonExtensions.IntToColor(subMarklist.Category.CategoryColor);
-                        this.m_PupilMarks.Add(new MarkPlates(SeatPosition.Value1, subjecht_srt, submarkcolor, submarklist.Category.Name , subMarklist.Category.ShortText, "", editValue.MainDataSource, submarklist.Category, subMarklist.Category));
+                        this.m_PupilMarks.Add(new MarkPlates(MarkPlateType.Value1, subjecht_srt, submarkcolor, submarklist.Category.Name , subMarklist.Category.ShortText, "", editValue.MainDataSource, submarklist.Category, subMarklist.Category));
                         foreach (var mark in subMarklist.OrderBy(m => m.Date))
                         {
-                            this.m_PupilMarks.Add(new MarkPlates(SeatPosition.Value2, subjecht_srt, submarkcolor, submarklist.Category.Name ,mark.Name, mark.Description, editValue.MainDataSource, submarklist.Category, subMarklist.Category, mark));
+                            this.m_PupilMarks.Add(new MarkPlates(MarkPlateType.Value2, subjecht_srt, submarkcolor, submarklist.Category.Name ,mark.Name, mark.Description, editValue.MainDataSource, submarklist.Category, subMarklist.Category, mark));
                         }
                         if (subMarklist.Count > 0)
                         {
                             weight = "";
                             if (subMarklist.Weight > 0) weight = "Gew.: " + subMarklist.Weight.ToString();
-                            m_PupilMarks.Add(new MarkPlates(SeatPosition.Value3, subjecht_srt, submarkcolor,submarklist.Category.Name ,subMarklist.Average().ToString("0.0#"), weight, editValue.MainDataSource, submarklist.Category));
+                            m_PupilMarks.Add(new MarkPlates(MarkPlateType.Value3, subjecht_srt, submarkcolor,submarklist.Category.Name ,subMarklist.Average().ToString("0.0#"), weight, editValue.MainDataSource, submarklist.Category));
                         }
 
 
@@ -476,10 +476,10 @@ namespace App.PupilMarks {
 
                 Color categorycolor = Color.Gray;
                 subjecht_srt = 9999999;
-                this.m_PupilMarks.Add(new MarkPlates(SeatPosition.Value5, subjecht_srt, categorycolor, "Abschlussnoten", "FN", "", editValue.MainDataSource, null));
+                this.m_PupilMarks.Add(new MarkPlates(MarkPlateType.Value5, subjecht_srt, categorycolor, "Abschlussnoten", "FN", "", editValue.MainDataSource, null));
                 foreach (var finalmark in this.editValue.MainDataSource.ControllerManager.FinalmarkController.GetMarks(this.editValue.SelectedPupil.Id, this.editValue.SelectedSubject.Id).OrderBy(m => m.Edate))
                 {
-                    this.m_PupilMarks.Add(new MarkPlates(SeatPosition.Value6, subjecht_srt, CommonExtensions.IntToColor(finalmark.Fm_bco), "Abschlussnoten", "", finalmark.Name, editValue.MainDataSource, null, null, null, finalmark));
+                    this.m_PupilMarks.Add(new MarkPlates(MarkPlateType.Value6, subjecht_srt, CommonExtensions.IntToColor(finalmark.Fm_bco), "Abschlussnoten", "", finalmark.Name, editValue.MainDataSource, null, null, null, finalmark));
                 }
             }
      
@@ -621,7 +621,7 @@ namespace App.PupilMarks {
 
             if (view != null && view.GetRow(e.RowHandle) != null) {
                 Color platecolor = (Color)(view.GetRowCellValue(e.RowHandle, StringTable.GetString189()));
-                SeatPosition platetype = (SeatPosition)(view.GetRowCellValue(e.RowHandle, StringTable.GetString190()));
+                MarkPlateType platetype = (MarkPlateType)(view.GetRowCellValue(e.RowHandle, StringTable.GetString190()));
 
                 e.Item.Elements[0].Appearance.Normal.BackColor = platecolor;
 
@@ -632,9 +632,9 @@ namespace App.PupilMarks {
                     e.Item.Elements[0].Appearance.Normal.ForeColor = Color.White;
                 }
 
-                if (platetype == SeatPosition.Value2 ||
-                    platetype == SeatPosition.Value3 ||
-                    platetype == SeatPosition.Value6) {
+                if (platetype == MarkPlateType.Value2 ||
+                    platetype == MarkPlateType.Value3 ||
+                    platetype == MarkPlateType.Value6) {
 
                     Color backcolor = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default)[DevExpress.Skins.CommonSkins.SkinForm].Color.GetBackColor();
 
@@ -667,12 +667,12 @@ namespace App.PupilMarks {
                 MarkPlates plate = view.GetRow(e.RowHandle) as MarkPlates;
                 if (plate != null) {
 
-                    if (plate.Platetype == SeatPosition.Value3) {
+                    if (plate.Platetype == MarkPlateType.Value3) {
                         e.Template = e.Templates[1];
                     }
-                    else if (plate.Platetype == SeatPosition.Value0 ||
-                        plate.Platetype == SeatPosition.Value1 ||
-                        plate.Platetype == SeatPosition.Value5) {
+                    else if (plate.Platetype == MarkPlateType.Value0 ||
+                        plate.Platetype == MarkPlateType.Value1 ||
+                        plate.Platetype == MarkPlateType.Value5) {
                         e.Template = e.Templates[0];
                     }
 

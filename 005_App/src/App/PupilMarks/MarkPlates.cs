@@ -12,7 +12,7 @@ namespace App.PupilMarks
 
     public class MarkPlates
     {
-        public MarkPlates(SeatPosition platetype, int sortRank, Color color, string group, string text, string description,
+        public MarkPlates(MarkPlateType platetype, int sortRank, Color color, string group, string text, string description,
             AppContext mainDataSource, Category mainCategory, Category subCategory = null, MarkEntry mark = null, DatedItem finalmark = null)
         {
             Platetype = platetype;
@@ -28,7 +28,7 @@ namespace App.PupilMarks
             Finalmark = finalmark;
         }
 
-        public SeatPosition Platetype { get; }
+        public MarkPlateType Platetype { get; }
 
         public int SortRank { get; }
 

@@ -1,6 +1,6 @@
 namespace App.PupilMarks
 {
-    public enum SeatPosition
+    public enum MarkPlateType
     {
         Value0,
         Value1,
