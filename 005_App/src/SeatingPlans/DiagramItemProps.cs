@@ -1,6 +1,6 @@
 /*
  * The tag of every diagram item of the seating plan: which seat plate it belongs to, what kind of
- * item it is (Priority: 0 seat, 1 counter entry, 2 single entry, 4 mark) and the entry, kind or
+ * item it is (DiagramItemKind: 0 seat, 1 counter entry, 2 single entry, 4 mark) and the entry, kind or
  * mark it stands for. Kind and Plate are the names the click handler uses.
  */
 namespace SeatingPlans
@@ -9,9 +9,9 @@ namespace SeatingPlans
 
     public class DiagramItemProps
     {
-        public Priority Entrytype { get; set; }
+        public DiagramItemKind Entrytype { get; set; }
 
-        public Priority Kind
+        public DiagramItemKind Kind
         {
             get { return Entrytype; }
             set { Entrytype = value; }

@@ -1,6 +1,6 @@
 namespace SeatingPlans
 {
-    public enum Priority
+    public enum DiagramItemKind
     {
         Value0,
         Value1,

@@ -90,7 +90,7 @@ namespace SeatingPlans
                     spe.Shape = shape; 
 
                     DiagramItemProps itemTag = new DiagramItemProps();
-                    itemTag.Kind = Priority.Value0;
+                    itemTag.Kind = DiagramItemKind.Value0;
                     itemTag.Seatplate = spe;
 
                     shape.Appearance.BackColor = Color.FromArgb(250, 250, 250);

@@ -284,7 +284,7 @@ namespace SeatingPlans
                     if (pupentryItemCount < 5)
                     {
                         ph = new DiagramItemProps();
-                        ph.Entrytype = Priority.Value2;
+                        ph.Entrytype = DiagramItemKind.Value2;
                         ph.Seatplate = seatplate;
                         ph.AssociatedSinglepupilEntry = singlePupilEntryList.ElementAt(0);
                         ph.AssociatedEntryCategory = entrycat;
@@ -350,7 +350,7 @@ namespace SeatingPlans
                 {
 
                     ph = new DiagramItemProps();
-                    ph.Entrytype = Priority.Value1;
+                    ph.Entrytype = DiagramItemKind.Value1;
                     ph.Seatplate = seatplate;
                     ph.AssociatedSinglepupilEntry = entry;
                     ph.AssociatedEntryCategory = entrycat;
@@ -450,7 +450,7 @@ namespace SeatingPlans
                 PupilEntryDialog.EditEntry(EditValue.ControllerManager, ph.AssociatedSinglepupilEntry, null, null, this, true);
                 if (date_orig.Date != ph.AssociatedSinglepupilEntry.Date.Date || subject_orig != ph.AssociatedSinglepupilEntry.Subject_id || type_orig != ph.AssociatedSinglepupilEntry.Type)
                 {
-                    if (ph.Entrytype == Priority.Value2)
+                    if (ph.Entrytype == DiagramItemKind.Value2)
                         sitz.SinglePupilEntriesMap.Remove(ph.AssociatedEntryCategory);
                     else
                         sitz.OnetimeEntryMap.Remove(ph.AssociatedEntryCategory);
@@ -595,7 +595,7 @@ namespace SeatingPlans
                 int colorB = (m.Markcategory.CategoryColor & 0xFF0000) >> 16;
 
                 ph = new DiagramItemProps();
-                ph.Entrytype = Priority.Value4;
+                ph.Entrytype = DiagramItemKind.Value4;
                 ph.Seatplate = seatplate;
                 ph.AssociatedMark = m.Mark;
                 ph.AssociatedEntryCategory = m.Markcategory;

@@ -245,7 +245,7 @@ namespace SeatingPlans
       Seatplate plate = tag.Plate;
       if (e.Button == MouseButtons.Right)
       {
-        if (tag.Kind == Priority.Value0)
+        if (tag.Kind == DiagramItemKind.Value0)
         {
           if (EditValue.SelectedMainMode == EditorModel.MainMode.OnetimeEntry)
           {
@@ -270,7 +270,7 @@ namespace SeatingPlans
         updateSelection();
         onSelectedPupilChanged();
       }
-      if (tag.Kind == Priority.Value2 || tag.Kind == Priority.Value1)
+      if (tag.Kind == DiagramItemKind.Value2 || tag.Kind == DiagramItemKind.Value1)
       {
         editOnetimeEntry(tag, plate);
       }
@@ -293,7 +293,7 @@ namespace SeatingPlans
         }
         if (EditValue.SelectedMainMode != EditorModel.MainMode.Mark)
           return;
-        if (tag.Kind == Priority.Value4)
+        if (tag.Kind == DiagramItemKind.Value4)
           editMark(tag, plate);
         else
           createMark(plate);
