@@ -130,13 +130,13 @@ namespace Tests.App
             {
                 SchoolClass a = newClass(db.Hub, "5a");
                 SchoolClass b = newClass(db.Hub, "6a");
-                var pupils = new[] { new Pupil2 { Id = 41, LastName = "A" }, new Pupil2 { Id = 42, LastName = "B" } };
+                var pupils = new[] { new Pupil { Id = 41, LastName = "A" }, new Pupil { Id = 42, LastName = "B" } };
                 // As MainForm's add-existing handler: PupilSelectionForm ticks pupils in the picker model's collection.
                 var model = new PupilPickerModel { Pupils = new PupilCollection(pupils.ToList(), db.Hub.PictureController, db.Hub.PreferenceController) };
                 model.Pupils.SetValue(pupils[1], true);
                 foreach (int classId in new[] { a.Id, b.Id })
                 {
-                    foreach (Pupil2 picked in model.Pupils.GetSelection())
+                    foreach (Pupil picked in model.Pupils.GetSelection())
                     {
                         db.Hub.PupilSchoolclassController.Save(new PupilClassLink { Id = -1, ClassId = classId, PupilId = picked.Id });
                     }
@@ -186,7 +186,7 @@ namespace Tests.App
                 db.Context.SelectedClass = newClass(db.Hub, "5a");
                 var row = new global::App.Pupils.PupilMapping { lastname = "Berg", firstname = "Ann", birthday = "01.02.2012" };
                 db.Context.DatabaseResult.OpenedConnection.Insert(row);
-                Pupil2 pupil = db.Hub.PupilController.GetPupil(row._id);
+                Pupil pupil = db.Hub.PupilController.GetPupil(row._id);
                 Assert.Equal("Ann", pupil.FirstName);
 
                 db.Hub.PupilController.Delete(pupil);

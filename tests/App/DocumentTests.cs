@@ -55,7 +55,7 @@ namespace Tests.App {
         }
 
         static bool ShowsPicture(AppContext context, int pupilId) {
-            Pupil2 pupil = context.ControllerManager.PupilController.GetPupil(pupilId);
+            Pupil pupil = context.ControllerManager.PupilController.GetPupil(pupilId);
             context.ControllerManager.PictureController.LoadImage(pupil.Image, pupil, out bool placeholder);
             return !placeholder;
         }

@@ -20,14 +20,14 @@ namespace Tests.App
     /// </summary>
     public class MarkTests
     {
-        private static (SchoolClass, SubjectInfo, Pupil2) classWithSubject(AppDatabase db)
+        private static (SchoolClass, SubjectInfo, Pupil) classWithSubject(AppDatabase db)
         {
             var c = new SchoolClass { Id = -1, Name = "5a", MarkschemaId = 1, BackgroundColor = Color.White };
             db.Hub.ClassController.Save(c);
             var s = new SubjectInfo { Id = -1, Subject = "Mathe", Schoolclass = c.Id };
             db.Hub.SubjectController.Save(s);
             db.Context.SelectedClass = c;
-            return (c, s, new Pupil2 { Id = 7, FirstName = "Ann", LastName = "Berg", ClassId = c.Id });
+            return (c, s, new Pupil { Id = 7, FirstName = "Ann", LastName = "Berg", ClassId = c.Id });
         }
 
         private static Category mainCategory(AppDatabase db, string name)
@@ -205,7 +205,7 @@ namespace Tests.App
                 // PupilController.Save runs a hidden SQL string first: the row goes in as ClassPupilTests puts it.
                 var row = new global::App.Pupils.PupilMapping { lastname = "Kurz", firstname = "Ben", birthday = "01.02.2012", _class = c.Id };
                 db.Context.DatabaseResult.OpenedConnection.Insert(row);
-                Pupil2 ben = db.Hub.PupilController.GetPupil(row._id);
+                Pupil ben = db.Hub.PupilController.GetPupil(row._id);
                 db.Hub.PupilSchoolclassController.Save(new PupilClassLink { Id = -1, ClassId = c.Id, PupilId = ben.Id });
                 Category oral = mainCategory(db, "oral");
                 MarkEntry mark(string name, float value, float weight)

@@ -73,7 +73,7 @@ namespace Tests.App
                 db.Hub.SubjectController.Save(math);
                 db.Hub.EntryController.Save(new PupilEntry { Id = -1, E_cid = cls.Id, Pupil_id = 5, Subject_id = math.Id, Title = "Referat", Date = DateTime.Today, Description = "", Type = 0 });
                 db.Context.SelectedClass = cls;
-                db.Context.SelectedPupil = new Pupil2 { Id = 5, LastName = "Muster", FirstName = "Max", ClassId = cls.Id };
+                db.Context.SelectedPupil = new Pupil { Id = 5, LastName = "Muster", FirstName = "Max", ClassId = cls.Id };
 
                 // MainForm cannot open (its bindings name blank strings): its pupil report button on the form's fields, as in ReportTests.
                 var form = (ClassBook.Forms.MainForm)FormatterServices.GetUninitializedObject(typeof(ClassBook.Forms.MainForm));
@@ -123,7 +123,7 @@ namespace Tests.App
                 var model = db.Context.GetSeatingPlanDataSource();
                 typeof(SeatingPlans.SeatingPlanControl).GetField("editValue", Private).SetValue(control, model);
                 typeof(SeatingPlans.SeatingPlanControl).GetField("m_SelectedSeatingplan", Private).SetValue(control, plan);
-                var plate = new SeatingPlans.Seatplate(new StationRecord { StationSize = 5, StationXPrimary = 20, StationYPrimary = 20 }) { Pupil = new Pupil2 { Id = 5, FirstName = "Max", LastName = "Muster" } };
+                var plate = new SeatingPlans.Seatplate(new StationRecord { StationSize = 5, StationXPrimary = 20, StationYPrimary = 20 }) { Pupil = new Pupil { Id = 5, FirstName = "Max", LastName = "Muster" } };
                 typeof(SeatingPlans.SeatingPlanControl).GetField("m_Seatplates", Private).SetValue(control, new List<SeatingPlans.Seatplate> { plate });
                 typeof(SeatingPlans.SeatingPlanControl).GetMethod("updateDiagram", Private).Invoke(control, new object[] { null });
                 // The plan is printed scaled to the page's printable area; a diagram of just that size is printed 1:1.

@@ -48,7 +48,7 @@ namespace Tests.App
             string file = photo();
             try
             {
-                using (var form = new global::App.Grades.ImportPupilForm(new List<Pupil2>(), null))
+                using (var form = new global::App.Grades.ImportPupilForm(new List<Pupil>(), null))
                 {
                     call(form, "detectFaces", 5, file);
                     call(form, "drawFaces", 5, true);
@@ -68,7 +68,7 @@ namespace Tests.App
             string file = photo();
             try
             {
-                using (var form = new global::App.Grades.ImportPupilForm(new List<Pupil2>(), null))
+                using (var form = new global::App.Grades.ImportPupilForm(new List<Pupil>(), null))
                 {
                     call(form, "detectFaces", 5, file);
                     // Faces as the cascade reports them: one in the blue half, one at the corner
@@ -131,10 +131,10 @@ namespace Tests.App
             {
                 var form = (ClassBook.Forms.MainForm)FormatterServices.GetUninitializedObject(typeof(ClassBook.Forms.MainForm));
                 GC.SuppressFinalize(form);
-                var pupils = Enumerable.Range(1, 5).Select(i => new Pupil2 { Id = i, LastName = "L" + i }).ToList();
+                var pupils = Enumerable.Range(1, 5).Select(i => new Pupil { Id = i, LastName = "L" + i }).ToList();
                 db.Context.Pupils = new PupilCollection(pupils, db.Hub.PictureController, db.Hub.PreferenceController);
                 typeof(ClassBook.Forms.MainForm).GetField("editValue", Private).SetValue(form, db.Context);
-                typeof(ClassBook.Forms.MainForm).GetField("randomPupilList", Private).SetValue(form, new List<Pupil2>());
+                typeof(ClassBook.Forms.MainForm).GetField("randomPupilList", Private).SetValue(form, new List<Pupil>());
 
                 var picked = new List<int>();
                 for (int i = 0; i < 6; i++)

@@ -84,7 +84,7 @@ namespace Tests.App
                 // MainForm.DockButtonsAndPupilReport createReportData as the pupil report button calls it (MainForm itself cannot open: its bindings name blank strings).
                 var form = (ClassBook.Forms.MainForm)FormatterServices.GetUninitializedObject(typeof(ClassBook.Forms.MainForm));
                 setField(form, "editValue", db.Context);
-                var pupils = new global::App.PupilMarks.PupilCollection(new[] { new Pupil2 { Id = 5, LastName = "Muster", FirstName = "Max", ClassId = cls.Id } }.ToList(), db.Hub.PictureController, db.Hub.PreferenceController);
+                var pupils = new global::App.PupilMarks.PupilCollection(new[] { new Pupil { Id = 5, LastName = "Muster", FirstName = "Max", ClassId = cls.Id } }.ToList(), db.Hub.PictureController, db.Hub.PreferenceController);
                 var report = (System.Collections.Generic.IEnumerable<Selriro.Reporting.PupilreportViewModel>)call(form, "createReportData", pupils);
 
                 Selriro.Reporting.ReportSubject mathReport = report.Single().Subjects.Single(s => s.Id == math.Id);

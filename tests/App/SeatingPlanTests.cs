@@ -99,7 +99,7 @@ namespace Tests.App
         {
             using (var db = new AppDatabase())
             {
-                var pupil = new Pupil2 { Id = 5 };
+                var pupil = new Pupil { Id = 5 };
                 var subject = new SubjectInfo { Id = 9 };
                 // MarkEditForm.AddMarkToday without its form (its bindings name blank strings): the new mark for the plate's pupil, assigned from the view model and saved.
                 var mark = db.Hub.CreateNew<MarkEntry>();
@@ -155,7 +155,7 @@ namespace Tests.App
                 var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
                 typeof(SeatingPlanControl).GetField("editValue", flags).SetValue(control, model);
                 typeof(SeatingPlanControl).GetField("m_SelectedOnetimeCategory", flags).SetValue(control, homework);
-                var plate = new Seatplate(new StationRecord { StationSize = 5 }) { Pupil = new Pupil2 { Id = 5 } };
+                var plate = new Seatplate(new StationRecord { StationSize = 5 }) { Pupil = new Pupil { Id = 5 } };
                 var click = typeof(SeatingPlanControl).GetMethod("updateOrCreateOnetimeEntry", flags);
                 click.Invoke(control, new object[] { plate });
                 click.Invoke(control, new object[] { plate });
@@ -227,7 +227,7 @@ namespace Tests.App
                 model.SelectedClassId = cls.Id;
                 var control = ControlFor(model);
                 Field("m_SelectedMultientryCategory").SetValue(control, talk);
-                var plate = new Seatplate(new StationRecord { StationSize = 5 }) { Pupil = new Pupil2 { Id = 5 } };
+                var plate = new Seatplate(new StationRecord { StationSize = 5 }) { Pupil = new Pupil { Id = 5 } };
                 Click(control, "updateOrCreateMultiEntry", plate);
                 Click(control, "updateOrCreateMultiEntry", plate);
 
@@ -250,7 +250,7 @@ namespace Tests.App
                 var control = ControlFor(model);
                 Field("m_PupilChecklistDict").SetValue(control, new System.Collections.Generic.Dictionary<int, ChecklistPupil>());
                 Field("tileViewChecklists").SetValue(control, new DevExpress.XtraGrid.Views.Tile.TileView());
-                var plate = new Seatplate(new StationRecord { StationSize = 5 }) { Pupil = new Pupil2 { Id = 5 } };
+                var plate = new Seatplate(new StationRecord { StationSize = 5 }) { Pupil = new Pupil { Id = 5 } };
                 Click(control, "clickChecklistPlate", plate); // handed in
                 Click(control, "clickChecklistPlate", plate); // checked
 

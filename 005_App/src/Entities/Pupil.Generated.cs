@@ -11,9 +11,9 @@ namespace Entities
     using Selriro.Core;
 
     [EntityTable(Type = typeof(PupilMapping))]
-    public class Pupil2 : EditableBase, IIdentified, ISeriesSource<Pupil2>, IExporter, IValueProvider, IProducer<Pupil2> {
+    public class Pupil : EditableBase, IIdentified, ISeriesSource<Pupil>, IExporter, IValueProvider, IProducer<Pupil> {
 
-        public void Export(Pupil2 target, CloneOptions context = default) {
+        public void Export(Pupil target, CloneOptions context = default) {
             if (target != null) {
                 target._languageSeriesId = _languageSeriesId;
                 target._p_cstmid = _p_cstmid;
@@ -66,11 +66,11 @@ namespace Entities
                 target.visibility = visibility;
             }
         }
-        public Pupil2 GetValue() {
-            return new Pupil2();
+        public Pupil GetValue() {
+            return new Pupil();
         }
         void IExporter.Export(object target, CloneOptions context) {
-            this.Export(target as Pupil2, context);
+            this.Export(target as Pupil, context);
         }
         object IValueProvider.GetValue() {
             return this.GetValue();

@@ -215,12 +215,12 @@ namespace Flags
 
 		
 		#region IsBirthYearValid
-		public static bool IsBirthYearValid(Pupil2 pupil)
+		public static bool IsBirthYearValid(Pupil pupil)
 		{
 			return isValidYear(pupil);
 		}
 
-		private static bool isValidYear(Pupil2 viewModel)
+		private static bool isValidYear(Pupil viewModel)
 		{
 			if( viewModel == null)
 			{

@@ -816,7 +816,7 @@ namespace SeatingPlans
 						target.OriginalFileName = saveDbDialog.FileName;
 						Anonymiser exchangePreserver = new Anonymiser();
 						string exportEntryInfo = string.Empty;
-						foreach (Pupil2 pupil in target.ControllerManager.PupilController.EnumerateAll())
+						foreach (Pupil pupil in target.ControllerManager.PupilController.EnumerateAll())
 						{
 							try
 							{

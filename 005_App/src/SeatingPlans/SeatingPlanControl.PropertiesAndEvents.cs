@@ -74,14 +74,14 @@ namespace SeatingPlans
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     [Browsable(false)]
     [Bindable(true)]
-    public Pupil2 SelectedPupil
+    public Pupil SelectedPupil
     {
       get => selectedPupil;
       set
       {
         if (value == null)
           return;
-        foreach (Pupil2 pupil in editValue.SelectedClassPupils)
+        foreach (Pupil pupil in editValue.SelectedClassPupils)
         {
           if (pupil.Id == value.Id)
           {
@@ -537,10 +537,10 @@ namespace SeatingPlans
         diagram.ScrollToPoint(new PointFloat((float) m_SelectedSeatingplan.OffsetX, (float) m_SelectedSeatingplan.OffsetY), new HorzAlignment?(HorzAlignment.Near), new VertAlignment?(VertAlignment.Top));
       }
       PupilCollection selectedClassPupils = editValue.SelectedClassPupils;
-      m_PupilDict = new Dictionary<int, Pupil2>();
+      m_PupilDict = new Dictionary<int, Pupil>();
       if (selectedClassPupils != null)
       {
-        foreach (Pupil2 pupil in selectedClassPupils)
+        foreach (Pupil pupil in selectedClassPupils)
           m_PupilDict.Add(pupil.Id, pupil);
       }
       m_SitzplanEntries = editValue.SelectedPlanSeats;

@@ -16,15 +16,15 @@ namespace SeatingPlans {
         private global::App.PupilMarks.SeatingplanList m_AllSeatingplans;
         private global::App.PupilMarks.EditorModel editValue;
         private Point m_DiagramMouseDownLocation;
-        private Dictionary<int, global::Entities.Pupil2> m_PupilDict;
+        private Dictionary<int, global::Entities.Pupil> m_PupilDict;
         private Dictionary<int, global::Entities.ChecklistPupil> m_PupilChecklistDict;
         private global::Entities.ClassPlacement m_SelectedSeatingplan;
         private IEnumerable<global::Entities.StationRecord> m_SitzplanEntries;
         private List<Seatplate> m_Seatplates;
-        private Dictionary<global::Entities.Pupil2, DevExpress.XtraDiagram.DiagramShape> pupilBasePlates;
+        private Dictionary<global::Entities.Pupil, DevExpress.XtraDiagram.DiagramShape> pupilBasePlates;
         private DevExpress.XtraDiagram.DiagramShape selectedBasePlate;
         private List<DevExpress.XtraDiagram.DiagramShape> matchedBasePlates;
-        private global::Entities.Pupil2 selectedPupil;
+        private global::Entities.Pupil selectedPupil;
         private Seatplate m_SelectedSeatplate;
         private global::App.PupilMarks.SeatingplanList selectedSchoolClassSeatingList;
         private CategoryBindingList selectedSubjectList;
@@ -354,7 +354,7 @@ namespace SeatingPlans {
             EditValue.ControllerManager.CategoryController.EntityRemoved -= handleCategoryControllerEntityRemoved;
         }
 
-        private void handlePupilUpserted(object sender, global::App.Pupils.TrackedEntry<global::Entities.Pupil2> e) {
+        private void handlePupilUpserted(object sender, global::App.Pupils.TrackedEntry<global::Entities.Pupil> e) {
             try {
                 var plate = getSeatplateOfPupil(e.Entity.Id);
                 for (int i = 0; i < EditValue.SelectedClassPupils.Count; i++) {
@@ -374,7 +374,7 @@ namespace SeatingPlans {
             }
         }
 
-        private void handlePupilRemoved(object sender, global::App.Pupils.EntityWithId<global::Entities.Pupil2> e) {
+        private void handlePupilRemoved(object sender, global::App.Pupils.EntityWithId<global::Entities.Pupil> e) {
             try {
                 var plate = getSeatplateOfPupil(e.Entity.Id);
                 for (int i = 0; i < EditValue.SelectedClassPupils.Count; i++) {

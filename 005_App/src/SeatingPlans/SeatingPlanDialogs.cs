@@ -44,7 +44,7 @@ namespace SeatingPlans
 
             var seats = new List<StationRecord> { newSeat(plan.Id, 0, 1, SeatsPerRow * SeatWidth / 2 - SeatWidth / 2, 0) };
             int index = 0;
-            foreach (Pupil2 pupil in hub.PupilController.GetPupilsFromClass(classId))
+            foreach (Pupil pupil in hub.PupilController.GetPupilsFromClass(classId))
             {
                 seats.Add(newSeat(plan.Id, pupil.Id, 0, (index % SeatsPerRow) * SeatWidth, (1 + index / SeatsPerRow) * SeatHeight));
                 index++;

@@ -24,7 +24,7 @@ namespace SeatingPlans
 
         public StationRecord Station { get; }
 
-        public Pupil2 Pupil { get; set; }
+        public Pupil Pupil { get; set; }
 
         /// <summary>The seat's shape on the diagram (the container the overlays are placed on).</summary>
         public DiagramShape Shape { get; set; }

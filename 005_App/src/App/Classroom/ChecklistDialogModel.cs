@@ -29,7 +29,7 @@ namespace App.Classroom
             // created.
             this.Description = string.Empty;
 
-            List<Pupil2> lstPupils = this.MainDataSource.ControllerManager.PupilController.B(MainDataSource.SelectedClass.Id).ToList();
+            List<Pupil> lstPupils = this.MainDataSource.ControllerManager.PupilController.B(MainDataSource.SelectedClass.Id).ToList();
             this.Pupils = new PupilCollection(lstPupils, MainDataSource.ControllerManager.PictureController, MainDataSource.ControllerManager.PreferenceController);
         }
 
@@ -45,9 +45,9 @@ namespace App.Classroom
 
             // Rebuilds Pupils, so any marks made on the collection built in the constructor are
             // discarded.
-            List<Pupil2> lstPupils = this.MainDataSource.ControllerManager.PupilController.B(MainDataSource.SelectedClass.Id).ToList();
+            List<Pupil> lstPupils = this.MainDataSource.ControllerManager.PupilController.B(MainDataSource.SelectedClass.Id).ToList();
             this.Pupils = new PupilCollection(lstPupils, MainDataSource.ControllerManager.PictureController, MainDataSource.ControllerManager.PreferenceController);
-            foreach (Pupil2 Pupil in this.Pupils)
+            foreach (Pupil Pupil in this.Pupils)
             {
                 f ChecklistPupil = this.MainDataSource.ControllerManager.ChecklistPupilController.A(checklist.Id, Pupil.Id);
                 // After this branch every pupil of the class has a stored row for the checklist,

@@ -160,7 +160,7 @@ namespace App.Classroom
                     // A row is created for every pupil in the collection, not only the selected
                     // ones, with Chkl_pup_as 1 or 0. Later edits then update these rows rather
                     // than adding new ones.
-                    foreach (Pupil2 Pupil in EditObject.Pupils)
+                    foreach (Pupil Pupil in EditObject.Pupils)
                     {
                         f clChecklistPupil = dataSource.ControllerManager.CreateEntity<f>();
                         clChecklistPupil.Chkl_pup_chkl = intChecklistID;

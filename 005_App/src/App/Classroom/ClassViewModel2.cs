@@ -140,7 +140,7 @@ namespace App.Classroom
                     // Both lists are built fresh on every id change, so their setters always see a
                     // new reference and always notify.
                     ChecklistBindingList checklistOverview = new ChecklistBindingList(controllerManager.ChecklistController.GetChecklistsOverviewForClass(selectedClassId, (FilterPeriodRange)null), null, null);
-                    ClassPupils = new PupilCollection(controllerManager.PupilController.GetAllForClass(selectedClassId).ToList<Pupil2>(), controllerManager.PictureController, controllerManager.PreferenceController);
+                    ClassPupils = new PupilCollection(controllerManager.PupilController.GetAllForClass(selectedClassId).ToList<Pupil>(), controllerManager.PictureController, controllerManager.PreferenceController);
                     CheckLists = checklistOverview;
                     // Raised last, after both collections have already been replaced and reported.
                     onPropertyChanged(StringTable.CachedString516());

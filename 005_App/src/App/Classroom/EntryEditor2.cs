@@ -15,7 +15,7 @@ namespace App.Classroom
     {
         private DateTime reminderTargetDate;
         private PupilEntry clonedEntry;
-        private Pupil2 pupil;
+        private Pupil pupil;
         private bool createReminder;
         private string formCaption;
         private readonly ControllerHub controllerManager;
@@ -91,7 +91,7 @@ namespace App.Classroom
             }
         }
 
-        public Pupil2 Pupil
+        public Pupil Pupil
         {
             get
             {

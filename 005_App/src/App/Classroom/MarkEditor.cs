@@ -22,7 +22,7 @@ namespace App.Classroom
         private readonly int classId;
         private readonly BindingList<SubjectInfo> possibleSubjects;
 
-        private readonly Pupil2 pupil;
+        private readonly Pupil pupil;
         private readonly Image pupilImage;
 
         private readonly ControllerHub controllerManager;

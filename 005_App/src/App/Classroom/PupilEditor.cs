@@ -34,13 +34,13 @@ namespace App.Classroom
             editor.EditValue = pupil;
         }
 
-        public static void ShowEditPupilForm(AppContext context, Pupil2 pupil, IWin32Window owner)
+        public static void ShowEditPupilForm(AppContext context, Pupil pupil, IWin32Window owner)
         {
             if (pupil == null)
             {
                 return;
             }
-            var copy = new Pupil2();
+            var copy = new Pupil();
             pupil.Export(copy);
             using (var form = new PupilEditor("Schüler/in bearbeiten", new PupilViewModel(context.ControllerManager, copy)))
             {
@@ -52,14 +52,14 @@ namespace App.Classroom
             }
         }
 
-        public static void EditPupil(AppContext context, Pupil2 pupil, IWin32Window owner)
+        public static void EditPupil(AppContext context, Pupil pupil, IWin32Window owner)
         {
             ShowEditPupilForm(context, pupil, owner);
         }
 
         public static void ShowCreateNewPupilForm(AppContext context, int classId, IWin32Window owner)
         {
-            var pupil = new Pupil2 { Id = -1, Birthday = DateTime.Today.AddYears(-10), ClassId = classId };
+            var pupil = new Pupil { Id = -1, Birthday = DateTime.Today.AddYears(-10), ClassId = classId };
             using (var form = new PupilEditor("Neue/r Schüler/in", new PupilViewModel(context.ControllerManager, pupil)))
             {
                 if (form.ShowDialog(owner) != DialogResult.OK)

@@ -71,9 +71,9 @@ namespace App.Classroom
         public SchoolClass SchoolClass { get => schoolClass; set => schoolClass = value; }
 
         [Bindable(true), Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Pupil2 SelectedPupil
+        public Pupil SelectedPupil
         {
-            get => mainView.GetFocusedRow() as Pupil2;
+            get => mainView.GetFocusedRow() as Pupil;
             set
             {
                 if (value != null && editValue.Contains(value))
@@ -108,7 +108,7 @@ namespace App.Classroom
 
         private void handleInitNewRow(object sender, InitNewRowEventArgs e)
         {
-            if (mainView.GetRow(e.RowHandle) is Pupil2 pupil)
+            if (mainView.GetRow(e.RowHandle) is Pupil pupil)
             {
                 pupil.Initialize();
                 pupil.ClassId = SchoolClass.Id;

@@ -22,7 +22,7 @@ namespace App.Classroom
             pupilSelector.SelectedPupilChanged += handlePupilSelectorOnSelectedPupilChanged;
         }
 
-        public Pupil2 SelectedPupil
+        public Pupil SelectedPupil
         {
             // Reads through to the selector on every get, so a binding sees the current choice
             // without a cached copy.

@@ -1,5 +1,5 @@
 /*
- * Wraps one Pupil2 record for data binding. Nearly every property reads and writes straight
+ * Wraps one Pupil record for data binding. Nearly every property reads and writes straight
  * through to the record, so the view model holds no copy of pupil data. Two properties convert
  * values on the way. BackColor turns the stored ARGB integer into a Color and back. DecryptedImage
  * sends the record's Image string through the hub's PictureController, which decrypts it on read
@@ -20,7 +20,7 @@ namespace App.Classroom
     public class PupilViewModel : INotifyPropertyChanged
     {
         private readonly ControllerHub controllerManager;
-        private readonly Pupil2 pupil;
+        private readonly Pupil pupil;
 
         /// <summary>
         /// Holds the last image returned by the DecryptedImage getter, and the setter compares
@@ -29,7 +29,7 @@ namespace App.Classroom
         private Image cachedImage;
         private bool placeHolderImageUsed;
 
-        public PupilViewModel(ControllerHub controllerManager, [PupilBinding] Pupil2 pupil)
+        public PupilViewModel(ControllerHub controllerManager, [PupilBinding] Pupil pupil)
         {
             this.controllerManager = controllerManager;
             this.pupil = pupil;
@@ -69,7 +69,7 @@ namespace App.Classroom
         public DateTime LastChanged { get => Pupil.LastChanged; set => Pupil.LastChanged = value; }
         public string LastName { get => Pupil.LastName; set => Pupil.LastName = value; }
         public string Note { get => Pupil.Note; set => Pupil.Note = value; }
-        public Pupil2 Pupil => pupil;
+        public Pupil Pupil => pupil;
         public int PupilRole { get => Pupil.PupilRole; set => Pupil.PupilRole = value; }
         public string Reminder { get => Pupil.Reminder; set => Pupil.Reminder = value; }
         public int Sortindex { get => Pupil.Sortindex; set => Pupil.Sortindex = value; }
@@ -81,7 +81,7 @@ namespace App.Classroom
 
         /// <summary>
         /// Handlers are attached to the wrapped record's event, so notifications come only from
-        /// Pupil2. If the record is null, subscribing is silently ignored.
+        /// Pupil. If the record is null, subscribing is silently ignored.
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged { add { if (Pupil != null) Pupil.PropertyChanged += value; } remove { if (Pupil != null) Pupil.PropertyChanged -= value; } }
     }

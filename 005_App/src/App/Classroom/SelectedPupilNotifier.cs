@@ -22,7 +22,7 @@ namespace App.Classroom
             selector.SelectedPupilChanged += new System.EventHandler(this.handlePupilSelectorOnSelectedPupilChanged);
         }
 
-        public Pupil2 SelectedPupil => this.pupilSelector.SelectedPupil;
+        public Pupil SelectedPupil => this.pupilSelector.SelectedPupil;
 
         public event PropertyChangedEventHandler PropertyChanged;
 

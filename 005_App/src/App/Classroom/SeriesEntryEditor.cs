@@ -133,7 +133,7 @@ namespace App.Classroom
 			}
 		}
 
-		public Pupil2 Pupil { get; set; }
+		public Pupil Pupil { get; set; }
 
 		public bool IsValueeditEnabled
 		{

@@ -36,7 +36,7 @@ namespace App.Grades
 	{
 		public static void ImportPupils(int schoolclassId, AppContext dataSource, IWin32Window parent)
 		{
-			List<Pupil2> existingPupils = dataSource.ControllerManager.PupilController.GetAll().ToList();
+			List<Pupil> existingPupils = dataSource.ControllerManager.PupilController.GetAll().ToList();
 			var existingPupilLoginNames = new Dictionary<int, string>();
 
 			foreach (var pupil in existingPupils) {
@@ -76,7 +76,7 @@ namespace App.Grades
 						if (savePupil == true) {
 
 
-							var pupil = dataSource.ControllerManager.CreateNewItem<Pupil2>();
+							var pupil = dataSource.ControllerManager.CreateNewItem<Pupil>();
 							pupil.ClassId = schoolclassId;
 
 							pupil.NullableBirthday = null;
@@ -126,7 +126,7 @@ namespace App.Grades
 		}
 
 		private BindingList<PersonRecord> m_RowData;
-		private List<Pupil2> m_ExistingPupils;
+		private List<Pupil> m_ExistingPupils;
 		private AppContext m_Datasource;
 		private bool allowDrop = false;
 		private DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hitInfo;
@@ -140,7 +140,7 @@ namespace App.Grades
 		private int m_RectSize;
 
 
-		public ImportPupilForm(List<Pupil2> existingPupils, AppContext datasource)
+		public ImportPupilForm(List<Pupil> existingPupils, AppContext datasource)
 		{
 			InitializeComponent();
 			CommonExtensions.DisableAllCustomization(this);

@@ -33,7 +33,7 @@ namespace App.Grades
 
     public static ( DialogResult DialogResult , MarkEntry Mark , bool DeleteMark )
       AddMarkWithDeleteFlag( AppContext _controller ,
-                             Pupil2 _pupil ,
+                             Pupil _pupil ,
                              SubjectInfo _subject ,
                              Category _category ,
                              DateTime _selectedDate ,
@@ -65,7 +65,7 @@ namespace App.Grades
     }
 
     public static DialogResult AddMark( AppContext _controller ,
-                                        Pupil2 _pupil ,
+                                        Pupil _pupil ,
                                         SubjectInfo _subject ,
                                         Category _category ,
                                         DateTime _selectedDate ,
@@ -90,7 +90,7 @@ namespace App.Grades
 
     public static ( DialogResult DialogResult , MarkEntry Mark , MarkEditViewModel ViewModel )
       RunNewMarkDialog( AppContext _controller ,
-                        Pupil2 _pupil ,
+                        Pupil _pupil ,
                         SubjectInfo _subject ,
                         Category _category ,
                         DateTime _selectedDate ,
@@ -135,7 +135,7 @@ namespace App.Grades
     }
 
     public static DialogResult AddMarkToday( AppContext _controller ,
-                                             Pupil2 _pupil ,
+                                             Pupil _pupil ,
                                              SubjectInfo _subject ,
                                              Category _category ,
                                              IWin32Window _owner = null )

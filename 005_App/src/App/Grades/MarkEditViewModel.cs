@@ -21,7 +21,7 @@ namespace App.Grades
     public class MarkEditViewModel : INotifyPropertyChanged
     {
         private readonly AppContext context;
-        private readonly Pupil2 pupil;
+        private readonly Pupil pupil;
         private string markname;
         private double markValue;
         private double weight;
@@ -32,7 +32,7 @@ namespace App.Grades
         private MarkCategory selectedMarkCategoryViewModel;
         private bool isMarkSelected;
 
-        public MarkEditViewModel(AppContext context, MarkEntry mark, Pupil2 pupil, SubjectInfo subject)
+        public MarkEditViewModel(AppContext context, MarkEntry mark, Pupil pupil, SubjectInfo subject)
         {
             this.context = context;
             this.pupil = pupil;

@@ -43,12 +43,12 @@ namespace App.Grades {
 
         private List<SeatPlate> m_Seatplates;
 
-        private Dictionary<Pupil2, DiagramShape> pupilBasePlates;
+        private Dictionary<Pupil, DiagramShape> pupilBasePlates;
 
         private DiagramShape selectedBasePlate;
 
         private List<DiagramShape> matchedBasePlates;
-        private Dictionary<int, Pupil2> m_PupilDict;
+        private Dictionary<int, Pupil> m_PupilDict;
 
 
         private ClassPlacement m_SelectedSeatingplan;
@@ -128,7 +128,7 @@ namespace App.Grades {
 
             m_Persons = new List<Person>();
             m_CancellationTokenSource = new CancellationTokenSource();
-            foreach (Pupil2 pupil in existingPupils) {
+            foreach (Pupil pupil in existingPupils) {
                 bool invalid = false;
                 Image image = datasource.ControllerManager.PictureController.LoadPicture(pupil.Image, pupil, out invalid);
                 m_Persons.Add(new Person(pupil.Id, pupil.FirstName, pupil.LastName, image, pupil.Gender.ToString()));
@@ -202,14 +202,14 @@ namespace App.Grades {
             m_Persons = new List<Person>();
             m_MarkCorrectAndWrongPersons = false;
 
-            IList<Pupil2> tmpList = m_ExistingPupils.GetSelectedPupils();
+            IList<Pupil> tmpList = m_ExistingPupils.GetSelectedPupils();
             m_Level = (NameLearningLevel)cboLevel.EditValue;
             if (tmpList.Count == 0) {
                 tmpList = m_ExistingPupils;
             }
             layoutControlItemDiagram.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             if (m_Level == NameLearningLevel.Value3) {
-                var selectedPupils = new List<Pupil2>();
+                var selectedPupils = new List<Pupil>();
                 m_SelectedSeatingplan = (ClassPlacement)barEditItemSeatinplans.EditValue;
                 m_SitzplanEntries = new BindingList<StationRecord>(m_Datasource.ControllerManager.SeatingplanSeatController.GetSeats(m_SelectedSeatingplan.Id).ToList());
                 foreach (var pup in tmpList) {
@@ -221,7 +221,7 @@ namespace App.Grades {
             }
 
 
-            foreach (Pupil2 pupil in tmpList) {
+            foreach (Pupil pupil in tmpList) {
                 bool invalid = false;
                 Image image = m_Datasource.ControllerManager.PictureController.LoadPicture(pupil.Image, pupil, out invalid);
                 if (invalid) {

@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace App.Grades {
   public class PupilMark {
-    public PupilMark(Pupil2 pupil, Image image, string name, string remark, string markName, double markValue) {
+    public PupilMark(Pupil pupil, Image image, string name, string remark, string markName, double markValue) {
       Pupil = pupil;
       Image = image;
       Name = name;
@@ -12,7 +12,7 @@ namespace App.Grades {
       Bemerkung = remark;
     }
 
-    public Pupil2 Pupil { get; set; }
+    public Pupil Pupil { get; set; }
     public Image Image { get; set; }
     public string Name { get; set; }
     public string Bemerkung { get; set; }

@@ -22,8 +22,8 @@ namespace App.PupilMarks
 
 
         readonly ControllerHub controllerManager;
-        readonly Pupil2 pupil;
-        public ChecklistBindingList(IEnumerable<Checklist> checklists, ControllerHub controllerManager = null, Pupil2 pupil = null)
+        readonly Pupil pupil;
+        public ChecklistBindingList(IEnumerable<Checklist> checklists, ControllerHub controllerManager = null, Pupil pupil = null)
         {
             this.controllerManager = controllerManager;
             this.pupil = pupil;
@@ -56,14 +56,14 @@ namespace App.PupilMarks
         private class StateIconPropertyDescriptor : PropertyDescriptor
         {
             readonly ControllerHub databaseControllerManager;
-            readonly Pupil2 databasePupil;
+            readonly Pupil databasePupil;
 
             public StateIconPropertyDescriptor()
                 : base("Status", null)
             {
             }
 
-            public StateIconPropertyDescriptor(ControllerHub databaseControllerManager, Pupil2 databasePupil)
+            public StateIconPropertyDescriptor(ControllerHub databaseControllerManager, Pupil databasePupil)
                 : base("Status", null)
             {
                 this.databaseControllerManager = databaseControllerManager;

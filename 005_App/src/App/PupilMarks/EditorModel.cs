@@ -86,7 +86,7 @@ namespace App.PupilMarks
             private set { selectedClassPupils = value; OnPropertyChanged(); }
         }
 
-        public Pupil2 SelectedPupil
+        public Pupil SelectedPupil
         {
             get { return pupilSelector.SelectedPupil; }
             set { pupilSelector.SelectedPupil = value; }
@@ -194,7 +194,7 @@ namespace App.PupilMarks
             SelectedPlan = seatingplans.FirstOrDefault(p => p.Id == selectedId) ?? seatingplans.FirstOrDefault();
         }
 
-        public Image GetPupilImage(string path, Pupil2 pupil)
+        public Image GetPupilImage(string path, Pupil pupil)
         {
             return MainDataSource.LoadPupilPicture(path, pupil);
         }

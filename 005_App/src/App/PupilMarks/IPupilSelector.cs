@@ -5,7 +5,7 @@ namespace App.PupilMarks
 {
     public interface IPupilSelector
     {
-        Pupil2 SelectedPupil { get; set; }
+        Pupil SelectedPupil { get; set; }
 
         event EventHandler SelectedPupilChanged;
     }

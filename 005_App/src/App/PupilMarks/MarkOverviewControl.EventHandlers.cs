@@ -219,7 +219,7 @@ namespace App.PupilMarks
                     PupilCollection PupilWrappers = new PupilCollection(editValue.MainDataSource.ControllerManager.PictureController, editValue.MainDataSource.ControllerManager.PreferenceController);
                     foreach (ChecklistPupil checkListpupil in checkListPupils)
                     {
-                        Pupil2 pupil = EditValue.MainDataSource.ControllerManager.PupilController.GetById(checkListpupil.Chkl_pup_p);
+                        Pupil pupil = EditValue.MainDataSource.ControllerManager.PupilController.GetById(checkListpupil.Chkl_pup_p);
                         PupilWrappers.Add(pupil);
                         Boolean Checked = (checkListpupil.Chkl_pup_chks == 1 ? true : false);
                         PupilWrappers.SetWrappedValue(pupil, Checked);
@@ -233,7 +233,7 @@ namespace App.PupilMarks
                     checkListForm.EditValue.ShowCheckedPupils = (checkList.Chkl_hchke == 1 ? false : true); //inverted logic here
                     if (checkListForm.ShowDialog() == DialogResult.OK)
                     {
-                        foreach (Pupil2 p in checkListForm.EditValue.Pupils)
+                        foreach (Pupil p in checkListForm.EditValue.Pupils)
                         {
                             ChecklistPupil checkListPupil = EditValue.MainDataSource.ControllerManager.ChecklistPupilController.GetByChecklistAndPupil(checkList.Id, p.Id);
                             int Value = (checkListForm.EditValue.Pupils.GetWrappedValue(p) == true ? 1 : 0);

@@ -32,7 +32,7 @@ namespace App.PupilMarks {
 
         private FilterPeriodRange selectedDatefilter;
         private Category m_SelectedCategory;
-        private Pupil2 selectedPupil;
+        private Pupil selectedPupil;
         private SubjectInfo selectedSubject;
         private IEnumerable<SubjectInfo> selectedSubjects;
         private BindingSource bindingSource;
@@ -536,7 +536,7 @@ namespace App.PupilMarks {
         /// <summary>
         /// Der aktuell gewählte Schüler
         /// </summary>
-        public Pupil2 SelectedPupil {
+        public Pupil SelectedPupil {
             get {
                 return this.selectedPupil;
             }

@@ -37,7 +37,7 @@ namespace App.PupilMarks
 
             int imported = 0;
             var missing = new List<string>();
-            foreach (Pupil2 pupil in context.ControllerManager.PupilController.GetPupilsFromClass(classId).ToList())
+            foreach (Pupil pupil in context.ControllerManager.PupilController.GetPupilsFromClass(classId).ToList())
             {
                 string file;
                 if (!files.TryGetValue(normalize(pupil.FirstName + " " + pupil.LastName), out file) &&

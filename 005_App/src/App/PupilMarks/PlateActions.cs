@@ -15,12 +15,12 @@ namespace App.PupilMarks
 
     public static class PlateActions
     {
-        public static void CreateFinalMark(AppContext context, SubjectInfo subject, Pupil2 pupil, IWin32Window owner)
+        public static void CreateFinalMark(AppContext context, SubjectInfo subject, Pupil pupil, IWin32Window owner)
         {
             ShowFinalMarkDialog(context, subject, pupil, owner);
         }
 
-        public static void ShowFinalMarkDialog(AppContext context, SubjectInfo subject, Pupil2 pupil, IWin32Window owner)
+        public static void ShowFinalMarkDialog(AppContext context, SubjectInfo subject, Pupil pupil, IWin32Window owner)
         {
             if (subject == null || pupil == null)
             {

@@ -14,7 +14,7 @@ namespace App.PupilMarks
     public class PupilCheckListControl : UserControl
     {
         private readonly CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
-        private readonly List<Pupil2> shown = new List<Pupil2>();
+        private readonly List<Pupil> shown = new List<Pupil>();
         private PupilCollection pupils;
         private bool showCheckedPupils = true;
         private bool filling;
@@ -68,7 +68,7 @@ namespace App.PupilMarks
                 {
                     return;
                 }
-                foreach (Pupil2 pupil in pupils.Where(p => showCheckedPupils || !pupils.GetValue(p)))
+                foreach (Pupil pupil in pupils.Where(p => showCheckedPupils || !pupils.GetValue(p)))
                 {
                     shown.Add(pupil);
                     list.Items.Add(pupil.LastName + ", " + pupil.FirstName, pupils.GetValue(pupil));

@@ -13,18 +13,18 @@ namespace App.PupilMarks
     using App.Records;
     using Entities;
 
-    public class PupilCollection : BindingList<Pupil2>
+    public class PupilCollection : BindingList<Pupil>
     {
         private readonly Dictionary<int, bool> checkedValues = new Dictionary<int, bool>();
         private PupilSortOrder pupilSortOrder = PupilSortOrder.ValueMinus1;
 
         public PupilCollection(ImageHelper pictureController, PupilNameTypeFormatter preferenceController)
-            : this(new List<Pupil2>(), pictureController, preferenceController)
+            : this(new List<Pupil>(), pictureController, preferenceController)
         {
         }
 
-        public PupilCollection(List<Pupil2> pupils, ImageHelper pictureController, PupilNameTypeFormatter preferenceController)
-            : base(pupils ?? new List<Pupil2>())
+        public PupilCollection(List<Pupil> pupils, ImageHelper pictureController, PupilNameTypeFormatter preferenceController)
+            : base(pupils ?? new List<Pupil>())
         {
             PictureController = pictureController;
             PreferenceController = preferenceController;
@@ -45,7 +45,7 @@ namespace App.PupilMarks
                 {
                     return;
                 }
-                List<Pupil2> sorted = this.ToList();
+                List<Pupil> sorted = this.ToList();
                 sorted.Sort(new StudentSortComparer(value));
                 bool raise = RaiseListChangedEvents;
                 RaiseListChangedEvents = false;
@@ -64,12 +64,12 @@ namespace App.PupilMarks
             }
         }
 
-        public IEnumerable<Pupil2> WhereT(Func<Pupil2, bool> predicate)
+        public IEnumerable<Pupil> WhereT(Func<Pupil, bool> predicate)
         {
             return this.Where(predicate);
         }
 
-        public void SetValue(Pupil2 pupil, bool isChecked)
+        public void SetValue(Pupil pupil, bool isChecked)
         {
             if (pupil == null)
             {
@@ -83,24 +83,24 @@ namespace App.PupilMarks
             }
         }
 
-        public bool GetValue(Pupil2 pupil)
+        public bool GetValue(Pupil pupil)
         {
             bool value;
             return pupil != null && checkedValues.TryGetValue(pupil.Id, out value) && value;
         }
 
-        public void A(Pupil2 pupil, bool isChecked)
+        public void A(Pupil pupil, bool isChecked)
         {
             SetValue(pupil, isChecked);
         }
 
         /// <summary>The checked pupils.</summary>
-        public List<Pupil2> A()
+        public List<Pupil> A()
         {
             return GetCheckedValues();
         }
 
-        public bool A(Pupil2 pupil)
+        public bool A(Pupil pupil)
         {
             return GetValue(pupil);
         }
@@ -112,33 +112,33 @@ namespace App.PupilMarks
             return checkedValues.TryGetValue(pupilId, out value) && value;
         }
 
-        public void SetWrappedValue(Pupil2 pupil, bool isChecked)
+        public void SetWrappedValue(Pupil pupil, bool isChecked)
         {
             SetValue(pupil, isChecked);
         }
 
-        public bool GetWrappedValue(Pupil2 pupil)
+        public bool GetWrappedValue(Pupil pupil)
         {
             return GetValue(pupil);
         }
 
         /// <summary>The checked pupils in list order.</summary>
-        public List<Pupil2> GetCheckedValues()
+        public List<Pupil> GetCheckedValues()
         {
             return this.Where(GetValue).ToList();
         }
 
-        public List<Pupil2> GetCheckedPupils()
+        public List<Pupil> GetCheckedPupils()
         {
             return GetCheckedValues();
         }
 
-        public List<Pupil2> GetSelection()
+        public List<Pupil> GetSelection()
         {
             return GetCheckedValues();
         }
 
-        public List<Pupil2> GetSelectedPupils()
+        public List<Pupil> GetSelectedPupils()
         {
             return GetCheckedValues();
         }

@@ -399,7 +399,7 @@ namespace App.PupilMarks
 			}
 
 			bool showPupilAge = editValue.ShowPupilAge;
-			Pupil2 pupil = editValue.PanelsList [e.ListSourceRowIndex].Pupil;
+			Pupil pupil = editValue.PanelsList [e.ListSourceRowIndex].Pupil;
 			if (showPupilAge) {
 				String age = StringTable.GetString148 () + pupil.Age.ToString () + StringTable.GetString149 ();
 				e.DisplayText = e.DisplayText.Substring (0, e.DisplayText.IndexOf (StringTable.GetString150 ())) + age;

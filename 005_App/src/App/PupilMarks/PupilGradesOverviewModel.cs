@@ -143,7 +143,7 @@ namespace App.PupilMarks
                 ControllerHub hub = MainDataSource.ControllerManager;
                 List<Category> markCategories = hub.CategoryController.GetTopCategories(0).ToList();
                 List<Category> entryKinds = hub.CategoryController.GetCategoriesByType(CategoryKind.PupilEntry).ToList();
-                foreach (Pupil2 pupil in hub.PupilController.GetPupilsFromClass(selectedClassId))
+                foreach (Pupil pupil in hub.PupilController.GetPupilsFromClass(selectedClassId))
                 {
                     rows.Add(new PupilImagePanelViewModel(MainDataSource, pupil, subject));
                     foreach (Category category in markCategories)

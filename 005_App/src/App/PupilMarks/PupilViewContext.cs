@@ -64,7 +64,7 @@ namespace App.PupilMarks
             }
         }
 
-        public Pupil2 SelectedPupil
+        public Pupil SelectedPupil
         {
             get { return MainDataSource.SelectedPupil; }
             set { MainDataSource.SelectedPupil = value; }
@@ -105,7 +105,7 @@ namespace App.PupilMarks
         {
             get
             {
-                Pupil2 pupil = SelectedPupil;
+                Pupil pupil = SelectedPupil;
                 return pupil == null ? string.Empty : MainDataSource.ControllerManager.PreferenceController.GetDisplayName(pupil.FirstName, pupil.LastName);
             }
         }
@@ -114,7 +114,7 @@ namespace App.PupilMarks
         {
             get
             {
-                Pupil2 pupil = SelectedPupil;
+                Pupil pupil = SelectedPupil;
                 return pupil == null ? null : MainDataSource.LoadPupilPicture(pupil.Image, pupil);
             }
         }
@@ -152,7 +152,7 @@ namespace App.PupilMarks
 
         private void reload()
         {
-            Pupil2 pupil = SelectedPupil;
+            Pupil pupil = SelectedPupil;
             ControllerHub hub = MainDataSource.ControllerManager;
             if (pupil == null || selectedSubject == null)
             {

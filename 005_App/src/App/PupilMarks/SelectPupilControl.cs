@@ -26,9 +26,9 @@ namespace App.PupilMarks
 
         public SelectPupilControl()
         {
-            lastNameColumn.FieldName = nameof(Pupil2.LastName);
+            lastNameColumn.FieldName = nameof(Pupil.LastName);
             lastNameColumn.Caption = "Nachname";
-            firstNameColumn.FieldName = nameof(Pupil2.FirstName);
+            firstNameColumn.FieldName = nameof(Pupil.FirstName);
             firstNameColumn.Caption = "Vorname";
             tileView.Columns.AddRange(new GridColumn[] { firstNameColumn, lastNameColumn });
             var firstNameElement = new TileViewItemElement { Column = firstNameColumn };
@@ -67,7 +67,7 @@ namespace App.PupilMarks
 
         private void handleItemClick(object sender, TileViewItemClickEventArgs e)
         {
-            Pupil2 pupil = tileView.GetRow(e.Item.RowHandle) as Pupil2;
+            Pupil pupil = tileView.GetRow(e.Item.RowHandle) as Pupil;
             if (pupil == null || pupils == null)
             {
                 return;
@@ -78,7 +78,7 @@ namespace App.PupilMarks
             }
             else
             {
-                foreach (Pupil2 other in pupils.GetCheckedValues().Where(p => p != pupil))
+                foreach (Pupil other in pupils.GetCheckedValues().Where(p => p != pupil))
                 {
                     pupils.SetValue(other, false);
                 }
@@ -89,7 +89,7 @@ namespace App.PupilMarks
 
         private void handleItemCustomize(object sender, TileViewItemCustomizeEventArgs e)
         {
-            Pupil2 pupil = tileView.GetRow(e.RowHandle) as Pupil2;
+            Pupil pupil = tileView.GetRow(e.RowHandle) as Pupil;
             if (pupil != null && pupils != null && pupils.GetValue(pupil))
             {
                 e.Item.AppearanceItem.Normal.BackColor = Color.LightSkyBlue;

@@ -4,7 +4,7 @@ using Entities;
 
 namespace App.PupilMarks
 {
-    public class StudentSortComparer : IComparer<Pupil2> //Studenten Sortierung
+    public class StudentSortComparer : IComparer<Pupil> //Studenten Sortierung
     {
         readonly PupilSortOrder sortOrder;
 
@@ -13,7 +13,7 @@ namespace App.PupilMarks
             sortOrder = order;
         }
 
-        public int Compare(Pupil2 x, Pupil2 y)
+        public int Compare(Pupil x, Pupil y)
         {
             if ((object)x == (object)y)
             {

@@ -26,7 +26,7 @@ namespace App.Pupils
         /// <param name="subject"></param>
         /// <param name="category"></param>
         public CategoryPanelViewModel(AppContext mainDataSource,
-                                          Pupil2 pupil,
+                                          Pupil pupil,
                                           SubjectInfo subject,
                                           Category category) : base(pupil, subject)
         {
@@ -118,7 +118,7 @@ namespace App.Pupils
         }
 
         /// <inheritdoc />
-        public Pupil2 Pupil { get; set; }
+        public Pupil Pupil { get; set; }
 
         /// <inheritdoc />
         public SubjectInfo Subject { get; set; }

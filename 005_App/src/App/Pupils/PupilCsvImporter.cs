@@ -49,8 +49,8 @@ namespace App.Pupils
 			ProgressEventArgs pc = new ProgressEventArgs(0, StringTable.GetString34());
 
 			int numRows = Lines.Length;
-			Pupil2 dataset;
-			List<Pupil2> allPupils = m_ControllerManager.PupilController.GetAll().ToList();
+			Pupil dataset;
+			List<Pupil> allPupils = m_ControllerManager.PupilController.GetAll().ToList();
 			changedCount = 0;
 			newCount = 0;
 
@@ -96,9 +96,9 @@ namespace App.Pupils
 	/** @brief create or update a pupil with the values in the row with the index row
 	 * 
 	 */
-	private Pupil2 createDataset(int row, List<Pupil2> allPupils)
+	private Pupil createDataset(int row, List<Pupil> allPupils)
 		{
-			Pupil2 dataset;
+			Pupil dataset;
 			string message;
 
 			string[] schoolclassNames = GetFieldValue(row, StringTable.ra()).Split(schoolclassesSeparators, StringSplitOptions.None);
@@ -134,13 +134,13 @@ namespace App.Pupils
 				catch (Exception)
 				{
 					message = StringTable.amX() + id + StringTable.amY();
-					dataset = new Pupil2();
+					dataset = new Pupil();
 					existingPupilFound = false;
 				}
 			}
 			else
 			{
-				dataset = m_ControllerManager.CreateEntity<Pupil2>();
+				dataset = m_ControllerManager.CreateEntity<Pupil>();
 			}
 
 				bool idAttributeMissing_compareExistingPupils = !existingPupilFound;
@@ -199,7 +199,7 @@ namespace App.Pupils
 						allClassIds.Add(classEntity.Id);
 					}
 
-					Pupil2 pupilEntity = allPupils.Where(p => p.LastName == pupilLastName && p.FirstName == pupilFirstName).FirstOrDefault();
+					Pupil pupilEntity = allPupils.Where(p => p.LastName == pupilLastName && p.FirstName == pupilFirstName).FirstOrDefault();
 					if (pupilEntity != null)
 					{
 						dataset = pupilEntity;

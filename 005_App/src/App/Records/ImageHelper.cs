@@ -23,7 +23,7 @@ namespace App.Records
         }
 
         /// <summary>imageName is a file name in the images folder or a full path.</summary>
-        public Image LoadImage(string imageName, Pupil2 pupil, out bool isDefault)
+        public Image LoadImage(string imageName, Pupil pupil, out bool isDefault)
         {
             if (!string.IsNullOrEmpty(imageName))
             {
@@ -46,17 +46,17 @@ namespace App.Records
             return Placeholder(96);
         }
 
-        public Image GetPupilImage(string imageName, Pupil2 pupil, out bool isDefault) => LoadImage(imageName, pupil, out isDefault);
+        public Image GetPupilImage(string imageName, Pupil pupil, out bool isDefault) => LoadImage(imageName, pupil, out isDefault);
 
-        public Image GetImage(string imageName, Pupil2 pupil, out bool isDefault) => LoadImage(imageName, pupil, out isDefault);
+        public Image GetImage(string imageName, Pupil pupil, out bool isDefault) => LoadImage(imageName, pupil, out isDefault);
 
-        public Image GetPicture(string imageName, Pupil2 pupil, out bool isDefault) => LoadImage(imageName, pupil, out isDefault);
+        public Image GetPicture(string imageName, Pupil pupil, out bool isDefault) => LoadImage(imageName, pupil, out isDefault);
 
-        public Image LoadPicture(string imageName, Pupil2 pupil, out bool isDefault) => LoadImage(imageName, pupil, out isDefault);
+        public Image LoadPicture(string imageName, Pupil pupil, out bool isDefault) => LoadImage(imageName, pupil, out isDefault);
 
-        public Image DecryptImage(string imageName, Pupil2 pupil, out bool isDefault) => LoadImage(imageName, pupil, out isDefault);
+        public Image DecryptImage(string imageName, Pupil pupil, out bool isDefault) => LoadImage(imageName, pupil, out isDefault);
 
-        public Image A(string imageName, Pupil2 pupil, out bool isDefault) => LoadImage(imageName, pupil, out isDefault);
+        public Image A(string imageName, Pupil pupil, out bool isDefault) => LoadImage(imageName, pupil, out isDefault);
 
         /// <summary>
         /// Stores the picture under the file name (a new name when it is empty) and returns the

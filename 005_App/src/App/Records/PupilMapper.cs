@@ -9,19 +9,19 @@ using System.Linq;
 
 namespace App.Records
 {
-    public class PupilMapper : EntityRepository<Pupil2, PupilMapping>
+    public class PupilMapper : EntityRepository<Pupil, PupilMapping>
     {
         public PupilMapper(AppSession dataAccessFacade)
             : base(dataAccessFacade)
         {
         }
 
-        public Pupil2 Delete2222222222222222222(int pupilID)
+        public Pupil Delete2222222222222222222(int pupilID)
         {
             return this.FindFirst(x => x._id == pupilID);
         }
 
-        public IEnumerable<Pupil2> GetAll()
+        public IEnumerable<Pupil> GetAll()
         {
             foreach (PupilMapping row in Result.OpenedConnection.Table<PupilMapping>().ToList<PupilMapping>())
             {
@@ -29,7 +29,7 @@ namespace App.Records
             }
         }
 
-        public override int CopyEntityToRow(Pupil2 pupil, out bool wasInserted)
+        public override int CopyEntityToRow(Pupil pupil, out bool wasInserted)
         {
             Result.OpenedConnection.Execute(StringTable.ait(), new object[0]);
             int result;
@@ -44,25 +44,25 @@ namespace App.Records
             return result;
         }
 
-        public IEnumerable<Pupil2> Save(int classId)
+        public IEnumerable<Pupil> Save(int classId)
         {
             return this.FindAll(x => x._class == classId);
         }
 
-        public IEnumerable<Pupil2> StreamPupilsByClass(int classId)
+        public IEnumerable<Pupil> StreamPupilsByClass(int classId)
         {
             foreach (PupilMapping row in Result.OpenedConnection.DeferredQuery<PupilMapping>(StringTable.aor(), new object[]
             {
                 classId
             }))
             {
-                Pupil2 pupil = this.CreateEntity(row);
+                Pupil pupil = this.CreateEntity(row);
                 pupil.a();
                 yield return pupil;
             }
         }
 
-        protected override void CopyEntityToRow(Pupil2 pupil, PupilMapping row)
+        protected override void CopyEntityToRow(Pupil pupil, PupilMapping row)
         {
             IEncryptionService crypto = Result.CryptoProvider.OpenStore(BlockCipherMode.Cbc, pupil.EncryptionMode, null);
             row._id = pupil.Id;
@@ -102,7 +102,7 @@ namespace App.Records
             row.p_nv = pupil.PhotoNoteValue;
         }
 
-        protected override Pupil2 CreateEntity(PupilMapping row)
+        protected override Pupil CreateEntity(PupilMapping row)
         {
             if (row == null)
             {
@@ -110,7 +110,7 @@ namespace App.Records
             }
             EncryptionKind mode = (EncryptionKind)row.p_e;
             IEncryptionService crypto = Result.CryptoProvider.OpenStore(BlockCipherMode.Cbc, mode, null);
-            Pupil2 pupil = new Pupil2
+            Pupil pupil = new Pupil
             {
                 Id = row._id,
                 LastName = crypto.EncryptText(row.lastname),
@@ -157,28 +157,28 @@ namespace App.Records
         }
 
         // A class's pupils as they are written: home class (_class) or a class link (PupilClassLink), each once.
-        public IEnumerable<Pupil2> GetClassPupils(int classId)
+        public IEnumerable<Pupil> GetClassPupils(int classId)
         {
             List<int> linked = Result.ControllerManager.PupilSchoolclassController.FindAll(l => l.pu_cl_c == classId).Select(l => l.PupilId).ToList();
             return this.FindAll(x => x._class == classId || linked.Contains(x._id));
         }
 
         // The names callers use for the methods above.
-        public Pupil2 A(int pupilId) => Delete2222222222222222222(pupilId);
-        public Pupil2 GetPupil(int pupilId) => Delete2222222222222222222(pupilId);
-        public Pupil2 GetById(int pupilId) => Delete2222222222222222222(pupilId);
-        public Pupil2 GetItem(int pupilId) => Delete2222222222222222222(pupilId);
-        public Pupil2 FetchById(int pupilId) => Delete2222222222222222222(pupilId);
-        public IEnumerable<Pupil2> B(int classId) => GetClassPupils(classId);
-        public IEnumerable<Pupil2> GetItems(int classId) => GetClassPupils(classId);
-        public IEnumerable<Pupil2> listPupilsInClass(int classId) => GetClassPupils(classId);
-        public IEnumerable<Pupil2> GetPupilsFromClass(int classId) => GetClassPupils(classId);
-        public IEnumerable<Pupil2> GetPupilsOfClass(int classId) => GetClassPupils(classId);
-        public IEnumerable<Pupil2> GetAllForClass(int classId) => GetClassPupils(classId);
-        public IEnumerable<Pupil2> GetPupilsByClassId(int classId) => GetClassPupils(classId);
-        public IEnumerable<Pupil2> EnumerateAll() => GetAll();
-        public int SaveChanges(Pupil2 pupil) => Save(pupil);
-        public int SaveItem(Pupil2 pupil) => Save(pupil);
-        public int Delete(Pupil2 pupil) => Delete2222222222222222222(pupil);
+        public Pupil A(int pupilId) => Delete2222222222222222222(pupilId);
+        public Pupil GetPupil(int pupilId) => Delete2222222222222222222(pupilId);
+        public Pupil GetById(int pupilId) => Delete2222222222222222222(pupilId);
+        public Pupil GetItem(int pupilId) => Delete2222222222222222222(pupilId);
+        public Pupil FetchById(int pupilId) => Delete2222222222222222222(pupilId);
+        public IEnumerable<Pupil> B(int classId) => GetClassPupils(classId);
+        public IEnumerable<Pupil> GetItems(int classId) => GetClassPupils(classId);
+        public IEnumerable<Pupil> listPupilsInClass(int classId) => GetClassPupils(classId);
+        public IEnumerable<Pupil> GetPupilsFromClass(int classId) => GetClassPupils(classId);
+        public IEnumerable<Pupil> GetPupilsOfClass(int classId) => GetClassPupils(classId);
+        public IEnumerable<Pupil> GetAllForClass(int classId) => GetClassPupils(classId);
+        public IEnumerable<Pupil> GetPupilsByClassId(int classId) => GetClassPupils(classId);
+        public IEnumerable<Pupil> EnumerateAll() => GetAll();
+        public int SaveChanges(Pupil pupil) => Save(pupil);
+        public int SaveItem(Pupil pupil) => Save(pupil);
+        public int Delete(Pupil pupil) => Delete2222222222222222222(pupil);
     }
 }

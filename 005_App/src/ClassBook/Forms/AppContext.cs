@@ -76,7 +76,7 @@ namespace ClassBook.Forms {
         private readonly SeatingPlanDataSource seatingPlanControlDataSource;
         private SchoolClass selectedClass;
         private PupilNameType selectedNameType;
-        private Pupil2 selectedPupil;
+        private Pupil selectedPupil;
         private SubjectInfo selectedSubject;
         /// <summary>
         /// A null value means no date filter; SetDateFilter stores null for a missing period or one
@@ -240,7 +240,7 @@ namespace ClassBook.Forms {
         /// SelectedPupilChanged itself; otherwise the event is raised here so views refresh the
         /// list.
         /// </summary>
-        private void handlePupilRemoved(object sender, EntityWithId<Pupil2> e) {
+        private void handlePupilRemoved(object sender, EntityWithId<Pupil> e) {
             this.Pupils
                 .WhereT(p => p.Id == e.Entity.Id)
                 .ToList()
@@ -272,7 +272,7 @@ namespace ClassBook.Forms {
         /// entity's Export and then raises PropertyChanged, so bindings to that object see the
         /// change without the list being rebuilt.
         /// </summary>
-        private void handlePupilUpserted(object sender, TrackedEntry<Pupil2> e) {
+        private void handlePupilUpserted(object sender, TrackedEntry<Pupil> e) {
             // Wenn die Schülerin oder der Schüler geändert wurde, aktualisiere Properties
             if (this.databaseResult.ControllerManager.PupilController.GetPupil(e.Entity.Id) != null && !e.WasInserted) {
                 var tmp = this.Pupils.FirstOrDefault(p => p.Id == e.Entity.Id);
@@ -810,7 +810,7 @@ namespace ClassBook.Forms {
         /// for an empty list. The events are raised after that fallback, so listeners see the final
         /// pupil.
         /// </summary>
-        public Pupil2 SelectedPupil {
+        public Pupil SelectedPupil {
             get { return selectedPupil; }
             set {
                 if (selectedPupil != value) {
@@ -844,7 +844,7 @@ namespace ClassBook.Forms {
         /// Turns the stored relative path into a full path through the session paths; the out value
         /// from LoadImage is discarded.
         /// </summary>
-        public Image LoadPupilPicture(string path, Pupil2 selectedPupil) {
+        public Image LoadPupilPicture(string path, Pupil selectedPupil) {
             return ControllerManager.PictureController.LoadImage(databaseResult.Paths.ResolvePath(path), selectedPupil, out var _);
         }
 

@@ -198,7 +198,7 @@ namespace ClassBook.Forms
         {
             if (editValue.Pupils != null && editValue.SelectedPupil != null)
             {
-                Pupil2 row = editValue.Pupils.FirstOrDefault(p => p.Id == editValue.SelectedPupil.Id);
+                Pupil row = editValue.Pupils.FirstOrDefault(p => p.Id == editValue.SelectedPupil.Id);
                 if (editValue.Pupils.Contains(row))
                 {
                     gridControlPupils.Handle.ToInt64();
@@ -234,7 +234,7 @@ namespace ClassBook.Forms
                 PupilCollection pupils;
                 if (e.Item == barButtonItemSinglePupilReport)
                 {
-                    var p = new List<Pupil2>()
+                    var p = new List<Pupil>()
                     {
                         editValue.SelectedPupil
                     };
@@ -286,7 +286,7 @@ namespace ClassBook.Forms
 
             Selriro.Reporting.ReportViewModelList<Selriro.Reporting.PupilreportViewModel> reportedPupils = new Selriro.Reporting.ReportViewModelList<Selriro.Reporting.PupilreportViewModel>(new Selriro.Reporting.PupilReportViewModelResourceProvider());
 
-            foreach (Pupil2 pupil in pupils)
+            foreach (Pupil pupil in pupils)
             {                
                 Selriro.Reporting.PupilreportViewModel reportData = new Selriro.Reporting.PupilreportViewModel(pupil.Id, pupil.LastName, pupil.FirstName, pupil.NullableBirthday, Color.FromArgb(pupil.BackColorCode));
                 reportData.MarkSettings = reportMarkSettings;

@@ -127,7 +127,7 @@ namespace ClassBook.Forms {
         void OnSelectPupilItemClick(object sender, TileViewItemClickEventArgs e) {
             Cursor.Current = Cursors.WaitCursor;
             try {
-                var p = tileViewPhoto.GetFocusedRow() as Pupil2;
+                var p = tileViewPhoto.GetFocusedRow() as Pupil;
                 if (p != null) {
                     editValue.SelectedPupil = p;
                 }
@@ -219,7 +219,7 @@ namespace ClassBook.Forms {
                     MessageBoxIcon.Question);
                 if (result == DialogResult.OK) {
                     cancelled = true;
-                    IEnumerable<Pupil2> pupils = editValue.ControllerManager.PupilController.GetPupilsOfClass(selectedClass.Id);
+                    IEnumerable<Pupil> pupils = editValue.ControllerManager.PupilController.GetPupilsOfClass(selectedClass.Id);
                     if (pupils.Count() > 0) {
                         result = XtraMessageBox.Show(StringTable.GetString942(), StringTable.GetString943(),
                                                      MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
@@ -240,11 +240,11 @@ namespace ClassBook.Forms {
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                         if (result == DialogResult.Yes) {
                             if (withLastMileageRecord) {
-                                foreach (Pupil2 pupil in pupils) {
+                                foreach (Pupil pupil in pupils) {
                                     editValue.ControllerManager.PupilController.Delete2222222222222222222(pupil);
                                 }
                             } else {
-                                foreach (Pupil2 pupil in pupils) {
+                                foreach (Pupil pupil in pupils) {
                                     if (editValue.ControllerManager.PupilSchoolclassController
                                                                     .FindAll(s => s.pu_cl_p == pupil.Id).Count() == 1) {
                                         editValue.ControllerManager.PupilController.Delete2222222222222222222(pupil);
@@ -266,7 +266,7 @@ namespace ClassBook.Forms {
 
         void barButtonItemPupilEdit_ItemClick(object sender, ItemClickEventArgs e) {
             try {
-                Pupil2 p = editValue.SelectedPupil;
+                Pupil p = editValue.SelectedPupil;
                 Cursor.Current = Cursors.WaitCursor;
                 PupilEditor.ShowEditPupilForm(
                     EditValue, p, this);
@@ -325,7 +325,7 @@ namespace ClassBook.Forms {
 
         void barButtonItemDeletePupil_ItemClick(object sender, ItemClickEventArgs e) {
             try {
-                Pupil2 p = editValue.SelectedPupil;
+                Pupil p = editValue.SelectedPupil;
                 if (XtraMessageBox.Show(StringTable.GetString974() +
                                         editValue.ControllerManager.PreferenceController.GetPupilName(
                                             p.FirstName, p.LastName) +
@@ -343,7 +343,7 @@ namespace ClassBook.Forms {
 
         void barButtonItemRemovePupil_ItemClick(object sender, ItemClickEventArgs e) {
             try {
-                Pupil2 p = editValue.SelectedPupil;
+                Pupil p = editValue.SelectedPupil;
                 if (p != null) {
                     Cursor.Current = Cursors.WaitCursor;
                     int classId = editValue.SelectedClass.Id;
@@ -362,7 +362,7 @@ namespace ClassBook.Forms {
                 using (PupilSelectionForm form = new PupilSelectionForm()) {
                     var origPupils = editValue.ControllerManager.PupilController.GetAll().ToList();
                     var selectedPupilsInfo = editValue.ControllerManager.PupilController.GetPupilsOfClass(editValue.SelectedClass.Id).ToList();
-                    foreach (Pupil2 p in selectedPupilsInfo) {
+                    foreach (Pupil p in selectedPupilsInfo) {
                         for (int i = origPupils.Count - 1; i >= 0; i--) {
                             if (origPupils[i].Id == p.Id) {
                                 origPupils.RemoveAt(i);

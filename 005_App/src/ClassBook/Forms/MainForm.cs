@@ -41,8 +41,8 @@ namespace ClassBook.Forms
     {
         // Selected class
         private SchoolClass m_SelectedClass;
-        private Pupil2 m_SelectedPupil;
-        private List<Pupil2> randomPupilList;
+        private Pupil m_SelectedPupil;
+        private List<Pupil> randomPupilList;
 
         private readonly object _selectedPupilNameTypeEventKey = new object();
         private readonly object _activePupilSortOrderChangedEventKey = new object();
@@ -322,7 +322,7 @@ namespace ClassBook.Forms
                     classScheduleWidgetControl.EditValue = editValue;
 
                     refreshButtonStates();
-                    randomPupilList = new List<Pupil2>();
+                    randomPupilList = new List<Pupil>();
                 }
             }
         }
@@ -406,7 +406,7 @@ namespace ClassBook.Forms
             }
         }
 
-        public Pupil2 SelectedPupil {
+        public Pupil SelectedPupil {
             get { return m_SelectedPupil; }
             set {
                 if(m_SelectedPupil != value) {

@@ -8,10 +8,10 @@ namespace ClassBook.Forms
     public class MarkRowItem : PupilRowBase
     {
         #region Fields
-        Pupil2 pupil; Color valueColor; Color nameColor; Color countColor;
+        Pupil pupil; Color valueColor; Color nameColor; Color countColor;
         #endregion
         #region Ctor
-        public MarkRowItem(AppContext data, Pupil2 pupil, SubjectInfo _class, DatedItem finalMark) : base(pupil, _class)
+        public MarkRowItem(AppContext data, Pupil pupil, SubjectInfo _class, DatedItem finalMark) : base(pupil, _class)
         {
             this.pupil = pupil;
             MainDataSource = data;

@@ -28,7 +28,7 @@ namespace ClassBook.Forms
         /// <summary>
         /// Initializes a new instance of <see cref="PupilMarkRow"/>,
         /// </summary>
-        public PupilMarkRow(AppContext source, Pupil2 p, SubjectInfo s, Category c) : base(p, s)
+        public PupilMarkRow(AppContext source, Pupil p, SubjectInfo s, Category c) : base(p, s)
         {
             MainDataSource = source;
             Category = c;

@@ -27,13 +27,13 @@ namespace Selriro.Core
 
 		public abstract Image PupilImage { get; }
 
-		public PupilRowBase(Pupil2 pupil, global::Entities.SubjectInfo subject)
+		public PupilRowBase(Pupil pupil, global::Entities.SubjectInfo subject)
 		{
 			this.Pupil = pupil;
 			this.Subject = subject;
 		}
 
-		public Pupil2 Pupil
+		public Pupil Pupil
 		{
 			get
 			{
@@ -76,6 +76,6 @@ namespace Selriro.Core
 			this.OnPropertyChanged("PupilImage");
 		}
 
-		private Pupil2 pupil;
+		private Pupil pupil;
 	}
 }

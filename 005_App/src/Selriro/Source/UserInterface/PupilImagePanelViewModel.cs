@@ -22,7 +22,7 @@ namespace Selriro.Source.UserInterface
         /// <param name="pupil"></param>
         /// <param name="subject"></param>
         public PupilImagePanelViewModel(AppContext mainDataSource,
-                                           Pupil2 pupil,
+                                           Pupil pupil,
                                            SubjectInfo subject) : base(pupil, subject)
         {
             MainDataSource = mainDataSource;

@@ -25,7 +25,7 @@ namespace Selriro.Source.UserInterface
         /// <param name="pupil"></param>
         /// <param name="subject"></param>
         public TotalWeightedAverageMarkPanelViewModel(AppContext mainDataSource,
-                                           Pupil2 pupil,
+                                           Pupil pupil,
                                            SubjectInfo subject) : base(pupil, subject)
         {
             MainDataSource = mainDataSource;

@@ -75,7 +75,7 @@ namespace Selriro.UserInterface.EditSeriesEntry
 
             rows = new BindingList<EditSeriesEntryViewModel>();
             marks = new BindingList<EditSeriesMarkEntryViewModel>();
-            foreach (Pupil2 pupil in hub.PupilController.GetPupilsFromClass(series.ClassIdRef))
+            foreach (Pupil pupil in hub.PupilController.GetPupilsFromClass(series.ClassIdRef))
             {
                 var row = new EditSeriesEntryViewModel(pupil, null);
                 if (series.Id > 0)

@@ -14,7 +14,7 @@ namespace Selriro.UserInterface.EditSeriesEntry
         private string markDescription;
         private SeriesEntryState entryState;
 
-        public EditSeriesEntryViewModel(Pupil2 pupil, Category databaseCategory)
+        public EditSeriesEntryViewModel(Pupil pupil, Category databaseCategory)
         {
             Pupil = pupil;
             DatabaseCategory = databaseCategory;
@@ -22,7 +22,7 @@ namespace Selriro.UserInterface.EditSeriesEntry
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        public Pupil2 Pupil { get; }
+        public Pupil Pupil { get; }
 
         public string PupilName => Pupil.LastName + ", " + Pupil.FirstName;
 

@@ -7,13 +7,13 @@ namespace Selriro.UserInterface.EditSeriesEntry
 
     public class EditSeriesMarkEntryViewModel
     {
-        public EditSeriesMarkEntryViewModel(Pupil2 pupil, MarkEntry wrappedMark)
+        public EditSeriesMarkEntryViewModel(Pupil pupil, MarkEntry wrappedMark)
         {
             Pupil = pupil;
             WrappedMark = wrappedMark;
         }
 
-        public Pupil2 Pupil { get; }
+        public Pupil Pupil { get; }
 
         /// <summary>The pupil's mark in the series; null while none is given.</summary>
         public MarkEntry WrappedMark { get; set; }
