@@ -97,7 +97,7 @@ namespace Tests.App
                 const int schema = 100;
                 foreach (var (name, value) in new[] { ("A", 1f), ("B", 2f), ("C", 3f) })
                 {
-                    db.Hub.MarkschemaController.Save(new MarkEntry2(schema, name, value, "") { Id = -1 });
+                    db.Hub.MarkschemaController.Save(new MarkSchemaGrade(schema, name, value, "") { Id = -1 });
                 }
                 MarkSchemaMapper mapper = db.Hub.MarkschemaController;
                 Assert.Equal("B", mapper.GetMarkLetter(schema, 2.0));

@@ -154,13 +154,13 @@ namespace Entities
 
     /// <summary>One grade of a mark scheme: its text, numeric value and description.</summary>
     [EntityTable(Type = typeof(P))]
-    public class MarkEntry2 : EditableRecord<MarkEntry2>, IIdentified
+    public class MarkSchemaGrade : EditableRecord<MarkSchemaGrade>, IIdentified
     {
-        public MarkEntry2()
+        public MarkSchemaGrade()
         {
         }
 
-        public MarkEntry2(int schema, string name, float value, string description)
+        public MarkSchemaGrade(int schema, string name, float value, string description)
         {
             Id = -1;
             Markschema = schema;

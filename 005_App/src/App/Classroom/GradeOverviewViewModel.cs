@@ -37,7 +37,7 @@ namespace App.Classroom
         private BindingList<EditSeriesMarkEntryViewModel> m_SeriesEntries = null;
 
         // Datencontainer
-        private List<MarkEntry2> m_SchemaMarks = null;
+        private List<MarkSchemaGrade> m_SchemaMarks = null;
         private List<MarkSheet> m_NotenSpiegelEntries;
 
         #endregion
@@ -66,7 +66,7 @@ namespace App.Classroom
         {
             bool tendenzFound = false;
             m_NotenSpiegelEntries = new List<MarkSheet>();
-            foreach (MarkEntry2 marks in m_SchemaMarks)
+            foreach (MarkSchemaGrade marks in m_SchemaMarks)
             {
                 if (marks.Markname.Trim() != StringTable.GetString34())
                 {
@@ -287,10 +287,10 @@ namespace App.Classroom
         /// </summary>
         private void readMarkschemaMarks()
         {
-            List<MarkEntry2> markschemaList = mainDataSource.ControllerManager.MarkschemaController.readMarkschemaMarks(mainDataSource.SelectedClass.MarkschemaId).ToList();
-            MarkEntry2[] array = new MarkEntry2[markschemaList.Count];
+            List<MarkSchemaGrade> markschemaList = mainDataSource.ControllerManager.MarkschemaController.readMarkschemaMarks(mainDataSource.SelectedClass.MarkschemaId).ToList();
+            MarkSchemaGrade[] array = new MarkSchemaGrade[markschemaList.Count];
             markschemaList.CopyTo(array, 0);
-            m_SchemaMarks = new List<MarkEntry2>(array);
+            m_SchemaMarks = new List<MarkSchemaGrade>(array);
         }
 
         public event PropertyChangedEventHandler PropertyChanged;

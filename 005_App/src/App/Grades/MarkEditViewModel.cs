@@ -51,14 +51,14 @@ namespace App.Grades
                 ?? MarkCategoryItemList.FirstOrDefault(c => c.Subcategory == null && c.Maincategory.CategoryId == mark.Kind)
                 ?? MarkCategoryItemList.FirstOrDefault()
                 ?? new MarkCategory(null, null);
-            Markschema = context.SelectedClassMarkSchema ?? new List<MarkEntry2>();
+            Markschema = context.SelectedClassMarkSchema ?? new List<MarkSchemaGrade>();
             isMarkSelected = !string.IsNullOrEmpty(markname);
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>The marks of the class's scheme, offered as buttons.</summary>
-        public List<MarkEntry2> Markschema { get; }
+        public List<MarkSchemaGrade> Markschema { get; }
 
         public CategoryBindingList SubjectList { get; }
 

@@ -22,17 +22,17 @@ namespace App.Grades
         /// <summary>
         /// Holds one key per schema in markSchemas, mapped to that schema's filtered entries.
         /// </summary>
-        Dictionary<int, BindingList<MarkEntry2>> markschemaDict;
+        Dictionary<int, BindingList<MarkSchemaGrade>> markschemaDict;
 
         public MarkSchemaViewModel(ControllerHub mDM)
         {
-            markschemaDict = new Dictionary<int, BindingList<MarkEntry2>>();
+            markschemaDict = new Dictionary<int, BindingList<MarkSchemaGrade>>();
             markSchemas = new BindingList<MarkSchema>();
             foreach (var description in mDM.MarkschemaDescriptionController.Get())
             {
                 description.Init();
                 markSchemas.Add(description);
-                var schemas = new BindingList<MarkEntry2>();
+                var schemas = new BindingList<MarkSchemaGrade>();
                 foreach (var mSchema in mDM.MarkschemaController.Get(description.Id))
                 {
                     mSchema.Init();
@@ -105,7 +105,7 @@ namespace App.Grades
                 return markSchemas;
             }
         }
-        public Dictionary<int, BindingList<MarkEntry2>> MarkschemaDict
+        public Dictionary<int, BindingList<MarkSchemaGrade>> MarkschemaDict
         {
             get
             {

@@ -38,7 +38,7 @@ namespace App.Grades
 						{
 							hub.MarkschemaDescriptionController.a(current);
 						}
-						foreach (MarkEntry2 current2 in dataSource.MarkschemaDict[current.Id])
+						foreach (MarkSchemaGrade current2 in dataSource.MarkschemaDict[current.Id])
 						{
 							if (current2.IsDirty || current2.Id == -1)
 							{

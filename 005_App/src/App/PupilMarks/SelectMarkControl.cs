@@ -14,7 +14,7 @@ namespace App.PupilMarks
     public class SelectMarkControl : UserControl
     {
         private readonly FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
-        private List<MarkEntry2> markControlViewModel;
+        private List<MarkSchemaGrade> markControlViewModel;
 
         public SelectMarkControl()
         {
@@ -28,7 +28,7 @@ namespace App.PupilMarks
 
         /// <summary>The marks offered (the class's mark scheme).</summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public List<MarkEntry2> MarkControlViewModel
+        public List<MarkSchemaGrade> MarkControlViewModel
         {
             get { return markControlViewModel; }
             set
@@ -39,7 +39,7 @@ namespace App.PupilMarks
                 {
                     return;
                 }
-                foreach (MarkEntry2 mark in value)
+                foreach (MarkSchemaGrade mark in value)
                 {
                     if (string.IsNullOrWhiteSpace(mark.Markname))
                     {

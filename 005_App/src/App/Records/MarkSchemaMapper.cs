@@ -7,7 +7,7 @@ using Flags;
 using Localization;
 
 using App.Pupils;
-using e = Entities.MarkEntry2;
+using e = Entities.MarkSchemaGrade;
 
 namespace App.Records
 {

@@ -88,7 +88,7 @@ namespace ClassBook.Forms {
         /// less.
         /// </summary>
         private SubjectHandle selectedSubjectFilter;
-        private List<MarkEntry2> selectedClassMarkSchema;
+        private List<MarkSchemaGrade> selectedClassMarkSchema;
         /// <summary>
         /// Cached result of refreshCanAddNewMark, so CanAddNewMark does not query the subject
         /// controller each time it is read.
@@ -683,7 +683,7 @@ namespace ClassBook.Forms {
         /// Equals compares list references here, so assigning a new list always notifies even when
         /// the entries are the same.
         /// </summary>
-        public List<MarkEntry2> SelectedClassMarkSchema {
+        public List<MarkSchemaGrade> SelectedClassMarkSchema {
             get { return this.selectedClassMarkSchema; }
             set {
                 if (Equals(this.selectedClassMarkSchema, value)) {
@@ -767,7 +767,7 @@ namespace ClassBook.Forms {
                             this.databaseResult.ControllerManager.MarkschemaController.GetCurrentMarkschemaEntries(this.selectedClass.MarkschemaId).ToList();
                     }
                     else {
-                        this.SelectedClassMarkSchema = new List<MarkEntry2>();
+                        this.SelectedClassMarkSchema = new List<MarkSchemaGrade>();
                     }
 
                     // Events are raised only after all data sources hold the new class id, so
