@@ -153,7 +153,7 @@ namespace Entities
     }
 
     /// <summary>One grade of a mark scheme: its text, numeric value and description.</summary>
-    [EntityTable(Type = typeof(P))]
+    [EntityTable(Type = typeof(MarkSchemaGradeRow))]
     public class MarkSchemaGrade : EditableRecord<MarkSchemaGrade>, IIdentified
     {
         public MarkSchemaGrade()

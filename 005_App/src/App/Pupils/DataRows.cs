@@ -817,7 +817,7 @@ namespace App.Pupils
     }
 
     [Table("markschema")]
-    public class P : IEntity
+    public class MarkSchemaGradeRow : IEntity
     {
         [PrimaryKey, AutoIncrement, Column("_id")]
         public int _id { get; set; }

@@ -11,7 +11,7 @@ using e = Entities.MarkSchemaGrade;
 
 namespace App.Records
 {
-    public class MarkSchemaMapper : EntityRepository<e, P>
+    public class MarkSchemaMapper : EntityRepository<e, MarkSchemaGradeRow>
     {
         private static readonly int ENGLAND_A_F = 5;
         private static readonly int ENGLAND_A_G = 9;
@@ -687,7 +687,7 @@ namespace App.Records
             }
         }
 
-        protected override void CopyEntityToRow(e a, P b)
+        protected override void CopyEntityToRow(e a, MarkSchemaGradeRow b)
         {
             b._id = a.Id;
             b.markname = a.Markname;
@@ -696,7 +696,7 @@ namespace App.Records
             b.markschema = a.Markschema;
         }
 
-        protected override e CreateEntity(P entity)
+        protected override e CreateEntity(MarkSchemaGradeRow entity)
         {
             return new e
             {

@@ -25,7 +25,7 @@ namespace App.Records
             typeof(ChecklistRecord), typeof(ChecklistPupilRow), typeof(SubjectCategoryMeta), typeof(SubjectInfoMeta),
             typeof(SubjectInstanceMeta), typeof(TimeBoxRow), typeof(EventRow), typeof(TrackedRecordRow),
             typeof(UserAttachmentRow), typeof(TimePeriodMapping), typeof(PersonRow), typeof(MarkRow), typeof(GradeRow),
-            typeof(PupilClassRow), typeof(EntryChangeSet), typeof(P), typeof(PreferenceRow), typeof(MarkSchemaRow),
+            typeof(PupilClassRow), typeof(EntryChangeSet), typeof(MarkSchemaGradeRow), typeof(PreferenceRow), typeof(MarkSchemaRow),
             typeof(ControllerHub.ClassRecord), typeof(Sprite), typeof(SpriteState)
         };
 
