@@ -7,11 +7,10 @@ using Flags;
 using Localization;
 
 using App.Pupils;
-using e = Entities.MarkSchemaGrade;
 
 namespace App.Records
 {
-    public class MarkSchemaMapper : EntityRepository<e, MarkSchemaGradeRow>
+    public class MarkSchemaMapper : EntityRepository<MarkSchemaGrade, MarkSchemaGradeRow>
     {
         private static readonly int ENGLAND_A_F = 5;
         private static readonly int ENGLAND_A_G = 9;
@@ -74,9 +73,9 @@ namespace App.Records
         /// creates a mark n/v that indicate a missing achievement
         /// </summary>
         /// <returns>a mark n/v</returns>
-        private static e CreateNotAvailableMark()
+        private static MarkSchemaGrade CreateNotAvailableMark()
         {
-            return new e(-1, NotAvailableMarkName, 0F, string.Empty);
+            return new MarkSchemaGrade(-1, NotAvailableMarkName, 0F, string.Empty);
         }
 
         /// <summary>
@@ -84,298 +83,298 @@ namespace App.Records
         /// </summary>
         /// <param name="schemaId">the schema of the requested grading schema</param>
         /// <returns>a grading schema</returns>
-        private static IEnumerable<e> GetPredefinedSchema(int schemaId)
+        private static IEnumerable<MarkSchemaGrade> GetPredefinedSchema(int schemaId)
         {
-            var l = new List<e>();
+            var l = new List<MarkSchemaGrade>();
             if (schemaId == GERMANY_1_6)
             {
-                l.Add(new e(schemaId, StringTable.ahp(), 0.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qO(), 1.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qo(), 1.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qp(), 2.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qQ(), 2.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qR(), 3.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString200(), 3.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qS(), 4.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qs(), 4.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qT(), 5.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahp(), 0.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qO(), 1.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qo(), 1.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qp(), 2.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qQ(), 2.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qR(), 3.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString200(), 3.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qS(), 4.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qs(), 4.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qT(), 5.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
 
                 for (var i = 0; i < 46; i++)
                 {
-                    l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
                 }
             }
 
             if (schemaId == GERMANY_1_6_b)
             {
-                l.Add(new e(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
 
                 for (var i = 0; i < 58; i++)
                 {
-                    l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
 
                 }
             }
 
             if (schemaId == GERMANY_1_15)
             {
-                l.Add(new e(schemaId, StringTable.ahQ(), 15, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahq(), 14, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahR(), 13, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahr(), 12, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahS(), 11, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahs(), 10, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahT(), 9, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aht(), 8, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahU(), 7, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.SJ(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahQ(), 15, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahq(), 14, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahR(), 13, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahr(), 12, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahS(), 11, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahs(), 10, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahT(), 9, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aht(), 8, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahU(), 7, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.SJ(), 0, StringTable.GetString34()));
 
                 for (var i = 0; i < 48; i++)
                 {
-                    l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
 
                 }
             }
 
             if (schemaId == AUSTRIA_1_5)
             {
-                l.Add(new e(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
 
                 for (var i = 0; i < 59; i++)
                 {
-                    l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
                 }
             }
 
             if (schemaId == AUSTRIA_1_5_T)
             {
-                l.Add(new e(schemaId, StringTable.ahp(), 0.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qO(), 1.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qo(), 1.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qp(), 2.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qQ(), 2.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qR(), 3.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString200(), 3.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qS(), 4.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qs(), 4.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahp(), 0.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qO(), 1.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qo(), 1.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qp(), 2.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qQ(), 2.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qR(), 3.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString200(), 3.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qS(), 4.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qs(), 4.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
 
                 for (var i = 0; i < 50; i++)
                 {
-                    l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
 
                 }
             }
 
             if (schemaId == ENGLAND_A_F)
             {
-                l.Add(new e(schemaId, StringTable.zY(), 4, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.zY(), 4, StringTable.GetString34()));
 
-                l.Add(new e(schemaId, StringTable.zF(), 3, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.zF(), 3, StringTable.GetString34()));
 
-                l.Add(new e(schemaId, StringTable.aAa(), 2, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aAa(), 2, StringTable.GetString34()));
 
-                l.Add(new e(schemaId, StringTable.ahu(), 1, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahu(), 1, StringTable.GetString34()));
 
-                l.Add(new e(schemaId, StringTable.aAb(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahV(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aAb(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahV(), 0, StringTable.GetString34()));
 
 
                 for (var i = 0; i < 58; i++)
                 {
-                    l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
 
                 }
             }
 
             if (schemaId == GERMANY_HALBE_NOTEN)
             {
-                l.Add(new e(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahv(), 1.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahW(), 2.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahw(), 3.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahX(), 4.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahx(), 5.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahv(), 1.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahW(), 2.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahw(), 3.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahX(), 4.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahx(), 5.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
 
                 for (var i = 0; i < 53; i++)
                 {
-                    l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
 
                 }
             }
 
             if (schemaId == ENGLAND_A_F_T)
             {
-                l.Add(new e(schemaId, StringTable.ahY(), 4, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.zY(), 4, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahy(), 3.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahZ(), 3.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.zF(), 3, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahz(), 2.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIA(), 2.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aAa(), 2, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIa(), 1.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahu(), 1, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aAb(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahV(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahY(), 4, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.zY(), 4, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahy(), 3.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahZ(), 3.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.zF(), 3, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahz(), 2.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIA(), 2.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aAa(), 2, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIa(), 1.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahu(), 1, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aAb(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahV(), 0, StringTable.GetString34()));
 
                 for (var i = 0; i < 52; i++)
                 {
-                    l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
 
                 }
             }
 
             if (schemaId == ENGLAND_A_G)
             {
-                l.Add(new e(schemaId, StringTable.aIB(), 5, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.zY(), 4, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.zF(), 3, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aAa(), 2, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahu(), 1, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aAb(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahV(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIb(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ZK(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIB(), 5, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.zY(), 4, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.zF(), 3, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aAa(), 2, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahu(), 1, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aAb(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahV(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIb(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ZK(), 0, StringTable.GetString34()));
 
                 for (var i = 0; i < 55; i++)
                 {
-                    l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
 
                 }
             }
 
             if (schemaId == ENGLAND_1a_8c)
             {
-                l.Add(new e(schemaId, StringTable.aIC(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIc(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aID(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aId(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIE(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIe(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIF(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIf(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIG(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIg(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIH(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIh(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aII(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIi(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIJ(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIj(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIK(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIk(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIL(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIl(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIM(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIm(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIN(), 0, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIn(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIC(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIc(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aID(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aId(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIE(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIe(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIF(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIf(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIG(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIg(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIH(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIh(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aII(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIi(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIJ(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIj(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIK(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIk(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIL(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIl(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIM(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIm(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIN(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIn(), 0, StringTable.GetString34()));
 
                 for (var i = 0; i < 40; i++)
                 {
-                    l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
 
                 }
             }
 
             if (schemaId == NETHERLANDS_1_10)
             {
-                l.Add(new e(schemaId, StringTable.ahs(), 10, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahT(), 9, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aht(), 8, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahU(), 7, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.SJ(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahs(), 10, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahT(), 9, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aht(), 8, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahU(), 7, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.SJ(), 0, StringTable.GetString34()));
 
                 for (var i = 0; i < 53; i++)
                 {
-                    l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
 
                 }
             }
 
             if (schemaId == ITALY_1_10)
             {
-                l.Add(new e(schemaId, StringTable.ahs(), 10, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIO(), 9.75F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIo(), 9.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIP(), 9.25F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahT(), 9, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIp(), 8.75F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIQ(), 8.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIq(), 8.25F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aht(), 8, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIR(), 7.75F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIr(), 7.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIS(), 7.25F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahU(), 7, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIs(), 6.75F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIT(), 6.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIt(), 6.25F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIU(), 5.75F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIu(), 5.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qs(), 5.25F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qT(), 4.75F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIV(), 4.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString200(), 4.25F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qS(), 3.75F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIv(), 3.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qQ(), 3.25F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qR(), 2.75F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIW(), 2.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qo(), 2.25F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qp(), 1.75F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIw(), 1.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahp(), 1.25F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qO(), 0.75F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahs(), 10, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIO(), 9.75F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIo(), 9.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIP(), 9.25F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahT(), 9, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIp(), 8.75F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIQ(), 8.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIq(), 8.25F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aht(), 8, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIR(), 7.75F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIr(), 7.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIS(), 7.25F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahU(), 7, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIs(), 6.75F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIT(), 6.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIt(), 6.25F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIU(), 5.75F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIu(), 5.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qs(), 5.25F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qT(), 4.75F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIV(), 4.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString200(), 4.25F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qS(), 3.75F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIv(), 3.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qQ(), 3.25F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qR(), 2.75F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIW(), 2.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qo(), 2.25F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qp(), 1.75F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIw(), 1.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahp(), 1.25F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qO(), 0.75F, StringTable.GetString34()));
 
                 for (var i = 0; i < 26; i++)
                 {
-                    l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
 
                 }
             }
@@ -384,199 +383,199 @@ namespace App.Records
             {
                 for (var i = 10F; i <= 64; i++)
                 {
-                    l.Add(new e(schemaId, (i / 10).ToString(CultureInfo.CurrentCulture), i / 10, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, (i / 10).ToString(CultureInfo.CurrentCulture), i / 10, StringTable.GetString34()));
                 }
             }
 
             if (schemaId == FRANCE_10)
             {
-                l.Add(new e(schemaId, StringTable.ahs(), 10, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIX(), 9.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahT(), 9, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIx(), 8.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aht(), 8, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIY(), 7.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahU(), 7, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIy(), 6.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahx(), 5.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahX(), 4.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahw(), 3.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahW(), 2.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahv(), 0.5F + 1, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIZ(), 0.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.SJ(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahs(), 10, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIX(), 9.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahT(), 9, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIx(), 8.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aht(), 8, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIY(), 7.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahU(), 7, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIy(), 6.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahx(), 5.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahX(), 4.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahw(), 3.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahW(), 2.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahv(), 0.5F + 1, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIZ(), 0.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.SJ(), 0, StringTable.GetString34()));
 
                 for (var i = 0; i < 47; i++)
                 {
-                    l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
 
                 }
             }
 
             if (schemaId == FRANCE_20)
             {
-                l.Add(new e(schemaId, StringTable.aIz(), 20, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiA(), 19.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ws(), 19, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aia(), 18.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiB(), 18, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aib(), 17.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiC(), 17, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aic(), 16.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiD(), 16, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aid(), 15.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahQ(), 15, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiE(), 14.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahq(), 14, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aie(), 13.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahR(), 13, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiF(), 12.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahr(), 12, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aif(), 11.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahS(), 11, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiG(), 10.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahs(), 10, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIX(), 9.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahT(), 9, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIx(), 8.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aht(), 8, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIY(), 7.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahU(), 7, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIy(), 6.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahx(), 5.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahX(), 4.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahw(), 3.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahW(), 2.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahv(), 0.5F + 1, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIZ(), 0.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.SJ(), 0, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIz(), 20, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiA(), 19.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ws(), 19, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aia(), 18.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiB(), 18, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aib(), 17.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiC(), 17, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aic(), 16.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiD(), 16, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aid(), 15.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahQ(), 15, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiE(), 14.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahq(), 14, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aie(), 13.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahR(), 13, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiF(), 12.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahr(), 12, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aif(), 11.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahS(), 11, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiG(), 10.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahs(), 10, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIX(), 9.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahT(), 9, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIx(), 8.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aht(), 8, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIY(), 7.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahU(), 7, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIy(), 6.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahx(), 5.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahX(), 4.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahw(), 3.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahW(), 2.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahv(), 0.5F + 1, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIZ(), 0.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.SJ(), 0, StringTable.GetString34()));
 
                 for (var i = 0; i < 27; i++)
                 {
-                    l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
                 }
             }
 
             if (schemaId == GERMANY_VIERTEL_NOTEN)
             {
-                l.Add(new e(schemaId, StringTable.ahp(), 0.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qO(), 1.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahv(), 1.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qo(), 1.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qp(), 2.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahW(), 2.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qQ(), 2.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qR(), 3.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahw(), 3.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString200(), 3.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qS(), 4.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahX(), 4.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qs(), 4.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qT(), 5.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ahx(), 5.5F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahp(), 0.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qO(), 1.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahv(), 1.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qo(), 1.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qp(), 2.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahW(), 2.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qQ(), 2.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qR(), 3.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahw(), 3.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString200(), 3.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qS(), 4.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahX(), 4.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qs(), 4.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qT(), 5.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ahx(), 5.5F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
 
                 for (var i = 0; i < 41; i++)
                 {
-                    l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
 
                 }
             }
 
             if (schemaId == GERMANY_1_6_p)
             {
-                l.Add(new e(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qO(), 1.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qo(), 1.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qp(), 2.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qQ(), 2.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qR(), 3.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString200(), 3.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qS(), 4.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qs(), 4.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qT(), 5.3F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aIt(), 5.7F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qn(), 1, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qO(), 1.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qo(), 1.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qP(), 2, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qp(), 2.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qQ(), 2.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qq(), 3, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qR(), 3.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString200(), 3.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qr(), 4, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qS(), 4.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qs(), 4.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString161(), 5, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qT(), 5.3F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aIt(), 5.7F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.qt(), 6, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
 
                 for (var i = 0; i < 47; i++)
                 {
-                    l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
                 }
             }
 
             if (schemaId == HAMBURG_E1_G2p_G6)
             {
-                l.Add(new e(schemaId, StringTable.aig(), 0.66F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiH(), 1, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aih(), 1.33F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiI(), 1.66F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aii(), 2, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiJ(), 2.33F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aij(), 2.66F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiK(), 3, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aik(), 3.33F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiL(), 3.66F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ail(), 4, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiM(), 4.33F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aim(), 4.66F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiN(), 5, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ain(), 5.33F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiO(), 5.66F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aio(), 6, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiP(), 6.33F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aip(), 6.66F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiQ(), 7, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiq(), 7.33F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiR(), 7.66F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.air(), 8, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiS(), 8.33F, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ais(), 9, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aig(), 0.66F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiH(), 1, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aih(), 1.33F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiI(), 1.66F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aii(), 2, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiJ(), 2.33F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aij(), 2.66F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiK(), 3, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aik(), 3.33F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiL(), 3.66F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ail(), 4, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiM(), 4.33F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aim(), 4.66F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiN(), 5, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ain(), 5.33F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiO(), 5.66F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aio(), 6, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiP(), 6.33F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aip(), 6.66F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiQ(), 7, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiq(), 7.33F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiR(), 7.66F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.air(), 8, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiS(), 8.33F, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ais(), 9, StringTable.GetString34()));
 
                 for (var i = 0; i < 39; i++)
                 {
-                    l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
                 }
             }
 
             if (schemaId == HAMBURG_E1_G2_G6)
             {
-                l.Add(new e(schemaId, StringTable.aiH(), 1, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aii(), 2, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiK(), 3, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ail(), 4, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiN(), 5, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aio(), 6, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.aiQ(), 7, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.air(), 8, StringTable.GetString34()));
-                l.Add(new e(schemaId, StringTable.ais(), 9, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiH(), 1, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aii(), 2, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiK(), 3, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ail(), 4, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiN(), 5, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aio(), 6, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.aiQ(), 7, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.air(), 8, StringTable.GetString34()));
+                l.Add(new MarkSchemaGrade(schemaId, StringTable.ais(), 9, StringTable.GetString34()));
 
                 for (var i = 0; i < 55; i++)
                 {
-                    l.Add(new e(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, StringTable.GetString34(), 0F, StringTable.GetString34()));
                 }
             }
 
@@ -584,7 +583,7 @@ namespace App.Records
             {
                 for (var i = 0; i < 63; i++)
                 {
-                    l.Add(new e(schemaId, i + "", i, StringTable.GetString34()));
+                    l.Add(new MarkSchemaGrade(schemaId, i + "", i, StringTable.GetString34()));
 
                 }
             }
@@ -597,9 +596,9 @@ namespace App.Records
         /// <param name="schema">the schema</param>
         /// <param name="isPredefShema">indicates whether the current schema is a predefined one</param>
         /// <returns>list of available grades</returns>
-        public IEnumerable<e> CopyEntityToRow(int schema, out bool isPredefShema)
+        public IEnumerable<MarkSchemaGrade> CopyEntityToRow(int schema, out bool isPredefShema)
         {
-            IEnumerable<e> l = FindAll(dao => dao.markschema == schema).OrderBy(_i => _i.Id);
+            IEnumerable<MarkSchemaGrade> l = FindAll(dao => dao.markschema == schema).OrderBy(_i => _i.Id);
 
             isPredefShema = false;
             if (!l.Any())
@@ -616,7 +615,7 @@ namespace App.Records
             return l;
         }
 
-        public IEnumerable<e> Delete2222222222222222222(int schema)
+        public IEnumerable<MarkSchemaGrade> Delete2222222222222222222(int schema)
         {
             bool isPR;
             return CopyEntityToRow(schema, out isPR);
@@ -627,7 +626,7 @@ namespace App.Records
         /// </summary>
         /// <param name="schema">the schema to get grading schema</param>
         /// <returns>list of available grades</returns>
-        public IEnumerable<e> Save(int schema)
+        public IEnumerable<MarkSchemaGrade> Save(int schema)
         {
             return Delete2222222222222222222(schema).Where(schema1 => schema1.Markname != StringTable.GetString34());
         }
@@ -687,7 +686,7 @@ namespace App.Records
             }
         }
 
-        protected override void CopyEntityToRow(e a, MarkSchemaGradeRow b)
+        protected override void CopyEntityToRow(MarkSchemaGrade a, MarkSchemaGradeRow b)
         {
             b._id = a.Id;
             b.markname = a.Markname;
@@ -696,9 +695,9 @@ namespace App.Records
             b.markschema = a.Markschema;
         }
 
-        protected override e CreateEntity(MarkSchemaGradeRow entity)
+        protected override MarkSchemaGrade CreateEntity(MarkSchemaGradeRow entity)
         {
-            return new e
+            return new MarkSchemaGrade
             {
                 Id = entity._id,
                 Markname = entity.markname,
@@ -714,9 +713,9 @@ namespace App.Records
         public string A(int schemaId, double value) => CopyEntityToRow(schemaId, value);
         public string GetMarkLetter(int schemaId, double value) => CopyEntityToRow(schemaId, value);
         public string CalculateMark(int schemaId, double value) => CopyEntityToRow(schemaId, value);
-        public IEnumerable<e> Get(int schema) => Delete2222222222222222222(schema);
-        public IEnumerable<e> GetCurrentMarkschemaEntries(int schema) => Save(schema);
-        public IEnumerable<e> readMarkschemaMarks(int schema) => Save(schema);
-        public int a(e entry) => Save(entry);
+        public IEnumerable<MarkSchemaGrade> Get(int schema) => Delete2222222222222222222(schema);
+        public IEnumerable<MarkSchemaGrade> GetCurrentMarkschemaEntries(int schema) => Save(schema);
+        public IEnumerable<MarkSchemaGrade> readMarkschemaMarks(int schema) => Save(schema);
+        public int a(MarkSchemaGrade entry) => Save(entry);
     }
 }
