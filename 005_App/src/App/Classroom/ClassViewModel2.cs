@@ -17,7 +17,7 @@ using SeatingPlans;
 
 namespace App.Classroom
 {
-    public class ClassViewModel2 : INotifyPropertyChanged
+    public class ClassChecklistsViewModel : INotifyPropertyChanged
     {
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace App.Classroom
         /// </summary>
         private readonly ControllerHub controllerManager;
 
-        public ClassViewModel2(ControllerHub controllerManager)
+        public ClassChecklistsViewModel(ControllerHub controllerManager)
         {
             this.controllerManager = controllerManager;
         }

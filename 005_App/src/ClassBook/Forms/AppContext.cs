@@ -60,7 +60,7 @@ namespace ClassBook.Forms {
         /// until then, which is why the SelectedClass setter checks them for null before passing on
         /// the class id.
         /// </summary>
-        private ClassViewModel2 checkListControlDataSource;
+        private ClassChecklistsViewModel checkListControlDataSource;
         /// <summary>
         /// The open session, which owns the SQLite connection, the temporary and original file
         /// names, the crypto provider, the paths and the controller hub.
@@ -357,8 +357,8 @@ namespace ClassBook.Forms {
         /// Each call replaces the stored instance, and later class changes reach only the most
         /// recent one. A class must be selected, because selectedClass.Id is read.
         /// </summary>
-        public ClassViewModel2 CreateCheckListDataSource() {
-            checkListControlDataSource = new ClassViewModel2(ControllerManager);
+        public ClassChecklistsViewModel CreateCheckListDataSource() {
+            checkListControlDataSource = new ClassChecklistsViewModel(ControllerManager);
             checkListControlDataSource.SelectedClassId = selectedClass.Id;
             return checkListControlDataSource;
         }
