@@ -11,7 +11,7 @@ namespace Tests.App
 {
     /// <summary>
     /// Pupil entries, class entries, reminders, series entries and checklists, driven
-    /// below their dialogs: the editors' view models (EntryEditor2, EntryEditor, ReminderViewModel,
+    /// below their dialogs: the editors' view models (PupilEntryEditor, EntryEditor, ReminderViewModel,
     /// SeriesEntryViewModel) and the repositories the widget handlers call.
     /// </summary>
     public class EntryTests
@@ -44,7 +44,7 @@ namespace Tests.App
                 entry.E_cid = c.Id;
                 entry.Pupil_id = 7;
                 entry.Date = DateTime.Now;
-                var editor = new EntryEditor2(db.Hub, c.Id, subject, kind, 7);
+                var editor = new PupilEntryEditor(db.Hub, c.Id, subject, kind, 7);
                 editor.LoadEntry(entry, false);
                 editor.Title = "vergessen";
                 editor.CreateReminder = true;
@@ -109,7 +109,7 @@ namespace Tests.App
                 // As PupilEntryDialog.AddEntry: the dialog's attachment control adds the file picked in
                 // Mono's file dialog (a timer opens the folder, then the file), then OK saves.
                 PupilEntry entry = db.Hub.CreateEntity<PupilEntry>();
-                var editor = new EntryEditor2(db.Hub, c.Id, null, null, row._id);
+                var editor = new PupilEntryEditor(db.Hub, c.Id, null, null, row._id);
                 entry.Subject_id = editor.Subjects.First().Id;
                 entry.Type = editor.PupilentryTypes.First().Id;
                 entry.E_cid = c.Id;
@@ -141,7 +141,7 @@ namespace Tests.App
                 System.IO.Directory.Delete(folder, true);
 
                 // As PupilEntryDialog.EditEntry: the reopened entry loads its attachments.
-                var reopened = new EntryEditor2(db.Hub, c.Id, null, null, row._id);
+                var reopened = new PupilEntryEditor(db.Hub, c.Id, null, null, row._id);
                 reopened.LoadEntry(db.Hub.EntryController.GetEntries(c.Id, row._id).Single(), true);
                 Assert.Equal(file, reopened.Attachments.Single().Name);
             }

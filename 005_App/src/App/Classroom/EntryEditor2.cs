@@ -11,7 +11,7 @@ using Selriro.Core;
 
 namespace App.Classroom
 {
-    public class EntryEditor2
+    public class PupilEntryEditor
     {
         private DateTime reminderTargetDate;
         private PupilEntry clonedEntry;
@@ -24,7 +24,7 @@ namespace App.Classroom
         private readonly List<Category> pupilentryTypes = new List<Category>();
         private readonly List<SubjectInfo> subjects = new List<SubjectInfo>();
 
-        public EntryEditor2(ControllerHub ExamEditFormController, int subjectsKey, SubjectInfo critSubject, Category entryType, int pupilId)
+        public PupilEntryEditor(ControllerHub ExamEditFormController, int subjectsKey, SubjectInfo critSubject, Category entryType, int pupilId)
         {
             this.controllerManager = ExamEditFormController;
             this.Pupil = ExamEditFormController.PupilController.A(pupilId);

@@ -14,7 +14,7 @@ namespace App.Classroom
     public partial class PupilEntryDialog : XtraForm
     {
         private ControllerHub controllerManager;
-        private EntryEditor2 editValue;
+        private PupilEntryEditor editValue;
 
         #region Static
 
@@ -29,7 +29,7 @@ namespace App.Classroom
 
 
             // Erstelle wieder einen Data Source 
-            EntryEditor2 dataSource = new EntryEditor2(mcontroller, Class_id, defaultsubject, preSelectedType, pupilID);
+            PupilEntryEditor dataSource = new PupilEntryEditor(mcontroller, Class_id, defaultsubject, preSelectedType, pupilID);
 
 
 
@@ -94,12 +94,12 @@ namespace App.Classroom
         /// <param name="parItem">Das zu Editierende Entry</param>
         /// <param name="defaultsubject">Das voreingestellte Subject wenn das Entry neu erstellet wird.</param>
         /// <param name="FillEntryAsync">Default ist True. Wenn das Entry gleich geschrieben werden soll dann hier True angeben. </param>
-        public static (DialogResult, EntryEditor2) EditEntry(ControllerHub mcontroller, PupilEntry parItem, SubjectInfo defaultsubject, Category preSelectedType, IWin32Window owner, bool FillEntryAsync = true)
+        public static (DialogResult, PupilEntryEditor) EditEntry(ControllerHub mcontroller, PupilEntry parItem, SubjectInfo defaultsubject, Category preSelectedType, IWin32Window owner, bool FillEntryAsync = true)
         {
 
 
             // Erstelle einmal die DataSource
-            EntryEditor2 dataSource = new EntryEditor2(mcontroller, parItem.E_cid, defaultsubject, preSelectedType, parItem.Pupil_id);
+            PupilEntryEditor dataSource = new PupilEntryEditor(mcontroller, parItem.E_cid, defaultsubject, preSelectedType, parItem.Pupil_id);
 
 
 
@@ -143,7 +143,7 @@ namespace App.Classroom
 
 
 
-        public PupilEntryDialog(EntryEditor2 dataSource)
+        public PupilEntryDialog(PupilEntryEditor dataSource)
         {
             InitializeComponent();
             CommonExtensions.DisableAllCustomization(this);
@@ -204,45 +204,45 @@ namespace App.Classroom
 
 
             this.txtTitle.DataBindings.Add(new System.Windows.Forms.Binding(nameof(DevExpress.XtraEditors.TextEdit.EditValue), SourceHost,
-                nameof(EntryEditor2.Title), true));
+                nameof(PupilEntryEditor.Title), true));
 
 
 
             // Date
             this.txtDate.DataBindings.Add(new System.Windows.Forms.Binding(nameof(DevExpress.XtraEditors.DateEdit.EditValue), SourceHost,
-                nameof(EntryEditor2.Date), true));
+                nameof(PupilEntryEditor.Date), true));
 
             this.txtTargetDate.DataBindings.Add(new System.Windows.Forms.Binding(nameof(DevExpress.XtraEditors.DateEdit.EditValue), SourceHost,
-                nameof(EntryEditor2.ReminderTargetDate), true));
+                nameof(PupilEntryEditor.ReminderTargetDate), true));
 
             this.txtToDate.DataBindings.Add(new System.Windows.Forms.Binding(nameof(DevExpress.XtraEditors.DateEdit.EditValue), SourceHost,
-                nameof(EntryEditor2.EndDate), true));
+                nameof(PupilEntryEditor.EndDate), true));
 
 
             // Memo
             this.txtDescription.DataBindings.Add(new System.Windows.Forms.Binding(nameof(DevExpress.XtraEditors.TextEdit.EditValue), SourceHost,
-                nameof(EntryEditor2.Description), true));
+                nameof(PupilEntryEditor.Description), true));
 
 
 
             // Combobox
             this.cboSubject.DataBindings.Add(new System.Windows.Forms.Binding(nameof(DevExpress.XtraEditors.ImageComboBoxEdit.EditValue), SourceHost,
-                nameof(EntryEditor2.SubjectId), true));
+                nameof(PupilEntryEditor.SubjectId), true));
 
 
             this.cboCategory.DataBindings.Add(new System.Windows.Forms.Binding(nameof(DevExpress.XtraEditors.ImageComboBoxEdit.EditValue), SourceHost,
-                nameof(EntryEditor2.CategoryId), true));
+                nameof(PupilEntryEditor.CategoryId), true));
 
 
             this.txtValue.DataBindings.Add(new System.Windows.Forms.Binding(nameof(DevExpress.XtraEditors.TextEdit.EditValue), SourceHost,
-                nameof(EntryEditor2.Val), true));
+                nameof(PupilEntryEditor.Val), true));
 
 
             this.chkExcused.DataBindings.Add(new System.Windows.Forms.Binding(nameof(DevExpress.XtraEditors.CheckEdit.EditValue), SourceHost,
-                nameof(EntryEditor2.Excused), true));
+                nameof(PupilEntryEditor.Excused), true));
 
             this.chkCreateReminder.DataBindings.Add(new System.Windows.Forms.Binding(nameof(DevExpress.XtraEditors.CheckEdit.EditValue), SourceHost,
-                nameof(EntryEditor2.CreateReminder), true));
+                nameof(PupilEntryEditor.CreateReminder), true));
 
         }
 
