@@ -12,11 +12,11 @@ using Localization;
 
 namespace App.Classroom
 {
-    public class SelectedPupilViewModel2 : INotifyPropertyChanged
+    public class ReminderSelectedPupilNotifier : INotifyPropertyChanged
     {
         private readonly IPupilSelector pupilSelector;
 
-        public SelectedPupilViewModel2(IPupilSelector selector)
+        public ReminderSelectedPupilNotifier(IPupilSelector selector)
         {
             this.pupilSelector = selector;
             selector.SelectedPupilChanged += new System.EventHandler(this.handlePupilSelectorOnSelectedPupilChanged);

@@ -391,8 +391,8 @@ namespace ClassBook.Forms {
             return new SelectedPupilNotifier(this);
         }
 
-        public SelectedPupilViewModel2 CreateReminderView() {
-            return new SelectedPupilViewModel2(this);
+        public ReminderSelectedPupilNotifier CreateReminderView() {
+            return new ReminderSelectedPupilNotifier(this);
         }
 
         public PupilSelectionNotifier CreateSeriesView() {
