@@ -1,6 +1,6 @@
 /*
  * Builds a bindable model of grading categories for a Windows Forms editor. The constructor loads
- * every category of one theme kind and pairs each with a list of subject-and-class views. It then
+ * every category of one category kind and pairs each with a list of subject-and-class views. It then
  * sorts each category into the main or sub list by its parent value, and AddCategory does the same
  * for one category created later. SelectedCategory is the shared state: the SelectedCategoryEntry
  * properties read from and write to whichever category it holds. Its setter raises change events
