@@ -93,7 +93,7 @@ namespace Tests.App
                 Assert.Empty(db.Hub.SubjectCategoryController.FindAll(s => s.option2 == c.Id));
                 Assert.Single(db.Hub.SubjectCategoryController.FindAll(s => s.option2 == other.Id));
                 Assert.Empty(db.Hub.SubjectController.GetSubjectsByClass(c.Id));
-                new global::App.Grades.CategoryViewModel2(db.Hub);   // the category weights dialog's model
+                new global::App.Grades.MarkCategoriesViewModel(db.Hub);   // the category weights dialog's model
             }
         }
 

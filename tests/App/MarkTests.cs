@@ -266,7 +266,7 @@ namespace Tests.App
                 EditCategoryGroupWeights.ShowEditor(db.Hub, null);
                 Assert.Equal("Neue Kategorie", shownName);
                 Category made = db.Hub.CategoryController.GetTopCategories(0).Single(k => k.Name == "Neue Kategorie");
-                Assert.Contains(new CategoryViewModel2(db.Hub).MainCategories, k => k.Id == made.Id);
+                Assert.Contains(new MarkCategoriesViewModel(db.Hub).MainCategories, k => k.Id == made.Id);
 
                 // The category dialog ("Kategorien..."): a name typed into a new row, confirmed.
                 var dialogModel = Selriro.UserInterface.ControllerDialogModel.CreateFor(db.Hub, (int)CategoryKind.Mark);

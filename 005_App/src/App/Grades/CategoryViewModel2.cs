@@ -17,7 +17,7 @@ using Category = Entities.Category;
 
 namespace App.Grades
 {
-    public class CategoryViewModel2 : INotifyPropertyChanged
+    public class MarkCategoriesViewModel : INotifyPropertyChanged
     {
         /// <summary>
         /// Source of every controller used here; kept so that AddCategory can still look up subject
@@ -41,7 +41,7 @@ namespace App.Grades
         /// </summary>
         private Dictionary<int, BindingList<SubjectGradeView>> m_SubjectCategoriesDict;
 
-        public CategoryViewModel2(ControllerHub controllerManager)
+        public MarkCategoriesViewModel(ControllerHub controllerManager)
         {
             m_ControllerManager = controllerManager;
 

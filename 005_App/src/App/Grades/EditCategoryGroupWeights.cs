@@ -16,22 +16,22 @@ namespace App.Grades
     public class EditCategoryGroupWeights : ListEditorForm
     {
         private readonly ControllerHub hub;
-        private readonly CategoryViewModel2 model;
+        private readonly MarkCategoriesViewModel model;
         private readonly BindingList<Category> categories;
         private readonly DataGridView weightsGrid = new DataGridView { Height = 220, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false };
 
         private EditCategoryGroupWeights(ControllerHub hub) : base("Notenkategorien")
         {
             this.hub = hub;
-            model = new CategoryViewModel2(hub);
+            model = new MarkCategoriesViewModel(hub);
             categories = new BindingList<Category>(model.MainCategories.Concat(model.SubCategories).ToList());
-            Field("Name:", new TextBox(), nameof(TextBox.Text), model, nameof(CategoryViewModel2.SelectedCategoryEntryName));
-            Field("Kurzname:", new TextBox(), nameof(TextBox.Text), model, nameof(CategoryViewModel2.SelectedCategoryEntryShortName));
-            Field("Formel:", new TextBox(), nameof(TextBox.Text), model, nameof(CategoryViewModel2.SelectedCategoryEntryFormel));
-            Field("Gewichtung:", new NumericUpDown { DecimalPlaces = 2, Maximum = 1000, Increment = 0.5m }, nameof(NumericUpDown.Value), model, nameof(CategoryViewModel2.SelectedCategoryEntryWeight));
-            ColorField("Farbe:", model, nameof(CategoryViewModel2.SelectedCategoryEntryColor));
-            Field(null, new CheckBox { Text = "Kategorie verwenden", AutoSize = true }, nameof(CheckBox.Checked), model, nameof(CategoryViewModel2.SelectedCategoryEntryUseCategory));
-            Field(null, new CheckBox { Text = "In der Klassenliste zeigen", AutoSize = true }, nameof(CheckBox.Checked), model, nameof(CategoryViewModel2.SelectedCategoryEntryShowClasslist));
+            Field("Name:", new TextBox(), nameof(TextBox.Text), model, nameof(MarkCategoriesViewModel.SelectedCategoryEntryName));
+            Field("Kurzname:", new TextBox(), nameof(TextBox.Text), model, nameof(MarkCategoriesViewModel.SelectedCategoryEntryShortName));
+            Field("Formel:", new TextBox(), nameof(TextBox.Text), model, nameof(MarkCategoriesViewModel.SelectedCategoryEntryFormel));
+            Field("Gewichtung:", new NumericUpDown { DecimalPlaces = 2, Maximum = 1000, Increment = 0.5m }, nameof(NumericUpDown.Value), model, nameof(MarkCategoriesViewModel.SelectedCategoryEntryWeight));
+            ColorField("Farbe:", model, nameof(MarkCategoriesViewModel.SelectedCategoryEntryColor));
+            Field(null, new CheckBox { Text = "Kategorie verwenden", AutoSize = true }, nameof(CheckBox.Checked), model, nameof(MarkCategoriesViewModel.SelectedCategoryEntryUseCategory));
+            Field(null, new CheckBox { Text = "In der Klassenliste zeigen", AutoSize = true }, nameof(CheckBox.Checked), model, nameof(MarkCategoriesViewModel.SelectedCategoryEntryShowClasslist));
             Row(null, new Label { Text = "Gewichtung je Klasse und Fach:", AutoSize = true });
             Row(null, weightsGrid);
             SetItems(categories, nameof(Category.Name));
