@@ -408,7 +408,7 @@ namespace SeatingPlans {
                
                 // A new report and ObjectDataSource are built on every click, wrapping the tree
                 // from createReportData.
-                ClassEntryMainReport2 report1 = new ClassEntryMainReport2();
+                ClassEntryMainReport report1 = new ClassEntryMainReport();
                 ObjectDataSource dataSource = new ObjectDataSource();
 
                 // The tree reflects editValue's entries at the moment of the click.

@@ -7,9 +7,9 @@ namespace Selriro.Reporting
 {
     using DevExpress.XtraReports.UI;
 
-    public class ClassEntryMainReport2 : XtraReport
+    public class ClassEntryMainReport : XtraReport
     {
-        public ClassEntryMainReport2()
+        public ClassEntryMainReport()
         {
             DisplayName = "Klasseneinträge";
         }
