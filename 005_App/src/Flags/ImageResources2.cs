@@ -5,7 +5,7 @@ using DevExpress.Utils.Svg;
 
 namespace Flags
 {
-    internal static class ImageResources2
+    internal static class SvgImageResources
     {
         private static SvgImage Blank() => new SvgImage();
 

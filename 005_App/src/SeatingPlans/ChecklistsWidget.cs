@@ -706,7 +706,7 @@ namespace SeatingPlans
 			this.barButtonItemPrint.Caption = "Print current view";
 			this.barButtonItemPrint.Id = 17;
 			this.barButtonItemPrint.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-			this.barButtonItemPrint.ImageOptions.SvgImage = global::Flags.ImageResources2.print;
+			this.barButtonItemPrint.ImageOptions.SvgImage = global::Flags.SvgImageResources.print;
 			this.barButtonItemPrint.Name = "barButtonItemPrint";
 			this.barButtonItemPrint.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemPrint_ItemClick);
 			// 
@@ -716,7 +716,7 @@ namespace SeatingPlans
 			this.barButtonItemAdd.Hint = "Add a new checklist";
 			this.barButtonItemAdd.Id = 13;
 			this.barButtonItemAdd.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-			this.barButtonItemAdd.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_add;
+			this.barButtonItemAdd.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_add;
 			this.barButtonItemAdd.Name = "barButtonItemAdd";
 			this.barButtonItemAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemAdd_ItemClick);
 			// 
@@ -727,7 +727,7 @@ namespace SeatingPlans
 			this.barButtonItemOrientation.Caption = "Change Orientation";
 			this.barButtonItemOrientation.Id = 10;
 			this.barButtonItemOrientation.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-			this.barButtonItemOrientation.ImageOptions.SvgImage = global::Flags.ImageResources2.richeditpageorientation;
+			this.barButtonItemOrientation.ImageOptions.SvgImage = global::Flags.SvgImageResources.richeditpageorientation;
 			this.barButtonItemOrientation.Name = "barButtonItemOrientation";
 			this.barButtonItemOrientation.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemOrientation_ItemClick);
 			// 
@@ -740,7 +740,7 @@ namespace SeatingPlans
 			this.barButtonItemView.DropDownControl = this.popupMenuView;
 			this.barButtonItemView.Id = 18;
 			this.barButtonItemView.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-			this.barButtonItemView.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_view_tile;
+			this.barButtonItemView.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_view_tile;
 			this.barButtonItemView.Name = "barButtonItemView";
 			this.barButtonItemView.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
 			// 
@@ -760,7 +760,7 @@ namespace SeatingPlans
 			this.barButtonItemViewTile.GroupIndex = 1;
 			this.barButtonItemViewTile.Id = 15;
 			this.barButtonItemViewTile.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-			this.barButtonItemViewTile.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_view_tile;
+			this.barButtonItemViewTile.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_view_tile;
 			this.barButtonItemViewTile.Name = "barButtonItemViewTile";
 			this.barButtonItemViewTile.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemView_ItemClick);
 			// 
@@ -773,7 +773,7 @@ namespace SeatingPlans
 			this.barButtonItemViewGrid.Hint = "Open in grid";
 			this.barButtonItemViewGrid.Id = 14;
 			this.barButtonItemViewGrid.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-			this.barButtonItemViewGrid.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_view_grid;
+			this.barButtonItemViewGrid.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_view_grid;
 			this.barButtonItemViewGrid.Name = "barButtonItemViewGrid";
 			this.barButtonItemViewGrid.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemView_ItemClick);
 			// 
@@ -1184,7 +1184,7 @@ namespace SeatingPlans
 			this.barButtonItemEdit.Caption = "Edit";
 			this.barButtonItemEdit.Id = 26;
 			this.barButtonItemEdit.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-			this.barButtonItemEdit.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_edit;
+			this.barButtonItemEdit.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_edit;
 			this.barButtonItemEdit.Name = "barButtonItemEdit";
 			this.barButtonItemEdit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemEdit_ItemClick);
 			// 
@@ -1193,7 +1193,7 @@ namespace SeatingPlans
 			this.barButtonItemDelete.Caption = "Delete";
 			this.barButtonItemDelete.Id = 27;
 			this.barButtonItemDelete.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-			this.barButtonItemDelete.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_delete;
+			this.barButtonItemDelete.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_delete;
 			this.barButtonItemDelete.Name = "barButtonItemDelete";
 			this.barButtonItemDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDelete_ItemClick);
 			// 
@@ -1202,7 +1202,7 @@ namespace SeatingPlans
 			this.barButtonItemCheck.Caption = "Check";
 			this.barButtonItemCheck.Id = 28;
 			this.barButtonItemCheck.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-			this.barButtonItemCheck.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_check2;
+			this.barButtonItemCheck.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_check2;
 			this.barButtonItemCheck.Name = "barButtonItemCheck";
 			this.barButtonItemCheck.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemCheck_ItemClick);
 			// 
@@ -1213,7 +1213,7 @@ namespace SeatingPlans
 			this.barButtonItemCopy.DropDownControl = this.popupMenuCopy;
 			this.barButtonItemCopy.Id = 29;
 			this.barButtonItemCopy.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-			this.barButtonItemCopy.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_copy;
+			this.barButtonItemCopy.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_copy;
 			this.barButtonItemCopy.Name = "barButtonItemCopy";
 			this.barButtonItemCopy.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemCopy_ItemClick);
 			// 
@@ -1247,7 +1247,7 @@ namespace SeatingPlans
 			this.barButtonItemEmail.DropDownControl = this.popupMenuEmail;
 			this.barButtonItemEmail.Id = 30;
 			this.barButtonItemEmail.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-			this.barButtonItemEmail.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_mail;
+			this.barButtonItemEmail.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_mail;
 			this.barButtonItemEmail.Name = "barButtonItemEmail";
 			this.barButtonItemEmail.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 			// 

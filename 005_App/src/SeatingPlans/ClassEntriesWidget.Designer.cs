@@ -214,7 +214,7 @@ namespace SeatingPlans {
             this.barButtonItemPrint.Caption = "&Drucken";
             this.barButtonItemPrint.Id = 17;
             this.barButtonItemPrint.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemPrint.ImageOptions.SvgImage = global::Flags.ImageResources2.print;
+            this.barButtonItemPrint.ImageOptions.SvgImage = global::Flags.SvgImageResources.print;
             this.barButtonItemPrint.Name = "barButtonItemPrint";
             this.barButtonItemPrint.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemPrint_ItemClick);
             // 
@@ -225,7 +225,7 @@ namespace SeatingPlans {
             this.barButtonItemOrientation.Caption = "Ausrichtung";
             this.barButtonItemOrientation.Id = 10;
             this.barButtonItemOrientation.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemOrientation.ImageOptions.SvgImage = global::Flags.ImageResources2.richeditpageorientation;
+            this.barButtonItemOrientation.ImageOptions.SvgImage = global::Flags.SvgImageResources.richeditpageorientation;
             this.barButtonItemOrientation.Name = "barButtonItemOrientation";
             this.barButtonItemOrientation.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemOrientation_ItemClick);
             // 
@@ -238,7 +238,7 @@ namespace SeatingPlans {
             this.barButtonItemView.DropDownControl = this.popupMenuView;
             this.barButtonItemView.Id = 18;
             this.barButtonItemView.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemView.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_view_tile;
+            this.barButtonItemView.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_view_tile;
             this.barButtonItemView.Name = "barButtonItemView";
             this.barButtonItemView.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
             // 
@@ -256,7 +256,7 @@ namespace SeatingPlans {
             this.barButtonItemViewTile.Caption = "Karte";
             this.barButtonItemViewTile.Id = 15;
             this.barButtonItemViewTile.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemViewTile.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_view_tile;
+            this.barButtonItemViewTile.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_view_tile;
             this.barButtonItemViewTile.Name = "barButtonItemViewTile";
             this.barButtonItemViewTile.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemView_ItemClick);
             // 
@@ -266,7 +266,7 @@ namespace SeatingPlans {
             this.barButtonItemViewGrid.Caption = "Raster";
             this.barButtonItemViewGrid.Id = 14;
             this.barButtonItemViewGrid.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemViewGrid.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_view_grid;
+            this.barButtonItemViewGrid.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_view_grid;
             this.barButtonItemViewGrid.Name = "barButtonItemViewGrid";
             this.barButtonItemViewGrid.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemView_ItemClick);
             // 
@@ -276,7 +276,7 @@ namespace SeatingPlans {
             this.barButtonItemAdd.Hint = "Hinzufügen";
             this.barButtonItemAdd.Id = 13;
             this.barButtonItemAdd.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemAdd.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_add;
+            this.barButtonItemAdd.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_add;
             this.barButtonItemAdd.Name = "barButtonItemAdd";
             this.barButtonItemAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemAdd_ItemClick);
             // 
@@ -287,7 +287,7 @@ namespace SeatingPlans {
             this.barButtonItemCopy.DropDownControl = this.popupMenuCopy;
             this.barButtonItemCopy.Id = 20;
             this.barButtonItemCopy.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemCopy.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_copy;
+            this.barButtonItemCopy.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_copy;
             this.barButtonItemCopy.Name = "barButtonItemCopy";
             this.barButtonItemCopy.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemCopy_ItemClick);
             // 
@@ -310,7 +310,7 @@ namespace SeatingPlans {
             this.barButtonItemEdit.Caption = "Bearbeiten";
             this.barButtonItemEdit.Id = 19;
             this.barButtonItemEdit.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemEdit.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_edit;
+            this.barButtonItemEdit.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_edit;
             this.barButtonItemEdit.Name = "barButtonItemEdit";
             this.barButtonItemEdit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemEdit_ItemClick);
             // 
@@ -319,7 +319,7 @@ namespace SeatingPlans {
             this.barButtonItemDelete.Caption = "Löschen";
             this.barButtonItemDelete.Id = 21;
             this.barButtonItemDelete.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemDelete.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_delete;
+            this.barButtonItemDelete.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_delete;
             this.barButtonItemDelete.Name = "barButtonItemDelete";
             this.barButtonItemDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDelete_ItemClick);
             // 

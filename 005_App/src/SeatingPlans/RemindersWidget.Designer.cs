@@ -545,7 +545,7 @@ namespace SeatingPlans
             this.barButtonItemPrint.Caption = "Drucken";
             this.barButtonItemPrint.Id = 17;
             this.barButtonItemPrint.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemPrint.ImageOptions.SvgImage = global::Flags.ImageResources2.print;
+            this.barButtonItemPrint.ImageOptions.SvgImage = global::Flags.SvgImageResources.print;
             this.barButtonItemPrint.Name = "barButtonItemPrint";
             this.barButtonItemPrint.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemPrint_ItemClick);
             // 
@@ -555,7 +555,7 @@ namespace SeatingPlans
             this.barButtonItemAdd.Hint = "Neuen Eintrag dem Erinnerungsliste hinzufügen.";
             this.barButtonItemAdd.Id = 13;
             this.barButtonItemAdd.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemAdd.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_add;
+            this.barButtonItemAdd.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_add;
             this.barButtonItemAdd.Name = "barButtonItemAdd";
             this.barButtonItemAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemAdd_ItemClick);
             // 
@@ -566,7 +566,7 @@ namespace SeatingPlans
             this.barButtonItemOrientation.Caption = "Kachelorientierung";
             this.barButtonItemOrientation.Id = 10;
             this.barButtonItemOrientation.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemOrientation.ImageOptions.SvgImage = global::Flags.ImageResources2.richeditpageorientation;
+            this.barButtonItemOrientation.ImageOptions.SvgImage = global::Flags.SvgImageResources.richeditpageorientation;
             this.barButtonItemOrientation.Name = "barButtonItemOrientation";
             this.barButtonItemOrientation.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemOrientation_ItemClick);
             // 
@@ -579,7 +579,7 @@ namespace SeatingPlans
             this.barButtonItemView.DropDownControl = this.popupMenuView;
             this.barButtonItemView.Id = 18;
             this.barButtonItemView.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemView.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_view_tile;
+            this.barButtonItemView.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_view_tile;
             this.barButtonItemView.Name = "barButtonItemView";
             this.barButtonItemView.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
             // 
@@ -599,7 +599,7 @@ namespace SeatingPlans
             this.barButtonItemViewTile.GroupIndex = 1;
             this.barButtonItemViewTile.Id = 15;
             this.barButtonItemViewTile.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemViewTile.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_view_tile;
+            this.barButtonItemViewTile.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_view_tile;
             this.barButtonItemViewTile.Name = "barButtonItemViewTile";
             this.barButtonItemViewTile.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemView_ItemClick);
             // 
@@ -612,7 +612,7 @@ namespace SeatingPlans
             this.barButtonItemViewGrid.Hint = "Gruppierung der Elemente aufheben.";
             this.barButtonItemViewGrid.Id = 14;
             this.barButtonItemViewGrid.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemViewGrid.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_view_grid;
+            this.barButtonItemViewGrid.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_view_grid;
             this.barButtonItemViewGrid.Name = "barButtonItemViewGrid";
             this.barButtonItemViewGrid.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemView_ItemClick);
             // 
@@ -621,7 +621,7 @@ namespace SeatingPlans
             this.barButtonItemEdit.Caption = "Eintrag editieren";
             this.barButtonItemEdit.Id = 20;
             this.barButtonItemEdit.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemEdit.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_edit;
+            this.barButtonItemEdit.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_edit;
             this.barButtonItemEdit.Name = "barButtonItemEdit";
             this.barButtonItemEdit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemEdit_ItemClick);
             // 
@@ -630,7 +630,7 @@ namespace SeatingPlans
             this.barButtonItemDelete.Caption = "Eintrag löschen";
             this.barButtonItemDelete.Id = 19;
             this.barButtonItemDelete.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemDelete.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_delete;
+            this.barButtonItemDelete.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_delete;
             this.barButtonItemDelete.Name = "barButtonItemDelete";
             this.barButtonItemDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDelete_ItemClick);
             // 

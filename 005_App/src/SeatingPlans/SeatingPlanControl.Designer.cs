@@ -951,7 +951,7 @@ namespace SeatingPlans
             // 
             // layoutControlGroupEntries
             // 
-            this.layoutControlGroupEntries.CaptionImageOptions.SvgImage = global::Flags.ImageResources2.main_pupilentry;
+            this.layoutControlGroupEntries.CaptionImageOptions.SvgImage = global::Flags.SvgImageResources.main_pupilentry;
             this.layoutControlGroupEntries.CaptionImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
             this.layoutControlGroupEntries.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlItem1});
@@ -976,7 +976,7 @@ namespace SeatingPlans
             // 
             // layoutControlGroupMarks
             // 
-            this.layoutControlGroupMarks.CaptionImageOptions.SvgImage = global::Flags.ImageResources2.main_classview;
+            this.layoutControlGroupMarks.CaptionImageOptions.SvgImage = global::Flags.SvgImageResources.main_classview;
             this.layoutControlGroupMarks.CaptionImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
             this.layoutControlGroupMarks.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlItem3,
@@ -1049,7 +1049,7 @@ namespace SeatingPlans
             // 
             // layoutControlGroupChecklists
             // 
-            this.layoutControlGroupChecklists.CaptionImageOptions.SvgImage = global::Flags.ImageResources2.main_checklist;
+            this.layoutControlGroupChecklists.CaptionImageOptions.SvgImage = global::Flags.SvgImageResources.main_checklist;
             this.layoutControlGroupChecklists.CaptionImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
             this.layoutControlGroupChecklists.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlItem5});
@@ -1258,7 +1258,7 @@ namespace SeatingPlans
             this.barButtonItemAddNewSP.Description = "Create a new Seatingplan";
             this.barButtonItemAddNewSP.Id = 14;
             this.barButtonItemAddNewSP.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemAddNewSP.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_add;
+            this.barButtonItemAddNewSP.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_add;
             this.barButtonItemAddNewSP.Name = "barButtonItemAddNewSP";
             this.barButtonItemAddNewSP.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
             this.barButtonItemAddNewSP.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.barButtonItemAddNewSP_ListItemClick);
@@ -1268,7 +1268,7 @@ namespace SeatingPlans
             this.barButtonItemCopy.Caption = "Copy";
             this.barButtonItemCopy.Id = 21;
             this.barButtonItemCopy.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemCopy.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_copy;
+            this.barButtonItemCopy.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_copy;
             this.barButtonItemCopy.Name = "barButtonItemCopy";
             this.barButtonItemCopy.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemCopy_ItemClick);
             // 
@@ -1277,7 +1277,7 @@ namespace SeatingPlans
             this.barButtonItemEditSP.Caption = "Pick up changes";
             this.barButtonItemEditSP.Id = 6;
             this.barButtonItemEditSP.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemEditSP.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_edit;
+            this.barButtonItemEditSP.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_edit;
             this.barButtonItemEditSP.Name = "barButtonItemEditSP";
             this.barButtonItemEditSP.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemEditSP_ItemClick);
             // 
@@ -1286,7 +1286,7 @@ namespace SeatingPlans
             this.barButtonItemDelSP.Caption = "Remove";
             this.barButtonItemDelSP.Id = 7;
             this.barButtonItemDelSP.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemDelSP.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_delete;
+            this.barButtonItemDelSP.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_delete;
             this.barButtonItemDelSP.Name = "barButtonItemDelSP";
             this.barButtonItemDelSP.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDelSP_ItemClick);
             // 
@@ -1338,7 +1338,7 @@ namespace SeatingPlans
             this.barButtonItemDiagramPrint.Caption = "Print";
             this.barButtonItemDiagramPrint.Id = 11;
             this.barButtonItemDiagramPrint.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemDiagramPrint.ImageOptions.SvgImage = global::Flags.ImageResources2.print;
+            this.barButtonItemDiagramPrint.ImageOptions.SvgImage = global::Flags.SvgImageResources.print;
             this.barButtonItemDiagramPrint.Name = "barButtonItemDiagramPrint";
             this.barButtonItemDiagramPrint.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDiagramPrint_ItemClick);
             // 
@@ -1348,7 +1348,7 @@ namespace SeatingPlans
             this.barButtonItemFitPage.Caption = "Center";
             this.barButtonItemFitPage.Id = 12;
             this.barButtonItemFitPage.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemFitPage.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_view_tile;
+            this.barButtonItemFitPage.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_view_tile;
             this.barButtonItemFitPage.Name = "barButtonItemFitPage";
             this.barButtonItemFitPage.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemFitPage_ItemClick);
             // 

@@ -920,7 +920,7 @@ namespace SeatingPlans
             barButtonItemPrint.Caption = "Liste drucken";
             barButtonItemPrint.Id = 17;
             barButtonItemPrint.ImageOptions.AllowGlyphSkinning = DefaultBoolean.True;
-            barButtonItemPrint.ImageOptions.SvgImage = ImageResources2.print;
+            barButtonItemPrint.ImageOptions.SvgImage = SvgImageResources.print;
             barButtonItemPrint.Name = "barButtonItemPrint";
             barButtonItemPrint.ItemClick += barButtonItemPrint_ItemClick;
             // 
@@ -930,7 +930,7 @@ namespace SeatingPlans
             barButtonItemAdd.Hint = "Klasse hinzufügen";
             barButtonItemAdd.Id = 13;
             barButtonItemAdd.ImageOptions.AllowGlyphSkinning = DefaultBoolean.True;
-            barButtonItemAdd.ImageOptions.SvgImage = ImageResources2.misc_add;
+            barButtonItemAdd.ImageOptions.SvgImage = SvgImageResources.misc_add;
             barButtonItemAdd.Name = "barButtonItemAdd";
             barButtonItemAdd.ItemClick += barButtonItemAdd_ItemClick;
             // 
@@ -941,7 +941,7 @@ namespace SeatingPlans
             barButtonItemOrientation.Caption = "Überschrift ein-/ausblenden";
             barButtonItemOrientation.Id = 10;
             barButtonItemOrientation.ImageOptions.AllowGlyphSkinning = DefaultBoolean.True;
-            barButtonItemOrientation.ImageOptions.SvgImage = ImageResources2.richeditpageorientation;
+            barButtonItemOrientation.ImageOptions.SvgImage = SvgImageResources.richeditpageorientation;
             barButtonItemOrientation.Name = "barButtonItemOrientation";
             barButtonItemOrientation.ItemClick += barButtonItemOrientation_ItemClick;
             // 
@@ -963,7 +963,7 @@ namespace SeatingPlans
             barButtonItemView.Caption = "Ansicht";
             barButtonItemView.Id = 18;
             barButtonItemView.ImageOptions.AllowGlyphSkinning = DefaultBoolean.True;
-            barButtonItemView.ImageOptions.SvgImage = ImageResources2.misc_view_tile;
+            barButtonItemView.ImageOptions.SvgImage = SvgImageResources.misc_view_tile;
             barButtonItemView.Name = "barButtonItemView";
             barButtonItemView.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionInMenu;
             barButtonItemView.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
@@ -973,7 +973,7 @@ namespace SeatingPlans
             barButtonItemEdit.Caption = "Klasse bearbeiten";
             barButtonItemEdit.Id = 20;
             barButtonItemEdit.ImageOptions.AllowGlyphSkinning = DefaultBoolean.True;
-            barButtonItemEdit.ImageOptions.SvgImage = ImageResources2.misc_edit;
+            barButtonItemEdit.ImageOptions.SvgImage = SvgImageResources.misc_edit;
             barButtonItemEdit.Name = "barButtonItemEdit";
             barButtonItemEdit.ItemClick += barButtonItemEdit_ItemClick;
             // 
@@ -982,7 +982,7 @@ namespace SeatingPlans
             barButtonItemDelete.Caption = "Klasse löschen";
             barButtonItemDelete.Id = 19;
             barButtonItemDelete.ImageOptions.AllowGlyphSkinning = DefaultBoolean.True;
-            barButtonItemDelete.ImageOptions.SvgImage = ImageResources2.misc_delete;
+            barButtonItemDelete.ImageOptions.SvgImage = SvgImageResources.misc_delete;
             barButtonItemDelete.Name = "barButtonItemDelete";
             barButtonItemDelete.ItemClick += barButtonItemDelete_ItemClick;
             // 
@@ -1027,7 +1027,7 @@ namespace SeatingPlans
             barButtonItemViewGrid.Hint = "Gitter";
             barButtonItemViewGrid.Id = 14;
             barButtonItemViewGrid.ImageOptions.AllowGlyphSkinning = DefaultBoolean.True;
-            barButtonItemViewGrid.ImageOptions.SvgImage = ImageResources2.misc_view_grid;
+            barButtonItemViewGrid.ImageOptions.SvgImage = SvgImageResources.misc_view_grid;
             barButtonItemViewGrid.Name = "barButtonItemViewGrid";
             // 
             // barButtonItemViewTile
@@ -1038,7 +1038,7 @@ namespace SeatingPlans
             barButtonItemViewTile.GroupIndex = 1;
             barButtonItemViewTile.Id = 15;
             barButtonItemViewTile.ImageOptions.AllowGlyphSkinning = DefaultBoolean.True;
-            barButtonItemViewTile.ImageOptions.SvgImage = ImageResources2.misc_view_tile;
+            barButtonItemViewTile.ImageOptions.SvgImage = SvgImageResources.misc_view_tile;
             barButtonItemViewTile.Name = "barButtonItemViewTile";
             // 
             // popupMenuTileview

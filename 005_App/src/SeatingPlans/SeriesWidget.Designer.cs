@@ -181,7 +181,7 @@ namespace SeatingPlans
             this.barButtonItemPrint.Caption = StringTable.GetString310();
             this.barButtonItemPrint.Id = 17;
             this.barButtonItemPrint.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemPrint.ImageOptions.SvgImage = ImageResources2.print;
+            this.barButtonItemPrint.ImageOptions.SvgImage = SvgImageResources.print;
             this.barButtonItemPrint.Name = StringTable.GetString884();
             this.barButtonItemPrint.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemPrint_ItemClick);
             // 
@@ -192,7 +192,7 @@ namespace SeatingPlans
             this.barButtonItemOrientation.Caption = StringTable.GetString887();
             this.barButtonItemOrientation.Id = 10;
             this.barButtonItemOrientation.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemOrientation.ImageOptions.SvgImage = ImageResources2.richeditpageorientation;
+            this.barButtonItemOrientation.ImageOptions.SvgImage = SvgImageResources.richeditpageorientation;
             this.barButtonItemOrientation.Name = StringTable.GetString888();
             this.barButtonItemOrientation.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemOrientation_ItemClick);
             // 
@@ -205,7 +205,7 @@ namespace SeatingPlans
             this.barButtonItemView.DropDownControl = this.popupMenuView;
             this.barButtonItemView.Id = 18;
             this.barButtonItemView.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemView.ImageOptions.SvgImage = ImageResources2.misc_view_tile;
+            this.barButtonItemView.ImageOptions.SvgImage = SvgImageResources.misc_view_tile;
             this.barButtonItemView.Name = StringTable.GetString890();
             this.barButtonItemView.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
             // 
@@ -225,7 +225,7 @@ namespace SeatingPlans
             this.barButtonItemViewTile.GroupIndex = 1;
             this.barButtonItemViewTile.Id = 15;
             this.barButtonItemViewTile.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemViewTile.ImageOptions.SvgImage = ImageResources2.misc_view_tile;
+            this.barButtonItemViewTile.ImageOptions.SvgImage = SvgImageResources.misc_view_tile;
             this.barButtonItemViewTile.Name = StringTable.GetString871();
             this.barButtonItemViewTile.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemView_ItemClick);
             // 
@@ -238,7 +238,7 @@ namespace SeatingPlans
             this.barButtonItemViewGrid.Hint = StringTable.GetString894();
             this.barButtonItemViewGrid.Id = 14;
             this.barButtonItemViewGrid.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemViewGrid.ImageOptions.SvgImage = ImageResources2.misc_view_grid;
+            this.barButtonItemViewGrid.ImageOptions.SvgImage = SvgImageResources.misc_view_grid;
             this.barButtonItemViewGrid.Name = StringTable.GetString872();
             this.barButtonItemViewGrid.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemView_ItemClick);
             // 
@@ -304,7 +304,7 @@ namespace SeatingPlans
             this.barButtonItemAdd.Caption = StringTable.GetString312();
             this.barButtonItemAdd.Id = 13;
             this.barButtonItemAdd.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemAdd.ImageOptions.SvgImage = ImageResources2.misc_add;
+            this.barButtonItemAdd.ImageOptions.SvgImage = SvgImageResources.misc_add;
             this.barButtonItemAdd.Name = StringTable.GetString886();
             this.barButtonItemAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemAdd_ItemClick);
             // 
@@ -315,7 +315,7 @@ namespace SeatingPlans
             this.barButtonItemCopy.DropDownControl = this.popupMenuCopy;
             this.barButtonItemCopy.Id = 21;
             this.barButtonItemCopy.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemCopy.ImageOptions.SvgImage = ImageResources2.misc_copy;
+            this.barButtonItemCopy.ImageOptions.SvgImage = SvgImageResources.misc_copy;
             this.barButtonItemCopy.Name = StringTable.GetString862();
             this.barButtonItemCopy.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemCopy_ItemClick);
             // 
@@ -354,7 +354,7 @@ namespace SeatingPlans
             this.barButtonItemDelete.Caption = StringTable.GetString317();
             this.barButtonItemDelete.Id = 22;
             this.barButtonItemDelete.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemDelete.ImageOptions.SvgImage = ImageResources2.misc_delete;
+            this.barButtonItemDelete.ImageOptions.SvgImage = SvgImageResources.misc_delete;
             this.barButtonItemDelete.Name = StringTable.GetString896();
             this.barButtonItemDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDelete_ItemClick);
             // 
@@ -363,7 +363,7 @@ namespace SeatingPlans
             this.barButtonItemEdit.Caption = StringTable.GetString315();
             this.barButtonItemEdit.Id = 23;
             this.barButtonItemEdit.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemEdit.ImageOptions.SvgImage = ImageResources2.misc_edit;
+            this.barButtonItemEdit.ImageOptions.SvgImage = SvgImageResources.misc_edit;
             this.barButtonItemEdit.Name = StringTable.GetString895();
             this.barButtonItemEdit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemEdit_ItemClick);
             // 

@@ -500,7 +500,7 @@ namespace App.Classroom {
 			this.barButtonItemAdd.Caption = Resource.Global_Add;
 			this.barButtonItemAdd.Id = 13;
 			this.barButtonItemAdd.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-			this.barButtonItemAdd.ImageOptions.SvgImage = ImageResources2.misc_add;
+			this.barButtonItemAdd.ImageOptions.SvgImage = SvgImageResources.misc_add;
 			this.barButtonItemAdd.Name = "barButtonItemAdd";
 			this.barButtonItemAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemAdd_ItemClick);
 			// 
@@ -509,7 +509,7 @@ namespace App.Classroom {
 			this.deleteButtonItemEdit.Caption = Resource.Global_Edit;
 			this.deleteButtonItemEdit.Id = 20;
 			this.deleteButtonItemEdit.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-			this.deleteButtonItemEdit.ImageOptions.SvgImage = ImageResources2.misc_edit;
+			this.deleteButtonItemEdit.ImageOptions.SvgImage = SvgImageResources.misc_edit;
 			this.deleteButtonItemEdit.Name = "deleteButtonItemEdit";
 			this.deleteButtonItemEdit.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 			// 
@@ -518,7 +518,7 @@ namespace App.Classroom {
 			this.barButtonItemDelete.Caption = Resource.Global_Delete;
 			this.barButtonItemDelete.Id = 19;
 			this.barButtonItemDelete.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-			this.barButtonItemDelete.ImageOptions.SvgImage = ImageResources2.misc_delete;
+			this.barButtonItemDelete.ImageOptions.SvgImage = SvgImageResources.misc_delete;
 			this.barButtonItemDelete.Name = "barButtonItemDelete";
 			this.barButtonItemDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDelete_ItemClick);
 			// 

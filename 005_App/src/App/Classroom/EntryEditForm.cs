@@ -743,7 +743,7 @@ namespace App.Classroom
       this.layoutControlItemHeader.AppearanceItemCaption.FontStyleDelta = FontStyle.Bold;
       this.layoutControlItemHeader.AppearanceItemCaption.Options.UseFont = true;
       this.layoutControlItemHeader.Control = (Control) this.labelControl1;
-      this.layoutControlItemHeader.ImageOptions.SvgImage = ImageResources2.main_classentry;
+      this.layoutControlItemHeader.ImageOptions.SvgImage = SvgImageResources.main_classentry;
       this.layoutControlItemHeader.Location = new Point(0, 0);
       this.layoutControlItemHeader.MaxSize = new Size(0, 67);
       this.layoutControlItemHeader.MinSize = new Size(253, 67);

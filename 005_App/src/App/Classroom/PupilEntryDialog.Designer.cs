@@ -606,7 +606,7 @@ namespace App.Classroom
             this.CancelButton = this.cmdCancel;
             this.ClientSize = new System.Drawing.Size(797, 584);
             this.Controls.Add(this.layoutControl1);
-            this.IconOptions.SvgImage = global::Flags.ImageResources2.main_pupilentry;
+            this.IconOptions.SvgImage = global::Flags.SvgImageResources.main_pupilentry;
             this.MinimizeBox = false;
             this.Name = "PupilentryUC";
             this.ShowInTaskbar = false;

@@ -37,7 +37,7 @@ namespace App.Classroom
             {
                 // Klassenerinnerung
                 reminderCaption = controllerManager.ClassController.A(reminder.Class_id)?.Name;
-                SvgBitmap svgBitmap = SvgBitmap.Create(ImageResources2.main_reminder);
+                SvgBitmap svgBitmap = SvgBitmap.Create(SvgImageResources.main_reminder);
                 reminderImage = svgBitmap.Render(null, 2d, DefaultBoolean.Default, DefaultBoolean.Default);
             }
             else

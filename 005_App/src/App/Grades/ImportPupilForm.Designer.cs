@@ -902,7 +902,7 @@ namespace App.Grades
 			this.barButtonTogglePictureimport.Caption = StringTable.GetString2488();
 			this.barButtonTogglePictureimport.Down = true;
 			this.barButtonTogglePictureimport.Id = 0;
-			this.barButtonTogglePictureimport.ImageOptions.SvgImage = ImageResources2.windows;
+			this.barButtonTogglePictureimport.ImageOptions.SvgImage = SvgImageResources.windows;
 			this.barButtonTogglePictureimport.Name = StringTable.GetString2492();
 			this.barButtonTogglePictureimport.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 			this.barButtonTogglePictureimport.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonTogglePictureimport_DownChanged);
@@ -911,7 +911,7 @@ namespace App.Grades
 			// 
 			this.barButtonAdd.Caption = StringTable.GetString2493();
 			this.barButtonAdd.Id = 2;
-			this.barButtonAdd.ImageOptions.SvgImage = ImageResources2.misc_add;
+			this.barButtonAdd.ImageOptions.SvgImage = SvgImageResources.misc_add;
 			this.barButtonAdd.Name = StringTable.GetString2494();
 			this.barButtonAdd.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 			// 
@@ -919,7 +919,7 @@ namespace App.Grades
 			// 
 			this.barButtonDel.Caption = StringTable.CachedString435();
 			this.barButtonDel.Id = 4;
-			this.barButtonDel.ImageOptions.SvgImage = ImageResources2.misc_delete;
+			this.barButtonDel.ImageOptions.SvgImage = SvgImageResources.misc_delete;
 			this.barButtonDel.Name = StringTable.GetString2495();
 			this.barButtonDel.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 			// 
@@ -960,7 +960,7 @@ namespace App.Grades
 			this.barButtonSelectColDialog.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
 			this.barButtonSelectColDialog.Caption = StringTable.GetString2507();
 			this.barButtonSelectColDialog.Id = 9;
-			this.barButtonSelectColDialog.ImageOptions.SvgImage = ImageResources2.formatcells;
+			this.barButtonSelectColDialog.ImageOptions.SvgImage = SvgImageResources.formatcells;
 			this.barButtonSelectColDialog.Name = StringTable.GetString2508();
 			this.barButtonSelectColDialog.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
 			this.barButtonSelectColDialog.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonSelectColDialog_ItemClick);

@@ -129,7 +129,7 @@ namespace App.Grades
             // deleteMarkButton
             // 
             this.deleteMarkButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.deleteMarkButton.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_delete;
+            this.deleteMarkButton.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_delete;
             this.deleteMarkButton.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
             this.deleteMarkButton.Location = new System.Drawing.Point(12, 562);
             this.deleteMarkButton.MaximumSize = new System.Drawing.Size(140, 0);
@@ -559,7 +559,7 @@ namespace App.Grades
             this.CancelButton = this.cmdCancel;
             this.ClientSize = new System.Drawing.Size(671, 596);
             this.Controls.Add(this.layoutControl1);
-            this.IconOptions.SvgImage = global::Flags.ImageResources2.main_classview;
+            this.IconOptions.SvgImage = global::Flags.SvgImageResources.main_classview;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "MarkEditForm";

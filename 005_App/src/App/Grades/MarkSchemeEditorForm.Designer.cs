@@ -453,7 +453,7 @@ namespace App.Grades
             base.CancelButton = this.cmdCancel;
             base.ClientSize = new Size(657, 664);
             base.Controls.Add(this.layoutControl1);
-            base.IconOptions.SvgImage = ImageResources2.main_pupilentry;
+            base.IconOptions.SvgImage = SvgImageResources.main_pupilentry;
             base.MinimizeBox = false;
             base.Name = StringTable.CachedString2324();
             base.ShowInTaskbar = false;

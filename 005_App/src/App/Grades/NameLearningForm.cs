@@ -1112,7 +1112,7 @@ namespace App.Grades {
             this.barEditItemSeatinplans.Caption = StringTable.CachedString510();
             this.barEditItemSeatinplans.Edit = this.repositoryItemSeatingplansCombo;
             this.barEditItemSeatinplans.Id = 10;
-            this.barEditItemSeatinplans.ImageOptions.SvgImage = global::Flags.ImageResources2.main_seatingplan;
+            this.barEditItemSeatinplans.ImageOptions.SvgImage = global::Flags.SvgImageResources.main_seatingplan;
             this.barEditItemSeatinplans.ImageOptions.SvgImageSize = new System.Drawing.Size(32, 32);
             this.barEditItemSeatinplans.MaxWidth = 300;
             this.barEditItemSeatinplans.MinWidth = 250;

@@ -89,15 +89,15 @@ namespace App.PupilMarks
 
                 if (chrt)
                 {
-                    b = SvgBitmap.Create(ImageResources2.misc_check);
+                    b = SvgBitmap.Create(SvgImageResources.misc_check);
                 }
                 else if (checklist.Chkl_uchke == 0)
                 {
-                    b = SvgBitmap.Create(ImageResources2.reminder_green);
+                    b = SvgBitmap.Create(SvgImageResources.reminder_green);
                 }
                 else if (checklist.DueDate.Date <= DateTime.Now.Date)
                 {
-                    b = SvgBitmap.Create(ImageResources2.reminder_red);
+                    b = SvgBitmap.Create(SvgImageResources.reminder_red);
                 }
                 else
                 {

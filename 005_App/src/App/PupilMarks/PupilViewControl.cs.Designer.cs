@@ -594,7 +594,7 @@ namespace App.PupilMarks {
       // tileViewItemElement2
       // 
       tileViewItemElement2.Height = 30;
-      tileViewItemElement2.ImageOptions.Image = global::Flags.ImageResources2.add_32x321;
+      tileViewItemElement2.ImageOptions.Image = global::Flags.SvgImageResources.add_32x321;
       tileViewItemElement2.ImageOptions.ImageAlignment = DevExpress.XtraEditors.TileItemContentAlignment.MiddleCenter;
       tileViewItemElement2.ImageOptions.ImageScaleMode = DevExpress.XtraEditors.TileItemImageScaleMode.Squeeze;
       tileViewItemElement2.ImageOptions.SvgImageColorizationMode = DevExpress.Utils.SvgImageColorizationMode.Full;
@@ -1696,7 +1696,7 @@ namespace App.PupilMarks {
       barButtonItemReminderPrint.Caption = Localization.StringTable.GetString310();
       barButtonItemReminderPrint.Id = 17;
       barButtonItemReminderPrint.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-      barButtonItemReminderPrint.ImageOptions.SvgImage = global::Flags.ImageResources2.print;
+      barButtonItemReminderPrint.ImageOptions.SvgImage = global::Flags.SvgImageResources.print;
       barButtonItemReminderPrint.Name = Localization.StringTable.GetString311();
       barButtonItemReminderPrint.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(barButtonItemReminderPrint_ItemClick);
       // 
@@ -1706,7 +1706,7 @@ namespace App.PupilMarks {
       barButtonItemReminderAdd.Hint = Localization.StringTable.GetString313();
       barButtonItemReminderAdd.Id = 13;
       barButtonItemReminderAdd.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-      barButtonItemReminderAdd.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_add;
+      barButtonItemReminderAdd.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_add;
       barButtonItemReminderAdd.Name = Localization.StringTable.GetString314();
       barButtonItemReminderAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(barButtonItemReminderAdd_ItemClick);
       // 
@@ -1715,7 +1715,7 @@ namespace App.PupilMarks {
       barButtonItemReminderEdit.Caption = Localization.StringTable.GetString315();
       barButtonItemReminderEdit.Id = 20;
       barButtonItemReminderEdit.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-      barButtonItemReminderEdit.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_edit;
+      barButtonItemReminderEdit.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_edit;
       barButtonItemReminderEdit.Name = Localization.StringTable.GetString316();
       barButtonItemReminderEdit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(barButtonItemReminderEdit_ItemClick);
       // 
@@ -1724,7 +1724,7 @@ namespace App.PupilMarks {
       barButtonItemReminderDelete.Caption = Localization.StringTable.GetString317();
       barButtonItemReminderDelete.Id = 19;
       barButtonItemReminderDelete.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-      barButtonItemReminderDelete.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_delete;
+      barButtonItemReminderDelete.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_delete;
       barButtonItemReminderDelete.Name = Localization.StringTable.GetString318();
       barButtonItemReminderDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(barButtonItemReminderDelete_ItemClick);
       // 
@@ -1759,7 +1759,7 @@ namespace App.PupilMarks {
       barButtonItemEntryAdd.Hint = Localization.StringTable.GetString321();
       barButtonItemEntryAdd.Id = 26;
       barButtonItemEntryAdd.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-      barButtonItemEntryAdd.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_add;
+      barButtonItemEntryAdd.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_add;
       barButtonItemEntryAdd.Name = Localization.StringTable.GetString322();
       barButtonItemEntryAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(barButtonItemEntryAdd_ItemClick);
       // 
@@ -1768,7 +1768,7 @@ namespace App.PupilMarks {
       barButtonItemEntryEdit.Caption = Localization.StringTable.GetString315();
       barButtonItemEntryEdit.Id = 28;
       barButtonItemEntryEdit.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-      barButtonItemEntryEdit.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_edit;
+      barButtonItemEntryEdit.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_edit;
       barButtonItemEntryEdit.Name = Localization.StringTable.GetString323();
       barButtonItemEntryEdit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(barButtonItemEntryEdit_ItemClick);
       // 
@@ -1777,7 +1777,7 @@ namespace App.PupilMarks {
       barButtonItemEntryDelete.Caption = Localization.StringTable.GetString317();
       barButtonItemEntryDelete.Id = 27;
       barButtonItemEntryDelete.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-      barButtonItemEntryDelete.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_delete;
+      barButtonItemEntryDelete.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_delete;
       barButtonItemEntryDelete.Name = Localization.StringTable.GetString324();
       barButtonItemEntryDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(barButtonItemEntryDelete_ItemClick);
       // 
@@ -1819,7 +1819,7 @@ namespace App.PupilMarks {
       barButtonItemMarkEdit.Hint = Localization.StringTable.GetString325();
       barButtonItemMarkEdit.Id = 29;
       barButtonItemMarkEdit.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-      barButtonItemMarkEdit.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_edit;
+      barButtonItemMarkEdit.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_edit;
       barButtonItemMarkEdit.Name = Localization.StringTable.GetString326();
       barButtonItemMarkEdit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(barButtonItemMarkEdit_ItemClick);
       // 
@@ -1829,7 +1829,7 @@ namespace App.PupilMarks {
       barButtonItemMarkDelete.Hint = Localization.StringTable.GetString192();
       barButtonItemMarkDelete.Id = 30;
       barButtonItemMarkDelete.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-      barButtonItemMarkDelete.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_delete;
+      barButtonItemMarkDelete.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_delete;
       barButtonItemMarkDelete.Name = Localization.StringTable.GetString327();
       barButtonItemMarkDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(barButtonItemMarkDelete_ItemClick);
       // 
@@ -1839,7 +1839,7 @@ namespace App.PupilMarks {
       barButtonItemMarkAdd.Hint = Localization.StringTable.GetString328();
       barButtonItemMarkAdd.Id = 31;
       barButtonItemMarkAdd.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-      barButtonItemMarkAdd.ImageOptions.SvgImage = global::Flags.ImageResources2.misc_add;
+      barButtonItemMarkAdd.ImageOptions.SvgImage = global::Flags.SvgImageResources.misc_add;
       barButtonItemMarkAdd.Name = Localization.StringTable.GetString329();
       barButtonItemMarkAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(barButtonItemMarkAdd_ItemClick);
       // 
@@ -1906,7 +1906,7 @@ namespace App.PupilMarks {
       ((DevExpress.XtraLayout.LayoutItemContainer)layoutControlGroup1).AppearanceTabPage.Header.FontSizeDelta = 2;
       ((DevExpress.XtraLayout.LayoutItemContainer)layoutControlGroup1).AppearanceTabPage.Header.Options.UseFont = true;
       ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup1).CaptionImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-      ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup1).CaptionImageOptions.SvgImage = global::Flags.ImageResources2.main_gradebook;
+      ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup1).CaptionImageOptions.SvgImage = global::Flags.SvgImageResources.main_gradebook;
       ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup1).CaptionImageOptions.SvgImageSize = new System.Drawing.Size(24, 24);
       ((DevExpress.XtraLayout.BaseLayoutItem)layoutControlGroup1).CustomizationFormText = Localization.StringTable.GetString334();
       ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup1).Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { layoutControlItemSubjectTab, layoutControlItem1 });
@@ -1941,7 +1941,7 @@ namespace App.PupilMarks {
       ((DevExpress.XtraLayout.LayoutItemContainer)layoutControlGroup2).AppearanceTabPage.Header.FontSizeDelta = 2;
       ((DevExpress.XtraLayout.LayoutItemContainer)layoutControlGroup2).AppearanceTabPage.Header.Options.UseFont = true;
       ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup2).CaptionImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-      ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup2).CaptionImageOptions.SvgImage = global::Flags.ImageResources2.main_pupilentry;
+      ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup2).CaptionImageOptions.SvgImage = global::Flags.SvgImageResources.main_pupilentry;
       ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup2).CaptionImageOptions.SvgImageSize = new System.Drawing.Size(24, 24);
       ((DevExpress.XtraLayout.BaseLayoutItem)layoutControlGroup2).CustomizationFormText = Localization.StringTable.GetString337();
       ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup2).Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { layoutControlItem5, layoutControlItem6 });
@@ -1973,7 +1973,7 @@ namespace App.PupilMarks {
       ((DevExpress.XtraLayout.LayoutItemContainer)layoutControlGroup3).AppearanceTabPage.Header.FontSizeDelta = 2;
       ((DevExpress.XtraLayout.LayoutItemContainer)layoutControlGroup3).AppearanceTabPage.Header.Options.UseFont = true;
       ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup3).CaptionImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-      ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup3).CaptionImageOptions.SvgImage = global::Flags.ImageResources2.main_reminder;
+      ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup3).CaptionImageOptions.SvgImage = global::Flags.SvgImageResources.main_reminder;
       ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup3).CaptionImageOptions.SvgImageSize = new System.Drawing.Size(24, 24);
       ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup3).Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { layoutControlItem2, layoutControlItem3 });
       ((DevExpress.XtraLayout.BaseLayoutItem)layoutControlGroup3).Location = new System.Drawing.Point(0, 0);
@@ -2004,7 +2004,7 @@ namespace App.PupilMarks {
       ((DevExpress.XtraLayout.LayoutItemContainer)layoutControlGroup4).AppearanceTabPage.Header.FontSizeDelta = 2;
       ((DevExpress.XtraLayout.LayoutItemContainer)layoutControlGroup4).AppearanceTabPage.Header.Options.UseFont = true;
       ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup4).CaptionImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-      ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup4).CaptionImageOptions.SvgImage = global::Flags.ImageResources2.main_checklist;
+      ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup4).CaptionImageOptions.SvgImage = global::Flags.SvgImageResources.main_checklist;
       ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup4).CaptionImageOptions.SvgImageSize = new System.Drawing.Size(24, 24);
       ((DevExpress.XtraLayout.LayoutGroup)layoutControlGroup4).Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { layoutControlItem4 });
       ((DevExpress.XtraLayout.BaseLayoutItem)layoutControlGroup4).Location = new System.Drawing.Point(0, 0);

@@ -794,7 +794,7 @@ namespace ClassBook.Forms
             // 
             this.addNewClassBarButtonItem.Caption = StringTable.CachedString432();
             this.addNewClassBarButtonItem.Id = 19;
-            this.addNewClassBarButtonItem.ImageOptions.SvgImage = ImageResources2.misc_add;
+            this.addNewClassBarButtonItem.ImageOptions.SvgImage = SvgImageResources.misc_add;
             this.addNewClassBarButtonItem.Name = "addNewClassBarButtonItem";
             this.addNewClassBarButtonItem.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
             this.addNewClassBarButtonItem.ItemClick +=
@@ -807,7 +807,7 @@ namespace ClassBook.Forms
             this.widgetSeatingPlanVisibleBarCheckItem.Checked = true;
             this.widgetSeatingPlanVisibleBarCheckItem.Id = 27;
             this.widgetSeatingPlanVisibleBarCheckItem.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.widgetSeatingPlanVisibleBarCheckItem.ImageOptions.SvgImage = ImageResources2.main_seatingplan;
+            this.widgetSeatingPlanVisibleBarCheckItem.ImageOptions.SvgImage = SvgImageResources.main_seatingplan;
             this.widgetSeatingPlanVisibleBarCheckItem.Name = "widgetSeatingPlanVisibleBarCheckItem";
             toolTipTitleItem1.Text = Strings.CheckItemViewSitorderDescription;
             superToolTip1.Items.Add(toolTipTitleItem1);
@@ -821,7 +821,7 @@ namespace ClassBook.Forms
             this.widgetPupilListVisibleBarCheckItem.Checked = true;
             this.widgetPupilListVisibleBarCheckItem.Id = 28;
             this.widgetPupilListVisibleBarCheckItem.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.widgetPupilListVisibleBarCheckItem.ImageOptions.SvgImage = ImageResources2.main_pupillist;
+            this.widgetPupilListVisibleBarCheckItem.ImageOptions.SvgImage = SvgImageResources.main_pupillist;
             this.widgetPupilListVisibleBarCheckItem.Name = "widgetPupilListVisibleBarCheckItem";
             toolTipTitleItem2.Text = Strings.CheckItemViewPupillistDescription;
             superToolTip2.Items.Add(toolTipTitleItem2);
@@ -835,7 +835,7 @@ namespace ClassBook.Forms
             this.widgetLessonPlanVisibleBarCheckItem.Checked = true;
             this.widgetLessonPlanVisibleBarCheckItem.Id = 29;
             this.widgetLessonPlanVisibleBarCheckItem.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.widgetLessonPlanVisibleBarCheckItem.ImageOptions.SvgImage = ImageResources2.main_schedule;
+            this.widgetLessonPlanVisibleBarCheckItem.ImageOptions.SvgImage = SvgImageResources.main_schedule;
             this.widgetLessonPlanVisibleBarCheckItem.Name = "widgetLessonPlanVisibleBarCheckItem";
             toolTipTitleItem3.Text = Strings.CheckItemViewSchedulerDescription;
             superToolTip3.Items.Add(toolTipTitleItem3);
@@ -850,7 +850,7 @@ namespace ClassBook.Forms
             this.widgetClassEntriesVisibleBarCheckItem.Checked = true;
             this.widgetClassEntriesVisibleBarCheckItem.Id = 31;
             this.widgetClassEntriesVisibleBarCheckItem.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.widgetClassEntriesVisibleBarCheckItem.ImageOptions.SvgImage = ImageResources2.main_classentry;
+            this.widgetClassEntriesVisibleBarCheckItem.ImageOptions.SvgImage = SvgImageResources.main_classentry;
             this.widgetClassEntriesVisibleBarCheckItem.Name = "widgetClassEntriesVisibleBarCheckItem";
             toolTipTitleItem4.Text = Strings.CheckItemViewClassentryDescription;
             superToolTip4.Items.Add(toolTipTitleItem4);
@@ -864,7 +864,7 @@ namespace ClassBook.Forms
             this.widgetRemindersVisibleBarCheckItem.Checked = true;
             this.widgetRemindersVisibleBarCheckItem.Id = 32;
             this.widgetRemindersVisibleBarCheckItem.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.widgetRemindersVisibleBarCheckItem.ImageOptions.SvgImage = ImageResources2.main_reminder;
+            this.widgetRemindersVisibleBarCheckItem.ImageOptions.SvgImage = SvgImageResources.main_reminder;
             this.widgetRemindersVisibleBarCheckItem.Name = "widgetRemindersVisibleBarCheckItem";
             toolTipTitleItem5.Text = Strings.ReminderFunctionDescription;
             superToolTip5.Items.Add(toolTipTitleItem5);
@@ -878,7 +878,7 @@ namespace ClassBook.Forms
             this.widgetSeriesVisibleBarCheckItem.Checked = true;
             this.widgetSeriesVisibleBarCheckItem.Id = 33;
             this.widgetSeriesVisibleBarCheckItem.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.widgetSeriesVisibleBarCheckItem.ImageOptions.SvgImage = ImageResources2.main_series;
+            this.widgetSeriesVisibleBarCheckItem.ImageOptions.SvgImage = SvgImageResources.main_series;
             this.widgetSeriesVisibleBarCheckItem.Name = "widgetSeriesVisibleBarCheckItem";
             toolTipTitleItem6.Text = Strings.SeriesBarDescription;
             superToolTip6.Items.Add(toolTipTitleItem6);
@@ -892,7 +892,7 @@ namespace ClassBook.Forms
             this.widgetChecklistsVisibleBarCheckItem.Checked = true;
             this.widgetChecklistsVisibleBarCheckItem.Id = 34;
             this.widgetChecklistsVisibleBarCheckItem.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.widgetChecklistsVisibleBarCheckItem.ImageOptions.SvgImage = ImageResources2.main_checklist;
+            this.widgetChecklistsVisibleBarCheckItem.ImageOptions.SvgImage = SvgImageResources.main_checklist;
             this.widgetChecklistsVisibleBarCheckItem.Name = "widgetChecklistsVisibleBarCheckItem";
             toolTipTitleItem7.Text = Strings.ChecklistsBarDescription;
             superToolTip7.Items.Add(toolTipTitleItem7);
@@ -905,7 +905,7 @@ namespace ClassBook.Forms
             this.pupilSortOrderBarEditItem.Edit = this.repoItemPupilSortOrderImageComboBox;
             this.pupilSortOrderBarEditItem.EditWidth = 150;
             this.pupilSortOrderBarEditItem.Id = 35;
-            this.pupilSortOrderBarEditItem.ImageOptions.SvgImage = ImageResources2.misc_sort;
+            this.pupilSortOrderBarEditItem.ImageOptions.SvgImage = SvgImageResources.misc_sort;
             this.pupilSortOrderBarEditItem.Name = "pupilSortOrderBarEditItem";
             this.pupilSortOrderBarEditItem.EditValueChanged += this.handlePupilSortOrderEditItemEditValueChanged;
             // 
@@ -940,7 +940,7 @@ namespace ClassBook.Forms
             this.sortPupilBarButtonItem.DropDownControl = this.pupilSortPopupMenu;
             this.sortPupilBarButtonItem.Id = 37;
             this.sortPupilBarButtonItem.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.sortPupilBarButtonItem.ImageOptions.SvgImage = ImageResources2.misc_sort;
+            this.sortPupilBarButtonItem.ImageOptions.SvgImage = SvgImageResources.misc_sort;
             this.sortPupilBarButtonItem.ItemAppearance.Hovered.FontSizeDelta = 2;
             this.sortPupilBarButtonItem.ItemAppearance.Hovered.FontStyleDelta = System.Drawing.FontStyle.Bold;
             this.sortPupilBarButtonItem.ItemAppearance.Hovered.Options.UseFont = true;
@@ -965,7 +965,7 @@ namespace ClassBook.Forms
             this.timerangefilterBarButtonItem.DropDownControl = this.filtertimerangePopupMenu;
             this.timerangefilterBarButtonItem.Id = 38;
             this.timerangefilterBarButtonItem.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.timerangefilterBarButtonItem.ImageOptions.SvgImage = ImageResources2.misc_filter_timerange;
+            this.timerangefilterBarButtonItem.ImageOptions.SvgImage = SvgImageResources.misc_filter_timerange;
             this.timerangefilterBarButtonItem.Name = "timerangefilterBarButtonItem";
             // 
             // filtertimerangePopupMenu
@@ -977,7 +977,7 @@ namespace ClassBook.Forms
             // 
             this.barButtonItem1.Caption = StringTable.GetString847();
             this.barButtonItem1.Id = 39;
-            this.barButtonItem1.ImageOptions.SvgImage = ImageResources2.misc_edit;
+            this.barButtonItem1.ImageOptions.SvgImage = SvgImageResources.misc_edit;
             this.barButtonItem1.Name = StringTable.CachedString445();
             this.barButtonItem1.ItemClick +=
               (f, g) => { this.handleEditClassBarButtonItemClicked(f, g); };
@@ -989,7 +989,7 @@ namespace ClassBook.Forms
             this.pupilGradesOverviewVisibleBarCheckItem.Checked = true;
             this.pupilGradesOverviewVisibleBarCheckItem.Id = 40;
             this.pupilGradesOverviewVisibleBarCheckItem.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.pupilGradesOverviewVisibleBarCheckItem.ImageOptions.SvgImage = ImageResources2.main_classview;
+            this.pupilGradesOverviewVisibleBarCheckItem.ImageOptions.SvgImage = SvgImageResources.main_classview;
             this.pupilGradesOverviewVisibleBarCheckItem.Name = "pupilGradesOverviewVisibleBarCheckItem";
             toolTipTitleItem8.Text = Strings.CheckBoxViewGradesOverviewDescription;
             superToolTip8.Items.Add(toolTipTitleItem8);
@@ -1003,7 +1003,7 @@ namespace ClassBook.Forms
             this.classListVisibleBarCheckItem.Checked = true;
             this.classListVisibleBarCheckItem.Id = 41;
             this.classListVisibleBarCheckItem.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.classListVisibleBarCheckItem.ImageOptions.SvgImage = ImageResources2.main_classdata;
+            this.classListVisibleBarCheckItem.ImageOptions.SvgImage = SvgImageResources.main_classdata;
             this.classListVisibleBarCheckItem.Name = "classListVisibleBarCheckItem";
             toolTipTitleItem9.Text = Strings.CheckBoxViewSchoolClassInfoDescription;
             superToolTip9.Items.Add(toolTipTitleItem9);
@@ -1017,7 +1017,7 @@ namespace ClassBook.Forms
             this.pupilViewCheckItem.Checked = true;
             this.pupilViewCheckItem.Id = 43;
             this.pupilViewCheckItem.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.pupilViewCheckItem.ImageOptions.SvgImage = ImageResources2.main_pupilentry;
+            this.pupilViewCheckItem.ImageOptions.SvgImage = SvgImageResources.main_pupilentry;
             this.pupilViewCheckItem.Name = "pupilViewCheckItem";
             toolTipTitleItem10.Text = Strings.CheckBoxViewPupilEntryDescription;
             superToolTip10.Items.Add(toolTipTitleItem10);
@@ -1041,7 +1041,7 @@ namespace ClassBook.Forms
             this.pupilEntryKindsBarButtonItem.Caption = Strings.ConfigureOnetimePupilentries;
             this.pupilEntryKindsBarButtonItem.Id = 48;
             this.pupilEntryKindsBarButtonItem.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.pupilEntryKindsBarButtonItem.ImageOptions.SvgImage = ImageResources2.main_pupilentry;
+            this.pupilEntryKindsBarButtonItem.ImageOptions.SvgImage = SvgImageResources.main_pupilentry;
             this.pupilEntryKindsBarButtonItem.Name = "pupilEntryKindsBarButtonItem";
             toolTipTitleItem11.Text = Strings.ConfigureOnetimePupilentriesDescription;
             superToolTip11.Items.Add(toolTipTitleItem11);
@@ -1054,7 +1054,7 @@ namespace ClassBook.Forms
             this.schoolClassEntryKindsBarButtonItem.Caption = Strings.ConfigureMultiplePupilentriesCaption;
             this.schoolClassEntryKindsBarButtonItem.Id = 49;
             this.schoolClassEntryKindsBarButtonItem.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.schoolClassEntryKindsBarButtonItem.ImageOptions.SvgImage = ImageResources2.main_classentry;
+            this.schoolClassEntryKindsBarButtonItem.ImageOptions.SvgImage = SvgImageResources.main_classentry;
             this.schoolClassEntryKindsBarButtonItem.Name = "schoolClassEntryKindsBarButtonItem";
             toolTipTitleItem12.Text = Strings.ConfigureMultiplePupilentriesDescription;
             superToolTip12.Items.Add(toolTipTitleItem12);
@@ -1067,7 +1067,7 @@ namespace ClassBook.Forms
             this.gradesCategoriesBarButtonItem.Caption = Strings.PupilGradesCategoryCaption;
             this.gradesCategoriesBarButtonItem.Id = 50;
             this.gradesCategoriesBarButtonItem.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.gradesCategoriesBarButtonItem.ImageOptions.SvgImage = ImageResources2.main_classview;
+            this.gradesCategoriesBarButtonItem.ImageOptions.SvgImage = SvgImageResources.main_classview;
             this.gradesCategoriesBarButtonItem.Name = "gradesCategoriesBarButtonItem";
             toolTipTitleItem13.Text = Strings.PupilGradesCategoryDescription;
             superToolTip13.Items.Add(toolTipTitleItem13);
@@ -1080,7 +1080,7 @@ namespace ClassBook.Forms
             this.gradesSchemeBarButtonItem.Caption = Strings.GradesSchemaCaption;
             this.gradesSchemeBarButtonItem.Id = 51;
             this.gradesSchemeBarButtonItem.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.gradesSchemeBarButtonItem.ImageOptions.SvgImage = ImageResources2.main_gradebook;
+            this.gradesSchemeBarButtonItem.ImageOptions.SvgImage = SvgImageResources.main_gradebook;
             this.gradesSchemeBarButtonItem.Name = "gradesSchemeBarButtonItem";
             toolTipTitleItem14.Text = Strings.GradesSchemaDescription;
             superToolTip14.Items.Add(toolTipTitleItem14);
@@ -1093,7 +1093,7 @@ namespace ClassBook.Forms
             this.notedKeyBarButtonItem.Caption = Strings.NoteKeyCaption;
             this.notedKeyBarButtonItem.Id = 52;
             this.notedKeyBarButtonItem.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.notedKeyBarButtonItem.ImageOptions.SvgImage = ImageResources2.main_gradebook2;
+            this.notedKeyBarButtonItem.ImageOptions.SvgImage = SvgImageResources.main_gradebook2;
             this.notedKeyBarButtonItem.Name = "notedKeyBarButtonItem";
             toolTipTitleItem15.Text = Strings.NoteKeyDescription;
             superToolTip15.Items.Add(toolTipTitleItem15);
@@ -1105,7 +1105,7 @@ namespace ClassBook.Forms
             this.timePlansBarButtonItem.Caption = Strings.ConfigureTimetable;
             this.timePlansBarButtonItem.Id = 53;
             this.timePlansBarButtonItem.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.timePlansBarButtonItem.ImageOptions.SvgImage = ImageResources2.misc_filter_timerange;
+            this.timePlansBarButtonItem.ImageOptions.SvgImage = SvgImageResources.misc_filter_timerange;
             this.timePlansBarButtonItem.Name = "timePlansBarButtonItem";
             toolTipTitleItem16.Text = Strings.ConfigureTimetableDescription;
             superToolTip16.Items.Add(toolTipTitleItem16);
@@ -1118,7 +1118,7 @@ namespace ClassBook.Forms
             this.BarButtonItemNewClassentry.Caption = Strings.SchoolclassentryCaption;
             this.BarButtonItemNewClassentry.Id = 54;
             this.BarButtonItemNewClassentry.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.BarButtonItemNewClassentry.ImageOptions.SvgImage = ImageResources2.main_classentry;
+            this.BarButtonItemNewClassentry.ImageOptions.SvgImage = SvgImageResources.main_classentry;
             this.BarButtonItemNewClassentry.Name = "BarButtonItemNewClassentry";
             this.BarButtonItemNewClassentry.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
             toolTipTitleItem17.Text = Strings.SchoolclassentryDescription;
@@ -1334,7 +1334,7 @@ namespace ClassBook.Forms
             // 
             this.barButtonItemClassAdd.Id = 64;
             this.barButtonItemClassAdd.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemClassAdd.ImageOptions.SvgImage = ImageResources2.misc_add;
+            this.barButtonItemClassAdd.ImageOptions.SvgImage = SvgImageResources.misc_add;
             this.barButtonItemClassAdd.Name = "barButtonItemClassAdd";
             this.barButtonItemClassAdd.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText;
             toolTipTitleItem19.Text = StringTable.GetString963();
@@ -1347,7 +1347,7 @@ namespace ClassBook.Forms
             // 
             this.barButtonItemClassEdit.Id = 65;
             this.barButtonItemClassEdit.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemClassEdit.ImageOptions.SvgImage = ImageResources2.misc_edit;
+            this.barButtonItemClassEdit.ImageOptions.SvgImage = SvgImageResources.misc_edit;
             this.barButtonItemClassEdit.Name = "barButtonItemClassEdit";
             this.barButtonItemClassEdit.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText;
             toolTipTitleItem20.Text = Strings.EditSchoolclassName;
@@ -1360,7 +1360,7 @@ namespace ClassBook.Forms
             // 
             this.barButtonItemClassDelete.Id = 66;
             this.barButtonItemClassDelete.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemClassDelete.ImageOptions.SvgImage = ImageResources2.misc_delete;
+            this.barButtonItemClassDelete.ImageOptions.SvgImage = SvgImageResources.misc_delete;
             this.barButtonItemClassDelete.Name = "barButtonItemClassDelete";
             this.barButtonItemClassDelete.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText;
             toolTipTitleItem21.Text = StringTable.GetString941();
@@ -1374,7 +1374,7 @@ namespace ClassBook.Forms
             this.BarButtonItemNewReminder.Caption = Strings.ReminderBarCaption;
             this.BarButtonItemNewReminder.Id = 67;
             this.BarButtonItemNewReminder.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.BarButtonItemNewReminder.ImageOptions.SvgImage = ImageResources2.main_reminder;
+            this.BarButtonItemNewReminder.ImageOptions.SvgImage = SvgImageResources.main_reminder;
             this.BarButtonItemNewReminder.Name = "BarButtonItemNewReminder";
             this.BarButtonItemNewReminder.ItemClick +=
               (f, g) => { this.BarButtonItemNewReminder_ItemClick(f, g); };
@@ -1385,7 +1385,7 @@ namespace ClassBook.Forms
             this.BarButtonItemNewChecklist.Hint = Strings.ChecklistsBarCaption;
             this.BarButtonItemNewChecklist.Id = 68;
             this.BarButtonItemNewChecklist.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.BarButtonItemNewChecklist.ImageOptions.SvgImage = ImageResources2.main_checklist;
+            this.BarButtonItemNewChecklist.ImageOptions.SvgImage = SvgImageResources.main_checklist;
             this.BarButtonItemNewChecklist.Name = "BarButtonItemNewChecklist";
             toolTipTitleItem22.Text = Strings.ChecklistsBarDescription;
             superToolTip22.Items.Add(toolTipTitleItem22);
@@ -1398,7 +1398,7 @@ namespace ClassBook.Forms
             this.BarButtonItemNewSeries.Caption = Strings.SeriesCaption;
             this.BarButtonItemNewSeries.Id = 69;
             this.BarButtonItemNewSeries.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.BarButtonItemNewSeries.ImageOptions.SvgImage = ImageResources2.main_series;
+            this.BarButtonItemNewSeries.ImageOptions.SvgImage = SvgImageResources.main_series;
             this.BarButtonItemNewSeries.Name = "BarButtonItemNewSeries";
             toolTipTitleItem23.Text = Strings.SeriesBarDescription;
             superToolTip23.Items.Add(toolTipTitleItem23);
@@ -1412,7 +1412,7 @@ namespace ClassBook.Forms
             this.BarButtonItemNewPupilentry.Hint = StringTable.GetString1008();
             this.BarButtonItemNewPupilentry.Id = 70;
             this.BarButtonItemNewPupilentry.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.BarButtonItemNewPupilentry.ImageOptions.SvgImage = ImageResources2.main_pupilentry;
+            this.BarButtonItemNewPupilentry.ImageOptions.SvgImage = SvgImageResources.main_pupilentry;
             this.BarButtonItemNewPupilentry.Name = "BarButtonItemNewPupilentry";
             toolTipTitleItem24.Text = Strings.NewPupilentryDescription;
             superToolTip24.Items.Add(toolTipTitleItem24);
@@ -1425,7 +1425,7 @@ namespace ClassBook.Forms
             this.BarButtonItemNewPupilreminder.Caption = Strings.PupilReminder;
             this.BarButtonItemNewPupilreminder.Id = 71;
             this.BarButtonItemNewPupilreminder.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.BarButtonItemNewPupilreminder.ImageOptions.SvgImage = ImageResources2.main_reminder;
+            this.BarButtonItemNewPupilreminder.ImageOptions.SvgImage = SvgImageResources.main_reminder;
             this.BarButtonItemNewPupilreminder.Name = "BarButtonItemNewPupilreminder";
             toolTipTitleItem25.Text = Strings.NewPupilreminderDescription;
             superToolTip25.Items.Add(toolTipTitleItem25);
@@ -1438,7 +1438,7 @@ namespace ClassBook.Forms
             this.BarButtonItemNewMark.Caption = Strings.NewMark;
             this.BarButtonItemNewMark.Id = 72;
             this.BarButtonItemNewMark.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.BarButtonItemNewMark.ImageOptions.SvgImage = ImageResources2.main_classview;
+            this.BarButtonItemNewMark.ImageOptions.SvgImage = SvgImageResources.main_classview;
             this.BarButtonItemNewMark.Name = "BarButtonItemNewMark";
             toolTipTitleItem26.Text = Strings.NewMarkDescription;
             superToolTip26.Items.Add(toolTipTitleItem26);
@@ -1480,7 +1480,7 @@ namespace ClassBook.Forms
             this.barButtonItemPupilAdd.DropDownControl = this.popupMenuPupilAdd;
             this.barButtonItemPupilAdd.Id = 74;
             this.barButtonItemPupilAdd.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemPupilAdd.ImageOptions.SvgImage = ImageResources2.misc_add;
+            this.barButtonItemPupilAdd.ImageOptions.SvgImage = SvgImageResources.misc_add;
             this.barButtonItemPupilAdd.Name = "barButtonItemPupilAdd";
             this.barButtonItemPupilAdd.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText;
             toolTipTitleItem28.Text = Strings.PupilAddAttributeCaption;
@@ -1523,7 +1523,7 @@ namespace ClassBook.Forms
             // 
             this.barButtonItemPupilEdit.Id = 75;
             this.barButtonItemPupilEdit.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemPupilEdit.ImageOptions.SvgImage = ImageResources2.misc_edit;
+            this.barButtonItemPupilEdit.ImageOptions.SvgImage = SvgImageResources.misc_edit;
             this.barButtonItemPupilEdit.Name = "barButtonItemPupilEdit";
             this.barButtonItemPupilEdit.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText;
             toolTipTitleItem29.Text = Strings.PupilData;
@@ -1540,7 +1540,7 @@ namespace ClassBook.Forms
             this.barButtonItemPupilDelete.Hint = StringTable.GetString975();
             this.barButtonItemPupilDelete.Id = 76;
             this.barButtonItemPupilDelete.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemPupilDelete.ImageOptions.SvgImage = ImageResources2.misc_delete;
+            this.barButtonItemPupilDelete.ImageOptions.SvgImage = SvgImageResources.misc_delete;
             this.barButtonItemPupilDelete.Name = "barButtonItemPupilDelete";
             this.barButtonItemPupilDelete.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText;
             toolTipTitleItem30.Text = Strings.deletepupilcaption;
@@ -1575,7 +1575,7 @@ namespace ClassBook.Forms
             this.BarButtonNewClassReminder.Caption = Strings.NewReminder;
             this.BarButtonNewClassReminder.Id = 81;
             this.BarButtonNewClassReminder.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.BarButtonNewClassReminder.ImageOptions.SvgImage = ImageResources2.main_reminder;
+            this.BarButtonNewClassReminder.ImageOptions.SvgImage = SvgImageResources.main_reminder;
             this.BarButtonNewClassReminder.Name = "BarButtonNewClassReminder";
             toolTipTitleItem31.Text = Strings.NewReminderDescription;
             superToolTip31.Items.Add(toolTipTitleItem31);
@@ -1661,7 +1661,7 @@ namespace ClassBook.Forms
             this.barButtonItemPupilreport.Hint = Strings.PupilreportDescription;
             this.barButtonItemPupilreport.Id = 92;
             this.barButtonItemPupilreport.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemPupilreport.ImageOptions.SvgImage = ImageResources2.misc_printer;
+            this.barButtonItemPupilreport.ImageOptions.SvgImage = SvgImageResources.misc_printer;
             this.barButtonItemPupilreport.Name = "barButtonItemPupilreport";
             this.barButtonItemPupilreport.ItemClick +=
               (f, g) => { this.barButtonItemPupilreport_ItemClick(f, g); };
@@ -1672,7 +1672,7 @@ namespace ClassBook.Forms
             this.barButtonItemSinglePupilReport.Hint = Strings.PupilreportPupilDescription;
             this.barButtonItemSinglePupilReport.Id = 93;
             this.barButtonItemSinglePupilReport.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.barButtonItemSinglePupilReport.ImageOptions.SvgImage = ImageResources2.misc_printer;
+            this.barButtonItemSinglePupilReport.ImageOptions.SvgImage = SvgImageResources.misc_printer;
             this.barButtonItemSinglePupilReport.Name = "barButtonItemSinglePupilReport";
             this.barButtonItemSinglePupilReport.ItemClick +=
               (f, g) => { this.barButtonItemPupilreport_ItemClick(f, g); };
@@ -1686,7 +1686,7 @@ namespace ClassBook.Forms
             this.ribbonPageGroupSelectedClass,
             this.ribbonPageGroup2,
             this.ribbonPageGroup4});
-            this.schoolclassRibbonPage.ImageOptions.SvgImage = ImageResources2.main_seatingplan;
+            this.schoolclassRibbonPage.ImageOptions.SvgImage = SvgImageResources.main_seatingplan;
             this.schoolclassRibbonPage.ImageOptions.SvgImageSize = new System.Drawing.Size(24, 24);
             this.schoolclassRibbonPage.MergeOrder = 1;
             this.schoolclassRibbonPage.Name = "schoolclassRibbonPage";
@@ -1727,7 +1727,7 @@ namespace ClassBook.Forms
             this.ribbonPageGroup3,
             this.ribbonPageGroup1,
             this.ribbonPageGroup5});
-            this.pupilRibbonPage.ImageOptions.SvgImage = ImageResources2.main_pupildata;
+            this.pupilRibbonPage.ImageOptions.SvgImage = SvgImageResources.main_pupildata;
             this.pupilRibbonPage.ImageOptions.SvgImageSize = new System.Drawing.Size(24, 24);
             this.pupilRibbonPage.MergeOrder = 2;
             this.pupilRibbonPage.Name = "pupilRibbonPage";
@@ -1924,7 +1924,7 @@ namespace ClassBook.Forms
             this.calenderDockPanel.ID = new System.Guid("676ec5cd-f2dc-471a-b226-71b332e38a89");
             this.calenderDockPanel.ImageOptions.AllowCustomHeaderButtonsGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
             this.calenderDockPanel.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.calenderDockPanel.ImageOptions.SvgImage = ImageResources2.main_schedule;
+            this.calenderDockPanel.ImageOptions.SvgImage = SvgImageResources.main_schedule;
             this.calenderDockPanel.ImageOptions.SvgImageSize = new System.Drawing.Size(24, 24);
             this.calenderDockPanel.Location = new System.Drawing.Point(0, 276);
             this.calenderDockPanel.Margin = new System.Windows.Forms.Padding(2);
@@ -1976,7 +1976,7 @@ namespace ClassBook.Forms
             this.pupilListDockPanel.ID = new System.Guid("78f10fac-83ef-42e3-816e-748eb73f8233");
             this.pupilListDockPanel.ImageOptions.AllowCustomHeaderButtonsGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
             this.pupilListDockPanel.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.pupilListDockPanel.ImageOptions.SvgImage = ImageResources2.main_pupillist;
+            this.pupilListDockPanel.ImageOptions.SvgImage = SvgImageResources.main_pupillist;
             this.pupilListDockPanel.ImageOptions.SvgImageSize = new System.Drawing.Size(24, 24);
             this.pupilListDockPanel.Location = new System.Drawing.Point(0, 154);
             this.pupilListDockPanel.Margin = new System.Windows.Forms.Padding(2);
@@ -2026,7 +2026,7 @@ namespace ClassBook.Forms
             this.classListDockPanel.ID = new System.Guid("f7d6bb14-fe36-47ed-82ea-20fde34e69fe");
             this.classListDockPanel.ImageOptions.AllowCustomHeaderButtonsGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
             this.classListDockPanel.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.classListDockPanel.ImageOptions.SvgImage = ImageResources2.main_classdata;
+            this.classListDockPanel.ImageOptions.SvgImage = SvgImageResources.main_classdata;
             this.classListDockPanel.ImageOptions.SvgImageSize = new System.Drawing.Size(24, 24);
             this.classListDockPanel.Location = new System.Drawing.Point(0, 139);
             this.classListDockPanel.Name = "classListDockPanel";
@@ -2092,7 +2092,7 @@ namespace ClassBook.Forms
             this.pupilGradesOverviewDockPanel.FloatVertical = true;
             this.pupilGradesOverviewDockPanel.ID = new System.Guid("8c7c66e5-0a9c-4995-a62c-ef46f12a089f");
             this.pupilGradesOverviewDockPanel.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.pupilGradesOverviewDockPanel.ImageOptions.SvgImage = ImageResources2.main_classview;
+            this.pupilGradesOverviewDockPanel.ImageOptions.SvgImage = SvgImageResources.main_classview;
             this.pupilGradesOverviewDockPanel.ImageOptions.SvgImageSize = new System.Drawing.Size(24, 24);
             this.pupilGradesOverviewDockPanel.Location = new System.Drawing.Point(3, 30);
             this.pupilGradesOverviewDockPanel.Name = "pupilGradesOverviewDockPanel";
@@ -2132,7 +2132,7 @@ namespace ClassBook.Forms
             this.sitOrderDockPanel.FloatVertical = true;
             this.sitOrderDockPanel.ID = new System.Guid("30bf12be-c464-46c4-bfe4-c3665d3c7544");
             this.sitOrderDockPanel.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.sitOrderDockPanel.ImageOptions.SvgImage = ImageResources2.main_seatingplan;
+            this.sitOrderDockPanel.ImageOptions.SvgImage = SvgImageResources.main_seatingplan;
             this.sitOrderDockPanel.ImageOptions.SvgImageSize = new System.Drawing.Size(24, 24);
             this.sitOrderDockPanel.Location = new System.Drawing.Point(3, 30);
             this.sitOrderDockPanel.Margin = new System.Windows.Forms.Padding(2);
@@ -2177,7 +2177,7 @@ namespace ClassBook.Forms
             this.pupilViewDockPanel.FloatSize = new System.Drawing.Size(400, 200);
             this.pupilViewDockPanel.FloatVertical = true;
             this.pupilViewDockPanel.ID = new System.Guid("526a7b2d-bc5a-4b9e-9718-cb3c544306d5");
-            this.pupilViewDockPanel.ImageOptions.SvgImage = ImageResources2.main_pupillist;
+            this.pupilViewDockPanel.ImageOptions.SvgImage = SvgImageResources.main_pupillist;
             this.pupilViewDockPanel.Location = new System.Drawing.Point(3, 30);
             this.pupilViewDockPanel.Name = "pupilViewDockPanel";
             this.pupilViewDockPanel.OriginalSize = new System.Drawing.Size(1307, 663);
@@ -2221,7 +2221,7 @@ namespace ClassBook.Forms
             this.classentriesDockPanel.ID = new System.Guid("e0f5a909-8d4e-4cd5-99aa-826cc3d76221");
             this.classentriesDockPanel.ImageOptions.AllowCustomHeaderButtonsGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
             this.classentriesDockPanel.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.classentriesDockPanel.ImageOptions.SvgImage = ImageResources2.main_classentry;
+            this.classentriesDockPanel.ImageOptions.SvgImage = SvgImageResources.main_classentry;
             this.classentriesDockPanel.ImageOptions.SvgImageSize = new System.Drawing.Size(24, 24);
             this.classentriesDockPanel.Location = new System.Drawing.Point(3, 30);
             this.classentriesDockPanel.Margin = new System.Windows.Forms.Padding(2);
@@ -2272,7 +2272,7 @@ namespace ClassBook.Forms
             this.reminderDockPanel.ID = new System.Guid("ee9c647b-2300-4ec6-9c70-981103dc5876");
             this.reminderDockPanel.ImageOptions.AllowCustomHeaderButtonsGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
             this.reminderDockPanel.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.reminderDockPanel.ImageOptions.SvgImage = ImageResources2.main_reminder;
+            this.reminderDockPanel.ImageOptions.SvgImage = SvgImageResources.main_reminder;
             this.reminderDockPanel.ImageOptions.SvgImageSize = new System.Drawing.Size(24, 24);
             this.reminderDockPanel.Location = new System.Drawing.Point(3, 30);
             this.reminderDockPanel.Margin = new System.Windows.Forms.Padding(2);
@@ -2323,7 +2323,7 @@ namespace ClassBook.Forms
             this.seriesDockPanel.ID = new System.Guid("ccb00942-0e01-4581-bb67-f3ef44b9abf3");
             this.seriesDockPanel.ImageOptions.AllowCustomHeaderButtonsGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
             this.seriesDockPanel.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.seriesDockPanel.ImageOptions.SvgImage = ImageResources2.main_series;
+            this.seriesDockPanel.ImageOptions.SvgImage = SvgImageResources.main_series;
             this.seriesDockPanel.ImageOptions.SvgImageSize = new System.Drawing.Size(24, 24);
             this.seriesDockPanel.Location = new System.Drawing.Point(3, 30);
             this.seriesDockPanel.Margin = new System.Windows.Forms.Padding(2);
@@ -2373,7 +2373,7 @@ namespace ClassBook.Forms
             this.checklistsDockPanel.ID = new System.Guid("fab56a24-b264-477a-90b7-27a00cc8c3af");
             this.checklistsDockPanel.ImageOptions.AllowCustomHeaderButtonsGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
             this.checklistsDockPanel.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
-            this.checklistsDockPanel.ImageOptions.SvgImage = ImageResources2.main_checklist;
+            this.checklistsDockPanel.ImageOptions.SvgImage = SvgImageResources.main_checklist;
             this.checklistsDockPanel.ImageOptions.SvgImageSize = new System.Drawing.Size(24, 24);
             this.checklistsDockPanel.Location = new System.Drawing.Point(3, 30);
             this.checklistsDockPanel.Margin = new System.Windows.Forms.Padding(2);

@@ -464,7 +464,7 @@ namespace ClassBook.Forms
             var tooltip = new SuperToolTip();
             var setupArgs = new SuperToolTipSetupArgs();
             setupArgs.Title.Text = "Geänderte Schülerreihenfolge nach: \n" + getSortOrderDescription(enumPupilSortOrder);
-            setupArgs.Title.Image = SvgBitmap.Create(ImageResources2.misc_sort).Render(null, 2d);
+            setupArgs.Title.Image = SvgBitmap.Create(SvgImageResources.misc_sort).Render(null, 2d);
             tooltip.Setup(setupArgs);
             sortPupilBarButtonItem.SuperTip = tooltip;
         }
