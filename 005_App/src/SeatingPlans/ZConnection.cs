@@ -1,5 +1,5 @@
 /*
- * Z: the shared part of the handheld connection settings (HandyConnectionSettings for upload,
+ * HandyConnectionSettingsBase: the shared part of the handheld connection settings (HandyConnectionSettings for upload,
  * ClassBook.Forms.DatabaseFileSelector for download): the device's address and a change
  * notification B(name) that is raised on the synchronization context given at construction.
  */
@@ -8,12 +8,12 @@ namespace SeatingPlans
     using System.ComponentModel;
     using System.Threading;
 
-    public abstract class Z : INotifyPropertyChanged
+    public abstract class HandyConnectionSettingsBase : INotifyPropertyChanged
     {
         private readonly SynchronizationContext context;
         private string ipOrHostName;
 
-        protected Z(SynchronizationContext context)
+        protected HandyConnectionSettingsBase(SynchronizationContext context)
         {
             this.context = context;
         }

@@ -8,7 +8,7 @@ using Localization;
 using App.PupilMarks;
 using SeatingPlans;
 namespace ClassBook.Forms { 
-	public class DatabaseFileSelector : Z
+	public class DatabaseFileSelector : HandyConnectionSettingsBase
 	{
 
 

@@ -1,12 +1,12 @@
 /*
- * Settings of an upload to the handheld: its address (from Z) and whether pictures go along.
+ * Settings of an upload to the handheld: its address (from HandyConnectionSettingsBase) and whether pictures go along.
  */
 namespace Selriro.UserInterface
 {
     using System.Threading;
     using SeatingPlans;
 
-    public class HandyConnectionSettings : Z
+    public class HandyConnectionSettings : HandyConnectionSettingsBase
     {
         private bool includePictures = true;
 
