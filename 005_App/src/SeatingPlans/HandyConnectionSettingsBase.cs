@@ -1,7 +1,7 @@
 /*
  * HandyConnectionSettingsBase: the shared part of the handheld connection settings (HandyConnectionSettings for upload,
  * ClassBook.Forms.DatabaseFileSelector for download): the device's address and a change
- * notification B(name) that is raised on the synchronization context given at construction.
+ * notification RaisePropertyChanged(name) that is raised on the synchronization context given at construction.
  */
 namespace SeatingPlans
 {
@@ -30,12 +30,12 @@ namespace SeatingPlans
                     return;
                 }
                 ipOrHostName = value;
-                B(nameof(IpOrHostName));
+                RaisePropertyChanged(nameof(IpOrHostName));
             }
         }
 
         /// <summary>Raises PropertyChanged for the named property on the owner's context.</summary>
-        protected void B(string propertyName)
+        protected void RaisePropertyChanged(string propertyName)
         {
             PropertyChangedEventHandler handler = PropertyChanged;
             if (handler == null)

@@ -72,7 +72,7 @@ namespace ClassBook.Forms {
 
                 downloadImageDatabase = value;
 
-                B(StringTable.Ny());
+                RaisePropertyChanged(StringTable.Ny());
             }
         }
 
@@ -85,7 +85,7 @@ namespace ClassBook.Forms {
 
                 selectedFileName = value;
 
-                B(StringTable.NY());
+                RaisePropertyChanged(StringTable.NY());
             }
         }
     }

@@ -24,7 +24,7 @@ namespace Selriro.UserInterface
                     return;
                 }
                 includePictures = value;
-                B(nameof(IncludePictures));
+                RaisePropertyChanged(nameof(IncludePictures));
             }
         }
     }
