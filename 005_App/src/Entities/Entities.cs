@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace Entities
 {
-    [App.Records.EntityTable(Type = typeof(App.Pupils.Sprite))]
+    [App.Records.EntityTable(Type = typeof(App.Pupils.SeatingPlanRow))]
     public class ClassPlacement : ClassBook.Forms.EditableBase, Selriro.Core.IIdentified, App.Pupils.ISeriesSource<ClassPlacement>, ClassBook.Forms.IExporter, Selriro.Core.IValueProvider, Selriro.Core.IProducer<ClassPlacement>
     {
         public void Export(ClassPlacement target, Selriro.Core.CloneOptions options = default(Selriro.Core.CloneOptions))

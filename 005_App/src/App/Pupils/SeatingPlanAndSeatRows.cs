@@ -1,7 +1,7 @@
 namespace App.Pupils
 {
 	[SQLite.Table("sps")]
-	public class Sprite : Selriro.Core.IEntity
+	public class SeatingPlanRow : Selriro.Core.IEntity
 	{
 		public static string GetTableName() { return Localization.StringTable.aom(); }
 

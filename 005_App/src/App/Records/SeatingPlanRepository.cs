@@ -11,7 +11,7 @@ namespace App.Records
     /// <summary>
     /// Mappung für Tabelle Sitzplan
     /// </summary>
-    public class SeatingPlanRepository : EntityRepository<ClassPlacement, Sprite>
+    public class SeatingPlanRepository : EntityRepository<ClassPlacement, SeatingPlanRow>
     {
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace App.Records
 
         public IEnumerable<ClassPlacement> GetAll()
         {
-            return Result.OpenedConnection.Table<Sprite>().Select(this.CreateEntity).AsEnumerable();
+            return Result.OpenedConnection.Table<SeatingPlanRow>().Select(this.CreateEntity).AsEnumerable();
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace App.Records
         /// </summary>
         /// <param name="entity">Business Object</param>
         /// <param name="data">Datenbank Objekt</param>
-        protected override void CopyEntityToRow(ClassPlacement entity, Sprite data)
+        protected override void CopyEntityToRow(ClassPlacement entity, SeatingPlanRow data)
         {
             data.Identifier = entity.Id;
             data.Name = entity.Name;
@@ -67,7 +67,7 @@ namespace App.Records
         /// </summary>
         /// <param name="data">Datenbank Objekt</param>
         /// <returns>Business Objekt</returns>
-        protected override ClassPlacement CreateEntity(Sprite data)
+        protected override ClassPlacement CreateEntity(SeatingPlanRow data)
         {
             return new ClassPlacement()
             {
