@@ -279,7 +279,7 @@ namespace Entities
             backcolor = savedBackcolor;
         }
     }
-    [App.Records.EntityTable(Type = typeof(App.Pupils.SpriteState))]
+    [App.Records.EntityTable(Type = typeof(App.Pupils.SeatingPlanSeatRow))]
     public class StationRecord : ClassBook.Forms.EditableBase, Selriro.Core.IIdentified, App.Pupils.ISeriesSource<StationRecord>, ClassBook.Forms.IExporter, Selriro.Core.IValueProvider, Selriro.Core.IProducer<StationRecord>
     {
         public void Export(StationRecord target, Selriro.Core.CloneOptions options = default(Selriro.Core.CloneOptions))

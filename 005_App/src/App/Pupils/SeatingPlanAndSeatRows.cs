@@ -44,7 +44,7 @@ namespace App.Pupils
 	}
 
 	[SQLite.Table("sps_st")]
-	public class SpriteState : Selriro.Core.IEntity
+	public class SeatingPlanSeatRow : Selriro.Core.IEntity
 	{
 		public static string GetTableName() { return Localization.StringTable.aoN(); }
 

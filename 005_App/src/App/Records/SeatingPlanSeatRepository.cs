@@ -13,7 +13,7 @@ namespace App.Records
     /// <summary>
     /// Mapping für Tabelle: Sitzplan : Schueler
     /// </summary>
-    public class SeatingPlanSeatRepository : EntityRepository<StationRecord, SpriteState>
+    public class SeatingPlanSeatRepository : EntityRepository<StationRecord, SeatingPlanSeatRow>
     {
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace App.Records
         /// </summary>
         /// <param name="entity">Business Object</param>
         /// <param name="data">Datenbank Objekt</param>
-        protected override void CopyEntityToRow(StationRecord entity, SpriteState data)
+        protected override void CopyEntityToRow(StationRecord entity, SeatingPlanSeatRow data)
         {
             data.Identifier = entity.Id;
             data.Step = entity.StationSpacing;
@@ -64,7 +64,7 @@ namespace App.Records
         /// </summary>
         /// <param name="data">Datenbank Objekt</param>
         /// <returns>Business Objekt</returns>
-        protected override StationRecord CreateEntity(SpriteState data)
+        protected override StationRecord CreateEntity(SeatingPlanSeatRow data)
         {
             return new StationRecord()
             {

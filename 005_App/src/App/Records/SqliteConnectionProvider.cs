@@ -26,7 +26,7 @@ namespace App.Records
             typeof(SubjectInstanceMeta), typeof(TimeBoxRow), typeof(EventRow), typeof(TrackedRecordRow),
             typeof(UserAttachmentRow), typeof(TimePeriodMapping), typeof(PersonRow), typeof(MarkRow), typeof(GradeRow),
             typeof(PupilClassRow), typeof(EntryChangeSet), typeof(MarkSchemaGradeRow), typeof(PreferenceRow), typeof(MarkSchemaRow),
-            typeof(ControllerHub.ClassRecord), typeof(SeatingPlanRow), typeof(SpriteState)
+            typeof(ControllerHub.ClassRecord), typeof(SeatingPlanRow), typeof(SeatingPlanSeatRow)
         };
 
         /// <summary>
