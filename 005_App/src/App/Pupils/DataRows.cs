@@ -1,6 +1,6 @@
 /*
  * sqlite-net row classes of the tables the repositories in App/Records read and write (pattern:
- * SeatingPlanAndSeatRows.cs). The columns are the ones the mappers copy; _id is the key. The real
+ * SeatingPlanRow.cs). The columns are the ones the mappers copy; _id is the key. The real
  * table names sit in hidden strings, so each table is named here after its repository.
  */
 using System;
