@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests.App
 {
     /// <summary>
-    /// Classes and pupils (issue 9), driven below the dialogs: ClassDialogs.ShowNew/ShowEdit hand
+    /// Classes and pupils, driven below the dialogs: ClassDialogs.ShowNew/ShowEdit hand
     /// the class to ClassViewModel.Load/Save, the other jobs go through the repositories the
     /// handlers call. Pupil saving runs blank hidden SQL (PupilMapper), so pupil rows are put in
     /// directly and the pupil jobs are tested on their class links and preferences.
@@ -93,7 +93,7 @@ namespace Tests.App
                 Assert.Empty(db.Hub.SubjectCategoryController.FindAll(s => s.option2 == c.Id));
                 Assert.Single(db.Hub.SubjectCategoryController.FindAll(s => s.option2 == other.Id));
                 Assert.Empty(db.Hub.SubjectController.GetSubjectsByClass(c.Id));
-                new global::App.Grades.CategoryViewModel2(db.Hub);   // the category weights dialog's model
+                new global::App.Grades.MarkCategoriesViewModel(db.Hub);   // the category weights dialog's model
             }
         }
 
@@ -104,10 +104,10 @@ namespace Tests.App
             {
                 SchoolClass c = newClass(db.Hub, "5a");
                 db.Context.SelectedClass = c;
-                db.Context.SelectedClassSortOrder = ErrorCode.ValueMinus12;
+                db.Context.SelectedClassSortOrder = PupilSortOrder.ValueMinus12;
 
                 Assert.Equal(c.Id, db.Hub.PreferenceController.LoadSelectedClassId());
-                Assert.Equal((int)ErrorCode.ValueMinus12, db.Hub.ClassController.GetById(c.Id).Sorting);
+                Assert.Equal((int)PupilSortOrder.ValueMinus12, db.Hub.ClassController.GetById(c.Id).Sorting);
             }
         }
 
@@ -130,13 +130,13 @@ namespace Tests.App
             {
                 SchoolClass a = newClass(db.Hub, "5a");
                 SchoolClass b = newClass(db.Hub, "6a");
-                var pupils = new[] { new Pupil2 { Id = 41, LastName = "A" }, new Pupil2 { Id = 42, LastName = "B" } };
+                var pupils = new[] { new Pupil { Id = 41, LastName = "A" }, new Pupil { Id = 42, LastName = "B" } };
                 // As MainForm's add-existing handler: PupilSelectionForm ticks pupils in the picker model's collection.
                 var model = new PupilPickerModel { Pupils = new PupilCollection(pupils.ToList(), db.Hub.PictureController, db.Hub.PreferenceController) };
                 model.Pupils.SetValue(pupils[1], true);
                 foreach (int classId in new[] { a.Id, b.Id })
                 {
-                    foreach (Pupil2 picked in model.Pupils.GetSelection())
+                    foreach (Pupil picked in model.Pupils.GetSelection())
                     {
                         db.Hub.PupilSchoolclassController.Save(new PupilClassLink { Id = -1, ClassId = classId, PupilId = picked.Id });
                     }
@@ -186,7 +186,7 @@ namespace Tests.App
                 db.Context.SelectedClass = newClass(db.Hub, "5a");
                 var row = new global::App.Pupils.PupilMapping { lastname = "Berg", firstname = "Ann", birthday = "01.02.2012" };
                 db.Context.DatabaseResult.OpenedConnection.Insert(row);
-                Pupil2 pupil = db.Hub.PupilController.GetPupil(row._id);
+                Pupil pupil = db.Hub.PupilController.GetPupil(row._id);
                 Assert.Equal("Ann", pupil.FirstName);
 
                 db.Hub.PupilController.Delete(pupil);
@@ -199,8 +199,8 @@ namespace Tests.App
         {
             using (var db = new AppDatabase())
             {
-                db.Context.SelectedPupilNameType = Layer.Value1;
-                Assert.Equal(Layer.Value1, db.Hub.PreferenceController.LoadPupilNameType());
+                db.Context.SelectedPupilNameType = PupilNameType.Value1;
+                Assert.Equal(PupilNameType.Value1, db.Hub.PreferenceController.LoadPupilNameType());
             }
         }
 
@@ -209,7 +209,7 @@ namespace Tests.App
         {
             var persons = Enumerable.Range(1, 5).Select(i => new global::App.Grades.Person(i, "F" + i, "L" + i, null, "g")).ToList();
             var quiz = new global::App.Grades.PersonQuiz(persons);
-            quiz.StartGame(global::App.Grades.Gender.Value0);
+            quiz.StartGame(global::App.Grades.NameLearningLevel.Value0);
             var first = quiz.CurrentPerson;
             quiz.AdvanceTurn(false);   // a wrong answer puts the pupil back in the queue
             Assert.Equal(5, quiz.NumberOfRemaining + 1);

@@ -10,8 +10,8 @@ using Xunit;
 namespace Tests.App
 {
     /// <summary>
-    /// Pupil entries, class entries, reminders, series entries and checklists (issue 11), driven
-    /// below their dialogs: the editors' view models (EntryEditor2, EntryEditor, ReminderViewModel,
+    /// Pupil entries, class entries, reminders, series entries and checklists, driven
+    /// below their dialogs: the editors' view models (PupilEntryEditor, EntryEditor, ReminderViewModel,
     /// SeriesEntryViewModel) and the repositories the widget handlers call.
     /// </summary>
     public class EntryTests
@@ -44,13 +44,13 @@ namespace Tests.App
                 entry.E_cid = c.Id;
                 entry.Pupil_id = 7;
                 entry.Date = DateTime.Now;
-                var editor = new EntryEditor2(db.Hub, c.Id, subject, kind, 7);
+                var editor = new PupilEntryEditor(db.Hub, c.Id, subject, kind, 7);
                 editor.LoadEntry(entry, false);
                 editor.Title = "vergessen";
                 editor.CreateReminder = true;
                 editor.ReminderTargetDate = DateTime.Today.AddDays(2);
                 // An attachment made by the dialog's AttachmentControl (CreateUserAttachmentFunc).
-                editor.Attachments.Add(new UserAttachment { Id = -1, AttachmentType = Quality.Value2, Name = "brief.pdf", Date = DateTime.Now });
+                editor.Attachments.Add(new UserAttachment { Id = -1, AttachmentType = AttachmentOwnerType.PupilEntry, Name = "brief.pdf", Date = DateTime.Now });
                 editor.SaveEntry(entry, true);
                 db.Hub.EntryController.Add(entry);
                 editor.SyncAttachments(entry, true);
@@ -109,7 +109,7 @@ namespace Tests.App
                 // As PupilEntryDialog.AddEntry: the dialog's attachment control adds the file picked in
                 // Mono's file dialog (a timer opens the folder, then the file), then OK saves.
                 PupilEntry entry = db.Hub.CreateEntity<PupilEntry>();
-                var editor = new EntryEditor2(db.Hub, c.Id, null, null, row._id);
+                var editor = new PupilEntryEditor(db.Hub, c.Id, null, null, row._id);
                 entry.Subject_id = editor.Subjects.First().Id;
                 entry.Type = editor.PupilentryTypes.First().Id;
                 entry.E_cid = c.Id;
@@ -141,7 +141,7 @@ namespace Tests.App
                 System.IO.Directory.Delete(folder, true);
 
                 // As PupilEntryDialog.EditEntry: the reopened entry loads its attachments.
-                var reopened = new EntryEditor2(db.Hub, c.Id, null, null, row._id);
+                var reopened = new PupilEntryEditor(db.Hub, c.Id, null, null, row._id);
                 reopened.LoadEntry(db.Hub.EntryController.GetEntries(c.Id, row._id).Single(), true);
                 Assert.Equal(file, reopened.Attachments.Single().Name);
             }
@@ -169,7 +169,7 @@ namespace Tests.App
                 PupilEntry entry = db.Hub.CreateEntity<PupilEntry>();
                 entry.E_cid = a.Id;
                 entry.Date = DateTime.Today;
-                entry.Type = db.Hub.CategoryController.GetByKind(ThemeKind.Value3).First().Id;
+                entry.Type = db.Hub.CategoryController.GetByKind(CategoryKind.ClassEntry).First().Id;
                 var editor = new EntryEditor(db.Hub);
                 editor.Load(entry, false);
                 editor.Title = "Wandertag";
@@ -323,14 +323,14 @@ namespace Tests.App
             {
                 db.Hub.CategoryController.Save(new Entities.Category { Id = -1, Name = "Hausaufgabe", Type = 2 });
                 // As EditCategoryOverallWeights.ShowEditor (the pupil-entry kinds command).
-                var kinds = new System.ComponentModel.BindingList<Entities.Category>(db.Hub.CategoryController.GetCategoriesByType(ThemeKind.Value2).ToList());
-                using (var form = new global::App.Grades.EntryKindsForm(db.Hub, "kinds", kinds, ThemeKind.Value2))
+                var kinds = new System.ComponentModel.BindingList<Entities.Category>(db.Hub.CategoryController.GetCategoriesByType(CategoryKind.PupilEntry).ToList());
+                using (var form = new global::App.Grades.EntryKindsForm(db.Hub, "kinds", kinds, CategoryKind.PupilEntry))
                 {
                     form.Show();
                     kinds[0].Name = "Hausaufgabe vergessen";
                     form.Close();
                 }
-                Assert.Equal("Hausaufgabe vergessen", db.Hub.CategoryController.GetCategoriesByType(ThemeKind.Value2).Single(c => c.Id == kinds[0].Id).Name);
+                Assert.Equal("Hausaufgabe vergessen", db.Hub.CategoryController.GetCategoriesByType(CategoryKind.PupilEntry).Single(c => c.Id == kinds[0].Id).Name);
             }
         }
     }

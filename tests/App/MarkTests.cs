@@ -13,21 +13,21 @@ using Category = Entities.Category;
 namespace Tests.App
 {
     /// <summary>
-    /// Marks and grades (issue 10), driven below MarkEditForm and the overview controls: the
+    /// Marks and grades, driven below MarkEditForm and the overview controls: the
     /// dialog's view model (MarkEditViewModel.AssignTo) and the MarkRepository it saves through,
     /// the mark scheme mapper, and the weighted average the overviews show (MarkCalculator over
     /// the context's cached mark tree).
     /// </summary>
     public class MarkTests
     {
-        private static (SchoolClass, SubjectInfo, Pupil2) classWithSubject(AppDatabase db)
+        private static (SchoolClass, SubjectInfo, Pupil) classWithSubject(AppDatabase db)
         {
             var c = new SchoolClass { Id = -1, Name = "5a", MarkschemaId = 1, BackgroundColor = Color.White };
             db.Hub.ClassController.Save(c);
             var s = new SubjectInfo { Id = -1, Subject = "Mathe", Schoolclass = c.Id };
             db.Hub.SubjectController.Save(s);
             db.Context.SelectedClass = c;
-            return (c, s, new Pupil2 { Id = 7, FirstName = "Ann", LastName = "Berg", ClassId = c.Id });
+            return (c, s, new Pupil { Id = 7, FirstName = "Ann", LastName = "Berg", ClassId = c.Id });
         }
 
         private static Category mainCategory(AppDatabase db, string name)
@@ -97,7 +97,7 @@ namespace Tests.App
                 const int schema = 100;
                 foreach (var (name, value) in new[] { ("A", 1f), ("B", 2f), ("C", 3f) })
                 {
-                    db.Hub.MarkschemaController.Save(new MarkEntry2(schema, name, value, "") { Id = -1 });
+                    db.Hub.MarkschemaController.Save(new MarkSchemaGrade(schema, name, value, "") { Id = -1 });
                 }
                 MarkSchemaMapper mapper = db.Hub.MarkschemaController;
                 Assert.Equal("B", mapper.GetMarkLetter(schema, 2.0));
@@ -205,7 +205,7 @@ namespace Tests.App
                 // PupilController.Save runs a hidden SQL string first: the row goes in as ClassPupilTests puts it.
                 var row = new global::App.Pupils.PupilMapping { lastname = "Kurz", firstname = "Ben", birthday = "01.02.2012", _class = c.Id };
                 db.Context.DatabaseResult.OpenedConnection.Insert(row);
-                Pupil2 ben = db.Hub.PupilController.GetPupil(row._id);
+                Pupil ben = db.Hub.PupilController.GetPupil(row._id);
                 db.Hub.PupilSchoolclassController.Save(new PupilClassLink { Id = -1, ClassId = c.Id, PupilId = ben.Id });
                 Category oral = mainCategory(db, "oral");
                 MarkEntry mark(string name, float value, float weight)
@@ -266,12 +266,12 @@ namespace Tests.App
                 EditCategoryGroupWeights.ShowEditor(db.Hub, null);
                 Assert.Equal("Neue Kategorie", shownName);
                 Category made = db.Hub.CategoryController.GetTopCategories(0).Single(k => k.Name == "Neue Kategorie");
-                Assert.Contains(new CategoryViewModel2(db.Hub).MainCategories, k => k.Id == made.Id);
+                Assert.Contains(new MarkCategoriesViewModel(db.Hub).MainCategories, k => k.Id == made.Id);
 
                 // The category dialog ("Kategorien..."): a name typed into a new row, confirmed.
-                var dialogModel = Selriro.UserInterface.ControllerDialogModel.CreateFor(db.Hub, (int)ThemeKind.Value1);
+                var dialogModel = Selriro.UserInterface.ControllerDialogModel.CreateFor(db.Hub, (int)CategoryKind.Mark);
                 dialogModel.Items.Add(new Selriro.UserInterface.ControllerDialogModel.CategoryItem { Name = "Referat" });
-                dialogModel.SaveTo(db.Hub, (int)ThemeKind.Value1);
+                dialogModel.SaveTo(db.Hub, (int)CategoryKind.Mark);
 
                 foreach (string name in new[] { "Neue Kategorie", "Referat" })
                 {

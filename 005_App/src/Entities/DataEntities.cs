@@ -84,7 +84,7 @@ namespace Entities
         public string Pn_ph3 { get; set; }
         public DateTime Pn_lc { get; set; }
         public int Pn_ri { get; set; }
-        public Compression EncryptionMode { get; set; }
+        public EncryptionKind EncryptionMode { get; set; }
 
         /// <summary>True while no name, address or phone field holds text.</summary>
         public bool IsClean()
@@ -153,14 +153,14 @@ namespace Entities
     }
 
     /// <summary>One grade of a mark scheme: its text, numeric value and description.</summary>
-    [EntityTable(Type = typeof(P))]
-    public class MarkEntry2 : EditableRecord<MarkEntry2>, IIdentified
+    [EntityTable(Type = typeof(MarkSchemaGradeRow))]
+    public class MarkSchemaGrade : EditableRecord<MarkSchemaGrade>, IIdentified
     {
-        public MarkEntry2()
+        public MarkSchemaGrade()
         {
         }
 
-        public MarkEntry2(int schema, string name, float value, string description)
+        public MarkSchemaGrade(int schema, string name, float value, string description)
         {
             Id = -1;
             Markschema = schema;

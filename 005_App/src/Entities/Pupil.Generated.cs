@@ -11,9 +11,9 @@ namespace Entities
     using Selriro.Core;
 
     [EntityTable(Type = typeof(PupilMapping))]
-    public class Pupil2 : EditableBase, IIdentified, ISeriesSource<Pupil2>, IExporter, IValueProvider, IProducer<Pupil2> {
+    public class Pupil : EditableBase, IIdentified, ISeriesSource<Pupil>, IExporter, IValueProvider, IProducer<Pupil> {
 
-        public void Export(Pupil2 target, CloneOptions context = default) {
+        public void Export(Pupil target, CloneOptions context = default) {
             if (target != null) {
                 target._languageSeriesId = _languageSeriesId;
                 target._p_cstmid = _p_cstmid;
@@ -66,11 +66,11 @@ namespace Entities
                 target.visibility = visibility;
             }
         }
-        public Pupil2 GetValue() {
-            return new Pupil2();
+        public Pupil GetValue() {
+            return new Pupil();
         }
         void IExporter.Export(object target, CloneOptions context) {
-            this.Export(target as Pupil2, context);
+            this.Export(target as Pupil, context);
         }
         object IValueProvider.GetValue() {
             return this.GetValue();
@@ -246,7 +246,7 @@ namespace Entities
                 this.OnPropertyChanged(StringTable.Data_CustomTextId());
             }
         }
-        public Compression EncryptionMode {
+        public EncryptionKind EncryptionMode {
             get {
                 return encryptionMode;
             }
@@ -528,7 +528,7 @@ namespace Entities
                 this.OnPropertyChanged(StringTable.GetString159());
             }
         }
-        public Position Visibility {
+        public PupilVisibility Visibility {
             get {
                 return visibility;
             }
@@ -807,7 +807,7 @@ namespace Entities
         int _pupil_role;
         int activeNoteScheme;
         AppSession databaseResult;
-        Compression encryptionMode;
+        EncryptionKind encryptionMode;
         int id;
         float p_h;
         float p_w;
@@ -815,7 +815,7 @@ namespace Entities
         int sortindex;
         int status;
         float value;
-        Position visibility;
+        PupilVisibility visibility;
         int saved_languageSeriesId;
         int savedActiveNoteScheme;
         int savedBackColor;
@@ -831,7 +831,7 @@ namespace Entities
         int savedCustomId;
         string savedCustomTextId;
         AppSession savedDatabaseResult;
-        Compression savedEncryptionMode;
+        EncryptionKind savedEncryptionMode;
         string savedFirstName;
         int savedGender;
         int savedId;
@@ -853,7 +853,7 @@ namespace Entities
         int savedTextColor;
         string savedTraining;
         float savedValue;
-        Position savedVisibility;
+        PupilVisibility savedVisibility;
         int _languageSeriesId = -1;
         int _p_cstmid = -1;
         string _p_cstmn = string.Empty;

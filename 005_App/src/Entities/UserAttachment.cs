@@ -11,23 +11,23 @@ namespace Entities
     [EntityTableAttribute(Type = typeof(UserAttachmentRow))]
     public class UserAttachment : EditableBase, IIdentified, ISeriesSource<UserAttachment>, IExporter, IValueProvider, IProducer<UserAttachment>
     {
-        private Compression encryptionMode;
+        private EncryptionKind encryptionMode;
         private int id;
-        private Compression savedEncryptionMode;
+        private EncryptionKind savedEncryptionMode;
         private int savedId;
         private int savedUat_a;
         private string savedUat_afn;
         private DateTime savedUat_d;
         private int savedUat_id;
         private DateTime savedUat_lc;
-        private Orientation2 savedUat_lt;
+        private AttachmentLookupType savedUat_lt;
         private string savedUat_n;
         private string savedUat_r;
-        private Quality savedUat_t;
+        private AttachmentOwnerType savedUat_t;
         private int uat_a;
-        private Quality uat_t;
+        private AttachmentOwnerType uat_t;
 
-        public Compression EncryptionMode
+        public EncryptionKind EncryptionMode
         {
             get
             {
@@ -99,7 +99,7 @@ namespace Entities
                 return uat_lc;
             }
         }
-        public Orientation2 LookupType
+        public AttachmentLookupType LookupType
         {
             set
             {
@@ -135,7 +135,7 @@ namespace Entities
                 return uat_r;
             }
         }
-        public Quality AttachmentType
+        public AttachmentOwnerType AttachmentType
         {
             set
             {
@@ -294,7 +294,7 @@ namespace Entities
         private System.DateTime uat_d = DateTime.MinValue;
         private int uat_id = -1;
         private System.DateTime uat_lc = DateTime.MinValue;
-        private Orientation2 uat_lt = Orientation2.ValueMinus1;
+        private AttachmentLookupType uat_lt = AttachmentLookupType.ValueMinus1;
         private string uat_n = string.Empty;
         private string uat_r = string.Empty;
     }

@@ -49,7 +49,7 @@ namespace SeatingPlans {
         /// Backing field for ControlOrientation; only the property setter keeps tileView's
         /// orientation and the event in step, so assign through the property.
         /// </summary>
-        private ReportKind controlOrientation;
+        private TileOrientation controlOrientation;
         /// <summary>
         /// Null until EditValue is first assigned; the command handlers read ControllerManager,
         /// SelectedClassId and Classentries from it.
@@ -59,7 +59,7 @@ namespace SeatingPlans {
         /// Backing field for ViewMode; writing it directly would not swap gridControl.MainView or
         /// the menu items.
         /// </summary>
-        private ExportFormat viewMode;
+        private ClassEntriesViewMode viewMode;
 
         public ClassEntriesWidget() {
             InitializeComponent();
@@ -104,11 +104,11 @@ namespace SeatingPlans {
         }
 
         /// <summary>
-        /// True only for ReportKind.Value0, the value the ControlOrientation setter maps to
+        /// True only for TileOrientation.Value0, the value the ControlOrientation setter maps to
         /// horizontal tiles; bound to the orientation button's checked state.
         /// </summary>
         public bool IsHorizontalButtonChecked {
-            get { return this.ControlOrientation == ReportKind.Value0 ? true : false; }
+            get { return this.ControlOrientation == TileOrientation.Value0 ? true : false; }
         }
 
         /// <summary>
@@ -134,17 +134,17 @@ namespace SeatingPlans {
         /// Saved with the layout; Value0 gives horizontal tiles and Value1 vertical tiles.
         /// </summary>
         [XtraSerializableProperty(), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public ReportKind ControlOrientation {
+        public TileOrientation ControlOrientation {
             get { return controlOrientation; }
             set {
                 controlOrientation = value;
                 // Any other value throws ArgumentOutOfRangeException, after the field has already
                 // been set.
                 switch (controlOrientation) {
-                    case ReportKind.Value0:
+                    case TileOrientation.Value0:
                         this.tileView.OptionsTiles.Orientation = System.Windows.Forms.Orientation.Horizontal;
                         break;
-                    case ReportKind.Value1:
+                    case TileOrientation.Value1:
                         this.tileView.OptionsTiles.Orientation = System.Windows.Forms.Orientation.Vertical;
                         break;
                     default:
@@ -197,9 +197,9 @@ namespace SeatingPlans {
             bool iscell = false;
             if (e.Button == MouseButtons.Right) {
 
-                // ExportFormat.Value1 is the mode whose setter makes gridView the main view, so
+                // ClassEntriesViewMode.Value1 is the mode whose setter makes gridView the main view, so
                 // the hit test has to use gridView in that mode.
-                if (this.ViewMode == ExportFormat.Value1) {
+                if (this.ViewMode == ClassEntriesViewMode.Value1) {
                     DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hitInfo = gridView.CalcHitInfo(e.Location);
                     iscell = hitInfo.InRow;
                 } else {
@@ -408,7 +408,7 @@ namespace SeatingPlans {
                
                 // A new report and ObjectDataSource are built on every click, wrapping the tree
                 // from createReportData.
-                ClassEntryMainReport2 report1 = new ClassEntryMainReport2();
+                ClassEntryMainReport report1 = new ClassEntryMainReport();
                 ObjectDataSource dataSource = new ObjectDataSource();
 
                 // The tree reflects editValue's entries at the moment of the click.
@@ -471,9 +471,9 @@ namespace SeatingPlans {
             }
 
             Dictionary<int, Category> _categoryMap = new Dictionary<int, Category>();
-            // Only categories of ThemeKind.Value3 are loaded, and an entry's Type is looked up
+            // Only categories of CategoryKind.ClassEntry are loaded, and an entry's Type is looked up
             // against these ids.
-            foreach (Category catW in this.EditValue.ControllerManager.CategoryController.GetAll(ThemeKind.Value3)) {
+            foreach (Category catW in this.EditValue.ControllerManager.CategoryController.GetAll(CategoryKind.ClassEntry)) {
                 _categoryMap.Add (catW.Id, catW );
             }
 
@@ -739,9 +739,9 @@ namespace SeatingPlans {
         /// </summary>
         void barButtonItemView_ItemClick(object sender, ItemClickEventArgs e) {
             if (e.Item.Name == barButtonItemViewTile.Name) {
-                ViewMode = ExportFormat.Value0;
+                ViewMode = ClassEntriesViewMode.Value0;
             } else if (e.Item.Name == barButtonItemViewGrid.Name) {
-                ViewMode = ExportFormat.Value1;
+                ViewMode = ClassEntriesViewMode.Value1;
             }
         }
 
@@ -750,9 +750,9 @@ namespace SeatingPlans {
         /// inside the two values its setter accepts.
         /// </summary>
         void barButtonItemOrientation_ItemClick(object sender, ItemClickEventArgs e) {
-            ControlOrientation = ControlOrientation == ReportKind.Value0 ?
-                                 ReportKind.Value1 :
-                                 ReportKind.Value0;
+            ControlOrientation = ControlOrientation == TileOrientation.Value0 ?
+                                 TileOrientation.Value1 :
+                                 TileOrientation.Value0;
         }
 
         /// <summary>
@@ -770,12 +770,12 @@ namespace SeatingPlans {
         /// field is set.
         /// </summary>
         [XtraSerializableProperty(), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public ExportFormat ViewMode {
+        public ClassEntriesViewMode ViewMode {
             get { return viewMode; }
             set {
                 viewMode = value;
                 switch (viewMode) {
-                    case ExportFormat.Value0:
+                    case ClassEntriesViewMode.Value0:
                         gridControl.MainView = tileView;
                         barButtonItemOrientation.Enabled = true;
                         barCheckItemAutoRowHeight.Enabled = false;
@@ -786,7 +786,7 @@ namespace SeatingPlans {
                         barButtonItemView.ImageOptions.SvgImage = barButtonItemViewTile.ImageOptions.SvgImage;
 
                         break;
-                    case ExportFormat.Value1:
+                    case ClassEntriesViewMode.Value1:
                         gridControl.MainView = gridView;
                         barButtonItemOrientation.Enabled = false;
                         barCheckItemAutoRowHeight.Enabled = true;

@@ -42,12 +42,12 @@ namespace SeatingPlans
         /// Backing field for ViewMode; only the setter changes it, together with the grid's
         /// MainView.
         /// </summary>
-        private Alignment viewMode;
+        private RemindersViewMode viewMode;
         /// <summary>
         /// Backing field for ControlOrientation; only the setter changes it, together with the tile
         /// orientation.
         /// </summary>
-        private ReportKind controlOrientation;
+        private TileOrientation controlOrientation;
         private System.ComponentModel.IContainer components;
 
         private DevExpress.XtraGrid.GridControl gridControl;
@@ -175,7 +175,7 @@ namespace SeatingPlans
         }
 
         [XtraSerializableProperty, DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public ReportKind ControlOrientation
+        public TileOrientation ControlOrientation
         {
             get { return controlOrientation; }
             set
@@ -185,10 +185,10 @@ namespace SeatingPlans
                 controlOrientation = value;
                 switch (controlOrientation)
                 {
-                    case ReportKind.Value0:
+                    case TileOrientation.Value0:
                         tileView.OptionsTiles.Orientation = Orientation.Horizontal;
                         break;
-                    case ReportKind.Value1:
+                    case TileOrientation.Value1:
                         tileView.OptionsTiles.Orientation = Orientation.Vertical;
                         break;
                     default:
@@ -202,7 +202,7 @@ namespace SeatingPlans
         /// <summary>
         /// True exactly when the orientation is Value0, which the setter maps to horizontal tiles.
         /// </summary>
-        public bool IsHorizontalButtonChecked => (ControlOrientation == ReportKind.Value0);
+        public bool IsHorizontalButtonChecked => (ControlOrientation == TileOrientation.Value0);
 
         [XtraSerializableProperty, DefaultValue(false)]
         public bool ShowToolbar
@@ -222,7 +222,7 @@ namespace SeatingPlans
             bool isDataRow = false;
             if (e.Button == MouseButtons.Right)
             {
-                if (ViewMode == Alignment.Value0)
+                if (ViewMode == RemindersViewMode.Value0)
                 {
                     isDataRow = tileView.CalcHitInfo(e.Location).InItem;
                 }
@@ -351,24 +351,24 @@ namespace SeatingPlans
             // other item changes nothing.
             if (e.Item.Name == nameof(barButtonItemViewTile))
             {
-                ViewMode = Alignment.Value0;
+                ViewMode = RemindersViewMode.Value0;
                 return;
             }
 
             if (e.Item.Name == nameof(barButtonItemViewGrid))
-                ViewMode = Alignment.Value1;
+                ViewMode = RemindersViewMode.Value1;
         }
 
         private void barButtonItemOrientation_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Toggles between the two values only. Any other current value becomes Value0.
-            ControlOrientation = (ControlOrientation == ReportKind.Value0
-                ? ReportKind.Value1
-                : ReportKind.Value0);
+            ControlOrientation = (ControlOrientation == TileOrientation.Value0
+                ? TileOrientation.Value1
+                : TileOrientation.Value0);
         }
 
         [XtraSerializableProperty, DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Alignment ViewMode
+        public RemindersViewMode ViewMode
         {
             get { return viewMode; }
             set
@@ -378,7 +378,7 @@ namespace SeatingPlans
                 {
                     // Tile mode enables the orientation button; grid mode disables it, because
                     // orientation applies only to tiles.
-                    case Alignment.Value0:
+                    case RemindersViewMode.Value0:
                         gridControl.MainView = tileView;
                         barButtonItemOrientation.Enabled = true;
                         // Copying the chosen item's caption and icon onto the drop-down button
@@ -386,7 +386,7 @@ namespace SeatingPlans
                         barButtonItemView.Caption = barButtonItemViewTile.Caption;
                         barButtonItemView.ImageOptions.SvgImage = barButtonItemViewTile.ImageOptions.SvgImage;
                         break;
-                    case Alignment.Value1:
+                    case RemindersViewMode.Value1:
                         gridControl.MainView = gridView;
                         barButtonItemOrientation.Enabled = false;
                         barButtonItemView.Caption = barButtonItemViewGrid.Caption;

@@ -18,12 +18,12 @@ namespace SeatingPlans
 {
   public partial class SeatingPlanControl : DevExpress.XtraEditors.XtraUserControl
   {
-    private void mainDataSource_SelectedPupilNameTypeChanged(object sender, Layer e)
+    private void mainDataSource_SelectedPupilNameTypeChanged(object sender, PupilNameType e)
     {
-      Layer pupilTextMode = editValue.ControllerManager.PreferenceController.GetValue(1, Layer.Value3);
-      if (pupilTextMode == Layer.Value5 || pupilTextMode == Layer.Value4)
+      PupilNameType pupilTextMode = editValue.ControllerManager.PreferenceController.GetValue(1, PupilNameType.Value3);
+      if (pupilTextMode == PupilNameType.Value5 || pupilTextMode == PupilNameType.Value4)
         m_PupilFont = new Font(StringTable.GetString53(), 20f, FontStyle.Regular);
-      else if (pupilTextMode == Layer.Value2 || pupilTextMode == Layer.Value1)
+      else if (pupilTextMode == PupilNameType.Value2 || pupilTextMode == PupilNameType.Value1)
         m_PupilFont = new Font(StringTable.GetString53(), 18f, FontStyle.Regular);
       else
         m_PupilFont = new Font(StringTable.GetString53(), 14f, FontStyle.Regular);
@@ -74,14 +74,14 @@ namespace SeatingPlans
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     [Browsable(false)]
     [Bindable(true)]
-    public Pupil2 SelectedPupil
+    public Pupil SelectedPupil
     {
       get => selectedPupil;
       set
       {
         if (value == null)
           return;
-        foreach (Pupil2 pupil in editValue.SelectedClassPupils)
+        foreach (Pupil pupil in editValue.SelectedClassPupils)
         {
           if (pupil.Id == value.Id)
           {
@@ -245,7 +245,7 @@ namespace SeatingPlans
       Seatplate plate = tag.Plate;
       if (e.Button == MouseButtons.Right)
       {
-        if (tag.Kind == Priority.Value0)
+        if (tag.Kind == DiagramItemKind.Value0)
         {
           if (EditValue.SelectedMainMode == EditorModel.MainMode.OnetimeEntry)
           {
@@ -270,7 +270,7 @@ namespace SeatingPlans
         updateSelection();
         onSelectedPupilChanged();
       }
-      if (tag.Kind == Priority.Value2 || tag.Kind == Priority.Value1)
+      if (tag.Kind == DiagramItemKind.Value2 || tag.Kind == DiagramItemKind.Value1)
       {
         editOnetimeEntry(tag, plate);
       }
@@ -293,7 +293,7 @@ namespace SeatingPlans
         }
         if (EditValue.SelectedMainMode != EditorModel.MainMode.Mark)
           return;
-        if (tag.Kind == Priority.Value4)
+        if (tag.Kind == DiagramItemKind.Value4)
           editMark(tag, plate);
         else
           createMark(plate);
@@ -537,10 +537,10 @@ namespace SeatingPlans
         diagram.ScrollToPoint(new PointFloat((float) m_SelectedSeatingplan.OffsetX, (float) m_SelectedSeatingplan.OffsetY), new HorzAlignment?(HorzAlignment.Near), new VertAlignment?(VertAlignment.Top));
       }
       PupilCollection selectedClassPupils = editValue.SelectedClassPupils;
-      m_PupilDict = new Dictionary<int, Pupil2>();
+      m_PupilDict = new Dictionary<int, Pupil>();
       if (selectedClassPupils != null)
       {
-        foreach (Pupil2 pupil in selectedClassPupils)
+        foreach (Pupil pupil in selectedClassPupils)
           m_PupilDict.Add(pupil.Id, pupil);
       }
       m_SitzplanEntries = editValue.SelectedPlanSeats;

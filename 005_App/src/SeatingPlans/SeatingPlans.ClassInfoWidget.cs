@@ -103,7 +103,7 @@ namespace SeatingPlans
         /// True exactly when the tiles flow horizontally, which matches the Value0 case of
         /// ControlOrientation.
         /// </summary>
-        public bool IsHorizontalButtonChecked => ControlOrientation == SortOrder.Value0;
+        public bool IsHorizontalButtonChecked => ControlOrientation == ClassInfoTileOrientation.Value0;
 
         #endregion
 
@@ -152,7 +152,7 @@ namespace SeatingPlans
 
         [XtraSerializableProperty,
          DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public SortOrder ControlOrientation
+        public ClassInfoTileOrientation ControlOrientation
         {
             get => controlOrientation;
             set
@@ -162,10 +162,10 @@ namespace SeatingPlans
                 // throws, but only after the field has already been assigned.
                 switch (controlOrientation)
                 {
-                    case SortOrder.Value0:
+                    case ClassInfoTileOrientation.Value0:
                         tileView1.OptionsTiles.Orientation = Orientation.Horizontal;
                         break;
-                    case SortOrder.Value1:
+                    case ClassInfoTileOrientation.Value1:
                         tileView1.OptionsTiles.Orientation = Orientation.Vertical;
                         break;
                     default:
@@ -409,7 +409,7 @@ namespace SeatingPlans
         {
             // Flips between the two orientations; the setter updates the tile layout and raises
             // ControlOrientationChanged.
-            ControlOrientation = ControlOrientation == SortOrder.Value0 ? SortOrder.Value1 : SortOrder.Value0;
+            ControlOrientation = ControlOrientation == ClassInfoTileOrientation.Value0 ? ClassInfoTileOrientation.Value1 : ClassInfoTileOrientation.Value0;
         }
 
         /// <summary>
@@ -532,7 +532,7 @@ namespace SeatingPlans
         /// while only the SelectedClass setter writes this field.
         /// </summary>
         private SchoolClass m_SelectedClass = null;
-        private SortOrder controlOrientation;
+        private ClassInfoTileOrientation controlOrientation;
 
         #endregion
 
@@ -920,7 +920,7 @@ namespace SeatingPlans
             barButtonItemPrint.Caption = "Liste drucken";
             barButtonItemPrint.Id = 17;
             barButtonItemPrint.ImageOptions.AllowGlyphSkinning = DefaultBoolean.True;
-            barButtonItemPrint.ImageOptions.SvgImage = ImageResources2.print;
+            barButtonItemPrint.ImageOptions.SvgImage = SvgImageResources.print;
             barButtonItemPrint.Name = "barButtonItemPrint";
             barButtonItemPrint.ItemClick += barButtonItemPrint_ItemClick;
             // 
@@ -930,7 +930,7 @@ namespace SeatingPlans
             barButtonItemAdd.Hint = "Klasse hinzufügen";
             barButtonItemAdd.Id = 13;
             barButtonItemAdd.ImageOptions.AllowGlyphSkinning = DefaultBoolean.True;
-            barButtonItemAdd.ImageOptions.SvgImage = ImageResources2.misc_add;
+            barButtonItemAdd.ImageOptions.SvgImage = SvgImageResources.misc_add;
             barButtonItemAdd.Name = "barButtonItemAdd";
             barButtonItemAdd.ItemClick += barButtonItemAdd_ItemClick;
             // 
@@ -941,7 +941,7 @@ namespace SeatingPlans
             barButtonItemOrientation.Caption = "Überschrift ein-/ausblenden";
             barButtonItemOrientation.Id = 10;
             barButtonItemOrientation.ImageOptions.AllowGlyphSkinning = DefaultBoolean.True;
-            barButtonItemOrientation.ImageOptions.SvgImage = ImageResources2.richeditpageorientation;
+            barButtonItemOrientation.ImageOptions.SvgImage = SvgImageResources.richeditpageorientation;
             barButtonItemOrientation.Name = "barButtonItemOrientation";
             barButtonItemOrientation.ItemClick += barButtonItemOrientation_ItemClick;
             // 
@@ -963,7 +963,7 @@ namespace SeatingPlans
             barButtonItemView.Caption = "Ansicht";
             barButtonItemView.Id = 18;
             barButtonItemView.ImageOptions.AllowGlyphSkinning = DefaultBoolean.True;
-            barButtonItemView.ImageOptions.SvgImage = ImageResources2.misc_view_tile;
+            barButtonItemView.ImageOptions.SvgImage = SvgImageResources.misc_view_tile;
             barButtonItemView.Name = "barButtonItemView";
             barButtonItemView.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionInMenu;
             barButtonItemView.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
@@ -973,7 +973,7 @@ namespace SeatingPlans
             barButtonItemEdit.Caption = "Klasse bearbeiten";
             barButtonItemEdit.Id = 20;
             barButtonItemEdit.ImageOptions.AllowGlyphSkinning = DefaultBoolean.True;
-            barButtonItemEdit.ImageOptions.SvgImage = ImageResources2.misc_edit;
+            barButtonItemEdit.ImageOptions.SvgImage = SvgImageResources.misc_edit;
             barButtonItemEdit.Name = "barButtonItemEdit";
             barButtonItemEdit.ItemClick += barButtonItemEdit_ItemClick;
             // 
@@ -982,7 +982,7 @@ namespace SeatingPlans
             barButtonItemDelete.Caption = "Klasse löschen";
             barButtonItemDelete.Id = 19;
             barButtonItemDelete.ImageOptions.AllowGlyphSkinning = DefaultBoolean.True;
-            barButtonItemDelete.ImageOptions.SvgImage = ImageResources2.misc_delete;
+            barButtonItemDelete.ImageOptions.SvgImage = SvgImageResources.misc_delete;
             barButtonItemDelete.Name = "barButtonItemDelete";
             barButtonItemDelete.ItemClick += barButtonItemDelete_ItemClick;
             // 
@@ -1027,7 +1027,7 @@ namespace SeatingPlans
             barButtonItemViewGrid.Hint = "Gitter";
             barButtonItemViewGrid.Id = 14;
             barButtonItemViewGrid.ImageOptions.AllowGlyphSkinning = DefaultBoolean.True;
-            barButtonItemViewGrid.ImageOptions.SvgImage = ImageResources2.misc_view_grid;
+            barButtonItemViewGrid.ImageOptions.SvgImage = SvgImageResources.misc_view_grid;
             barButtonItemViewGrid.Name = "barButtonItemViewGrid";
             // 
             // barButtonItemViewTile
@@ -1038,7 +1038,7 @@ namespace SeatingPlans
             barButtonItemViewTile.GroupIndex = 1;
             barButtonItemViewTile.Id = 15;
             barButtonItemViewTile.ImageOptions.AllowGlyphSkinning = DefaultBoolean.True;
-            barButtonItemViewTile.ImageOptions.SvgImage = ImageResources2.misc_view_tile;
+            barButtonItemViewTile.ImageOptions.SvgImage = SvgImageResources.misc_view_tile;
             barButtonItemViewTile.Name = "barButtonItemViewTile";
             // 
             // popupMenuTileview

@@ -47,8 +47,8 @@ namespace SeatingPlans
         /// as already built.
         /// </summary>
         BindingSource bindingSource;
-        Rounding viewMode;
-        ReportKind controlOrientation;
+        SeriesViewMode viewMode;
+        TileOrientation controlOrientation;
         /// <summary>
         /// Per-instance key for this control's Events list, keeping ControlOrientationChanged
         /// handlers apart from any other event stored there.
@@ -108,9 +108,9 @@ namespace SeatingPlans
 
         public bool IsHorizontalButtonChecked
         {
-            // True only for ReportKind.Value0, which the ControlOrientation setter maps to
+            // True only for TileOrientation.Value0, which the ControlOrientation setter maps to
             // horizontal tiles.
-            get { return (ControlOrientation == ReportKind.Value0); }
+            get { return (ControlOrientation == TileOrientation.Value0); }
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace SeatingPlans
         /// raised on every successful set, even when the value is unchanged.
         /// </summary>
         [XtraSerializableProperty(), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public ReportKind ControlOrientation
+        public TileOrientation ControlOrientation
         {
             get { return controlOrientation; }
             set
@@ -148,10 +148,10 @@ namespace SeatingPlans
                 controlOrientation = value;
 
                 switch(controlOrientation) {
-                    case ReportKind.Value0:
+                    case TileOrientation.Value0:
                         tileView.OptionsTiles.Orientation = Orientation.Horizontal;
                         break;
-                    case ReportKind.Value1:
+                    case TileOrientation.Value1:
                         tileView.OptionsTiles.Orientation = Orientation.Vertical;
                         break;
                     default:
@@ -199,7 +199,7 @@ namespace SeatingPlans
         {
             bool inRow = false;
             if(e.Button == MouseButtons.Right) {
-                if(ViewMode == Rounding.Value1) {
+                if(ViewMode == SeriesViewMode.Value1) {
                     // グリッドビュー上の右クリック処理
                     inRow = gridView.CalcHitInfo(e.Location).InRow;
                 }
@@ -389,15 +389,15 @@ namespace SeatingPlans
             // Compares the clicked item's name with the tile and grid menu items; any other name
             // leaves ViewMode unchanged.
             if(e.Item.Name == StringTable.GetString871())
-                ViewMode = Rounding.Value0;
+                ViewMode = SeriesViewMode.Value0;
             else if(e.Item.Name == StringTable.GetString872())
-                ViewMode = Rounding.Value1;
+                ViewMode = SeriesViewMode.Value1;
         }
 
         private void barButtonItemOrientation_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Goes through the setter, so the tiles re-orient and the change event fires.
-            ControlOrientation = (ControlOrientation == ReportKind.Value0) ? ReportKind.Value1 : ReportKind.Value0;
+            ControlOrientation = (ControlOrientation == TileOrientation.Value0) ? TileOrientation.Value1 : TileOrientation.Value0;
         }
 
         #endregion
@@ -410,20 +410,20 @@ namespace SeatingPlans
         /// tileView. Any other value throws.
         /// </summary>
         [XtraSerializableProperty(), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Rounding ViewMode
+        public SeriesViewMode ViewMode
         {
             get { return viewMode; }
             set
             {
                 viewMode = value;
                 switch(viewMode) {
-                    case Rounding.Value0:
+                    case SeriesViewMode.Value0:
                         gridControl.MainView = tileView;
                         barButtonItemOrientation.Enabled = true;
                         barButtonItemView.Caption = barButtonItemViewTile.Caption;
                         barButtonItemView.ImageOptions.SvgImage = barButtonItemViewTile.ImageOptions.SvgImage;
                         break;
-                    case Rounding.Value1:
+                    case SeriesViewMode.Value1:
                         gridControl.MainView = gridView;
                         barButtonItemOrientation.Enabled = false;
                         barButtonItemView.Caption = barButtonItemViewGrid.Caption;

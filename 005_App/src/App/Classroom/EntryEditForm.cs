@@ -92,7 +92,7 @@ namespace App.Classroom
       entry.E_cid = categoryId;
       entry.Date = DateTime.Today;
       entry.EndDate = DateTime.Today.AddDays(7.0);
-      IEnumerable<Category> categories = hub.CategoryController.GetByKind(ThemeKind.Value3);
+      IEnumerable<Category> categories = hub.CategoryController.GetByKind(CategoryKind.ClassEntry);
       entry.Type = categories.First<Category>().Id;
       EntryEditor editor = new EntryEditor(hub);
       editor.Load(entry, false);
@@ -125,7 +125,7 @@ namespace App.Classroom
       {
         Id = -1,
         Access = dataSource.EntryId,
-        AttachmentType = Quality.Value1,
+        AttachmentType = AttachmentOwnerType.ClassEntry,
         Date = DateTime.Now
       }));
       int num = 0;
@@ -743,7 +743,7 @@ namespace App.Classroom
       this.layoutControlItemHeader.AppearanceItemCaption.FontStyleDelta = FontStyle.Bold;
       this.layoutControlItemHeader.AppearanceItemCaption.Options.UseFont = true;
       this.layoutControlItemHeader.Control = (Control) this.labelControl1;
-      this.layoutControlItemHeader.ImageOptions.SvgImage = ImageResources2.main_classentry;
+      this.layoutControlItemHeader.ImageOptions.SvgImage = SvgImageResources.main_classentry;
       this.layoutControlItemHeader.Location = new Point(0, 0);
       this.layoutControlItemHeader.MaxSize = new Size(0, 67);
       this.layoutControlItemHeader.MinSize = new Size(253, 67);

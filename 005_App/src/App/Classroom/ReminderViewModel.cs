@@ -37,13 +37,13 @@ namespace App.Classroom
             {
                 // Klassenerinnerung
                 reminderCaption = controllerManager.ClassController.A(reminder.Class_id)?.Name;
-                SvgBitmap svgBitmap = SvgBitmap.Create(ImageResources2.main_reminder);
+                SvgBitmap svgBitmap = SvgBitmap.Create(SvgImageResources.main_reminder);
                 reminderImage = svgBitmap.Render(null, 2d, DefaultBoolean.Default, DefaultBoolean.Default);
             }
             else
             {
                 // Schülererinnerung
-                Pupil2 pupil = controllerManager.PupilController.A(reminder.Pupil_id);
+                Pupil pupil = controllerManager.PupilController.A(reminder.Pupil_id);
                 reminderCaption = controllerManager.PreferenceController.A(pupil?.FirstName, pupil?.LastName);
                 reminderImage = null;
 

@@ -21,7 +21,7 @@ namespace App.Grades
     public class MarkEditViewModel : INotifyPropertyChanged
     {
         private readonly AppContext context;
-        private readonly Pupil2 pupil;
+        private readonly Pupil pupil;
         private string markname;
         private double markValue;
         private double weight;
@@ -32,7 +32,7 @@ namespace App.Grades
         private MarkCategory selectedMarkCategoryViewModel;
         private bool isMarkSelected;
 
-        public MarkEditViewModel(AppContext context, MarkEntry mark, Pupil2 pupil, SubjectInfo subject)
+        public MarkEditViewModel(AppContext context, MarkEntry mark, Pupil pupil, SubjectInfo subject)
         {
             this.context = context;
             this.pupil = pupil;
@@ -51,14 +51,14 @@ namespace App.Grades
                 ?? MarkCategoryItemList.FirstOrDefault(c => c.Subcategory == null && c.Maincategory.CategoryId == mark.Kind)
                 ?? MarkCategoryItemList.FirstOrDefault()
                 ?? new MarkCategory(null, null);
-            Markschema = context.SelectedClassMarkSchema ?? new List<MarkEntry2>();
+            Markschema = context.SelectedClassMarkSchema ?? new List<MarkSchemaGrade>();
             isMarkSelected = !string.IsNullOrEmpty(markname);
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>The marks of the class's scheme, offered as buttons.</summary>
-        public List<MarkEntry2> Markschema { get; }
+        public List<MarkSchemaGrade> Markschema { get; }
 
         public CategoryBindingList SubjectList { get; }
 

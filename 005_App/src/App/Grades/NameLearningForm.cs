@@ -33,7 +33,7 @@ namespace App.Grades {
         public static void ShowForClass(int classId, AppContext context, IWin32Window owner) {
             PupilCollection pupils = new PupilCollection(context.ControllerManager.PupilController.GetPupilsOfClass(classId).ToList(), context.ControllerManager.PictureController, context.ControllerManager.PreferenceController);
             SchoolClass schoolClass = context.ControllerManager.ClassController.GetClass(classId);
-            pupils.PupilSortOrder = (ErrorCode)schoolClass.Sorting;
+            pupils.PupilSortOrder = (PupilSortOrder)schoolClass.Sorting;
             using (NameLearningForm form = new NameLearningForm(pupils, context)) {
                 form.ShowDialog(owner);
             }
@@ -43,12 +43,12 @@ namespace App.Grades {
 
         private List<SeatPlate> m_Seatplates;
 
-        private Dictionary<Pupil2, DiagramShape> pupilBasePlates;
+        private Dictionary<Pupil, DiagramShape> pupilBasePlates;
 
         private DiagramShape selectedBasePlate;
 
         private List<DiagramShape> matchedBasePlates;
-        private Dictionary<int, Pupil2> m_PupilDict;
+        private Dictionary<int, Pupil> m_PupilDict;
 
 
         private ClassPlacement m_SelectedSeatingplan;
@@ -63,7 +63,7 @@ namespace App.Grades {
         private PersonQuiz m_Game;
         private List<Person> m_Persons;
 
-        private Gender m_Level;
+        private NameLearningLevel m_Level;
         private bool m_MarkCorrectAndWrongPersons;
         private Person m_WrongSelectedPerson;
 
@@ -128,7 +128,7 @@ namespace App.Grades {
 
             m_Persons = new List<Person>();
             m_CancellationTokenSource = new CancellationTokenSource();
-            foreach (Pupil2 pupil in existingPupils) {
+            foreach (Pupil pupil in existingPupils) {
                 bool invalid = false;
                 Image image = datasource.ControllerManager.PictureController.LoadPicture(pupil.Image, pupil, out invalid);
                 m_Persons.Add(new Person(pupil.Id, pupil.FirstName, pupil.LastName, image, pupil.Gender.ToString()));
@@ -155,10 +155,10 @@ namespace App.Grades {
             m_Seatingplans = new SeatingplanList(m_Datasource.ControllerManager.SeatingplanController.GetSeatingplans(klassenId));
 
             fillSeatingplanCombo();
-            App.Records.Layer layer = m_Datasource.ControllerManager.PreferenceController.GetLayer(1, App.Records.Layer.Value3);
-            if (layer == App.Records.Layer.Value5 || layer == App.Records.Layer.Value4) {
+            App.Records.PupilNameType nameType = m_Datasource.ControllerManager.PreferenceController.GetPupilNameType(1, App.Records.PupilNameType.Value3);
+            if (nameType == App.Records.PupilNameType.Value5 || nameType == App.Records.PupilNameType.Value4) {
                 m_PupilFont = new Font(StringTable.GetString53(), 20, FontStyle.Regular);
-            } else if (layer == App.Records.Layer.Value2 || layer == App.Records.Layer.Value1) {
+            } else if (nameType == App.Records.PupilNameType.Value2 || nameType == App.Records.PupilNameType.Value1) {
                 m_PupilFont = new Font(StringTable.GetString53(), 18, FontStyle.Regular);
             } else {
                 m_PupilFont = new Font(StringTable.GetString53(), 14, FontStyle.Regular);
@@ -171,13 +171,13 @@ namespace App.Grades {
             diagramControl1.OptionsBehavior.ActiveTool = diagramControl1.OptionsBehavior.PointerTool;
 
             repositoryItemImageComboBox2.Items.AddRange(new ImageComboBoxItem[] {
-                new ImageComboBoxItem(StringTable.GetString2326(), Gender.Value0),
-                new ImageComboBoxItem(StringTable.GetString2327(), Gender.Value1),
-                new ImageComboBoxItem(StringTable.GetString2328(), Gender.Value2)
+                new ImageComboBoxItem(StringTable.GetString2326(), NameLearningLevel.Value0),
+                new ImageComboBoxItem(StringTable.GetString2327(), NameLearningLevel.Value1),
+                new ImageComboBoxItem(StringTable.GetString2328(), NameLearningLevel.Value2)
             });
 
             if (m_Seatingplans.Count > 0) {
-                repositoryItemImageComboBox2.Items.Add(new ImageComboBoxItem(StringTable.CachedString510(), Gender.Value3));
+                repositoryItemImageComboBox2.Items.Add(new ImageComboBoxItem(StringTable.CachedString510(), NameLearningLevel.Value3));
                 barEditItemSeatinplans.Visibility = BarItemVisibility.Always;
 
                 barEditItemSeatinplans.EditValue = m_Seatingplans[0];
@@ -185,7 +185,7 @@ namespace App.Grades {
             else {
                 barEditItemSeatinplans.Visibility = BarItemVisibility.Never;
             }
-            cboLevel.EditValue = Gender.Value0;
+            cboLevel.EditValue = NameLearningLevel.Value0;
         }
 
         private void fillSeatingplanCombo() {
@@ -202,14 +202,14 @@ namespace App.Grades {
             m_Persons = new List<Person>();
             m_MarkCorrectAndWrongPersons = false;
 
-            IList<Pupil2> tmpList = m_ExistingPupils.GetSelectedPupils();
-            m_Level = (Gender)cboLevel.EditValue;
+            IList<Pupil> tmpList = m_ExistingPupils.GetSelectedPupils();
+            m_Level = (NameLearningLevel)cboLevel.EditValue;
             if (tmpList.Count == 0) {
                 tmpList = m_ExistingPupils;
             }
             layoutControlItemDiagram.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            if (m_Level == Gender.Value3) {
-                var selectedPupils = new List<Pupil2>();
+            if (m_Level == NameLearningLevel.Value3) {
+                var selectedPupils = new List<Pupil>();
                 m_SelectedSeatingplan = (ClassPlacement)barEditItemSeatinplans.EditValue;
                 m_SitzplanEntries = new BindingList<StationRecord>(m_Datasource.ControllerManager.SeatingplanSeatController.GetSeats(m_SelectedSeatingplan.Id).ToList());
                 foreach (var pup in tmpList) {
@@ -221,31 +221,31 @@ namespace App.Grades {
             }
 
 
-            foreach (Pupil2 pupil in tmpList) {
+            foreach (Pupil pupil in tmpList) {
                 bool invalid = false;
                 Image image = m_Datasource.ControllerManager.PictureController.LoadPicture(pupil.Image, pupil, out invalid);
                 if (invalid) {
                     image = null;
                 }
-                if (!invalid | m_Level == Gender.Value3) {
+                if (!invalid | m_Level == NameLearningLevel.Value3) {
                     m_Persons.Add(new Person(pupil.Id, pupil.FirstName, pupil.LastName, image, pupil.Gender.ToString()));
                 }
             }
-            if (m_Level == Gender.Value0) {
+            if (m_Level == NameLearningLevel.Value0) {
                 cmdPersonname.Text = StringTable.GetString2325();
                 cmdPersonname.Enabled = false;
 
                 layoutControlItemChoosebox.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 splitterItem1.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 layoutControlItemPicture.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
-            } else if (m_Level == Gender.Value1) {
+            } else if (m_Level == NameLearningLevel.Value1) {
                 cmdPersonname.Text = StringTable.GetString2325();
                 cmdPersonname.Enabled = false;
 
                 layoutControlItemChoosebox.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 splitterItem1.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 layoutControlItemPicture.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
-            } else if (m_Level == Gender.Value2) {
+            } else if (m_Level == NameLearningLevel.Value2) {
                 cmdPersonname.Text = StringTable.GetString2329();
                 cmdPersonname.Enabled = true;
 
@@ -254,7 +254,7 @@ namespace App.Grades {
                 layoutControlItemWrong.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 layoutControlItemChoosebox.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 layoutControlItemPicture.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
-            } else if (m_Level == Gender.Value3) {
+            } else if (m_Level == NameLearningLevel.Value3) {
                 layoutControlItemPicture.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 layoutControlItemDiagram.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 layoutControlItemCorrect.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
@@ -283,7 +283,7 @@ namespace App.Grades {
                 barStaticItemWrong.Visibility = BarItemVisibility.Always;
                 cboLevel.Visibility = BarItemVisibility.Never;
                 updateStatistik();
-                if (m_Level == Gender.Value3) {
+                if (m_Level == NameLearningLevel.Value3) {
                     readSeatingplandata();
                     updateDiagram();
                     diagramControl1.FitToItems(diagramControl1.Items);
@@ -304,7 +304,7 @@ namespace App.Grades {
         private void update() {
             updateStatistik();
             if (m_Game.IsRunning) {
-                if (m_Level == Gender.Value3) {
+                if (m_Level == NameLearningLevel.Value3) {
                     cmdPersonname.Text = m_Game.CurrentPerson.Fullname;
                 } else {
                     pictureEdit1.Image = m_Game.CurrentPerson.Image;
@@ -327,7 +327,7 @@ namespace App.Grades {
                 barStaticItemWrong.Visibility = BarItemVisibility.Never;
                 cboLevel.Visibility = BarItemVisibility.Always;
 
-                if (m_Level == Gender.Value3) {
+                if (m_Level == NameLearningLevel.Value3) {
                     barEditItemSeatinplans.Visibility = BarItemVisibility.Always;
                 }
 
@@ -415,7 +415,7 @@ namespace App.Grades {
         }
 
         private void cmdPersonname_Click(object sender, EventArgs e) {
-            if (m_Level == Gender.Value2) {
+            if (m_Level == NameLearningLevel.Value2) {
                 layoutControlItemCorrect.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 layoutControlItemWrong.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 cmdPersonname.Text = m_Game.CurrentPerson.Fullname;
@@ -565,7 +565,7 @@ namespace App.Grades {
         }
 
         private void cboLevel_EditValueChanged(object sender, EventArgs e) {
-            if (((Gender)cboLevel.EditValue) == Gender.Value3) {
+            if (((NameLearningLevel)cboLevel.EditValue) == NameLearningLevel.Value3) {
                 barEditItemSeatinplans.Visibility = BarItemVisibility.Always;
             } else {
                 barEditItemSeatinplans.Visibility = BarItemVisibility.Never;
@@ -1112,7 +1112,7 @@ namespace App.Grades {
             this.barEditItemSeatinplans.Caption = StringTable.CachedString510();
             this.barEditItemSeatinplans.Edit = this.repositoryItemSeatingplansCombo;
             this.barEditItemSeatinplans.Id = 10;
-            this.barEditItemSeatinplans.ImageOptions.SvgImage = global::Flags.ImageResources2.main_seatingplan;
+            this.barEditItemSeatinplans.ImageOptions.SvgImage = global::Flags.SvgImageResources.main_seatingplan;
             this.barEditItemSeatinplans.ImageOptions.SvgImageSize = new System.Drawing.Size(32, 32);
             this.barEditItemSeatinplans.MaxWidth = 300;
             this.barEditItemSeatinplans.MinWidth = 250;

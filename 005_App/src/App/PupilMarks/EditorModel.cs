@@ -86,7 +86,7 @@ namespace App.PupilMarks
             private set { selectedClassPupils = value; OnPropertyChanged(); }
         }
 
-        public Pupil2 SelectedPupil
+        public Pupil SelectedPupil
         {
             get { return pupilSelector.SelectedPupil; }
             set { pupilSelector.SelectedPupil = value; }
@@ -194,7 +194,7 @@ namespace App.PupilMarks
             SelectedPlan = seatingplans.FirstOrDefault(p => p.Id == selectedId) ?? seatingplans.FirstOrDefault();
         }
 
-        public Image GetPupilImage(string path, Pupil2 pupil)
+        public Image GetPupilImage(string path, Pupil pupil)
         {
             return MainDataSource.LoadPupilPicture(path, pupil);
         }
@@ -217,8 +217,8 @@ namespace App.PupilMarks
             Subjects = new SeatingPlans.CategoryBindingList(ControllerManager.SubjectController.GetPlainSubjectsFromClass(selectedClassId));
             SelectedSubject = subjects.FirstOrDefault();
             // The one-time and the multi-entry modes offer the same pupil-entry kinds.
-            OnetimeEntrycategoryList = new TypedBindingList(ControllerManager.CategoryController.GetCategoriesByType(ThemeKind.Value2));
-            MultiEntrycategoryList = new TypedBindingList(ControllerManager.CategoryController.GetCategoriesByType(ThemeKind.Value2));
+            OnetimeEntrycategoryList = new TypedBindingList(ControllerManager.CategoryController.GetCategoriesByType(CategoryKind.PupilEntry));
+            MultiEntrycategoryList = new TypedBindingList(ControllerManager.CategoryController.GetCategoriesByType(CategoryKind.PupilEntry));
             SelectedOnetimeEntrycategory = null;
             SelectedMultiEntrycategory = null;
             MarkCategoryItems = new MarkCategoryItemList(ControllerManager);

@@ -27,7 +27,7 @@ namespace App.PupilMarks
         private FilterPeriodRange dateFilter;
         private IEnumerable<SubjectInfo> selectedSubjects = new List<SubjectInfo>();
         private SubjectInfo selectedSubject;
-        private StudentSortComparer pupilComparer = new StudentSortComparer(ErrorCode.ValueMinus1);
+        private StudentSortComparer pupilComparer = new StudentSortComparer(PupilSortOrder.ValueMinus1);
         private bool showPupilAge;
         private BindingList<PupilRowBase> panelsList = new BindingList<PupilRowBase>();
 
@@ -142,8 +142,8 @@ namespace App.PupilMarks
             {
                 ControllerHub hub = MainDataSource.ControllerManager;
                 List<Category> markCategories = hub.CategoryController.GetTopCategories(0).ToList();
-                List<Category> entryKinds = hub.CategoryController.GetCategoriesByType(ThemeKind.Value2).ToList();
-                foreach (Pupil2 pupil in hub.PupilController.GetPupilsFromClass(selectedClassId))
+                List<Category> entryKinds = hub.CategoryController.GetCategoriesByType(CategoryKind.PupilEntry).ToList();
+                foreach (Pupil pupil in hub.PupilController.GetPupilsFromClass(selectedClassId))
                 {
                     rows.Add(new PupilImagePanelViewModel(MainDataSource, pupil, subject));
                     foreach (Category category in markCategories)

@@ -19,14 +19,14 @@ namespace App.Records
             this.password = password ?? string.Empty;
         }
 
-        /// <summary>Compression.Value1 gives AES under the key (or the session password); any other kind stores values as they are.</summary>
-        public IEncryptionService OpenStore(CipherMode2 format, Compression encryptionType, string secretKey = null)
+        /// <summary>EncryptionKind.Aes gives AES under the key (or the session password); any other kind stores values as they are.</summary>
+        public IEncryptionService OpenStore(BlockCipherMode format, EncryptionKind encryptionType, string secretKey = null)
         {
-            if (encryptionType != Compression.Value1)
+            if (encryptionType != EncryptionKind.Aes)
             {
                 return new PlainCipher();
             }
-            CipherMode mode = format == CipherMode2.Value0 ? CipherMode.ECB : format == CipherMode2.Value2 ? CipherMode.CFB : CipherMode.CBC;
+            CipherMode mode = format == BlockCipherMode.Ecb ? CipherMode.ECB : format == BlockCipherMode.Cfb ? CipherMode.CFB : CipherMode.CBC;
             return new AesCipher(secretKey ?? password, mode);
         }
 

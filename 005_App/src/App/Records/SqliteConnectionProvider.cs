@@ -25,8 +25,8 @@ namespace App.Records
             typeof(ChecklistRecord), typeof(ChecklistPupilRow), typeof(SubjectCategoryMeta), typeof(SubjectInfoMeta),
             typeof(SubjectInstanceMeta), typeof(TimeBoxRow), typeof(EventRow), typeof(TrackedRecordRow),
             typeof(UserAttachmentRow), typeof(TimePeriodMapping), typeof(PersonRow), typeof(MarkRow), typeof(GradeRow),
-            typeof(PupilClassRow), typeof(EntryChangeSet), typeof(P), typeof(PreferenceRow), typeof(MarkSchemaRow),
-            typeof(ControllerHub.ClassRecord), typeof(Sprite), typeof(SpriteState)
+            typeof(PupilClassRow), typeof(EntryChangeSet), typeof(MarkSchemaGradeRow), typeof(PreferenceRow), typeof(MarkSchemaRow),
+            typeof(ControllerHub.ClassRecord), typeof(SeatingPlanRow), typeof(SeatingPlanSeatRow)
         };
 
         /// <summary>
@@ -92,8 +92,8 @@ namespace App.Records
             // The rows the program takes for granted: mark scheme 1 (new classes get it) and one
             // kind of pupil entry and of class entry (the entry dialogs start with the first).
             session.ControllerManager.MarkschemaDescriptionController.Save(new Entities.MarkSchema { Id = 1 });
-            session.ControllerManager.CategoryController.Save(new Entities.Category { Id = -1, Type = (int)ThemeKind.Value2 });
-            session.ControllerManager.CategoryController.Save(new Entities.Category { Id = -1, Type = (int)ThemeKind.Value3 });
+            session.ControllerManager.CategoryController.Save(new Entities.Category { Id = -1, Type = (int)CategoryKind.PupilEntry });
+            session.ControllerManager.CategoryController.Save(new Entities.Category { Id = -1, Type = (int)CategoryKind.ClassEntry });
 
             session.OpenedConnection.Close();
             File.WriteAllBytes(fileName, session.CryptoProvider.Encrypt(File.ReadAllBytes(tempFileName), password));

@@ -60,7 +60,7 @@ namespace ClassBook.Forms {
         /// until then, which is why the SelectedClass setter checks them for null before passing on
         /// the class id.
         /// </summary>
-        private ClassViewModel2 checkListControlDataSource;
+        private ClassChecklistsViewModel checkListControlDataSource;
         /// <summary>
         /// The open session, which owns the SQLite connection, the temporary and original file
         /// names, the crypto provider, the paths and the controller hub.
@@ -75,8 +75,8 @@ namespace ClassBook.Forms {
 
         private readonly SeatingPlanDataSource seatingPlanControlDataSource;
         private SchoolClass selectedClass;
-        private Layer selectedNameType;
-        private Pupil2 selectedPupil;
+        private PupilNameType selectedNameType;
+        private Pupil selectedPupil;
         private SubjectInfo selectedSubject;
         /// <summary>
         /// A null value means no date filter; SetDateFilter stores null for a missing period or one
@@ -88,7 +88,7 @@ namespace ClassBook.Forms {
         /// less.
         /// </summary>
         private SubjectHandle selectedSubjectFilter;
-        private List<MarkEntry2> selectedClassMarkSchema;
+        private List<MarkSchemaGrade> selectedClassMarkSchema;
         /// <summary>
         /// Cached result of refreshCanAddNewMark, so CanAddNewMark does not query the subject
         /// controller each time it is read.
@@ -240,7 +240,7 @@ namespace ClassBook.Forms {
         /// SelectedPupilChanged itself; otherwise the event is raised here so views refresh the
         /// list.
         /// </summary>
-        private void handlePupilRemoved(object sender, EntityWithId<Pupil2> e) {
+        private void handlePupilRemoved(object sender, EntityWithId<Pupil> e) {
             this.Pupils
                 .WhereT(p => p.Id == e.Entity.Id)
                 .ToList()
@@ -272,7 +272,7 @@ namespace ClassBook.Forms {
         /// entity's Export and then raises PropertyChanged, so bindings to that object see the
         /// change without the list being rebuilt.
         /// </summary>
-        private void handlePupilUpserted(object sender, TrackedEntry<Pupil2> e) {
+        private void handlePupilUpserted(object sender, TrackedEntry<Pupil> e) {
             // Wenn die Schülerin oder der Schüler geändert wurde, aktualisiere Properties
             if (this.databaseResult.ControllerManager.PupilController.GetPupil(e.Entity.Id) != null && !e.WasInserted) {
                 var tmp = this.Pupils.FirstOrDefault(p => p.Id == e.Entity.Id);
@@ -357,8 +357,8 @@ namespace ClassBook.Forms {
         /// Each call replaces the stored instance, and later class changes reach only the most
         /// recent one. A class must be selected, because selectedClass.Id is read.
         /// </summary>
-        public ClassViewModel2 CreateCheckListDataSource() {
-            checkListControlDataSource = new ClassViewModel2(ControllerManager);
+        public ClassChecklistsViewModel CreateCheckListDataSource() {
+            checkListControlDataSource = new ClassChecklistsViewModel(ControllerManager);
             checkListControlDataSource.SelectedClassId = selectedClass.Id;
             return checkListControlDataSource;
         }
@@ -391,8 +391,8 @@ namespace ClassBook.Forms {
             return new SelectedPupilNotifier(this);
         }
 
-        public SelectedPupilViewModel2 CreateReminderView() {
-            return new SelectedPupilViewModel2(this);
+        public ReminderSelectedPupilNotifier CreateReminderView() {
+            return new ReminderSelectedPupilNotifier(this);
         }
 
         public PupilSelectionNotifier CreateSeriesView() {
@@ -449,7 +449,7 @@ namespace ClassBook.Forms {
             // The image container is rewritten only when the images folder exists and IsOutdated
             // reports the container as stale, so an unchanged image set is not written again.
             if (Directory.Exists(session.Paths.EncryptedImagesPath) &&
-                ImageContainer.IsOutdated(session.CryptoProvider.OpenStore(CipherMode2.Value0, Compression.Value0, null), session.ImageContainerFileName, session.Paths.EncryptedImagesPath)) {
+                ImageContainer.IsOutdated(session.CryptoProvider.OpenStore(BlockCipherMode.Ecb, EncryptionKind.Plain, null), session.ImageContainerFileName, session.Paths.EncryptedImagesPath)) {
                 ImageContainer.Write(session.CryptoProvider, session.ImageContainerFileName, session.Paths.EncryptedImagesPath, password);
             }
 
@@ -683,7 +683,7 @@ namespace ClassBook.Forms {
         /// Equals compares list references here, so assigning a new list always notifies even when
         /// the entries are the same.
         /// </summary>
-        public List<MarkEntry2> SelectedClassMarkSchema {
+        public List<MarkSchemaGrade> SelectedClassMarkSchema {
             get { return this.selectedClassMarkSchema; }
             set {
                 if (Equals(this.selectedClassMarkSchema, value)) {
@@ -767,7 +767,7 @@ namespace ClassBook.Forms {
                             this.databaseResult.ControllerManager.MarkschemaController.GetCurrentMarkschemaEntries(this.selectedClass.MarkschemaId).ToList();
                     }
                     else {
-                        this.SelectedClassMarkSchema = new List<MarkEntry2>();
+                        this.SelectedClassMarkSchema = new List<MarkSchemaGrade>();
                     }
 
                     // Events are raised only after all data sources hold the new class id, so
@@ -810,7 +810,7 @@ namespace ClassBook.Forms {
         /// for an empty list. The events are raised after that fallback, so listeners see the final
         /// pupil.
         /// </summary>
-        public Pupil2 SelectedPupil {
+        public Pupil SelectedPupil {
             get { return selectedPupil; }
             set {
                 if (selectedPupil != value) {
@@ -844,7 +844,7 @@ namespace ClassBook.Forms {
         /// Turns the stored relative path into a full path through the session paths; the out value
         /// from LoadImage is discarded.
         /// </summary>
-        public Image LoadPupilPicture(string path, Pupil2 selectedPupil) {
+        public Image LoadPupilPicture(string path, Pupil selectedPupil) {
             return ControllerManager.PictureController.LoadImage(databaseResult.Paths.ResolvePath(path), selectedPupil, out var _);
         }
 
@@ -934,19 +934,19 @@ namespace ClassBook.Forms {
         }
 
         /// <summary>
-        /// Reads the class's integer Sorting as ErrorCode and returns its -1 value when no class is
+        /// Reads the class's integer Sorting as PupilSortOrder and returns its -1 value when no class is
         /// selected. The setter saves only a real change for a selected class; for example, Sorting
         /// 2 set to 2 does nothing, while 2 set to 3 saves through UpdateSorting and re-sorts the
         /// lists.
         /// </summary>
-        public ErrorCode SelectedClassSortOrder {
+        public PupilSortOrder SelectedClassSortOrder {
             get {
                 var c = this.selectedClass;
 
                 if (c == null)
-                    return ErrorCode.ValueMinus1;
+                    return PupilSortOrder.ValueMinus1;
 
-                return (ErrorCode)c.Sorting;
+                return (PupilSortOrder)c.Sorting;
             }
             set {
                 if (this.selectedClass != null && this.selectedClass.Sorting != (int)value) {
@@ -963,7 +963,7 @@ namespace ClassBook.Forms {
         /// Saves the new name type to preferences and raises SelectedPupilNameTypeChanged before
         /// PropertyChanged.
         /// </summary>
-        public Layer SelectedPupilNameType {
+        public PupilNameType SelectedPupilNameType {
             get { return this.selectedNameType; }
             set {
                 if (value != this.selectedNameType) {
@@ -977,7 +977,7 @@ namespace ClassBook.Forms {
             }
         }
 
-        public event EventHandler<Layer> SelectedPupilNameTypeChanged;
+        public event EventHandler<PupilNameType> SelectedPupilNameTypeChanged;
 
         /// <summary>
         /// Applies the class's Sorting value to the grid's pupils, the grades overview comparer and
@@ -985,9 +985,9 @@ namespace ClassBook.Forms {
         /// </summary>
         private void refreshSelectedClassSortOrder() {
             if (this.selectedClass != null) {
-                this.pupilGridWidgetControlDataSource.Pupils.PupilSortOrder =  (ErrorCode) this.selectedClass.Sorting;
-                this.pupilGradesOverviewControlDataSource.PupilComparer = new StudentSortComparer((ErrorCode) selectedClass.Sorting);
-                this.Pupils.PupilSortOrder =  (ErrorCode) this.selectedClass.Sorting;
+                this.pupilGridWidgetControlDataSource.Pupils.PupilSortOrder =  (PupilSortOrder) this.selectedClass.Sorting;
+                this.pupilGradesOverviewControlDataSource.PupilComparer = new StudentSortComparer((PupilSortOrder) selectedClass.Sorting);
+                this.Pupils.PupilSortOrder =  (PupilSortOrder) this.selectedClass.Sorting;
             }
         }
 
@@ -1050,7 +1050,7 @@ namespace ClassBook.Forms {
         /// Passes the new name type as the event argument so handlers need not read the property
         /// back.
         /// </summary>
-        protected virtual void RaiseSelectedPupilNameTypeChanged(Layer e) {
+        protected virtual void RaiseSelectedPupilNameTypeChanged(PupilNameType e) {
             this.SelectedPupilNameTypeChanged?.Invoke(this, e);
         }
     }

@@ -41,8 +41,8 @@ namespace ClassBook.Forms
     {
         // Selected class
         private SchoolClass m_SelectedClass;
-        private Pupil2 m_SelectedPupil;
-        private List<Pupil2> randomPupilList;
+        private Pupil m_SelectedPupil;
+        private List<Pupil> randomPupilList;
 
         private readonly object _selectedPupilNameTypeEventKey = new object();
         private readonly object _activePupilSortOrderChangedEventKey = new object();
@@ -57,9 +57,9 @@ namespace ClassBook.Forms
         private AppContext editValue;
         private ClassViewType lastClassViewType;
         private bool lockDocking;
-        private ErrorCode selectedClassPupilSortOrder;
-        private Layer selectedPupilNameType;
-        private ErrorCode activePupilSortOrder;
+        private PupilSortOrder selectedClassPupilSortOrder;
+        private PupilNameType selectedPupilNameType;
+        private PupilSortOrder activePupilSortOrder;
 
         private readonly string workspaceName = StringTable.GetWorkspaceName();
 
@@ -322,7 +322,7 @@ namespace ClassBook.Forms
                     classScheduleWidgetControl.EditValue = editValue;
 
                     refreshButtonStates();
-                    randomPupilList = new List<Pupil2>();
+                    randomPupilList = new List<Pupil>();
                 }
             }
         }
@@ -406,7 +406,7 @@ namespace ClassBook.Forms
             }
         }
 
-        public Pupil2 SelectedPupil {
+        public Pupil SelectedPupil {
             get { return m_SelectedPupil; }
             set {
                 if(m_SelectedPupil != value) {
@@ -459,19 +459,19 @@ namespace ClassBook.Forms
             }
         }
 
-        private void createSortOrderTooltip(ErrorCode enumPupilSortOrder)
+        private void createSortOrderTooltip(PupilSortOrder enumPupilSortOrder)
         {
             var tooltip = new SuperToolTip();
             var setupArgs = new SuperToolTipSetupArgs();
             setupArgs.Title.Text = "Geänderte Schülerreihenfolge nach: \n" + getSortOrderDescription(enumPupilSortOrder);
-            setupArgs.Title.Image = SvgBitmap.Create(ImageResources2.misc_sort).Render(null, 2d);
+            setupArgs.Title.Image = SvgBitmap.Create(SvgImageResources.misc_sort).Render(null, 2d);
             tooltip.Setup(setupArgs);
             sortPupilBarButtonItem.SuperTip = tooltip;
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [Bindable(true, BindingDirection.TwoWay)]
-        public ErrorCode SelectedClassPupilSortOrder {
+        public PupilSortOrder SelectedClassPupilSortOrder {
             get {
                 return selectedClassPupilSortOrder;
             }
@@ -485,11 +485,11 @@ namespace ClassBook.Forms
                 createSortOrderTooltip(selectedClassPupilSortOrder);
 
                 foreach (BarItemLink barItemLink in pupilSortPopupMenu.ItemLinks) {
-                    ErrorCode enumPupilSortOrder;
+                    PupilSortOrder enumPupilSortOrder;
 
                     object tag = barItemLink.Item?.Tag;
-                    if (tag is ErrorCode) {
-                        enumPupilSortOrder = (ErrorCode)tag;
+                    if (tag is PupilSortOrder) {
+                        enumPupilSortOrder = (PupilSortOrder)tag;
                         if (barItemLink is BarButtonItemLink barButtonLink) {
                             if (enumPupilSortOrder == value) {
                                 barButtonLink.Item.Down = true;
@@ -512,7 +512,7 @@ namespace ClassBook.Forms
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [Bindable(true, BindingDirection.TwoWay)]
-        public Layer SelectedPupilNameType {
+        public PupilNameType SelectedPupilNameType {
             get {
                 return selectedPupilNameType;
             }
@@ -525,11 +525,11 @@ namespace ClassBook.Forms
                 selectedPupilNameType = value;
 
                 foreach (BarItemLink barItemLink in pupilNameTypeMenu.ItemLinks) {
-                    Layer enumPupilNameType;
+                    PupilNameType enumPupilNameType;
 
                     object tag = barItemLink.Item?.Tag;
-                    if (tag is Layer) {
-                        enumPupilNameType = (Layer)tag;
+                    if (tag is PupilNameType) {
+                        enumPupilNameType = (PupilNameType)tag;
                         if (barItemLink is BarButtonItemLink barButtonLink) {
                             if (enumPupilNameType == value) {
                                 barButtonLink.Item.Down = true;

@@ -67,7 +67,7 @@ namespace Selriro.UserInterface.EditSeriesEntry
             markCategoryCombo.DataSource = markCategories;
             markCategoryCombo.SelectedItem = markCategories.FirstOrDefault(c => (c.Subcategory ?? c.Maincategory).Id == (series.SubCategoryId > 0 ? series.SubCategoryId : series.CategoryId)) ?? markCategories.FirstOrDefault();
             var kinds = new List<Category> { new Category { Id = 0, Name = "(kein Eintrag)" } };
-            kinds.AddRange(hub.CategoryController.GetCategoriesByType(ThemeKind.Value2));
+            kinds.AddRange(hub.CategoryController.GetCategoriesByType(CategoryKind.PupilEntry));
             entryKindCombo.DataSource = kinds;
             titleText.Text = series.SubjectName;
             datePicker.Value = series.Date < DateTimePicker.MinimumDateTime ? DateTime.Today : series.Date;
@@ -75,7 +75,7 @@ namespace Selriro.UserInterface.EditSeriesEntry
 
             rows = new BindingList<EditSeriesEntryViewModel>();
             marks = new BindingList<EditSeriesMarkEntryViewModel>();
-            foreach (Pupil2 pupil in hub.PupilController.GetPupilsFromClass(series.ClassIdRef))
+            foreach (Pupil pupil in hub.PupilController.GetPupilsFromClass(series.ClassIdRef))
             {
                 var row = new EditSeriesEntryViewModel(pupil, null);
                 if (series.Id > 0)

@@ -1,12 +1,11 @@
-namespace App.Records
+namespace SeatingPlans
 {
-    public enum Layer
+    public enum DiagramItemKind
     {
         Value0,
         Value1,
         Value2,
         Value3,
-        Value4,
-        Value5
+        Value4
     }
 }

@@ -1,9 +1,9 @@
 namespace App.Records
 {
-    public enum Compression
+    public enum EncryptionKind
     {
         ValueMinus1 = -1,
-        Value0,
-        Value1
+        Plain,
+        Aes
     }
 }

@@ -1,6 +1,6 @@
 /*
  * Builds a bindable model of grading categories for a Windows Forms editor. The constructor loads
- * every category of one theme kind and pairs each with a list of subject-and-class views. It then
+ * every category of one category kind and pairs each with a list of subject-and-class views. It then
  * sorts each category into the main or sub list by its parent value, and AddCategory does the same
  * for one category created later. SelectedCategory is the shared state: the SelectedCategoryEntry
  * properties read from and write to whichever category it holds. Its setter raises change events
@@ -17,7 +17,7 @@ using Category = Entities.Category;
 
 namespace App.Grades
 {
-    public class CategoryViewModel2 : INotifyPropertyChanged
+    public class MarkCategoriesViewModel : INotifyPropertyChanged
     {
         /// <summary>
         /// Source of every controller used here; kept so that AddCategory can still look up subject
@@ -41,7 +41,7 @@ namespace App.Grades
         /// </summary>
         private Dictionary<int, BindingList<SubjectGradeView>> m_SubjectCategoriesDict;
 
-        public CategoryViewModel2(ControllerHub controllerManager)
+        public MarkCategoriesViewModel(ControllerHub controllerManager)
         {
             m_ControllerManager = controllerManager;
 
@@ -52,7 +52,7 @@ namespace App.Grades
             m_Subjectlist = controllerManager.SubjectController.GetAllSubjectItems();
             m_SubjectCategoriesDict = new Dictionary<int, BindingList<SubjectGradeView>>();
 
-            foreach (Category cat in controllerManager.CategoryController.GetCategoriesByOption(ThemeKind.Value1))
+            foreach (Category cat in controllerManager.CategoryController.GetCategoriesByOption(CategoryKind.Mark))
             {
                 // This local list shadows the field of the same name, so the field holding sub
                 // categories is reached through this.subCatList further down.

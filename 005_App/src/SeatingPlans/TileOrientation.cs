@@ -1,6 +1,6 @@
 namespace SeatingPlans
 {
-    public enum Rounding
+    public enum TileOrientation
     {
         Value0,
         Value1

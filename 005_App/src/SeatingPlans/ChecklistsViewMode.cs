@@ -1,6 +1,6 @@
 namespace SeatingPlans
 {
-    public enum ExportFormat
+    public enum ChecklistsViewMode
     {
         Value0,
         Value1

@@ -1,8 +1,7 @@
-namespace App.Records
+namespace App.Grades
 {
-    public enum Orientation2
+    public enum NameLearningLevel
     {
-        ValueMinus1 = -1,
         Value0,
         Value1,
         Value2,

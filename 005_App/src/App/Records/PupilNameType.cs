@@ -1,12 +1,12 @@
-using SeatingPlans;
-
 namespace App.Records
 {
-    public enum ThemeKind
+    public enum PupilNameType
     {
         Value0,
         Value1,
         Value2,
-        Value3
+        Value3,
+        Value4,
+        Value5
     }
 }

@@ -1,6 +1,6 @@
 namespace SeatingPlans
 {
-    public enum ReportKind
+    public enum SeriesViewMode
     {
         Value0,
         Value1

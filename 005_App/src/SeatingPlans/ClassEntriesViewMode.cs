@@ -1,6 +1,6 @@
 namespace SeatingPlans
 {
-    public enum Alignment
+    public enum ClassEntriesViewMode
     {
         Value0,
         Value1

@@ -17,7 +17,7 @@ using SeatingPlans;
 
 namespace App.Classroom
 {
-    public class ClassViewModel2 : INotifyPropertyChanged
+    public class ClassChecklistsViewModel : INotifyPropertyChanged
     {
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace App.Classroom
         /// </summary>
         private readonly ControllerHub controllerManager;
 
-        public ClassViewModel2(ControllerHub controllerManager)
+        public ClassChecklistsViewModel(ControllerHub controllerManager)
         {
             this.controllerManager = controllerManager;
         }
@@ -140,7 +140,7 @@ namespace App.Classroom
                     // Both lists are built fresh on every id change, so their setters always see a
                     // new reference and always notify.
                     ChecklistBindingList checklistOverview = new ChecklistBindingList(controllerManager.ChecklistController.GetChecklistsOverviewForClass(selectedClassId, (FilterPeriodRange)null), null, null);
-                    ClassPupils = new PupilCollection(controllerManager.PupilController.GetAllForClass(selectedClassId).ToList<Pupil2>(), controllerManager.PictureController, controllerManager.PreferenceController);
+                    ClassPupils = new PupilCollection(controllerManager.PupilController.GetAllForClass(selectedClassId).ToList<Pupil>(), controllerManager.PictureController, controllerManager.PreferenceController);
                     CheckLists = checklistOverview;
                     // Raised last, after both collections have already been replaced and reported.
                     onPropertyChanged(StringTable.CachedString516());

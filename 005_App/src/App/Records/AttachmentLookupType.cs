@@ -1,11 +1,11 @@
 namespace App.Records
 {
-    public enum Quality
+    public enum AttachmentLookupType
     {
+        ValueMinus1 = -1,
         Value0,
         Value1,
         Value2,
-        Value3,
-        Value4
+        Value3
     }
 }

@@ -11,11 +11,11 @@ using Selriro.Core;
 
 namespace App.Classroom
 {
-    public class EntryEditor2
+    public class PupilEntryEditor
     {
         private DateTime reminderTargetDate;
         private PupilEntry clonedEntry;
-        private Pupil2 pupil;
+        private Pupil pupil;
         private bool createReminder;
         private string formCaption;
         private readonly ControllerHub controllerManager;
@@ -24,7 +24,7 @@ namespace App.Classroom
         private readonly List<Category> pupilentryTypes = new List<Category>();
         private readonly List<SubjectInfo> subjects = new List<SubjectInfo>();
 
-        public EntryEditor2(ControllerHub ExamEditFormController, int subjectsKey, SubjectInfo critSubject, Category entryType, int pupilId)
+        public PupilEntryEditor(ControllerHub ExamEditFormController, int subjectsKey, SubjectInfo critSubject, Category entryType, int pupilId)
         {
             this.controllerManager = ExamEditFormController;
             this.Pupil = ExamEditFormController.PupilController.A(pupilId);
@@ -35,7 +35,7 @@ namespace App.Classroom
             subject.Subject = StringTable.CachedString515();
             this.subjects.Insert(0, subject);
             this.pupilentryTypes.Clear();
-            this.pupilentryTypes.AddRange(ExamEditFormController.CategoryController.A(ThemeKind.Value2));
+            this.pupilentryTypes.AddRange(ExamEditFormController.CategoryController.A(CategoryKind.PupilEntry));
             this.ReminderTargetDate = DateTime.Now.AddDays(7.0);
         }
 
@@ -91,7 +91,7 @@ namespace App.Classroom
             }
         }
 
-        public Pupil2 Pupil
+        public Pupil Pupil
         {
             get
             {

@@ -12,17 +12,17 @@ using Localization;
 
 namespace App.Classroom
 {
-    public class SelectedPupilViewModel2 : INotifyPropertyChanged
+    public class ReminderSelectedPupilNotifier : INotifyPropertyChanged
     {
         private readonly IPupilSelector pupilSelector;
 
-        public SelectedPupilViewModel2(IPupilSelector selector)
+        public ReminderSelectedPupilNotifier(IPupilSelector selector)
         {
             this.pupilSelector = selector;
             selector.SelectedPupilChanged += new System.EventHandler(this.handlePupilSelectorOnSelectedPupilChanged);
         }
 
-        public Pupil2 SelectedPupil => this.pupilSelector.SelectedPupil;
+        public Pupil SelectedPupil => this.pupilSelector.SelectedPupil;
 
         public event PropertyChangedEventHandler PropertyChanged;
 

@@ -1,0 +1,11 @@
+namespace App.Records
+{
+    public enum AttachmentOwnerType
+    {
+        Pupil,
+        ClassEntry,
+        PupilEntry,
+        SchoolClass,
+        Value4
+    }
+}

@@ -1,0 +1,9 @@
+namespace App.Records
+{
+    public enum BlockCipherMode
+    {
+        Ecb,
+        Cbc,
+        Cfb
+    }
+}
