@@ -82,10 +82,10 @@ namespace Tests.App
                 db.Hub.SubjectCategoryController.RecordNewSubjectCategory(new SubjectCategory { Id = -1, Option2 = other.Id, Option1 = -1 });
 
                 // As MainForm's delete-class handler after its prompts.
-                db.Hub.ClassController.Delete2222222222222222222(c);
+                db.Hub.ClassController.Remove(c);
                 foreach (SubjectCategory sc in db.Hub.SubjectCategoryController.FindAll(s => s.option2 == c.Id).ToList())
                 {
-                    db.Hub.SubjectCategoryController.Delete2222222222222222222(sc);
+                    db.Hub.SubjectCategoryController.Remove(sc);
                 }
 
                 Assert.Null(db.Hub.ClassController.GetById(c.Id));

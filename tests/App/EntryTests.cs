@@ -62,7 +62,7 @@ namespace Tests.App
                 Assert.Equal(7, reminder.Pupil_id);
                 Assert.Equal("brief.pdf", db.Hub.UserAttachmentController.b(stored.Id).Single().Name);
 
-                db.Hub.EntryController.Delete2222222222222222222(stored);
+                db.Hub.EntryController.Remove(stored);
                 Assert.Empty(db.Hub.EntryController.GetEntries(c.Id, 7));
             }
         }

@@ -84,7 +84,7 @@ namespace Tests.App
                 db.Hub.MarkController.Save(fetched);
                 Assert.Equal(1f, db.Hub.MarkController.FetchById(mark.Id).Mark_value);
 
-                db.Hub.MarkController.Delete2222222222222222222(fetched);
+                db.Hub.MarkController.Remove(fetched);
                 Assert.Null(db.Hub.MarkController.FetchById(mark.Id));
             }
         }
@@ -231,7 +231,7 @@ namespace Tests.App
                     .OfType<Selriro.Source.UserInterface.TotalWeightedAverageMarkPanelViewModel>().Single().TotalWeightedAverageMark.Value;
                 Assert.Equal(2.5, total(), 6);
 
-                db.Hub.MarkController.Delete2222222222222222222(three);
+                db.Hub.MarkController.Remove(three);
                 Assert.Equal(2.0, total(), 6);
 
                 mark(MarkSchemaMapper.NotAvailableMarkName, 0, 0);

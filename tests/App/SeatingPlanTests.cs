@@ -69,7 +69,7 @@ namespace Tests.App
                 Assert.Equal(copy.Id, db.Hub.SeatingplanController.GetSeatingplans(8).Single().Id);
                 Assert.Equal(300, db.Hub.SeatingplanSeatController.GetSeats(copy.Id).Single().StationXPrimary);
 
-                db.Hub.SeatingplanController.Delete2222222222222222222(plan);
+                db.Hub.SeatingplanController.Remove(plan);
                 Assert.Empty(db.Hub.SeatingplanController.GetSeatingplans(7));
                 Assert.Single(db.Hub.SeatingplanController.GetSeatingplans(8));
             }

@@ -67,7 +67,7 @@ namespace Tests.App
                 {
                     closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) { errors.Add(f.Text); f.DialogResult = DialogResult.OK; } };
                     closer.Start();
-                    db.Hub.ClassController.Delete2222222222222222222(empty);
+                    db.Hub.ClassController.Remove(empty);
                 }
                 Assert.Empty(errors);
                 Assert.Equal(1, table.RowCount);

@@ -115,7 +115,7 @@ namespace Flags
 
 		#region Delete ===================================================================
 
-		public int Delete2222222222222222222(TEntity entryToDelete)
+		public int Remove(TEntity entryToDelete)
 		{
 			Type type = entryToDelete.GetType();
 

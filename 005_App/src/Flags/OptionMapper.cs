@@ -63,6 +63,6 @@ namespace Flags
         public IEnumerable<SubjectCategory> listSubjectCategorys(System.Linq.Expressions.Expression<Func<SubjectCategoryMeta, bool>> predicate) => FindAll(predicate);
         public IEnumerable<SubjectCategory> GetAllEnumerable(System.Linq.Expressions.Expression<Func<SubjectCategoryMeta, bool>> predicate) => FindAll(predicate);
         public int RecordNewSubjectCategory(SubjectCategory option) => Save(option);
-        public int Delete(SubjectCategory option) => Delete2222222222222222222(option);
+        public int Delete(SubjectCategory option) => Remove(option);
     }
 }

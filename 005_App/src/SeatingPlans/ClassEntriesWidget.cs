@@ -388,8 +388,8 @@ namespace SeatingPlans {
                     return;
                 }
                 // No confirmation is asked here; the focused entry goes straight to the entry
-                // controller's Delete2222222222222222222.
-                editValue.ControllerManager.EntryController.Delete2222222222222222222(entryWrapper);
+                // controller's Remove.
+                editValue.ControllerManager.EntryController.Remove(entryWrapper);
 
             }
         }

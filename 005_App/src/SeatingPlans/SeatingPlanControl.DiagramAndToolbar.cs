@@ -651,7 +651,7 @@ namespace SeatingPlans
                 return;
             }
 
-            editValue.MainDataSource.ControllerManager.SeatingplanController.Delete2222222222222222222(m_SelectedSeatingplan);
+            editValue.MainDataSource.ControllerManager.SeatingplanController.Remove(m_SelectedSeatingplan);
 
             editValue.ReloadSeatingplans();
 

@@ -500,7 +500,7 @@ namespace SeatingPlans
                     {
                         if (DevExpress.XtraEditors.XtraMessageBox.Show(StringTable.GetString1094() + m_SelectedOnetimeCategory.Name + StringTable.GetString1095(),
                           StringTable.GetString1096(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                            ((EntityRepository<PupilEntry, EntryChangeSet>)EditValue.ControllerManager.EntryController).Delete2222222222222222222(entry);
+                            ((EntityRepository<PupilEntry, EntryChangeSet>)EditValue.ControllerManager.EntryController).Remove(entry);
                     }
                     else
                     {

@@ -123,7 +123,7 @@ namespace SeatingPlans
                 }
                 foreach (StationRecord removed in form.RemovedSeats)
                 {
-                    hub.SeatingplanSeatController.Delete2222222222222222222(removed);
+                    hub.SeatingplanSeatController.Remove(removed);
                 }
             }
         }

@@ -112,7 +112,7 @@ namespace App.Grades
             {
                 return;
             }
-            hub.CategoryController.Delete2222222222222222222(category);
+            hub.CategoryController.Remove(category);
             model.MainCategories.Remove(category);
             model.SubCategories.Remove(category);
             categories.Remove(category);

@@ -63,7 +63,7 @@ namespace App.Grades
             {
                 return;
             }
-            hub.CategoryController.Delete2222222222222222222(category);
+            hub.CategoryController.Remove(category);
             kinds.Remove(category);
         }
     }

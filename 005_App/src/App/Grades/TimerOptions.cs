@@ -64,7 +64,7 @@ namespace App.Grades
             {
                 return;
             }
-            hub.TimeperiodController.Delete2222222222222222222(period);
+            hub.TimeperiodController.Remove(period);
             model.Timeperiods.Remove(period);
         }
     }

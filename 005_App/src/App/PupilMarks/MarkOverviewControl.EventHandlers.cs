@@ -63,7 +63,7 @@ namespace App.PupilMarks
                         {
                             if (XtraMessageBox.Show(StringTable.GetString191(), StringTable.GetString192(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                             {
-                                EditValue.MainDataSource.ControllerManager.MarkController.Delete2222222222222222222(PlateInfo.Mark);
+                                EditValue.MainDataSource.ControllerManager.MarkController.Remove(PlateInfo.Mark);
                             }
                         }
                     }
@@ -166,7 +166,7 @@ namespace App.PupilMarks
             Cursor.Current = Cursors.WaitCursor;
             foreach (var reminder in RemindersToDelete)
             {
-                editValue.MainDataSource.ControllerManager.ReminderController.Delete2222222222222222222(reminder);
+                editValue.MainDataSource.ControllerManager.ReminderController.Remove(reminder);
             }
             Cursor.Current = Cursors.Default;
         }
@@ -331,7 +331,7 @@ namespace App.PupilMarks
             Cursor.Current = Cursors.WaitCursor;
             foreach (var entry in EntriesToDelete)
             {
-                ((EntityRepository<PupilEntry, EntryChangeSet>)editValue.MainDataSource.ControllerManager.EntryController).Delete2222222222222222222(entry.WrappedEntry);
+                ((EntityRepository<PupilEntry, EntryChangeSet>)editValue.MainDataSource.ControllerManager.EntryController).Remove(entry.WrappedEntry);
             }
             Cursor.Current = Cursors.Default;
         }
@@ -417,14 +417,14 @@ namespace App.PupilMarks
             {
                 if (result == DialogResult.Yes)
                 {
-                    EditValue.MainDataSource.ControllerManager.FinalmarkController.Delete2222222222222222222(m_SelectedMarkPlate.Finalmark);
+                    EditValue.MainDataSource.ControllerManager.FinalmarkController.Remove(m_SelectedMarkPlate.Finalmark);
                 }
             }
             else
             {
                 if (result == DialogResult.Yes)
                 {
-                    EditValue.MainDataSource.ControllerManager.MarkController.Delete2222222222222222222(m_SelectedMarkPlate.Mark);
+                    EditValue.MainDataSource.ControllerManager.MarkController.Remove(m_SelectedMarkPlate.Mark);
                 }
             }
         }
@@ -441,7 +441,7 @@ namespace App.PupilMarks
                 {
                     if (XtraMessageBox.Show(StringTable.GetString191(), StringTable.GetString192(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
-                        EditValue.MainDataSource.ControllerManager.MarkController.Delete2222222222222222222(m_SelectedMarkPlate.Mark);
+                        EditValue.MainDataSource.ControllerManager.MarkController.Remove(m_SelectedMarkPlate.Mark);
                     }
 
                 }

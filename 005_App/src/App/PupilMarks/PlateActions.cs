@@ -63,7 +63,7 @@ namespace App.PupilMarks
             }
             else if (result == DialogResult.Abort)
             {
-                context.ControllerManager.FinalmarkController.Delete2222222222222222222(finalMark);
+                context.ControllerManager.FinalmarkController.Remove(finalMark);
             }
         }
 

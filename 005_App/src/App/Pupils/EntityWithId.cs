@@ -148,6 +148,6 @@ namespace Flags
         public IEnumerable<SubjectInfo> ccd(int classId) => GetSubjectsByClass(classId);
         public IEnumerable<SubjectInfo> GetAllSubjectItems() => GetAllSubjects();
         public int RecordSubject(SubjectInfo subject) => Save(subject);
-        public int DeleteSubject(SubjectInfo subject) => Delete2222222222222222222(subject);
+        public int DeleteSubject(SubjectInfo subject) => Remove(subject);
     }
 }

@@ -138,7 +138,7 @@ namespace App.Records
         {
             foreach (PupilReminder _e in base.FindAll(item => item.date >= fromDate && item.date <= toDate))
             {
-                this.Delete2222222222222222222(_e);
+                this.Remove(_e);
             }
         }
 
@@ -146,6 +146,6 @@ namespace App.Records
         public IEnumerable<PupilReminder> A(int classId, FilterPeriodRange dateFilter = null, SubjectHandle subjectFilter = null) => FindByClassFiltered(classId, dateFilter, subjectFilter);
         public IEnumerable<PupilReminder> GetReminders(int classId, int pupilId, int subjectId) => FindByClassPupilSubject(classId, pupilId, subjectId);
         public int a(PupilReminder reminder) => Save(reminder);
-        public int Delete(PupilReminder reminder) => Delete2222222222222222222(reminder);
+        public int Delete(PupilReminder reminder) => Remove(reminder);
     }
 }

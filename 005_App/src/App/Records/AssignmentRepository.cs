@@ -111,7 +111,7 @@ namespace App.Records
                 _i => _i.date >= fromDate && _i.date <= toDate &&
                       _i.e_cid >= 0))
             {
-                base.Delete2222222222222222222(entry);
+                base.Remove(entry);
             }
         }
 
@@ -119,7 +119,7 @@ namespace App.Records
         {
             foreach (global::Entities.PupilEntry entry in this.FindAll(_i => _i.date >= fromDate && _i.date <= toDate && _i.pupil_id >= 0))
             {
-                base.Delete2222222222222222222(entry);
+                base.Remove(entry);
             }
         }
 

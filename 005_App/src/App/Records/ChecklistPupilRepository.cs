@@ -13,7 +13,7 @@ namespace App.Records {
         public ChecklistPupilRepository(AppSession db) : base(db) { }
 
         public void Delete2222222222222222222(int checklistId) {
-            DataCommands.A<ChecklistPupil>(FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId), item => Delete2222222222222222222(item));
+            DataCommands.A<ChecklistPupil>(FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId), item => Remove(item));
         }
         public IEnumerable<ChecklistPupil> Save(int checklistId) {
             return FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId);

@@ -69,7 +69,7 @@ namespace App.Records
             var records = base.FindAll(_m => _m.chkl_cd >= fromDate && _m.chkl_cd <= toDate);
             foreach (var record in records)
             {
-                base.Delete2222222222222222222(record);
+                base.Remove(record);
             }
         }
 
@@ -79,6 +79,6 @@ namespace App.Records
         public int Insert(global::Entities.Checklist checklist) => Save(checklist);
         public int Update(global::Entities.Checklist checklist) => Save(checklist);
         public int a(global::Entities.Checklist checklist) => Save(checklist);
-        public int Delete(global::Entities.Checklist checklist) => Delete2222222222222222222(checklist);
+        public int Delete(global::Entities.Checklist checklist) => Remove(checklist);
     }
 }

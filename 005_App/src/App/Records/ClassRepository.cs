@@ -27,7 +27,7 @@ namespace App.Records
             return FindFirst(ab => ab._id == aa);
         }
 
-        public int Delete2222222222222222222(SchoolClass aa)
+        public int Remove(SchoolClass aa)
         {
             // ToList reads the whole pupil list before any pupil is changed. Each pupil then gets
             // ClassId -1 and is passed to PupilController.a, all before the class row itself is
@@ -39,7 +39,7 @@ namespace App.Records
             }
             foreach (SubjectInfo subject in Result.ControllerManager.SubjectController.GetSubjectsByClass(aa.Id).ToList())
                 Result.ControllerManager.SubjectController.DeleteSubject(subject);
-            return base.Delete2222222222222222222(aa);
+            return base.Remove(aa);
         }
 
         /// <summary>
@@ -135,6 +135,6 @@ namespace App.Records
         public IEnumerable<SchoolClass> GetAllClasses() => GetAll();
         public int RecordSchoolClass(SchoolClass schoolClass) => Save(schoolClass);
         public int UpdateSorting(SchoolClass schoolClass) => Save(schoolClass);
-        public int Delete(SchoolClass schoolClass) => Delete2222222222222222222(schoolClass);
+        public int Delete(SchoolClass schoolClass) => Remove(schoolClass);
     }
 }

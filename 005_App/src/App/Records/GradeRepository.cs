@@ -65,7 +65,7 @@ namespace App.Records
         public void CopyEntityToRow(DateTime fromDate, DateTime toDate)
         {
             foreach (global::Entities.DatedItem item in this.FindAll(_i => _i.edate >= fromDate && _i.edate <= toDate))
-                this.Delete2222222222222222222(item);
+                this.Remove(item);
         }
 
         // The names callers use for the lookup above.

@@ -17,7 +17,7 @@ namespace App.Records
         {
             DataCommands.A(this.FindAll(x => x.pu_cl_p == pupilId && x.pu_cl_c == classId), delegate (PupilClassLink item)
             {
-                this.Delete2222222222222222222(item);
+                this.Remove(item);
             });
         }
 

@@ -179,6 +179,6 @@ namespace App.Records
         public IEnumerable<Pupil> EnumerateAll() => GetAll();
         public int SaveChanges(Pupil pupil) => Save(pupil);
         public int SaveItem(Pupil pupil) => Save(pupil);
-        public int Delete(Pupil pupil) => Delete2222222222222222222(pupil);
+        public int Delete(Pupil pupil) => Remove(pupil);
     }
 }

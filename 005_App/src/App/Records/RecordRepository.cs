@@ -63,7 +63,7 @@ namespace App.Records {
         public IEnumerable<UserAttachment> GetAllAttachmentsByClassId(int schoolclassId) => Save(schoolclassId);
         public int a(UserAttachment attachment) => Save(attachment);
         public int RecordNewAttachment(UserAttachment attachment) => Save(attachment);
-        public int A(UserAttachment attachment) => Delete2222222222222222222(attachment);
-        public int DeleteUserAttachment(UserAttachment attachment) => Delete2222222222222222222(attachment);
+        public int A(UserAttachment attachment) => Remove(attachment);
+        public int DeleteUserAttachment(UserAttachment attachment) => Remove(attachment);
     }
 }

@@ -129,7 +129,7 @@ namespace App.Records
         {
             foreach (SubjectInstance _e in base.FindAll(item => item.si_d >= fromDate && item.si_d <= toDate))
             {
-                this.Delete2222222222222222222(_e);
+                this.Remove(_e);
             }
         }
         // auto generated! >

@@ -241,20 +241,20 @@ namespace ClassBook.Forms {
                         if (result == DialogResult.Yes) {
                             if (withLastMileageRecord) {
                                 foreach (Pupil pupil in pupils) {
-                                    editValue.ControllerManager.PupilController.Delete2222222222222222222(pupil);
+                                    editValue.ControllerManager.PupilController.Remove(pupil);
                                 }
                             } else {
                                 foreach (Pupil pupil in pupils) {
                                     if (editValue.ControllerManager.PupilSchoolclassController
                                                                     .FindAll(s => s.pu_cl_p == pupil.Id).Count() == 1) {
-                                        editValue.ControllerManager.PupilController.Delete2222222222222222222(pupil);
+                                        editValue.ControllerManager.PupilController.Remove(pupil);
                                     }
                                 }
                             }
-                            editValue.ControllerManager.ClassController.Delete2222222222222222222(selectedClass);
+                            editValue.ControllerManager.ClassController.Remove(selectedClass);
                             IEnumerable<SubjectCategory> scs = editValue.ControllerManager.SubjectCategoryController.FindAll(s => s.option2 == selectedClass.Id).ToList();
                             foreach (SubjectCategory sc in scs) {
-                                editValue.ControllerManager.SubjectCategoryController.Delete2222222222222222222(sc);
+                                editValue.ControllerManager.SubjectCategoryController.Remove(sc);
                             }
                         }
                     }
@@ -333,7 +333,7 @@ namespace ClassBook.Forms {
                                         StringTable.GetString975(), MessageBoxButtons.OKCancel,
                                         MessageBoxIcon.Question) == DialogResult.OK) {
                     Cursor.Current = Cursors.WaitCursor;
-                    editValue.ControllerManager.PupilController.Delete2222222222222222222(p);
+                    editValue.ControllerManager.PupilController.Remove(p);
                     Cursor.Current = Cursors.Default;
                 }
             } catch (Exception ex) {

@@ -197,22 +197,22 @@ namespace ClassBook.Forms
                         var reminder = databaseControllerManager.ReminderController.FindFirst(r => r._id == id);
                         if (reminder != null)
                         {
-                            databaseControllerManager.ReminderController.Delete2222222222222222222(reminder);
+                            databaseControllerManager.ReminderController.Remove(reminder);
                         }
                     });
                 databaseEntries.ForEach(entry =>
                     ((EntityRepository<PupilEntry, EntryChangeSet>)databaseControllerManager.EntryController)
-                    .Delete2222222222222222222(entry));
+                    .Remove(entry));
 
                 // Marks are linked to the series entry through m_si and are deleted after the
                 // pupil entries.
                 var databaseMarks = databaseControllerManager.MarkController.FindAll(mark => mark.m_si == serialInput.Id)
                     .ToList();
-                databaseMarks.ForEach(mark => databaseControllerManager.MarkController.Delete2222222222222222222(mark));
+                databaseMarks.ForEach(mark => databaseControllerManager.MarkController.Remove(mark));
             }
 
             // The series entry is always deleted last, after any linked records have been removed.
-            _mainDataSource.ControllerManager.SerialInputController.Delete2222222222222222222(serialInput);
+            _mainDataSource.ControllerManager.SerialInputController.Remove(serialInput);
         }
 
         private void onPropertyChanged([CallerMemberName] string propertyName = null)

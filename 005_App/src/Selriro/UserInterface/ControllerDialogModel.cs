@@ -34,7 +34,7 @@ namespace Selriro.UserInterface
         {
             foreach (Category removed in original.Where(c => c.CategoryParent == 0 && Items.All(i => i.Id != c.Id)))
             {
-                controllerManager.CategoryController.Delete2222222222222222222(removed);
+                controllerManager.CategoryController.Remove(removed);
             }
             foreach (CategoryItem item in Items.Where(i => !string.IsNullOrWhiteSpace(i.Name)))
             {

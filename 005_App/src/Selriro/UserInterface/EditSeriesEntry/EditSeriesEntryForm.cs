@@ -224,7 +224,7 @@ namespace Selriro.UserInterface.EditSeriesEntry
                 }
                 else if (row.WrappedMark != null)
                 {
-                    hub.MarkController.Delete2222222222222222222(row.WrappedMark);
+                    hub.MarkController.Remove(row.WrappedMark);
                 }
 
                 if (row.HasEntry && kind != null && kind.Id > 0)
@@ -243,7 +243,7 @@ namespace Selriro.UserInterface.EditSeriesEntry
                 }
                 else if (row.WrappedEntry != null)
                 {
-                    hub.EntryController.Delete2222222222222222222(row.WrappedEntry);
+                    hub.EntryController.Remove(row.WrappedEntry);
                 }
             }
         }
