@@ -80,7 +80,7 @@ namespace App.Classroom {
         }
 
         public void Load(PupilEntry entry, bool attachments) {
-            FormCaption = controllerManager.ClassController.A(entry.E_cid)?.Name;
+            FormCaption = controllerManager.ClassController.FindById(entry.E_cid)?.Name;
             clonedEntry = CommonExtensions.NewInitialized<PupilEntry>(entry);
 
             subjects.Clear();

@@ -79,7 +79,7 @@ namespace App.Classroom
 
         public void LoadEntry(PupilEntry entry, bool loadAttachments)
         {
-            this.FormCaption = this.controllerManager.ClassController.A(entry.E_cid)?.Name;
+            this.FormCaption = this.controllerManager.ClassController.FindById(entry.E_cid)?.Name;
             this.clonedEntry = CommonExtensions.NewInitialized<PupilEntry>(entry);
             if (!loadAttachments)
                 return;

@@ -36,7 +36,7 @@ namespace App.Classroom
             if (reminder.Type == 0)
             {
                 // Klassenerinnerung
-                reminderCaption = controllerManager.ClassController.A(reminder.Class_id)?.Name;
+                reminderCaption = controllerManager.ClassController.FindById(reminder.Class_id)?.Name;
                 SvgBitmap svgBitmap = SvgBitmap.Create(SvgImageResources.main_reminder);
                 reminderImage = svgBitmap.Render(null, 2d, DefaultBoolean.Default, DefaultBoolean.Default);
             }

@@ -21,7 +21,7 @@ namespace App.Records
         {
         }
 
-        public SchoolClass Delete2222222222222222222(int aa)
+        public SchoolClass FindById(int aa)
         {
             // Yields the first class whose stored _id equals the given id.
             return FindFirst(ab => ab._id == aa);
@@ -127,10 +127,9 @@ namespace App.Records
         }
 
         // The names callers use for the methods above.
-        public SchoolClass A(int id) => Delete2222222222222222222(id);
-        public SchoolClass GetById(int id) => Delete2222222222222222222(id);
-        public SchoolClass GetClass(int id) => Delete2222222222222222222(id);
-        public SchoolClass GetClassById(int id) => Delete2222222222222222222(id);
+        public SchoolClass GetById(int id) => FindById(id);
+        public SchoolClass GetClass(int id) => FindById(id);
+        public SchoolClass GetClassById(int id) => FindById(id);
         public IEnumerable<SchoolClass> GetItems() => GetAll();
         public IEnumerable<SchoolClass> GetAllClasses() => GetAll();
         public int RecordSchoolClass(SchoolClass schoolClass) => Save(schoolClass);
