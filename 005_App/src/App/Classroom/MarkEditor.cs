@@ -39,7 +39,7 @@ namespace App.Classroom
 
             // The pupil is looked up from the mark's own pupil id, so the pupil shown always
             // follows the mark that was passed in.
-            pupil = controllerManager.PupilController.A(mark.Pupil_id);
+            pupil = controllerManager.PupilController.FindById(mark.Pupil_id);
             pupilImage = controllerManager.PictureController.A(pupil.Image, pupil, out _);
 
             // The subject results are copied into a BindingList so that a bound list control can

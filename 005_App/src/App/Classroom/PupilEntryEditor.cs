@@ -27,7 +27,7 @@ namespace App.Classroom
         public PupilEntryEditor(ControllerHub ExamEditFormController, int subjectsKey, SubjectInfo critSubject, Category entryType, int pupilId)
         {
             this.controllerManager = ExamEditFormController;
-            this.Pupil = ExamEditFormController.PupilController.A(pupilId);
+            this.Pupil = ExamEditFormController.PupilController.FindById(pupilId);
             this.subjects.Clear();
             this.subjects.AddRange(ExamEditFormController.SubjectController.ccd(subjectsKey));
             SubjectInfo subject = new SubjectInfo();

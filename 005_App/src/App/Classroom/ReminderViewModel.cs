@@ -43,7 +43,7 @@ namespace App.Classroom
             else
             {
                 // Schülererinnerung
-                Pupil pupil = controllerManager.PupilController.A(reminder.Pupil_id);
+                Pupil pupil = controllerManager.PupilController.FindById(reminder.Pupil_id);
                 reminderCaption = controllerManager.PreferenceController.A(pupil?.FirstName, pupil?.LastName);
                 reminderImage = null;
 

@@ -218,7 +218,7 @@ namespace App.PupilMarks
             public override object GetValue(object component)
             {
                 PupilEntry element = (PupilEntry)component;
-                return element.Subject_id >= 0 ? databaseControllerManager.SubjectController.A(element.Subject_id).Subject : string.Empty;
+                return element.Subject_id >= 0 ? databaseControllerManager.SubjectController.FindById(element.Subject_id).Subject : string.Empty;
             }
             public override void ResetValue(object component)
             {

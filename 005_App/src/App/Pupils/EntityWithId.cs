@@ -42,7 +42,7 @@ namespace Flags
             return this.allSubjectNames;
         }
 
-        public SubjectInfo Delete2222222222222222222(int subjectid)
+        public SubjectInfo FindById(int subjectid)
         {
             return this.FindFirst(x => x._id == subjectid);
         }
@@ -135,10 +135,9 @@ namespace Flags
         }
 
         // The names callers use for the methods above.
-        public SubjectInfo A(int subjectId) => Delete2222222222222222222(subjectId);
-        public SubjectInfo GetById(int subjectId) => Delete2222222222222222222(subjectId);
-        public SubjectInfo FetchById(int subjectId) => Delete2222222222222222222(subjectId);
-        public SubjectInfo GetSubjectById(int subjectId) => Delete2222222222222222222(subjectId);
+        public SubjectInfo GetById(int subjectId) => FindById(subjectId);
+        public SubjectInfo FetchById(int subjectId) => FindById(subjectId);
+        public SubjectInfo GetSubjectById(int subjectId) => FindById(subjectId);
         public IEnumerable<SubjectInfo> GetByClass(int classId) => GetSubjectsByClass(classId);
         public IEnumerable<SubjectInfo> GetAllForClassId(int classId) => GetSubjectsByClass(classId);
         public IEnumerable<SubjectInfo> GetPlainSubjectsFromClass(int classId) => GetSubjectsByClass(classId);

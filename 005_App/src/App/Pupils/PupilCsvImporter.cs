@@ -122,7 +122,7 @@ namespace App.Pupils
 				existingPupilFound = true;
 				try
 				{
-					dataset = m_ControllerManager.PupilController.A(id);
+					dataset = m_ControllerManager.PupilController.FindById(id);
 					if (dataset.LastName != pupilLastName || dataset.FirstName != pupilFirstName)
 					{
 						// incorrect information - Inhalt nicht stimmig

@@ -16,7 +16,7 @@ namespace App.Records
         {
         }
 
-        public Pupil Delete2222222222222222222(int pupilID)
+        public Pupil FindById(int pupilID)
         {
             return this.FindFirst(x => x._id == pupilID);
         }
@@ -164,11 +164,10 @@ namespace App.Records
         }
 
         // The names callers use for the methods above.
-        public Pupil A(int pupilId) => Delete2222222222222222222(pupilId);
-        public Pupil GetPupil(int pupilId) => Delete2222222222222222222(pupilId);
-        public Pupil GetById(int pupilId) => Delete2222222222222222222(pupilId);
-        public Pupil GetItem(int pupilId) => Delete2222222222222222222(pupilId);
-        public Pupil FetchById(int pupilId) => Delete2222222222222222222(pupilId);
+        public Pupil GetPupil(int pupilId) => FindById(pupilId);
+        public Pupil GetById(int pupilId) => FindById(pupilId);
+        public Pupil GetItem(int pupilId) => FindById(pupilId);
+        public Pupil FetchById(int pupilId) => FindById(pupilId);
         public IEnumerable<Pupil> B(int classId) => GetClassPupils(classId);
         public IEnumerable<Pupil> GetItems(int classId) => GetClassPupils(classId);
         public IEnumerable<Pupil> listPupilsInClass(int classId) => GetClassPupils(classId);
