@@ -340,7 +340,7 @@ namespace Tests.App {
             editor.Save(entry);
             Assert.Equal("Wandertag", hub.EntryController.GetEntriesBy(schoolClass.Id).Single().Title);
             // PupilEntryDialog preselects the first pupil-entry kind.
-            Assert.NotEmpty(hub.CategoryController.A(CategoryKind.PupilEntry));
+            Assert.NotEmpty(hub.CategoryController.FindByKind(CategoryKind.PupilEntry));
             context.DiscardChanges();
         }
 

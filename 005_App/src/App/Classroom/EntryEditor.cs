@@ -87,7 +87,7 @@ namespace App.Classroom {
             subjects.AddRange(controllerManager.SubjectController.ccd(entry.E_cid));
 
             classentryTypes.Clear();
-            classentryTypes.AddRange(controllerManager.CategoryController.A(CategoryKind.ClassEntry));
+            classentryTypes.AddRange(controllerManager.CategoryController.FindByKind(CategoryKind.ClassEntry));
 
 
             var serials = new SubjectBindingList(controllerManager, controllerManager.SerialInputController.A(

@@ -35,7 +35,7 @@ namespace App.Classroom
             subject.Subject = StringTable.CachedString515();
             this.subjects.Insert(0, subject);
             this.pupilentryTypes.Clear();
-            this.pupilentryTypes.AddRange(ExamEditFormController.CategoryController.A(CategoryKind.PupilEntry));
+            this.pupilentryTypes.AddRange(ExamEditFormController.CategoryController.FindByKind(CategoryKind.PupilEntry));
             this.ReminderTargetDate = DateTime.Now.AddDays(7.0);
         }
 

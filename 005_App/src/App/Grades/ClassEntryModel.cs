@@ -15,7 +15,7 @@ namespace App.Grades
         {
             controllerManager = hub;
             // The list is fetched only here, so the property always returns this same list object.
-            classEntryTypes = new CategoryBindingList(hub.CategoryController.A(CategoryKind.ClassEntry));
+            classEntryTypes = new CategoryBindingList(hub.CategoryController.FindByKind(CategoryKind.ClassEntry));
         }
         public CategoryBindingList ClassEntryTypes
         {

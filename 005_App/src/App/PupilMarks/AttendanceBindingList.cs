@@ -91,7 +91,7 @@ namespace App.PupilMarks
             public override object GetValue(object component)
             {
                 PupilEntry element = (PupilEntry)component;
-                return System.Drawing.Color.FromArgb(controllerManager.CategoryController.A(element.Type).CategoryColor);
+                return System.Drawing.Color.FromArgb(controllerManager.CategoryController.GetCategory(element.Type).CategoryColor);
             }
             public override void ResetValue(object component)
             {
@@ -134,7 +134,7 @@ namespace App.PupilMarks
                 {
                     PupilEntry element = (PupilEntry)component;
 
-                    return databaseControllerManager.CategoryController.A(element.Type).Name;
+                    return databaseControllerManager.CategoryController.GetCategory(element.Type).Name;
                 }
                 catch(Exception e)
                 {

@@ -170,7 +170,7 @@ namespace App.Pupils
 							// creating  default value for each new class given in the import file
 
 							foreach (Entities.Category markCategoryEntity in
-								m_ControllerManager.CategoryController.A(CategoryKind.PupilEntry))
+								m_ControllerManager.CategoryController.FindByKind(CategoryKind.PupilEntry))
 							{
 
 								SubjectCategory subjectCategoryEntity = new SubjectCategory();

@@ -17,7 +17,7 @@ namespace App.Records
             initializeMainCategories();
         }
 
-        new public Entities.Category Delete2222222222222222222(int Id)
+        new public Entities.Category GetCategory(int Id)
         {
             return FindFirst((_m => _m._id == Id));
         }
@@ -25,7 +25,7 @@ namespace App.Records
         public Entities.Category Save( int categoryIdx)
         {
             var Id = maincategoryIdx_IdLookup.ElementAt(categoryIdx);
-            return Delete2222222222222222222(Id);
+            return GetCategory(Id);
         }
 
         public IEnumerable<Entities.Category> GetAll()
@@ -99,7 +99,7 @@ namespace App.Records
                 SpacingBefore = record.cat_spb
             };
         }
-        public IEnumerable<Entities.Category> Delete2222222222222222222(CategoryKind classEntryCategory)
+        public IEnumerable<Entities.Category> FindByKind(CategoryKind classEntryCategory)
         {
             return base.FindAll(_m => _m.type == (int)classEntryCategory);
         }
@@ -136,17 +136,15 @@ namespace App.Records
         }
 
         // The names callers use for the lookups above.
-        public Entities.Category A(int id) => Delete2222222222222222222(id);
-        public Entities.Category FindById(int id) => Delete2222222222222222222(id);
-        public Entities.Category GetById(int id) => Delete2222222222222222222(id);
-        public Entities.Category GetSubCategoryById(int id) => Delete2222222222222222222(id);
-        public IEnumerable<Entities.Category> A(CategoryKind kind) => Delete2222222222222222222(kind);
-        public IEnumerable<Entities.Category> GetByKind(CategoryKind kind) => Delete2222222222222222222(kind);
-        public IEnumerable<Entities.Category> GetCategories(CategoryKind kind) => Delete2222222222222222222(kind);
-        public IEnumerable<Entities.Category> GetCategoriesByType(CategoryKind kind) => Delete2222222222222222222(kind);
+        public Entities.Category FindById(int id) => GetCategory(id);
+        public Entities.Category GetById(int id) => GetCategory(id);
+        public Entities.Category GetSubCategoryById(int id) => GetCategory(id);
+        public IEnumerable<Entities.Category> GetByKind(CategoryKind kind) => FindByKind(kind);
+        public IEnumerable<Entities.Category> GetCategories(CategoryKind kind) => FindByKind(kind);
+        public IEnumerable<Entities.Category> GetCategoriesByType(CategoryKind kind) => FindByKind(kind);
         public IEnumerable<Entities.Category> GetCategoriesByOption(CategoryKind kind) => Save(kind);
         public IEnumerable<Entities.Category> GetCategories() => GetAll();
-        public IEnumerable<Entities.Category> GetAll(CategoryKind kind) => Delete2222222222222222222(kind);
+        public IEnumerable<Entities.Category> GetAll(CategoryKind kind) => FindByKind(kind);
         public IEnumerable<Entities.Category> B(int subjectId) => GetTopCategories(subjectId);
         public IEnumerable<Entities.Category> b(int mainCategoryId) => GetCategoriesByMainCategory(mainCategoryId);
     }

@@ -146,7 +146,7 @@ namespace ClassBook.Forms
                 {
                     return CommonExtensions.IntToColor(Category.CategoryColor);
                 }
-                return CommonExtensions.IntToColor(MainDataSource.ControllerManager.CategoryController.A(Category.CategoryParent).CategoryColor);
+                return CommonExtensions.IntToColor(MainDataSource.ControllerManager.CategoryController.GetCategory(Category.CategoryParent).CategoryColor);
             }
 
             set
