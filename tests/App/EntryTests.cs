@@ -260,8 +260,8 @@ namespace Tests.App
                 Assert.Single(db.Hub.MarkController.GetAll(copyId, subjectId));
 
                 // As SeriesWidget's delete, answering "with its entries and marks".
-                db.Context.SeriesWidgetControlDataSource.DeleteSerialEntry(db.Hub.SerialInputController.A(copyId), true);
-                Assert.Null(db.Hub.SerialInputController.A(copyId));
+                db.Context.SeriesWidgetControlDataSource.DeleteSerialEntry(db.Hub.SerialInputController.GetById(copyId), true);
+                Assert.Null(db.Hub.SerialInputController.GetById(copyId));
                 Assert.Empty(db.Hub.MarkController.GetAll(copyId, subjectId));
                 Assert.Single(db.Hub.MarkController.GetAll(sourceId, subjectId));
             }

@@ -246,7 +246,7 @@ namespace App.Pupils
 					Contact contact1 = null;
 					if (existingPupilFound)
 					{
-						contact1 = m_ControllerManager.PersonController.A(dataset.ContactId1);
+						contact1 = m_ControllerManager.PersonController.GetById(dataset.ContactId1);
 					}
 					if (contact1 == null)
 					{
@@ -283,7 +283,7 @@ namespace App.Pupils
 					Contact contact2 = null;
 					if (existingPupilFound)
 					{
-						contact2 = m_ControllerManager.PersonController.A(dataset.ContactId2);
+						contact2 = m_ControllerManager.PersonController.GetById(dataset.ContactId2);
 					}
 					if (contact2 == null)
 					{
@@ -320,7 +320,7 @@ namespace App.Pupils
 					Contact contact3 = null;
 					if (existingPupilFound)
 					{
-						contact3 = m_ControllerManager.PersonController.A(dataset.ContactId3);
+						contact3 = m_ControllerManager.PersonController.GetById(dataset.ContactId3);
 					}
 					if (contact3 == null)
 					{

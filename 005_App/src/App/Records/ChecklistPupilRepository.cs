@@ -12,7 +12,7 @@ namespace App.Records {
 
         public ChecklistPupilRepository(AppSession db) : base(db) { }
 
-        public void Delete2222222222222222222(int checklistId) {
+        public void DeleteByChecklist(int checklistId) {
             DataCommands.A<ChecklistPupil>(FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId), item => Remove(item));
         }
         public IEnumerable<ChecklistPupil> Save(int checklistId) {
@@ -66,6 +66,6 @@ namespace App.Records {
         public int a(ChecklistPupil item) => Save(item);
         public int Insert(ChecklistPupil item) => Save(item);
         public int Update(ChecklistPupil item) => Save(item);
-        public void Delete(int checklistId) => Delete2222222222222222222(checklistId);
+        public void Delete(int checklistId) => DeleteByChecklist(checklistId);
     }
 }

@@ -12,7 +12,7 @@ namespace App.Records{
         public MarkRepository(AppSession e):base(e){
 
         }
-        public IEnumerable<MarkEntry> Delete2222222222222222222(int subjectId){
+        public IEnumerable<MarkEntry> GetBySubject(int subjectId){
             return FindAll(m=> m.subject==subjectId && m.status==0).OrderBy(m=>m.Date);
         }
         public IEnumerable<MarkEntry> GetByPupilSubjectMainCategory(int pupilId, int subjectId, int categoryId, FilterPeriodRange dateFilter=null){

@@ -615,7 +615,7 @@ namespace App.Records
             return l;
         }
 
-        public IEnumerable<MarkSchemaGrade> Delete2222222222222222222(int schema)
+        public IEnumerable<MarkSchemaGrade> GetGrades(int schema)
         {
             bool isPR;
             return CopyEntityToRow(schema, out isPR);
@@ -628,7 +628,7 @@ namespace App.Records
         /// <returns>list of available grades</returns>
         public IEnumerable<MarkSchemaGrade> Save(int schema)
         {
-            return Delete2222222222222222222(schema).Where(schema1 => schema1.Markname != StringTable.GetString34());
+            return GetGrades(schema).Where(schema1 => schema1.Markname != StringTable.GetString34());
         }
 
         /// <summary>
@@ -713,7 +713,7 @@ namespace App.Records
         public string A(int schemaId, double value) => CopyEntityToRow(schemaId, value);
         public string GetMarkLetter(int schemaId, double value) => CopyEntityToRow(schemaId, value);
         public string CalculateMark(int schemaId, double value) => CopyEntityToRow(schemaId, value);
-        public IEnumerable<MarkSchemaGrade> Get(int schema) => Delete2222222222222222222(schema);
+        public IEnumerable<MarkSchemaGrade> Get(int schema) => GetGrades(schema);
         public IEnumerable<MarkSchemaGrade> GetCurrentMarkschemaEntries(int schema) => Save(schema);
         public IEnumerable<MarkSchemaGrade> readMarkschemaMarks(int schema) => Save(schema);
         public int a(MarkSchemaGrade entry) => Save(entry);

@@ -11,7 +11,7 @@ namespace App.Records {
                 base(aa) {
         }
         
-        public Contact Delete2222222222222222222(int aa) {
+        public Contact GetById(int aa) {
             return this.FindFirst(person => person._id == aa);
         }
         
@@ -63,9 +63,8 @@ namespace App.Records {
         }
 
         // The names callers use for the base methods.
-        public Contact A(int personId) => Delete2222222222222222222(personId);
-        public Contact GetPerson(int personId) => Delete2222222222222222222(personId);
-        public Contact GetSchoolClassPersonById(int personId) => Delete2222222222222222222(personId);
+        public Contact GetPerson(int personId) => GetById(personId);
+        public Contact GetSchoolClassPersonById(int personId) => GetById(personId);
         public System.Collections.Generic.IEnumerable<Contact> EnumerateAll() => GetAll();
         public int SaveChanges(Contact person) => Save(person);
         public int RecordNewSchoolClassPerson(Contact person) => Save(person);

@@ -10,7 +10,7 @@ namespace App.Records {
         public RecordRepository(AppSession session) : base(session) {
         }
 
-        public IEnumerable<UserAttachment> Delete2222222222222222222(int pupilId) {
+        public IEnumerable<UserAttachment> GetByPupil(int pupilId) {
             return FindAll(row => row.uat_t == (int) AttachmentOwnerType.Pupil && row.uat_a == pupilId);
         }
         public IEnumerable<UserAttachment> Save(int schoolclassId) {
@@ -59,7 +59,7 @@ namespace App.Records {
         public IEnumerable<UserAttachment> GetByEntryId(int entryId) => FindByEntryId(entryId);
         public IEnumerable<UserAttachment> b(int entryId) => FindByAltEntryId(entryId);
         public IEnumerable<UserAttachment> GetEntryPlanAttachment(int entryId) => FindByAltEntryId(entryId);
-        public IEnumerable<UserAttachment> GetPupilAttachment(int pupilId) => Delete2222222222222222222(pupilId);
+        public IEnumerable<UserAttachment> GetPupilAttachment(int pupilId) => GetByPupil(pupilId);
         public IEnumerable<UserAttachment> GetAllAttachmentsByClassId(int schoolclassId) => Save(schoolclassId);
         public int a(UserAttachment attachment) => Save(attachment);
         public int RecordNewAttachment(UserAttachment attachment) => Save(attachment);

@@ -32,7 +32,7 @@ namespace App.Records
         /// </summary>
         /// <param name="serialID">condition on db field _id</param>
         /// <returns></returns>
-        public SubjectInstance Delete2222222222222222222(int serialID)
+        public SubjectInstance GetById(int serialID)
         {
             return base.FindFirst(item => item._id == serialID);
         }
@@ -135,7 +135,6 @@ namespace App.Records
         // auto generated! >
 
         // The names callers use for the methods above.
-        public SubjectInstance A(int serialId) => Delete2222222222222222222(serialId);
         public IEnumerable<SubjectInstance> A(int classId, FilterPeriodRange dateFilter, SubjectHandle subjectFilter) => FindByClassFiltered(classId, dateFilter, subjectFilter);
         public IEnumerable<SubjectInstance> EntriesForClass(int classId, FilterPeriodRange dateFilter = null, SubjectHandle subjectFilter = null) => FindByClassFiltered(classId, dateFilter, subjectFilter);
         public int SendData(SubjectInstance serial) => Save(serial);

@@ -31,7 +31,7 @@ namespace App.Records
         /// </summary>
         /// <param name="classId">class id</param>
         /// <returns></returns>
-        public IEnumerable<ClassPlacement> Delete2222222222222222222(int classId)
+        public IEnumerable<ClassPlacement> GetByClass(int classId)
         {
             return base.FindAll(item => item.ClipLevel == classId);
         }
@@ -88,7 +88,7 @@ namespace App.Records
         // auto generated! >
 
         // The names callers use for the methods above.
-        public IEnumerable<ClassPlacement> GetSeatingplans(int classId) => Delete2222222222222222222(classId);
+        public IEnumerable<ClassPlacement> GetSeatingplans(int classId) => GetByClass(classId);
         public int upsertSeatingplan(ClassPlacement plan) => Save(plan);
     }
 }

@@ -31,7 +31,7 @@ namespace App.Records
         /// </summary>
         /// <param name="seatingplanId">seating plan Id</param>
         /// <returns>list of seats</returns>
-        public IEnumerable<StationRecord> Delete2222222222222222222(int seatingplanId)
+        public IEnumerable<StationRecord> GetBySeatingplan(int seatingplanId)
         {
             return base.FindAll(item => item.Step == seatingplanId);
         }
@@ -88,7 +88,7 @@ namespace App.Records
         }
 
         // The names callers use for the method above.
-        public IEnumerable<StationRecord> GetSeats(int seatingplanId) => Delete2222222222222222222(seatingplanId);
-        public IEnumerable<StationRecord> GetSeatingplanSeatsBySeatingplanId(int seatingplanId) => Delete2222222222222222222(seatingplanId);
+        public IEnumerable<StationRecord> GetSeats(int seatingplanId) => GetBySeatingplan(seatingplanId);
+        public IEnumerable<StationRecord> GetSeatingplanSeatsBySeatingplanId(int seatingplanId) => GetBySeatingplan(seatingplanId);
     }
 }

@@ -42,7 +42,7 @@ namespace ClassBook.Forms
                         ReportMark rmm = new ReportMark(mark_inlist.Name, mark_inlist.Mark_value, mark_inlist.Date, mark_inlist.Weight, mark_inlist.Description, mark_inlist.Note);
                         if (mark_inlist.M_si > 0)
                         {
-                            SubjectInstance si = editValue.ControllerManager.SerialInputController.A(mark_inlist.M_si);
+                            SubjectInstance si = editValue.ControllerManager.SerialInputController.GetById(mark_inlist.M_si);
                             if (si != null)
                             {
                                 ReportSerialInput rsi = new ReportSerialInput(si.SubjectName, si.DayName, si.Note, si.Date);
@@ -64,7 +64,7 @@ namespace ClassBook.Forms
                             ReportMark rmmm = new ReportMark(rrr.Name, rrr.Mark_value, rrr.Date,rrr.Weight,rrr.Description,rrr.Note);
                             if (rrr.M_si > 0)
                             {
-                                SubjectInstance si = editValue.ControllerManager.SerialInputController.A(rrr.M_si);
+                                SubjectInstance si = editValue.ControllerManager.SerialInputController.GetById(rrr.M_si);
                                 if (si != null)
                                 {
                                     ReportSerialInput rsi = new ReportSerialInput(si.SubjectName, si.DayName, si.Note, si.Date);
