@@ -15,7 +15,7 @@ namespace App.Records {
         public void DeleteByChecklist(int checklistId) {
             DataCommands.A<ChecklistPupil>(FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId), item => Remove(item));
         }
-        public IEnumerable<ChecklistPupil> Save(int checklistId) {
+        public IEnumerable<ChecklistPupil> FindByChecklist(int checklistId) {
             return FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId);
         }
         public ChecklistPupil CopyEntityToRow(int checklistId, int pupilId) {
@@ -55,10 +55,10 @@ namespace App.Records {
         }
 
         // The names callers use for the methods above.
-        public IEnumerable<ChecklistPupil> a(int checklistId) => Save(checklistId);
-        public IEnumerable<ChecklistPupil> GetItems(int checklistId) => Save(checklistId);
-        public IEnumerable<ChecklistPupil> GetByChecklist(int checklistId) => Save(checklistId);
-        public IEnumerable<ChecklistPupil> GetByChecklistId(int checklistId) => Save(checklistId);
+        public IEnumerable<ChecklistPupil> a(int checklistId) => FindByChecklist(checklistId);
+        public IEnumerable<ChecklistPupil> GetItems(int checklistId) => FindByChecklist(checklistId);
+        public IEnumerable<ChecklistPupil> GetByChecklist(int checklistId) => FindByChecklist(checklistId);
+        public IEnumerable<ChecklistPupil> GetByChecklistId(int checklistId) => FindByChecklist(checklistId);
         public ChecklistPupil A(int checklistId, int pupilId) => CopyEntityToRow(checklistId, pupilId);
         public ChecklistPupil GetItem(int checklistId, int pupilId) => CopyEntityToRow(checklistId, pupilId);
         public ChecklistPupil FindByChecklistAndPupil(int checklistId, int pupilId) => CopyEntityToRow(checklistId, pupilId);

@@ -32,7 +32,7 @@ namespace App.Records
             // ToList reads the whole pupil list before any pupil is changed. Each pupil then gets
             // ClassId -1 and is passed to PupilController.a, all before the class row itself is
             // deleted.
-            foreach (Pupil ac in Result.ControllerManager.PupilController.Save(aa.Id).ToList())
+            foreach (Pupil ac in Result.ControllerManager.PupilController.GetByClass(aa.Id).ToList())
             {
                 ac.ClassId = -1;
                 Result.ControllerManager.PupilController.Save(ac);
@@ -57,7 +57,7 @@ namespace App.Records
             }
         }
 
-        public IEnumerable<SchoolClass> Save(int pupilId)
+        public IEnumerable<SchoolClass> GetByPupil(int pupilId)
         {
             foreach (ControllerHub.ClassRecord row in Result.OpenedConnection.DeferredQuery<ControllerHub.ClassRecord>(StringTable.TextEntry4245(), pupilId))
             {

@@ -19,7 +19,7 @@ namespace App.Records{
             if (dateFilter!=null)return FindAll(m=> m.subject==subjectId && m.pupil_id==pupilId && m.kind==categoryId && m.subkind==0 && m.status==0).OrderBy(m=>m.Date).Where(e=>e.Date>=dateFilter.StartDate && e.Date<=dateFilter.EndDate);
             else return FindAll(m=> m.subject==subjectId && m.pupil_id==pupilId && m.kind==categoryId && m.subkind==0 && m.status==0).OrderBy(m=>m.Date);
         }
-        public IEnumerable<MarkEntry> Save(int categoryId){
+        public IEnumerable<MarkEntry> GetByMainCategory(int categoryId){
             return FindAll(m=> m.kind==categoryId && m.subkind==0).OrderBy(m=>m.Date);
         }
         public IEnumerable<MarkEntry> GetByPupilSubjectCategory(int pupilId, int subjectId, int categoryId, FilterPeriodRange dateFilter=null){
@@ -106,7 +106,7 @@ namespace App.Records{
         }
 
         // The names callers use for the methods above.
-        public IEnumerable<MarkEntry> GetMarksByCategory(int categoryId) => Save(categoryId);
+        public IEnumerable<MarkEntry> GetMarksByCategory(int categoryId) => GetByMainCategory(categoryId);
         public IEnumerable<MarkEntry> GetMarksByCategory(int pupilId, int subjectId, int categoryId, FilterPeriodRange dateFilter = null) => GetByPupilSubjectMainCategory(pupilId, subjectId, categoryId, dateFilter);
         public IEnumerable<MarkEntry> GetMarksBySubcategory(int pupilId, int subjectId, int categoryId, FilterPeriodRange dateFilter = null) => GetByPupilSubjectCategory(pupilId, subjectId, categoryId, dateFilter);
         public MarkEntry FetchById(int markId) => GetMarkById(markId);

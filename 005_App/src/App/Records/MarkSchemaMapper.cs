@@ -626,7 +626,7 @@ namespace App.Records
         /// </summary>
         /// <param name="schema">the schema to get grading schema</param>
         /// <returns>list of available grades</returns>
-        public IEnumerable<MarkSchemaGrade> Save(int schema)
+        public IEnumerable<MarkSchemaGrade> GetAvailableGrades(int schema)
         {
             return GetGrades(schema).Where(schema1 => schema1.Markname != StringTable.GetString34());
         }
@@ -645,7 +645,7 @@ namespace App.Records
                 {
                     return quantifier.ToString(CultureInfo.CurrentCulture);
                 }
-                var marks = DataCommands.A(Save(schemaId).OrderBy(s => s.Markvalue), s => (double)s.Markvalue).ToList();
+                var marks = DataCommands.A(GetAvailableGrades(schemaId).OrderBy(s => s.Markvalue), s => (double)s.Markvalue).ToList();
                 if (marks.Count == 0)
                 {
                     return quantifier.ToString(StringTable.aiT());
@@ -714,8 +714,8 @@ namespace App.Records
         public string GetMarkLetter(int schemaId, double value) => CopyEntityToRow(schemaId, value);
         public string CalculateMark(int schemaId, double value) => CopyEntityToRow(schemaId, value);
         public IEnumerable<MarkSchemaGrade> Get(int schema) => GetGrades(schema);
-        public IEnumerable<MarkSchemaGrade> GetCurrentMarkschemaEntries(int schema) => Save(schema);
-        public IEnumerable<MarkSchemaGrade> readMarkschemaMarks(int schema) => Save(schema);
+        public IEnumerable<MarkSchemaGrade> GetCurrentMarkschemaEntries(int schema) => GetAvailableGrades(schema);
+        public IEnumerable<MarkSchemaGrade> readMarkschemaMarks(int schema) => GetAvailableGrades(schema);
         public int a(MarkSchemaGrade entry) => Save(entry);
     }
 }

@@ -44,7 +44,7 @@ namespace App.Records
             return result;
         }
 
-        public IEnumerable<Pupil> Save(int classId)
+        public IEnumerable<Pupil> GetByClass(int classId)
         {
             return this.FindAll(x => x._class == classId);
         }

@@ -13,7 +13,7 @@ namespace App.Records {
         public IEnumerable<UserAttachment> GetByPupil(int pupilId) {
             return FindAll(row => row.uat_t == (int) AttachmentOwnerType.Pupil && row.uat_a == pupilId);
         }
-        public IEnumerable<UserAttachment> Save(int schoolclassId) {
+        public IEnumerable<UserAttachment> GetByClass(int schoolclassId) {
             return FindAll(row => row.uat_t == (int) AttachmentOwnerType.SchoolClass && row.uat_a == schoolclassId);
         }
         public IEnumerable<UserAttachment> FindByEntryId(int entryId) {
@@ -60,7 +60,7 @@ namespace App.Records {
         public IEnumerable<UserAttachment> b(int entryId) => FindByAltEntryId(entryId);
         public IEnumerable<UserAttachment> GetEntryPlanAttachment(int entryId) => FindByAltEntryId(entryId);
         public IEnumerable<UserAttachment> GetPupilAttachment(int pupilId) => GetByPupil(pupilId);
-        public IEnumerable<UserAttachment> GetAllAttachmentsByClassId(int schoolclassId) => Save(schoolclassId);
+        public IEnumerable<UserAttachment> GetAllAttachmentsByClassId(int schoolclassId) => GetByClass(schoolclassId);
         public int a(UserAttachment attachment) => Save(attachment);
         public int RecordNewAttachment(UserAttachment attachment) => Save(attachment);
         public int A(UserAttachment attachment) => Remove(attachment);
