@@ -22,7 +22,7 @@ namespace App.Records
             return FindFirst((_m => _m._id == Id));
         }
 
-        public Entities.Category Save( int categoryIdx)
+        public Entities.Category GetMainCategoryAt( int categoryIdx)
         {
             var Id = maincategoryIdx_IdLookup.ElementAt(categoryIdx);
             return GetCategory(Id);
@@ -103,7 +103,7 @@ namespace App.Records
         {
             return base.FindAll(_m => _m.type == (int)classEntryCategory);
         }
-        public IEnumerable<Entities.Category> Save(CategoryKind classEntryCategory)
+        public IEnumerable<Entities.Category> FindByKindAndOption(CategoryKind classEntryCategory)
         {
             return base.FindAll(_m => _m.type == (int)classEntryCategory && _m.option3 == 1);
         }
@@ -142,7 +142,7 @@ namespace App.Records
         public IEnumerable<Entities.Category> GetByKind(CategoryKind kind) => FindByKind(kind);
         public IEnumerable<Entities.Category> GetCategories(CategoryKind kind) => FindByKind(kind);
         public IEnumerable<Entities.Category> GetCategoriesByType(CategoryKind kind) => FindByKind(kind);
-        public IEnumerable<Entities.Category> GetCategoriesByOption(CategoryKind kind) => Save(kind);
+        public IEnumerable<Entities.Category> GetCategoriesByOption(CategoryKind kind) => FindByKindAndOption(kind);
         public IEnumerable<Entities.Category> GetCategories() => GetAll();
         public IEnumerable<Entities.Category> GetAll(CategoryKind kind) => FindByKind(kind);
         public IEnumerable<Entities.Category> B(int subjectId) => GetTopCategories(subjectId);
