@@ -223,7 +223,7 @@ namespace App.PupilMarks
             SelectedMultiEntrycategory = null;
             MarkCategoryItems = new MarkCategoryItemList(ControllerManager);
             SelectedMarkCategoryViewModel = markCategoryItems.FirstOrDefault();
-            ListOfChecklists = new ChecklistBindingList(ControllerManager.ChecklistController.CopyEntityToRow(selectedClassId, null), ControllerManager);
+            ListOfChecklists = new ChecklistBindingList(ControllerManager.ChecklistController.FindByClass(selectedClassId, null), ControllerManager);
             SelectedChecklist = listOfChecklists.FirstOrDefault();
             ReloadSeatingplans();
         }

@@ -15,7 +15,7 @@ namespace App.PupilMarks
             Value = MarkList.Average();
             if (context.SelectedClass != null && MarkList.a())
             {
-                Name = context.ControllerManager.MarkschemaController.CopyEntityToRow(context.SelectedClass.MarkschemaId, Value);
+                Name = context.ControllerManager.MarkschemaController.GetMarkName(context.SelectedClass.MarkschemaId, Value);
             }
             else
             {

@@ -155,7 +155,7 @@ namespace App.PupilMarks
                     {
                         rows.Add(new CategoryPanelViewModel(MainDataSource, pupil, subject, kind));
                     }
-                    foreach (DatedItem finalMark in hub.FinalmarkController.CopyEntityToRow(pupil.Id, subject.Id))
+                    foreach (DatedItem finalMark in hub.FinalmarkController.GetByPupilAndSubject(pupil.Id, subject.Id))
                     {
                         rows.Add(new MarkRowItem(MainDataSource, pupil, subject, finalMark));
                     }

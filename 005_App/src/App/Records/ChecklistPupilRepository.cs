@@ -18,7 +18,7 @@ namespace App.Records {
         public IEnumerable<ChecklistPupil> FindByChecklist(int checklistId) {
             return FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId);
         }
-        public ChecklistPupil CopyEntityToRow(int checklistId, int pupilId) {
+        public ChecklistPupil FindPupilEntry(int checklistId, int pupilId) {
             return FindFirst(chklpup => chklpup.chkl_pup_chkl == checklistId && chklpup.chkl_pup_p == pupilId);
         }
         public List<int> GetChecklistIdsForPupil(int pupilId) {
@@ -59,10 +59,10 @@ namespace App.Records {
         public IEnumerable<ChecklistPupil> GetItems(int checklistId) => FindByChecklist(checklistId);
         public IEnumerable<ChecklistPupil> GetByChecklist(int checklistId) => FindByChecklist(checklistId);
         public IEnumerable<ChecklistPupil> GetByChecklistId(int checklistId) => FindByChecklist(checklistId);
-        public ChecklistPupil A(int checklistId, int pupilId) => CopyEntityToRow(checklistId, pupilId);
-        public ChecklistPupil GetItem(int checklistId, int pupilId) => CopyEntityToRow(checklistId, pupilId);
-        public ChecklistPupil FindByChecklistAndPupil(int checklistId, int pupilId) => CopyEntityToRow(checklistId, pupilId);
-        public ChecklistPupil GetByChecklistAndPupil(int checklistId, int pupilId) => CopyEntityToRow(checklistId, pupilId);
+        public ChecklistPupil A(int checklistId, int pupilId) => FindPupilEntry(checklistId, pupilId);
+        public ChecklistPupil GetItem(int checklistId, int pupilId) => FindPupilEntry(checklistId, pupilId);
+        public ChecklistPupil FindByChecklistAndPupil(int checklistId, int pupilId) => FindPupilEntry(checklistId, pupilId);
+        public ChecklistPupil GetByChecklistAndPupil(int checklistId, int pupilId) => FindPupilEntry(checklistId, pupilId);
         public int a(ChecklistPupil item) => Save(item);
         public int Insert(ChecklistPupil item) => Save(item);
         public int Update(ChecklistPupil item) => Save(item);

@@ -11,7 +11,7 @@ namespace App.Records
         {
         }
 
-        public IEnumerable<global::Entities.Checklist> CopyEntityToRow(int classId, global::SeatingPlans.FilterPeriodRange dateFilter = null)
+        public IEnumerable<global::Entities.Checklist> FindByClass(int classId, global::SeatingPlans.FilterPeriodRange dateFilter = null)
         {
             var chklists = base.FindAll(_m => _m.chkl_cl == classId);
             if (dateFilter != null)
@@ -74,8 +74,8 @@ namespace App.Records
         }
 
         // The names callers use for the methods above.
-        public IEnumerable<global::Entities.Checklist> GetByClass(int classId) => CopyEntityToRow(classId, null);
-        public IEnumerable<global::Entities.Checklist> GetChecklistsOverviewForClass(int classId, global::SeatingPlans.FilterPeriodRange dateFilter) => CopyEntityToRow(classId, dateFilter);
+        public IEnumerable<global::Entities.Checklist> GetByClass(int classId) => FindByClass(classId, null);
+        public IEnumerable<global::Entities.Checklist> GetChecklistsOverviewForClass(int classId, global::SeatingPlans.FilterPeriodRange dateFilter) => FindByClass(classId, dateFilter);
         public int Insert(global::Entities.Checklist checklist) => Save(checklist);
         public int Update(global::Entities.Checklist checklist) => Save(checklist);
         public int a(global::Entities.Checklist checklist) => Save(checklist);

@@ -12,7 +12,7 @@ namespace App.Records
         {
         }
 
-        public IEnumerable<DatedItem> CopyEntityToRow(int pupilId, int subjectId)
+        public IEnumerable<DatedItem> GetByPupilAndSubject(int pupilId, int subjectId)
         {
             return FindAll(_i =>
                 _i.subject_id == subjectId &&
@@ -69,7 +69,7 @@ namespace App.Records
         }
 
         // The names callers use for the lookup above.
-        public IEnumerable<DatedItem> A(int pupilId, int subjectId) => CopyEntityToRow(pupilId, subjectId);
-        public IEnumerable<DatedItem> GetMarks(int pupilId, int subjectId) => CopyEntityToRow(pupilId, subjectId);
+        public IEnumerable<DatedItem> A(int pupilId, int subjectId) => GetByPupilAndSubject(pupilId, subjectId);
+        public IEnumerable<DatedItem> GetMarks(int pupilId, int subjectId) => GetByPupilAndSubject(pupilId, subjectId);
     }
 }

@@ -35,7 +35,7 @@ namespace App.Records{
         public MarkEntry FindSerialPupilSubjectMark(int pupilId, int serialEntryId, int subjectId){
             return FindFirst(m=> m.m_si==serialEntryId && m.pupil_id==pupilId && m.subject==subjectId);
         }
-        public IEnumerable<MarkEntry> CopyEntityToRow(int serialEntryId, int subjectId){
+        public IEnumerable<MarkEntry> GetBySerialEntryAndSubject(int serialEntryId, int subjectId){
             return FindAll(m=> m.m_si==serialEntryId && m.subject==subjectId);
         }
         protected override void CopyEntityToRow(MarkEntry s, MarkRow t){
@@ -111,6 +111,6 @@ namespace App.Records{
         public IEnumerable<MarkEntry> GetMarksBySubcategory(int pupilId, int subjectId, int categoryId, FilterPeriodRange dateFilter = null) => GetByPupilSubjectCategory(pupilId, subjectId, categoryId, dateFilter);
         public MarkEntry FetchById(int markId) => GetMarkById(markId);
         public int SendData(MarkEntry mark) => Save(mark);
-        public IEnumerable<MarkEntry> GetAll(int serialEntryId, int subjectId) => CopyEntityToRow(serialEntryId, subjectId);
+        public IEnumerable<MarkEntry> GetAll(int serialEntryId, int subjectId) => GetBySerialEntryAndSubject(serialEntryId, subjectId);
     }
 }

@@ -596,7 +596,7 @@ namespace App.Records
         /// <param name="schema">the schema</param>
         /// <param name="isPredefShema">indicates whether the current schema is a predefined one</param>
         /// <returns>list of available grades</returns>
-        public IEnumerable<MarkSchemaGrade> CopyEntityToRow(int schema, out bool isPredefShema)
+        public IEnumerable<MarkSchemaGrade> LoadGrades(int schema, out bool isPredefShema)
         {
             IEnumerable<MarkSchemaGrade> l = FindAll(dao => dao.markschema == schema).OrderBy(_i => _i.Id);
 
@@ -618,7 +618,7 @@ namespace App.Records
         public IEnumerable<MarkSchemaGrade> GetGrades(int schema)
         {
             bool isPR;
-            return CopyEntityToRow(schema, out isPR);
+            return LoadGrades(schema, out isPR);
         }
 
         /// <summary>
@@ -637,7 +637,7 @@ namespace App.Records
         /// <param name="schemaId">the grading schema</param>
         /// <param name="quantifier">the numerical grade</param>
         /// <returns>the textual grade</returns>
-        public string CopyEntityToRow(int schemaId, double quantifier)
+        public string GetMarkName(int schemaId, double quantifier)
         {
             try
             {
@@ -710,9 +710,9 @@ namespace App.Records
         public static string NotAvailableMarkName => nV;
 
         // The names callers use for the methods above.
-        public string A(int schemaId, double value) => CopyEntityToRow(schemaId, value);
-        public string GetMarkLetter(int schemaId, double value) => CopyEntityToRow(schemaId, value);
-        public string CalculateMark(int schemaId, double value) => CopyEntityToRow(schemaId, value);
+        public string A(int schemaId, double value) => GetMarkName(schemaId, value);
+        public string GetMarkLetter(int schemaId, double value) => GetMarkName(schemaId, value);
+        public string CalculateMark(int schemaId, double value) => GetMarkName(schemaId, value);
         public IEnumerable<MarkSchemaGrade> Get(int schema) => GetGrades(schema);
         public IEnumerable<MarkSchemaGrade> GetCurrentMarkschemaEntries(int schema) => GetAvailableGrades(schema);
         public IEnumerable<MarkSchemaGrade> readMarkschemaMarks(int schema) => GetAvailableGrades(schema);

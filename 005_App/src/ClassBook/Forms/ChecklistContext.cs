@@ -76,7 +76,7 @@ namespace ClassBook.Forms
         private void reload()
         {
             var rows = new ChecklistBindingList(
-                MainDataSource.ControllerManager.ChecklistController.CopyEntityToRow(selectedClassId, dateFilter), MainDataSource.ControllerManager);
+                MainDataSource.ControllerManager.ChecklistController.FindByClass(selectedClassId, dateFilter), MainDataSource.ControllerManager);
             filteredChecklistList.RaiseListChangedEvents = false;
             filteredChecklistList.Clear();
             foreach (Checklist checklist in rows)

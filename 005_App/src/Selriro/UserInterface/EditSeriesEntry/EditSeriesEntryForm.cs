@@ -164,7 +164,7 @@ namespace Selriro.UserInterface.EditSeriesEntry
         private string markName(double value)
         {
             return context.SelectedClass != null
-                ? context.ControllerManager.MarkschemaController.CopyEntityToRow(context.SelectedClass.MarkschemaId, value)
+                ? context.ControllerManager.MarkschemaController.GetMarkName(context.SelectedClass.MarkschemaId, value)
                 : value.ToString(CultureInfo.CurrentCulture);
         }
 
