@@ -144,7 +144,7 @@ namespace Tests.App
                 Assert.Single(db.Hub.PupilSchoolclassController.FindAll(l => l.pu_cl_c == a.Id && l.pu_cl_p == 42));
 
                 // Remove from class a: only that link goes.
-                db.Hub.PupilSchoolclassController.CopyEntityToRow(42, a.Id);
+                db.Hub.PupilSchoolclassController.DeleteLink(42, a.Id);
 
                 Assert.Empty(db.Hub.PupilSchoolclassController.FindAll(l => l.pu_cl_c == a.Id));
                 Assert.Single(db.Hub.PupilSchoolclassController.FindAll(l => l.pu_cl_p == 42));

@@ -134,7 +134,7 @@ namespace App.Records
 
         }
 
-        public void CopyEntityToRow(DateTime fromDate, DateTime toDate)
+        public void DeleteBetween(DateTime fromDate, DateTime toDate)
         {
             foreach (PupilReminder _e in base.FindAll(item => item.date >= fromDate && item.date <= toDate))
             {

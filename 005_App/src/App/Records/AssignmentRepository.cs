@@ -105,7 +105,7 @@ namespace App.Records
             };
         }
 
-        public void CopyEntityToRow(DateTime fromDate, DateTime toDate)
+        public void DeleteBetween(DateTime fromDate, DateTime toDate)
         {
             foreach (global::Entities.PupilEntry entry in this.FindAll(
                 _i => _i.date >= fromDate && _i.date <= toDate &&

@@ -64,7 +64,7 @@ namespace App.Records
             };
             return item;
         }
-        public void CopyEntityToRow(DateTime fromDate, DateTime toDate)
+        public void DeleteBetween(DateTime fromDate, DateTime toDate)
         {
             var records = base.FindAll(_m => _m.chkl_cd >= fromDate && _m.chkl_cd <= toDate);
             foreach (var record in records)

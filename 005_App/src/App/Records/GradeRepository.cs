@@ -62,7 +62,7 @@ namespace App.Records
             };
         }
 
-        public void CopyEntityToRow(DateTime fromDate, DateTime toDate)
+        public void DeleteBetween(DateTime fromDate, DateTime toDate)
         {
             foreach (global::Entities.DatedItem item in this.FindAll(_i => _i.edate >= fromDate && _i.edate <= toDate))
                 this.Remove(item);

@@ -101,7 +101,7 @@ namespace App.Records{
                 }
             }
         }
-        public void CopyEntityToRow(DateTime fromDate, DateTime toDate){
+        public void DeleteBetween(DateTime fromDate, DateTime toDate){
             Result.OpenedConnection.Table<MarkRow>().Delete(m=>m.date>=fromDate && m.date<=toDate);
         }
 

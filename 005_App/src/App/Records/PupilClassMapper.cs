@@ -13,7 +13,7 @@ namespace App.Records
         {
         }
 
-        public void CopyEntityToRow(int pupilId, int classId)
+        public void DeleteLink(int pupilId, int classId)
         {
             DataCommands.A(this.FindAll(x => x.pu_cl_p == pupilId && x.pu_cl_c == classId), delegate (PupilClassLink item)
             {

@@ -125,7 +125,7 @@ namespace App.Records
             };
         }
 
-        public void CopyEntityToRow(DateTime fromDate, DateTime toDate)
+        public void DeleteBetween(DateTime fromDate, DateTime toDate)
         {
             foreach (SubjectInstance _e in base.FindAll(item => item.si_d >= fromDate && item.si_d <= toDate))
             {

@@ -348,7 +348,7 @@ namespace ClassBook.Forms {
                     Cursor.Current = Cursors.WaitCursor;
                     int classId = editValue.SelectedClass.Id;
                     editValue.ControllerManager.PupilSchoolclassController
-                             .CopyEntityToRow(p.Id, classId);
+                             .DeleteLink(p.Id, classId);
                 }
             } catch (Exception ex) {
                 SelriroApplication.ReportError(ex, this);
