@@ -661,7 +661,7 @@ namespace SeatingPlans
 							if (we != null &&
 								(we.Status == WebExceptionStatus.KeepAliveFailure || we.Message.Contains(StringTable.GetString4024())))
 							{
-								ErrorLogger.Write(Level.Value2, StringTable.GetString4025(), we);
+								ErrorLogger.Write(LogLevel.Value2, StringTable.GetString4025(), we);
 							}
 							else
 							{
@@ -730,7 +730,7 @@ namespace SeatingPlans
 				}
 				catch (Exception ex)
 				{
-					ErrorLogger.Write(Level.Value1, StringTable.CachedString606(), ex);
+					ErrorLogger.Write(LogLevel.Value1, StringTable.CachedString606(), ex);
 				}
 				if (dr.IsCanceled)
 				{
@@ -839,12 +839,12 @@ namespace SeatingPlans
 									pupil.Birthday = exchangePreserver.GetCloseDate(pupil.Birthday);
 								}
 								target.ControllerManager.PupilController.SaveChanges(pupil);
-								ErrorLogger.Write(Level.Value0, StringTable.CachedString610(), exportEntryInfo + StringTable.CachedString611() + pupil.LastName + StringTable.CachedString609() + pupil.FirstName + StringTable.GetString148() + pupil.Training + StringTable.GetString149());
+								ErrorLogger.Write(LogLevel.Value0, StringTable.CachedString610(), exportEntryInfo + StringTable.CachedString611() + pupil.LastName + StringTable.CachedString609() + pupil.FirstName + StringTable.GetString148() + pupil.Training + StringTable.GetString149());
 							}
 							catch (Exception ex)
 							{
 								string exportEntryError = exportEntryInfo + StringTable.CachedString612() + ex.Message;
-								ErrorLogger.Write(Level.Value2, StringTable.CachedString610(), exportEntryError);
+								ErrorLogger.Write(LogLevel.Value2, StringTable.CachedString610(), exportEntryError);
 								errors.AppendLine(exportEntryError);
 							}
 						}
@@ -871,13 +871,13 @@ namespace SeatingPlans
 								person.Pn_ph2 = exchangePreserver.GetPhoneNo(true);
 								person.Pn_ph3 = exchangePreserver.GetPhoneNo(true);
 								target.ControllerManager.PersonController.SaveChanges(person);
-								ErrorLogger.Write(Level.Value0, StringTable.CachedString614(), exportEntryInfo + StringTable.CachedString611() + person.Firstname + StringTable.GetString22() + person.Lastname
+								ErrorLogger.Write(LogLevel.Value0, StringTable.CachedString614(), exportEntryInfo + StringTable.CachedString611() + person.Firstname + StringTable.GetString22() + person.Lastname
 								+ StringTable.GetString148() + person.Email + StringTable.GetString149());
 							}
 							catch (Exception ex)
 							{
 								string exportEntryError = exportEntryInfo + StringTable.CachedString612() + ex.Message;
-								ErrorLogger.Write(Level.Value2, StringTable.CachedString614(), exportEntryError);
+								ErrorLogger.Write(LogLevel.Value2, StringTable.CachedString614(), exportEntryError);
 								errors.AppendLine(exportEntryError);
 							}
 						}

@@ -29,7 +29,7 @@ namespace Selriro.Core {
 			if (result == true)
 			{
 				Filename = dialog.FileName;
-				ErrorLogger.Write(Level.Value0, LoggingGroupName, StringTable.aCz() + Filename + StringTable.acA());
+				ErrorLogger.Write(LogLevel.Value0, LoggingGroupName, StringTable.aCz() + Filename + StringTable.acA());
 				return LoadRecords();
 			}
 			return false;
@@ -45,11 +45,11 @@ namespace Selriro.Core {
 			{
 				if (MessageBox.Show(StringTable.aca(), StringTable.aCZ(), MessageBoxButton.OKCancel, MessageBoxImage.Exclamation) == MessageBoxResult.OK)
 				{
-					ErrorLogger.Write(Level.Value0, LoggingGroupName, StringTable.acB());
+					ErrorLogger.Write(LogLevel.Value0, LoggingGroupName, StringTable.acB());
 				}
 				else
 				{
-					ErrorLogger.Write(Level.Value0, LoggingGroupName, StringTable.acb());
+					ErrorLogger.Write(LogLevel.Value0, LoggingGroupName, StringTable.acb());
 					return false;
 				}
 			}
@@ -78,7 +78,7 @@ namespace Selriro.Core {
 				if (GetFieldValue(index, MandatoryColumns[i]).Length <= 0)
 				{
 					string message = StringTable.acC() + MandatoryColumns[i] + StringTable.GetString1045();
-					ErrorLogger.Write(Level.Value0, LoggingGroupName, message);
+					ErrorLogger.Write(LogLevel.Value0, LoggingGroupName, message);
 					MessageBox.Show(message, StringTable.acc(), MessageBoxButton.OK, MessageBoxImage.Exclamation);
 					return false;
 				}
@@ -154,7 +154,7 @@ namespace Selriro.Core {
 			if (missingFields.Count > 0)
 			{
 				string message = StringTable.acE() + string.Join(StringTable.ace(), missingFields) + StringTable.GetString1045();
-				ErrorLogger.Write(Level.Value0, LoggingGroupName, message);
+				ErrorLogger.Write(LogLevel.Value0, LoggingGroupName, message);
 				MessageBox.Show(message, StringTable.acc(), MessageBoxButton.OK, MessageBoxImage.Hand);
 				return false;
 			}

@@ -15,12 +15,12 @@ namespace Selriro.Core
         readonly List<LogEntry> _entries = new List<LogEntry>();
         IItemCollection _logger;
 
-        public static void Write(Level level, string text)
+        public static void Write(LogLevel level, string text)
         {
             Write(level, Localization.StringTable.CachedString2919(), text);
         }
 
-        public static void Write(Level level, string group, string text)
+        public static void Write(LogLevel level, string group, string text)
         {
             _instance.NewEntry(level, group, text);
         }
@@ -29,10 +29,10 @@ namespace Selriro.Core
         {
             // A null exception adds nothing to the text, and the message is appended with no
             // separator.
-            Write(Level.Value2, exception?.ToString() + (!DataCommands.IsNullOrEmpty<char>(message) ? message : string.Empty));
+            Write(LogLevel.Value2, exception?.ToString() + (!DataCommands.IsNullOrEmpty<char>(message) ? message : string.Empty));
         }
 
-        public static void Write(Level level, string group, Exception exception)
+        public static void Write(LogLevel level, string group, Exception exception)
         {
             // Unlike the other overloads, exception must not be null here, because ToString is
             // called on it directly.
@@ -49,7 +49,7 @@ namespace Selriro.Core
             return _instance._logger;
         }
 
-        void NewEntry(Level typ, string group, string text)
+        void NewEntry(LogLevel typ, string group, string text)
         {
             var entry = new LogEntry(typ, group, text);
             _entries.Add(entry);

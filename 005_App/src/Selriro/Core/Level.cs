@@ -1,6 +1,6 @@
 namespace Selriro.Core
 {
-    public enum Level
+    public enum LogLevel
     {
         Value0,
         Value1,

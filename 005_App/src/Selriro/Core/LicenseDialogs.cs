@@ -62,7 +62,7 @@ namespace Selriro.Core {
                     saveDatabaseDialog.InitialDirectory = preselectedText;
                 }
             } catch (Exception ex) {
-                ErrorLogger.Write(Level.Value2, "Application.GetDefaultSaveDatabaseDialog", ex);
+                ErrorLogger.Write(LogLevel.Value2, "Application.GetDefaultSaveDatabaseDialog", ex);
             }
 
             return saveDatabaseDialog;

@@ -5,7 +5,7 @@ namespace Selriro.Core
 {
     public sealed class LogEntry
     {
-        public LogEntry(Level level, string group, string text)
+        public LogEntry(LogLevel level, string group, string text)
         {
             Level = level;
             Group = group;
@@ -13,7 +13,7 @@ namespace Selriro.Core
             Time = DateTime.Now;
         }
 
-        public Level Level { get; }
+        public LogLevel Level { get; }
 
         public string Group { get; }
 
