@@ -57,10 +57,10 @@ namespace Tests.App
 
                 PupilEntry stored = db.Hub.EntryController.GetEntries(c.Id, 7).Single();
                 Assert.Equal("vergessen", stored.Title);
-                PupilReminder reminder = db.Hub.ReminderController.A(c.Id).Single();
+                PupilReminder reminder = db.Hub.ReminderController.FindByClassFiltered(c.Id).Single();
                 Assert.Equal(stored.Reminder_id, reminder.Id);
                 Assert.Equal(7, reminder.Pupil_id);
-                Assert.Equal("brief.pdf", db.Hub.UserAttachmentController.b(stored.Id).Single().Name);
+                Assert.Equal("brief.pdf", db.Hub.UserAttachmentController.FindByAltEntryId(stored.Id).Single().Name);
 
                 db.Hub.EntryController.Remove(stored);
                 Assert.Empty(db.Hub.EntryController.GetEntries(c.Id, 7));
@@ -225,13 +225,13 @@ namespace Tests.App
                 evm.ApplyChanges(edited);
                 db.Hub.ReminderController.Save(edited);
 
-                var counts = new ReminderCollection(db.Hub.ReminderController.A(c.Id), db.Hub);
+                var counts = new ReminderCollection(db.Hub.ReminderController.FindByClassFiltered(c.Id), db.Hub);
                 Assert.Equal(2, counts.OverdueCount);
                 Assert.Equal(2, counts.DueCount);
                 Assert.Equal(1, counts.OpenCount);
 
                 db.Hub.ReminderController.Delete(edited);
-                Assert.Equal(1, new ReminderCollection(db.Hub.ReminderController.A(c.Id), db.Hub).DueCount);
+                Assert.Equal(1, new ReminderCollection(db.Hub.ReminderController.FindByClassFiltered(c.Id), db.Hub).DueCount);
             }
         }
 
@@ -278,14 +278,14 @@ namespace Tests.App
                 list.Level = c.Id;
                 list.Title = "Sportzeug";
                 list.Chkl_uchke = 2;
-                int listId = db.Hub.ChecklistController.a(list);
+                int listId = db.Hub.ChecklistController.Save(list);
                 foreach (int pupil in new[] { 7, 8 })
                 {
                     ChecklistPupil row = db.Hub.CreateEntity<ChecklistPupil>();
                     row.Chkl_pup_chkl = listId;
                     row.Chkl_pup_p = pupil;
                     row.Chkl_pup_as = 1;
-                    db.Hub.ChecklistPupilController.a(row);
+                    db.Hub.ChecklistPupilController.Save(row);
                 }
 
                 // As ChecklistsWidget.checkChecklist after OK: pupil 7 ticked.

@@ -58,7 +58,6 @@ namespace Flags
 
         // The names callers use for the methods above. Find gives an entry of Type -1 where
         // no option is stored, which its callers test for.
-        public SubjectCategory A(int classId, int subjectId, int categoryId) => FindOption(classId, subjectId, categoryId);
         public SubjectCategory Find(int classId, int subjectId, int categoryId) => FindOption(classId, subjectId, categoryId) ?? new SubjectCategory { Id = -1, Type = -1f };
         public IEnumerable<SubjectCategory> listSubjectCategorys(System.Linq.Expressions.Expression<Func<SubjectCategoryMeta, bool>> predicate) => FindAll(predicate);
         public IEnumerable<SubjectCategory> GetAllEnumerable(System.Linq.Expressions.Expression<Func<SubjectCategoryMeta, bool>> predicate) => FindAll(predicate);

@@ -29,7 +29,7 @@ namespace App.Classroom
             // created.
             this.Description = string.Empty;
 
-            List<Pupil> lstPupils = this.MainDataSource.ControllerManager.PupilController.B(MainDataSource.SelectedClass.Id).ToList();
+            List<Pupil> lstPupils = this.MainDataSource.ControllerManager.PupilController.GetClassPupils(MainDataSource.SelectedClass.Id).ToList();
             this.Pupils = new PupilCollection(lstPupils, MainDataSource.ControllerManager.PictureController, MainDataSource.ControllerManager.PreferenceController);
         }
 
@@ -45,11 +45,11 @@ namespace App.Classroom
 
             // Rebuilds Pupils, so any marks made on the collection built in the constructor are
             // discarded.
-            List<Pupil> lstPupils = this.MainDataSource.ControllerManager.PupilController.B(MainDataSource.SelectedClass.Id).ToList();
+            List<Pupil> lstPupils = this.MainDataSource.ControllerManager.PupilController.GetClassPupils(MainDataSource.SelectedClass.Id).ToList();
             this.Pupils = new PupilCollection(lstPupils, MainDataSource.ControllerManager.PictureController, MainDataSource.ControllerManager.PreferenceController);
             foreach (Pupil Pupil in this.Pupils)
             {
-                f ChecklistPupil = this.MainDataSource.ControllerManager.ChecklistPupilController.A(checklist.Id, Pupil.Id);
+                f ChecklistPupil = this.MainDataSource.ControllerManager.ChecklistPupilController.FindPupilEntry(checklist.Id, Pupil.Id);
                 // After this branch every pupil of the class has a stored row for the checklist,
                 // so later comparisons of Chkl_pup_as find a row for each pupil.
                 if (ChecklistPupil == null)
@@ -62,7 +62,7 @@ namespace App.Classroom
                     ChecklistPupil.Chkl_pup_p = Pupil.Id;
                     ChecklistPupil.Chkl_pup_r = string.Empty;
 
-                    this.MainDataSource.ControllerManager.ChecklistPupilController.a(ChecklistPupil);
+                    this.MainDataSource.ControllerManager.ChecklistPupilController.Save(ChecklistPupil);
                 }
 
                 // Only a Chkl_pup_as of exactly 1 marks the pupil; 0 or any other value leaves it

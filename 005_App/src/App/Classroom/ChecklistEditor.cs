@@ -85,7 +85,7 @@ namespace App.Classroom
                     bool blnChanged = EditObject.ApplyChanges(checklist);
                     bool blnChangedPupils = false;
 
-                    IEnumerable<f> lstCLPupil = dataSource.ControllerManager.ChecklistPupilController.a(checklist.Id);
+                    IEnumerable<f> lstCLPupil = dataSource.ControllerManager.ChecklistPupilController.FindByChecklist(checklist.Id);
                     foreach (f ChecklistPupil in lstCLPupil)
                     {
                         int Assigned = ChecklistPupil.Chkl_pup_as;
@@ -99,7 +99,7 @@ namespace App.Classroom
                             blnChangedPupils = true;
                             ChecklistPupil.Chkl_pup_lc = System.DateTime.Now;
                             ChecklistPupil.Chkl_pup_as = NewAssigned;
-                            dataSource.ControllerManager.ChecklistPupilController.a(ChecklistPupil);
+                            dataSource.ControllerManager.ChecklistPupilController.Save(ChecklistPupil);
                         }
                     }
 
@@ -121,7 +121,7 @@ namespace App.Classroom
                             checklist.Chkl_uchke = PupilsAssigned.Count() - PupilsChecked.Count();
                         }
 
-                        dataSource.ControllerManager.ChecklistController.a(checklist);
+                        dataSource.ControllerManager.ChecklistController.Save(checklist);
                     }
                 }
             }
@@ -155,7 +155,7 @@ namespace App.Classroom
 
                     // The int returned here is used as every row's Chkl_pup_chkl, so the checklist
                     // must be stored before the loop.
-                    int intChecklistID = dataSource.ControllerManager.ChecklistController.a(clChecklist);
+                    int intChecklistID = dataSource.ControllerManager.ChecklistController.Save(clChecklist);
 
                     // A row is created for every pupil in the collection, not only the selected
                     // ones, with Chkl_pup_as 1 or 0. Later edits then update these rows rather
@@ -170,7 +170,7 @@ namespace App.Classroom
                         clChecklistPupil.Chkl_pup_chks = 0;
                         clChecklistPupil.Chkl_pup_as = EditObject.Pupils.A(Pupil) ? 1 : 0;
 
-                        dataSource.ControllerManager.ChecklistPupilController.a(clChecklistPupil);
+                        dataSource.ControllerManager.ChecklistPupilController.Save(clChecklistPupil);
                     }
                 }
             }

@@ -48,15 +48,15 @@ namespace App.Classroom {
                 reminder.Date = clonedEntry.Date;
                 reminder.Class_id = originalEntry.E_cid;
 
-                controllerManager.ReminderController.a(reminder);
+                controllerManager.ReminderController.Save(reminder);
                 originalEntry.Reminder_id = reminder.Id;
             }
 
-            controllerManager.EntryController.a(originalEntry);
+            controllerManager.EntryController.Save(originalEntry);
 
             ListMerger.MergeLists<UserAttachment, int>(
                 controllerManager.UserAttachmentController
-                    .B(originalEntry.Id)
+                    .FindByEntryId(originalEntry.Id)
                     .OrderByDescending(_u => _u.Date)
                     .Where(_u => _u.AttachmentFileName == StringTable.GetString34())
                     .ToList(),
@@ -64,13 +64,13 @@ namespace App.Classroom {
                 m => m.Id,
                 attachment => {
                     attachment.Access = originalEntry.Id;
-                    controllerManager.UserAttachmentController.a(attachment);
+                    controllerManager.UserAttachmentController.Save(attachment);
                 },
                 (originalAttachment, newAttachment) => {
                     newAttachment.Export(originalAttachment, default(CloneOptions));
-                    controllerManager.UserAttachmentController.a(newAttachment);
+                    controllerManager.UserAttachmentController.Save(newAttachment);
                 },
-                attachment => controllerManager.UserAttachmentController.A(attachment)
+                attachment => controllerManager.UserAttachmentController.Remove(attachment)
             );
 
             originalEntry.C();
@@ -90,7 +90,7 @@ namespace App.Classroom {
             classentryTypes.AddRange(controllerManager.CategoryController.FindByKind(CategoryKind.ClassEntry));
 
 
-            var serials = new SubjectBindingList(controllerManager, controllerManager.SerialInputController.A(
+            var serials = new SubjectBindingList(controllerManager, controllerManager.SerialInputController.FindByClassFiltered(
                 entry.E_cid, (FilterPeriodRange)null, (SubjectHandle)null));
             var placeholder = new SubjectInstance();
             placeholder.Id = -1;
@@ -103,7 +103,7 @@ namespace App.Classroom {
             if (attachments) {
                 _attachments.Clear();
 
-                var rows = controllerManager.UserAttachmentController.B(entry.Id).OrderByDescending(_u => _u.Date).Where(_u => _u.AttachmentFileName == StringTable.GetString34()).ToList();
+                var rows = controllerManager.UserAttachmentController.FindByEntryId(entry.Id).OrderByDescending(_u => _u.Date).Where(_u => _u.AttachmentFileName == StringTable.GetString34()).ToList();
 
                 foreach(var attachment in rows)
                 {

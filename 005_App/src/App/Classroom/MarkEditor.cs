@@ -40,7 +40,7 @@ namespace App.Classroom
             // The pupil is looked up from the mark's own pupil id, so the pupil shown always
             // follows the mark that was passed in.
             pupil = controllerManager.PupilController.FindById(mark.Pupil_id);
-            pupilImage = controllerManager.PictureController.A(pupil.Image, pupil, out _);
+            pupilImage = controllerManager.PictureController.LoadImage(pupil.Image, pupil, out _);
 
             // The subject results are copied into a BindingList so that a bound list control can
             // take change notifications from it.
@@ -214,12 +214,12 @@ namespace App.Classroom
         private void updatePossibleCategories()
         {
             possibleCategories = new List<CategoryKey>();
-            foreach (var category in controllerManager.CategoryController.B(SubjectId))
+            foreach (var category in controllerManager.CategoryController.GetTopCategories(SubjectId))
             {
                 possibleCategories.Add(new CategoryKey(category.CategoryId, 0, category.Name));
-                foreach (var subcategory in controllerManager.CategoryController.b(category.Id))
+                foreach (var subcategory in controllerManager.CategoryController.GetCategoriesByMainCategory(category.Id))
                 {
-                    var link = controllerManager.SubjectCategoryController.A(classId, SubjectId, subcategory.Id);
+                    var link = controllerManager.SubjectCategoryController.FindOption(classId, SubjectId, subcategory.Id);
 
                     // A missing link is mapped to -1, so both a missing link and a link whose Type
                     // is -1 leave the subcategory out.

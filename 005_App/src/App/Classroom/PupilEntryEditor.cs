@@ -53,7 +53,7 @@ namespace App.Classroom
                 reminder.Class_id = entry.E_cid;
                 reminder.Pupil_id = entry.Pupil_id;
                 reminder.Type = 1;
-                this.controllerManager.ReminderController.a(reminder);
+                this.controllerManager.ReminderController.Save(reminder);
                 entry.Reminder_id = reminder.Id;
             }
             entry.C();
@@ -64,17 +64,17 @@ namespace App.Classroom
             PupilEntry entry1 = entry;
             if (!reloadAttachments)
                 return;
-            IEnumerable<UserAttachment> source = this.controllerManager.UserAttachmentController.b(entry1.Id).OrderByDescending(_u => _u.Date);
+            IEnumerable<UserAttachment> source = this.controllerManager.UserAttachmentController.FindByAltEntryId(entry1.Id).OrderByDescending(_u => _u.Date);
             Func<UserAttachment, bool> predicate = _u => _u.AttachmentFileName == StringTable.GetString34();
             ListMerger.MergeLists<UserAttachment, int>(source.Where(predicate).ToList(), this._attachments, attachment => attachment.Id, attachment =>
             {
                 attachment.Access = entry1.Id;
-                this.controllerManager.UserAttachmentController.a(attachment);
+                this.controllerManager.UserAttachmentController.Save(attachment);
             }, (originalAttachment, newAttachment) =>
             {
                 newAttachment.Export(originalAttachment, default(CloneOptions));
-                this.controllerManager.UserAttachmentController.a(newAttachment);
-            }, attachment => this.controllerManager.UserAttachmentController.A(attachment));
+                this.controllerManager.UserAttachmentController.Save(newAttachment);
+            }, attachment => this.controllerManager.UserAttachmentController.Remove(attachment));
         }
 
         public void LoadEntry(PupilEntry entry, bool loadAttachments)
@@ -84,7 +84,7 @@ namespace App.Classroom
             if (!loadAttachments)
                 return;
             this._attachments.Clear();
-            foreach (UserAttachment userAttachment in this.controllerManager.UserAttachmentController.b(entry.Id).OrderByDescending(_u => _u.Date).Where(_u => _u.AttachmentFileName == StringTable.GetString34()))
+            foreach (UserAttachment userAttachment in this.controllerManager.UserAttachmentController.FindByAltEntryId(entry.Id).OrderByDescending(_u => _u.Date).Where(_u => _u.AttachmentFileName == StringTable.GetString34()))
             {
                 userAttachment.a();
                 this._attachments.Add(userAttachment);

@@ -49,7 +49,7 @@ namespace App.Classroom
 
                 if (pupil != null && !string.IsNullOrEmpty(pupil.Image))
                 {
-                    reminderImage = controllerManager.PictureController.A(pupil.Image, pupil, out bool _);
+                    reminderImage = controllerManager.PictureController.LoadImage(pupil.Image, pupil, out bool _);
                 }
             }
 

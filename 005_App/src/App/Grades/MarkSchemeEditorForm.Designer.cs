@@ -42,7 +42,7 @@ namespace App.Grades
 						{
 							if (current2.IsDirty || current2.Id == -1)
 							{
-								hub.MarkschemaController.a(current2);
+								hub.MarkschemaController.Save(current2);
 							}
 						}
 					}

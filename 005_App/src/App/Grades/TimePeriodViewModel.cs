@@ -19,12 +19,12 @@ namespace App.Grades
         private BindingList<TimeperiodEntity> entrylist;
 
         /// <summary>
-        /// a() runs on each period before it joins the list, and A()'s order is kept.
+        /// a() runs on each period before it joins the list, and GetAll()'s order is kept.
         /// </summary>
         public TimePeriodViewModel(ControllerHub controllerHub)
         {
             entrylist = new BindingList<TimeperiodEntity>();
-            foreach (TimeperiodEntity period in controllerHub.TimeperiodController.A())
+            foreach (TimeperiodEntity period in controllerHub.TimeperiodController.GetAll())
             {
                 period.a();
                 entrylist.Add(period);

@@ -115,7 +115,7 @@ namespace App.PupilMarks
             }
             protected override int GetValueInternal(SchoolClass component)
             {
-                return controllerManager.PupilController.B(component.Id).Count();
+                return controllerManager.PupilController.GetClassPupils(component.Id).Count();
             }
 
             protected override void SetValueInternal(SchoolClass component, int value)
@@ -134,7 +134,7 @@ namespace App.PupilMarks
             }
             protected override int GetValueInternal(SchoolClass component)
             {
-                return new ReminderCollection(controllerManager.ReminderController.A(component.Id), controllerManager).DueCount;
+                return new ReminderCollection(controllerManager.ReminderController.FindByClassFiltered(component.Id), controllerManager).DueCount;
             }
 
             protected override void SetValueInternal(SchoolClass component, int value)
@@ -152,7 +152,7 @@ namespace App.PupilMarks
             }
             protected override int GetValueInternal(SchoolClass component)
             {
-                return new ReminderCollection(controllerManager.ReminderController.A(component.Id), controllerManager).OverdueCount;
+                return new ReminderCollection(controllerManager.ReminderController.FindByClassFiltered(component.Id), controllerManager).OverdueCount;
             }
 
             protected override void SetValueInternal(SchoolClass component, int value)
@@ -170,7 +170,7 @@ namespace App.PupilMarks
             }
             protected override int GetValueInternal(SchoolClass component)
             {
-                return new ReminderCollection(controllerManager.ReminderController.A(component.Id), controllerManager).OpenCount;
+                return new ReminderCollection(controllerManager.ReminderController.FindByClassFiltered(component.Id), controllerManager).OpenCount;
             }
 
             protected override void SetValueInternal(SchoolClass component, int value)

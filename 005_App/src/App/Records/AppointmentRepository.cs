@@ -143,9 +143,7 @@ namespace App.Records
         }
 
         // The names callers use for the methods above.
-        public IEnumerable<PupilReminder> A(int classId, FilterPeriodRange dateFilter = null, SubjectHandle subjectFilter = null) => FindByClassFiltered(classId, dateFilter, subjectFilter);
         public IEnumerable<PupilReminder> GetReminders(int classId, int pupilId, int subjectId) => FindByClassPupilSubject(classId, pupilId, subjectId);
-        public int a(PupilReminder reminder) => Save(reminder);
         public int Delete(PupilReminder reminder) => Remove(reminder);
     }
 }

@@ -125,8 +125,6 @@ namespace App.Records
 
         // The names callers use for the methods above.
         public bool MatchesFilter(PupilEntry entry) => A(entry);
-        public IEnumerable<global::Entities.PupilEntry> A(int classId, FilterPeriodRange dateFilter, SubjectHandle subjectFilter) => GetByClassFiltered(classId, dateFilter, subjectFilter);
-        public int a(PupilEntry entry) => Save(entry);
         public int Add(PupilEntry entry) => Save(entry);
         public IEnumerable<global::Entities.PupilEntry> GetEntries(int classId, int pupilId, FilterPeriodRange dateFilter = null) => GetByClassPupil(classId, pupilId, dateFilter);
         public IEnumerable<global::Entities.PupilEntry> GetEntriesBy(int classId, FilterPeriodRange dateFilter = null, SubjectHandle subjectFilter = null) => GetByClassFiltered(classId, dateFilter, subjectFilter);

@@ -145,7 +145,5 @@ namespace App.Records
         public IEnumerable<Entities.Category> GetCategoriesByOption(CategoryKind kind) => FindByKindAndOption(kind);
         public IEnumerable<Entities.Category> GetCategories() => GetAll();
         public IEnumerable<Entities.Category> GetAll(CategoryKind kind) => FindByKind(kind);
-        public IEnumerable<Entities.Category> B(int subjectId) => GetTopCategories(subjectId);
-        public IEnumerable<Entities.Category> b(int mainCategoryId) => GetCategoriesByMainCategory(mainCategoryId);
     }
 }

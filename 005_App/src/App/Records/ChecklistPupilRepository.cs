@@ -55,15 +55,12 @@ namespace App.Records {
         }
 
         // The names callers use for the methods above.
-        public IEnumerable<ChecklistPupil> a(int checklistId) => FindByChecklist(checklistId);
         public IEnumerable<ChecklistPupil> GetItems(int checklistId) => FindByChecklist(checklistId);
         public IEnumerable<ChecklistPupil> GetByChecklist(int checklistId) => FindByChecklist(checklistId);
         public IEnumerable<ChecklistPupil> GetByChecklistId(int checklistId) => FindByChecklist(checklistId);
-        public ChecklistPupil A(int checklistId, int pupilId) => FindPupilEntry(checklistId, pupilId);
         public ChecklistPupil GetItem(int checklistId, int pupilId) => FindPupilEntry(checklistId, pupilId);
         public ChecklistPupil FindByChecklistAndPupil(int checklistId, int pupilId) => FindPupilEntry(checklistId, pupilId);
         public ChecklistPupil GetByChecklistAndPupil(int checklistId, int pupilId) => FindPupilEntry(checklistId, pupilId);
-        public int a(ChecklistPupil item) => Save(item);
         public int Insert(ChecklistPupil item) => Save(item);
         public int Update(ChecklistPupil item) => Save(item);
         public void Delete(int checklistId) => DeleteByChecklist(checklistId);

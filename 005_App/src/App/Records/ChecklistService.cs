@@ -78,7 +78,6 @@ namespace App.Records
         public IEnumerable<global::Entities.Checklist> GetChecklistsOverviewForClass(int classId, global::SeatingPlans.FilterPeriodRange dateFilter) => FindByClass(classId, dateFilter);
         public int Insert(global::Entities.Checklist checklist) => Save(checklist);
         public int Update(global::Entities.Checklist checklist) => Save(checklist);
-        public int a(global::Entities.Checklist checklist) => Save(checklist);
         public int Delete(global::Entities.Checklist checklist) => Remove(checklist);
     }
 }

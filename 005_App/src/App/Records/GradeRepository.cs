@@ -69,7 +69,6 @@ namespace App.Records
         }
 
         // The names callers use for the lookup above.
-        public IEnumerable<DatedItem> A(int pupilId, int subjectId) => GetByPupilAndSubject(pupilId, subjectId);
         public IEnumerable<DatedItem> GetMarks(int pupilId, int subjectId) => GetByPupilAndSubject(pupilId, subjectId);
     }
 }

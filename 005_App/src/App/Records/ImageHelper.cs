@@ -56,7 +56,6 @@ namespace App.Records
 
         public Image DecryptImage(string imageName, Pupil pupil, out bool isDefault) => LoadImage(imageName, pupil, out isDefault);
 
-        public Image A(string imageName, Pupil pupil, out bool isDefault) => LoadImage(imageName, pupil, out isDefault);
 
         /// <summary>
         /// Stores the picture under the file name (a new name when it is empty) and returns the

@@ -710,12 +710,10 @@ namespace App.Records
         public static string NotAvailableMarkName => nV;
 
         // The names callers use for the methods above.
-        public string A(int schemaId, double value) => GetMarkName(schemaId, value);
         public string GetMarkLetter(int schemaId, double value) => GetMarkName(schemaId, value);
         public string CalculateMark(int schemaId, double value) => GetMarkName(schemaId, value);
         public IEnumerable<MarkSchemaGrade> Get(int schema) => GetGrades(schema);
         public IEnumerable<MarkSchemaGrade> GetCurrentMarkschemaEntries(int schema) => GetAvailableGrades(schema);
         public IEnumerable<MarkSchemaGrade> readMarkschemaMarks(int schema) => GetAvailableGrades(schema);
-        public int a(MarkSchemaGrade entry) => Save(entry);
     }
 }

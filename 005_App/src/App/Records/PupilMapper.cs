@@ -168,7 +168,6 @@ namespace App.Records
         public Pupil GetById(int pupilId) => FindById(pupilId);
         public Pupil GetItem(int pupilId) => FindById(pupilId);
         public Pupil FetchById(int pupilId) => FindById(pupilId);
-        public IEnumerable<Pupil> B(int classId) => GetClassPupils(classId);
         public IEnumerable<Pupil> GetItems(int classId) => GetClassPupils(classId);
         public IEnumerable<Pupil> listPupilsInClass(int classId) => GetClassPupils(classId);
         public IEnumerable<Pupil> GetPupilsFromClass(int classId) => GetClassPupils(classId);

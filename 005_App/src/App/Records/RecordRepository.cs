@@ -54,16 +54,12 @@ namespace App.Records {
             };
         }
 
-        // The names callers use for the methods above: B for class entries, b for pupil entries.
-        public IEnumerable<UserAttachment> B(int entryId) => FindByEntryId(entryId);
+        // The names callers use for the methods above: FindByEntryId for class entries, FindByAltEntryId for pupil entries.
         public IEnumerable<UserAttachment> GetByEntryId(int entryId) => FindByEntryId(entryId);
-        public IEnumerable<UserAttachment> b(int entryId) => FindByAltEntryId(entryId);
         public IEnumerable<UserAttachment> GetEntryPlanAttachment(int entryId) => FindByAltEntryId(entryId);
         public IEnumerable<UserAttachment> GetPupilAttachment(int pupilId) => GetByPupil(pupilId);
         public IEnumerable<UserAttachment> GetAllAttachmentsByClassId(int schoolclassId) => GetByClass(schoolclassId);
-        public int a(UserAttachment attachment) => Save(attachment);
         public int RecordNewAttachment(UserAttachment attachment) => Save(attachment);
-        public int A(UserAttachment attachment) => Remove(attachment);
         public int DeleteUserAttachment(UserAttachment attachment) => Remove(attachment);
     }
 }

@@ -135,7 +135,6 @@ namespace App.Records
         // auto generated! >
 
         // The names callers use for the methods above.
-        public IEnumerable<SubjectInstance> A(int classId, FilterPeriodRange dateFilter, SubjectHandle subjectFilter) => FindByClassFiltered(classId, dateFilter, subjectFilter);
         public IEnumerable<SubjectInstance> EntriesForClass(int classId, FilterPeriodRange dateFilter = null, SubjectHandle subjectFilter = null) => FindByClassFiltered(classId, dateFilter, subjectFilter);
         public int SendData(SubjectInstance serial) => Save(serial);
     }

@@ -80,6 +80,5 @@ namespace App.Records
         }
 
         // The name callers use for the method above.
-        public IEnumerable<TimeperiodEntity> A() => GetAll();
     }
 }

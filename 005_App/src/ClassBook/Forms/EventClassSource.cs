@@ -94,7 +94,7 @@ namespace ClassBook.Forms
     {
       Classentries = new AttendanceBindingList(
         ControllerManager.EntryController
-          .A(selectedClassId,
+          .GetByClassFiltered(selectedClassId,
               dateFilter,
               subjectFilter),
         ControllerManager);

@@ -20,14 +20,14 @@ namespace ClassBook.Forms
                 if (at != null)
                 {
                     rrs.CalculatedMark.MarkValue = at.Value;
-                    rrs.CalculatedMark.Name = editValue.ControllerManager.MarkschemaController.A(editValue.SelectedClass.MarkschemaId, at.Value);
+                    rrs.CalculatedMark.Name = editValue.ControllerManager.MarkschemaController.GetMarkName(editValue.SelectedClass.MarkschemaId, at.Value);
                 }
-                foreach (DatedItem fm in editValue.ControllerManager.FinalmarkController.A(pupil.Id, rrs.Id).OrderBy(m => m.Edate))
+                foreach (DatedItem fm in editValue.ControllerManager.FinalmarkController.GetByPupilAndSubject(pupil.Id, rrs.Id).OrderBy(m => m.Edate))
                 {
                     string markname = StringTable.GetString34();
                     double drawval = (double)fm.Cvalue;
                     if (fm.Mvalue > 0) { drawval = fm.Mvalue; }
-                    markname = editValue.ControllerManager.MarkschemaController.A(this.editValue.SelectedClass.MarkschemaId, drawval);
+                    markname = editValue.ControllerManager.MarkschemaController.GetMarkName(this.editValue.SelectedClass.MarkschemaId, drawval);
                     rrs.Finalmarks.Add(new Selriro.Reporting.ReportFinalmark(fm.Name, markname, fm.Cvalue, fm.Mvalue, fm.Sdate, fm.Edate, CommonExtensions.IntToColor(fm.Fm_bco)));
                 }
 
@@ -53,7 +53,7 @@ namespace ClassBook.Forms
                     }
                     frmk.CalculatedMark.Weight = rkl.Weight;
                     frmk.CalculatedMark.MarkValue = rkl.A();
-                    frmk.CalculatedMark.Name = editValue.ControllerManager.MarkschemaController.A(editValue.SelectedClass.MarkschemaId, frmk.CalculatedMark.MarkValue);
+                    frmk.CalculatedMark.Name = editValue.ControllerManager.MarkschemaController.GetMarkName(editValue.SelectedClass.MarkschemaId, frmk.CalculatedMark.MarkValue);
 
                     foreach (MarkCollection gggg in rkl.SubMarklists)
                     {
@@ -78,7 +78,7 @@ namespace ClassBook.Forms
                         {
                             rfss.CalculatedMark.Weight = gggg.Weight;
                             rfss.CalculatedMark.MarkValue = gggg.A();
-                            rfss.CalculatedMark.Name = editValue.ControllerManager.MarkschemaController.A(editValue.SelectedClass.MarkschemaId, rfss.CalculatedMark.MarkValue);
+                            rfss.CalculatedMark.Name = editValue.ControllerManager.MarkschemaController.GetMarkName(editValue.SelectedClass.MarkschemaId, rfss.CalculatedMark.MarkValue);
                         }
                         frmk.MarkSubcategories.Add(rfss);
 

@@ -85,7 +85,7 @@ namespace ClassBook.Forms
             get
             {
                 bool asThumbnail = false;
-                return MainDataSource.ControllerManager.PictureController.A(Pupil.Image, Pupil, out asThumbnail);
+                return MainDataSource.ControllerManager.PictureController.LoadImage(Pupil.Image, Pupil, out asThumbnail);
             }
         }
 
@@ -101,7 +101,7 @@ namespace ClassBook.Forms
                         // the user wants points
                         return MarkList.A().ToString(controllerManager.PreferenceController.A(1));
                     }
-                    return controllerManager.MarkschemaController.A(MainDataSource.SelectedClass.MarkschemaId, MarkList.A());
+                    return controllerManager.MarkschemaController.GetMarkName(MainDataSource.SelectedClass.MarkschemaId, MarkList.A());
                 }
                 else
                 {

@@ -135,7 +135,7 @@ namespace ClassBook.Forms {
         /// notification, so consumers re-read SubjectNames when they are told of another change.
         /// </summary>
         private void refreshDataSource() {
-            Reminders = new ReminderCollection(mainDataSource.ControllerManager.ReminderController.A(selectedClassId, DateFilter, SubjectFilter), MainDataSource.ControllerManager);
+            Reminders = new ReminderCollection(mainDataSource.ControllerManager.ReminderController.FindByClassFiltered(selectedClassId, DateFilter, SubjectFilter), MainDataSource.ControllerManager);
             IEnumerable<SubjectInfo> subjects = mainDataSource.ControllerManager.SubjectController.ccd(selectedClassId);
             subjectNames = new Dictionary<int, string>();
             // Key -1 holds the "all" entry, kept apart from the real subject ids, and
