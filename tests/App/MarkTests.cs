@@ -282,7 +282,7 @@ namespace Tests.App
                     vm.AssignTo(mark);
                     db.Hub.MarkController.Save(mark);
                     Category category = vm.SelectedMarkCategoryViewModel.Maincategory;
-                    Assert.Single(db.Context.CachedData.A(pupil.Id, subject.Id).B(category.Id));
+                    Assert.Single(db.Context.CachedData.GetMarkTree(pupil.Id, subject.Id).GetCategoryList(category.Id));
                 }
             }
         }

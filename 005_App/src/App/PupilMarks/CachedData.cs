@@ -33,7 +33,7 @@ namespace App.PupilMarks
         public Dictionary<Tuple<int, int>, MarkCollection> PupilSubjectMarkTreeDict { get; } = new Dictionary<Tuple<int, int>, MarkCollection>();
 
         /// <summary>The mark tree of a pupil in a subject (built once, then cached).</summary>
-        public MarkCollection A(int pupilId, int subjectId)
+        public MarkCollection GetMarkTree(int pupilId, int subjectId)
         {
             var key = Tuple.Create(pupilId, subjectId);
             MarkCollection tree;
@@ -47,12 +47,12 @@ namespace App.PupilMarks
 
         public MarkCollection GetMarkList(int pupilId, int subjectId)
         {
-            return A(pupilId, subjectId);
+            return GetMarkTree(pupilId, subjectId);
         }
 
         public MarkCollection GetSubjectMarks(int pupilId, int subjectId)
         {
-            return A(pupilId, subjectId);
+            return GetMarkTree(pupilId, subjectId);
         }
 
         public void Dispose()

@@ -11,9 +11,9 @@ namespace App.PupilMarks
     {
         public MarkCalculator(AppContext context, int pupilId, int subjectId)
         {
-            MarkList = context.CachedData.A(pupilId, subjectId);
+            MarkList = context.CachedData.GetMarkTree(pupilId, subjectId);
             Value = MarkList.Average();
-            if (context.SelectedClass != null && MarkList.a())
+            if (context.SelectedClass != null && MarkList.HasCountingMarks())
             {
                 Name = context.ControllerManager.MarkschemaController.GetMarkName(context.SelectedClass.MarkschemaId, Value);
             }

@@ -27,14 +27,9 @@ namespace App.PupilMarks
         public List<MarkCollection> SubMarklists { get; } = new List<MarkCollection>();
 
         /// <summary>True when the list or one of its sub-lists holds a mark that counts (an n/v mark weighs 0).</summary>
-        public bool a()
+        public bool HasCountingMarks()
         {
-            return this.Any(m => m.Weight != 0) || SubMarklists.Any(s => s.a());
-        }
-
-        public double A()
-        {
-            return Average();
+            return this.Any(m => m.Weight != 0) || SubMarklists.Any(s => s.HasCountingMarks());
         }
 
         /// <summary>The weighted average; 0 without marks.</summary>
@@ -57,7 +52,7 @@ namespace App.PupilMarks
                 sum += ownSum / ownWeights;
                 weights += 1;
             }
-            foreach (MarkCollection sub in SubMarklists.Where(s => s.a()))
+            foreach (MarkCollection sub in SubMarklists.Where(s => s.HasCountingMarks()))
             {
                 double w = sub.Weight > 0 ? sub.Weight : 1;
                 sum += sub.Average() * w;
@@ -67,7 +62,7 @@ namespace App.PupilMarks
         }
 
         /// <summary>The list of the given category in this tree; an empty list when there is none.</summary>
-        public MarkCollection B(int categoryId)
+        public MarkCollection GetCategoryList(int categoryId)
         {
             return find(categoryId) ?? new MarkCollection(null, 0);
         }

@@ -31,7 +31,7 @@ namespace ClassBook.Forms
                     rrs.Finalmarks.Add(new Selriro.Reporting.ReportFinalmark(fm.Name, markname, fm.Cvalue, fm.Mvalue, fm.Sdate, fm.Edate, CommonExtensions.IntToColor(fm.Fm_bco)));
                 }
 
-                MarkCollection main = editValue.CachedData.A(pupil.Id, rrs.Id);
+                MarkCollection main = editValue.CachedData.GetMarkTree(pupil.Id, rrs.Id);
                 foreach (MarkCollection rkl in main.SubMarklists)
                 {
                     Color ccol = CommonExtensions.IntToColor(rkl.Category.CategoryColor);
@@ -52,7 +52,7 @@ namespace ClassBook.Forms
                         frmk.Marks.Add(rmm);
                     }
                     frmk.CalculatedMark.Weight = rkl.Weight;
-                    frmk.CalculatedMark.MarkValue = rkl.A();
+                    frmk.CalculatedMark.MarkValue = rkl.Average();
                     frmk.CalculatedMark.Name = editValue.ControllerManager.MarkschemaController.GetMarkName(editValue.SelectedClass.MarkschemaId, frmk.CalculatedMark.MarkValue);
 
                     foreach (MarkCollection gggg in rkl.SubMarklists)
@@ -77,7 +77,7 @@ namespace ClassBook.Forms
                         if (gggg.Count > 0)
                         {
                             rfss.CalculatedMark.Weight = gggg.Weight;
-                            rfss.CalculatedMark.MarkValue = gggg.A();
+                            rfss.CalculatedMark.MarkValue = gggg.Average();
                             rfss.CalculatedMark.Name = editValue.ControllerManager.MarkschemaController.GetMarkName(editValue.SelectedClass.MarkschemaId, rfss.CalculatedMark.MarkValue);
                         }
                         frmk.MarkSubcategories.Add(rfss);

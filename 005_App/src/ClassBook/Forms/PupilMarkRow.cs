@@ -59,7 +59,7 @@ namespace ClassBook.Forms
         {
             get
             {
-                return MainDataSource.CachedData.A(Pupil.Id, Subject.Id).B(Category.Id);
+                return MainDataSource.CachedData.GetMarkTree(Pupil.Id, Subject.Id).GetCategoryList(Category.Id);
             }
         }
         #region Overrides
@@ -93,15 +93,15 @@ namespace ClassBook.Forms
         {
             get
             {
-                if (MarkList.a())
+                if (MarkList.HasCountingMarks())
                 {
                     ControllerHub controllerManager = MainDataSource.ControllerManager;
                     if (controllerManager.PreferenceController.A(PreferenceKeys.a, 1, -1) != 1)
                     {
                         // the user wants points
-                        return MarkList.A().ToString(controllerManager.PreferenceController.A(1));
+                        return MarkList.Average().ToString(controllerManager.PreferenceController.A(1));
                     }
-                    return controllerManager.MarkschemaController.GetMarkName(MainDataSource.SelectedClass.MarkschemaId, MarkList.A());
+                    return controllerManager.MarkschemaController.GetMarkName(MainDataSource.SelectedClass.MarkschemaId, MarkList.Average());
                 }
                 else
                 {
