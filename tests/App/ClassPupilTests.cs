@@ -82,10 +82,10 @@ namespace Tests.App
                 db.Hub.SubjectCategoryController.RecordNewSubjectCategory(new SubjectCategory { Id = -1, Option2 = other.Id, Option1 = -1 });
 
                 // As MainForm's delete-class handler after its prompts.
-                db.Hub.ClassController.Delete2222222222222222222(c);
+                db.Hub.ClassController.Remove(c);
                 foreach (SubjectCategory sc in db.Hub.SubjectCategoryController.FindAll(s => s.option2 == c.Id).ToList())
                 {
-                    db.Hub.SubjectCategoryController.Delete2222222222222222222(sc);
+                    db.Hub.SubjectCategoryController.Remove(sc);
                 }
 
                 Assert.Null(db.Hub.ClassController.GetById(c.Id));
@@ -144,7 +144,7 @@ namespace Tests.App
                 Assert.Single(db.Hub.PupilSchoolclassController.FindAll(l => l.pu_cl_c == a.Id && l.pu_cl_p == 42));
 
                 // Remove from class a: only that link goes.
-                db.Hub.PupilSchoolclassController.CopyEntityToRow(42, a.Id);
+                db.Hub.PupilSchoolclassController.DeleteLink(42, a.Id);
 
                 Assert.Empty(db.Hub.PupilSchoolclassController.FindAll(l => l.pu_cl_c == a.Id));
                 Assert.Single(db.Hub.PupilSchoolclassController.FindAll(l => l.pu_cl_p == 42));

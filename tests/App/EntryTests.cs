@@ -57,12 +57,12 @@ namespace Tests.App
 
                 PupilEntry stored = db.Hub.EntryController.GetEntries(c.Id, 7).Single();
                 Assert.Equal("vergessen", stored.Title);
-                PupilReminder reminder = db.Hub.ReminderController.A(c.Id).Single();
+                PupilReminder reminder = db.Hub.ReminderController.FindByClassFiltered(c.Id).Single();
                 Assert.Equal(stored.Reminder_id, reminder.Id);
                 Assert.Equal(7, reminder.Pupil_id);
-                Assert.Equal("brief.pdf", db.Hub.UserAttachmentController.b(stored.Id).Single().Name);
+                Assert.Equal("brief.pdf", db.Hub.UserAttachmentController.FindByAltEntryId(stored.Id).Single().Name);
 
-                db.Hub.EntryController.Delete2222222222222222222(stored);
+                db.Hub.EntryController.Remove(stored);
                 Assert.Empty(db.Hub.EntryController.GetEntries(c.Id, 7));
             }
         }
@@ -225,13 +225,13 @@ namespace Tests.App
                 evm.ApplyChanges(edited);
                 db.Hub.ReminderController.Save(edited);
 
-                var counts = new ReminderCollection(db.Hub.ReminderController.A(c.Id), db.Hub);
+                var counts = new ReminderCollection(db.Hub.ReminderController.FindByClassFiltered(c.Id), db.Hub);
                 Assert.Equal(2, counts.OverdueCount);
                 Assert.Equal(2, counts.DueCount);
                 Assert.Equal(1, counts.OpenCount);
 
                 db.Hub.ReminderController.Delete(edited);
-                Assert.Equal(1, new ReminderCollection(db.Hub.ReminderController.A(c.Id), db.Hub).DueCount);
+                Assert.Equal(1, new ReminderCollection(db.Hub.ReminderController.FindByClassFiltered(c.Id), db.Hub).DueCount);
             }
         }
 
@@ -260,8 +260,8 @@ namespace Tests.App
                 Assert.Single(db.Hub.MarkController.GetAll(copyId, subjectId));
 
                 // As SeriesWidget's delete, answering "with its entries and marks".
-                db.Context.SeriesWidgetControlDataSource.DeleteSerialEntry(db.Hub.SerialInputController.A(copyId), true);
-                Assert.Null(db.Hub.SerialInputController.A(copyId));
+                db.Context.SeriesWidgetControlDataSource.DeleteSerialEntry(db.Hub.SerialInputController.GetById(copyId), true);
+                Assert.Null(db.Hub.SerialInputController.GetById(copyId));
                 Assert.Empty(db.Hub.MarkController.GetAll(copyId, subjectId));
                 Assert.Single(db.Hub.MarkController.GetAll(sourceId, subjectId));
             }
@@ -278,14 +278,14 @@ namespace Tests.App
                 list.Level = c.Id;
                 list.Title = "Sportzeug";
                 list.Chkl_uchke = 2;
-                int listId = db.Hub.ChecklistController.a(list);
+                int listId = db.Hub.ChecklistController.Save(list);
                 foreach (int pupil in new[] { 7, 8 })
                 {
                     ChecklistPupil row = db.Hub.CreateEntity<ChecklistPupil>();
                     row.Chkl_pup_chkl = listId;
                     row.Chkl_pup_p = pupil;
                     row.Chkl_pup_as = 1;
-                    db.Hub.ChecklistPupilController.a(row);
+                    db.Hub.ChecklistPupilController.Save(row);
                 }
 
                 // As ChecklistsWidget.checkChecklist after OK: pupil 7 ticked.

@@ -36,20 +36,20 @@ namespace App.Classroom
             if (reminder.Type == 0)
             {
                 // Klassenerinnerung
-                reminderCaption = controllerManager.ClassController.A(reminder.Class_id)?.Name;
+                reminderCaption = controllerManager.ClassController.FindById(reminder.Class_id)?.Name;
                 SvgBitmap svgBitmap = SvgBitmap.Create(SvgImageResources.main_reminder);
                 reminderImage = svgBitmap.Render(null, 2d, DefaultBoolean.Default, DefaultBoolean.Default);
             }
             else
             {
                 // Schülererinnerung
-                Pupil pupil = controllerManager.PupilController.A(reminder.Pupil_id);
+                Pupil pupil = controllerManager.PupilController.FindById(reminder.Pupil_id);
                 reminderCaption = controllerManager.PreferenceController.A(pupil?.FirstName, pupil?.LastName);
                 reminderImage = null;
 
                 if (pupil != null && !string.IsNullOrEmpty(pupil.Image))
                 {
-                    reminderImage = controllerManager.PictureController.A(pupil.Image, pupil, out bool _);
+                    reminderImage = controllerManager.PictureController.LoadImage(pupil.Image, pupil, out bool _);
                 }
             }
 

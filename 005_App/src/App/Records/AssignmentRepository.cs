@@ -105,13 +105,13 @@ namespace App.Records
             };
         }
 
-        public void CopyEntityToRow(DateTime fromDate, DateTime toDate)
+        public void DeleteBetween(DateTime fromDate, DateTime toDate)
         {
             foreach (global::Entities.PupilEntry entry in this.FindAll(
                 _i => _i.date >= fromDate && _i.date <= toDate &&
                       _i.e_cid >= 0))
             {
-                base.Delete2222222222222222222(entry);
+                base.Remove(entry);
             }
         }
 
@@ -119,14 +119,12 @@ namespace App.Records
         {
             foreach (global::Entities.PupilEntry entry in this.FindAll(_i => _i.date >= fromDate && _i.date <= toDate && _i.pupil_id >= 0))
             {
-                base.Delete2222222222222222222(entry);
+                base.Remove(entry);
             }
         }
 
         // The names callers use for the methods above.
         public bool MatchesFilter(PupilEntry entry) => A(entry);
-        public IEnumerable<global::Entities.PupilEntry> A(int classId, FilterPeriodRange dateFilter, SubjectHandle subjectFilter) => GetByClassFiltered(classId, dateFilter, subjectFilter);
-        public int a(PupilEntry entry) => Save(entry);
         public int Add(PupilEntry entry) => Save(entry);
         public IEnumerable<global::Entities.PupilEntry> GetEntries(int classId, int pupilId, FilterPeriodRange dateFilter = null) => GetByClassPupil(classId, pupilId, dateFilter);
         public IEnumerable<global::Entities.PupilEntry> GetEntriesBy(int classId, FilterPeriodRange dateFilter = null, SubjectHandle subjectFilter = null) => GetByClassFiltered(classId, dateFilter, subjectFilter);

@@ -12,13 +12,13 @@ namespace App.Records {
 
         public ChecklistPupilRepository(AppSession db) : base(db) { }
 
-        public void Delete2222222222222222222(int checklistId) {
-            DataCommands.A<ChecklistPupil>(FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId), item => Delete2222222222222222222(item));
+        public void DeleteByChecklist(int checklistId) {
+            DataCommands.A<ChecklistPupil>(FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId), item => Remove(item));
         }
-        public IEnumerable<ChecklistPupil> Save(int checklistId) {
+        public IEnumerable<ChecklistPupil> FindByChecklist(int checklistId) {
             return FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId);
         }
-        public ChecklistPupil CopyEntityToRow(int checklistId, int pupilId) {
+        public ChecklistPupil FindPupilEntry(int checklistId, int pupilId) {
             return FindFirst(chklpup => chklpup.chkl_pup_chkl == checklistId && chklpup.chkl_pup_p == pupilId);
         }
         public List<int> GetChecklistIdsForPupil(int pupilId) {
@@ -55,17 +55,14 @@ namespace App.Records {
         }
 
         // The names callers use for the methods above.
-        public IEnumerable<ChecklistPupil> a(int checklistId) => Save(checklistId);
-        public IEnumerable<ChecklistPupil> GetItems(int checklistId) => Save(checklistId);
-        public IEnumerable<ChecklistPupil> GetByChecklist(int checklistId) => Save(checklistId);
-        public IEnumerable<ChecklistPupil> GetByChecklistId(int checklistId) => Save(checklistId);
-        public ChecklistPupil A(int checklistId, int pupilId) => CopyEntityToRow(checklistId, pupilId);
-        public ChecklistPupil GetItem(int checklistId, int pupilId) => CopyEntityToRow(checklistId, pupilId);
-        public ChecklistPupil FindByChecklistAndPupil(int checklistId, int pupilId) => CopyEntityToRow(checklistId, pupilId);
-        public ChecklistPupil GetByChecklistAndPupil(int checklistId, int pupilId) => CopyEntityToRow(checklistId, pupilId);
-        public int a(ChecklistPupil item) => Save(item);
+        public IEnumerable<ChecklistPupil> GetItems(int checklistId) => FindByChecklist(checklistId);
+        public IEnumerable<ChecklistPupil> GetByChecklist(int checklistId) => FindByChecklist(checklistId);
+        public IEnumerable<ChecklistPupil> GetByChecklistId(int checklistId) => FindByChecklist(checklistId);
+        public ChecklistPupil GetItem(int checklistId, int pupilId) => FindPupilEntry(checklistId, pupilId);
+        public ChecklistPupil FindByChecklistAndPupil(int checklistId, int pupilId) => FindPupilEntry(checklistId, pupilId);
+        public ChecklistPupil GetByChecklistAndPupil(int checklistId, int pupilId) => FindPupilEntry(checklistId, pupilId);
         public int Insert(ChecklistPupil item) => Save(item);
         public int Update(ChecklistPupil item) => Save(item);
-        public void Delete(int checklistId) => Delete2222222222222222222(checklistId);
+        public void Delete(int checklistId) => DeleteByChecklist(checklistId);
     }
 }

@@ -21,25 +21,25 @@ namespace App.Records
         {
         }
 
-        public SchoolClass Delete2222222222222222222(int aa)
+        public SchoolClass FindById(int aa)
         {
             // Yields the first class whose stored _id equals the given id.
             return FindFirst(ab => ab._id == aa);
         }
 
-        public int Delete2222222222222222222(SchoolClass aa)
+        public int Remove(SchoolClass aa)
         {
             // ToList reads the whole pupil list before any pupil is changed. Each pupil then gets
             // ClassId -1 and is passed to PupilController.a, all before the class row itself is
             // deleted.
-            foreach (Pupil ac in Result.ControllerManager.PupilController.Save(aa.Id).ToList())
+            foreach (Pupil ac in Result.ControllerManager.PupilController.GetByClass(aa.Id).ToList())
             {
                 ac.ClassId = -1;
                 Result.ControllerManager.PupilController.Save(ac);
             }
             foreach (SubjectInfo subject in Result.ControllerManager.SubjectController.GetSubjectsByClass(aa.Id).ToList())
                 Result.ControllerManager.SubjectController.DeleteSubject(subject);
-            return base.Delete2222222222222222222(aa);
+            return base.Remove(aa);
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace App.Records
             }
         }
 
-        public IEnumerable<SchoolClass> Save(int pupilId)
+        public IEnumerable<SchoolClass> GetByPupil(int pupilId)
         {
             foreach (ControllerHub.ClassRecord row in Result.OpenedConnection.DeferredQuery<ControllerHub.ClassRecord>(StringTable.TextEntry4245(), pupilId))
             {
@@ -127,14 +127,13 @@ namespace App.Records
         }
 
         // The names callers use for the methods above.
-        public SchoolClass A(int id) => Delete2222222222222222222(id);
-        public SchoolClass GetById(int id) => Delete2222222222222222222(id);
-        public SchoolClass GetClass(int id) => Delete2222222222222222222(id);
-        public SchoolClass GetClassById(int id) => Delete2222222222222222222(id);
+        public SchoolClass GetById(int id) => FindById(id);
+        public SchoolClass GetClass(int id) => FindById(id);
+        public SchoolClass GetClassById(int id) => FindById(id);
         public IEnumerable<SchoolClass> GetItems() => GetAll();
         public IEnumerable<SchoolClass> GetAllClasses() => GetAll();
         public int RecordSchoolClass(SchoolClass schoolClass) => Save(schoolClass);
         public int UpdateSorting(SchoolClass schoolClass) => Save(schoolClass);
-        public int Delete(SchoolClass schoolClass) => Delete2222222222222222222(schoolClass);
+        public int Delete(SchoolClass schoolClass) => Remove(schoolClass);
     }
 }

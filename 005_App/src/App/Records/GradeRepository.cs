@@ -12,7 +12,7 @@ namespace App.Records
         {
         }
 
-        public IEnumerable<DatedItem> CopyEntityToRow(int pupilId, int subjectId)
+        public IEnumerable<DatedItem> GetByPupilAndSubject(int pupilId, int subjectId)
         {
             return FindAll(_i =>
                 _i.subject_id == subjectId &&
@@ -62,14 +62,13 @@ namespace App.Records
             };
         }
 
-        public void CopyEntityToRow(DateTime fromDate, DateTime toDate)
+        public void DeleteBetween(DateTime fromDate, DateTime toDate)
         {
             foreach (global::Entities.DatedItem item in this.FindAll(_i => _i.edate >= fromDate && _i.edate <= toDate))
-                this.Delete2222222222222222222(item);
+                this.Remove(item);
         }
 
         // The names callers use for the lookup above.
-        public IEnumerable<DatedItem> A(int pupilId, int subjectId) => CopyEntityToRow(pupilId, subjectId);
-        public IEnumerable<DatedItem> GetMarks(int pupilId, int subjectId) => CopyEntityToRow(pupilId, subjectId);
+        public IEnumerable<DatedItem> GetMarks(int pupilId, int subjectId) => GetByPupilAndSubject(pupilId, subjectId);
     }
 }

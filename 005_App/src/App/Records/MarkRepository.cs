@@ -12,14 +12,14 @@ namespace App.Records{
         public MarkRepository(AppSession e):base(e){
 
         }
-        public IEnumerable<MarkEntry> Delete2222222222222222222(int subjectId){
+        public IEnumerable<MarkEntry> GetBySubject(int subjectId){
             return FindAll(m=> m.subject==subjectId && m.status==0).OrderBy(m=>m.Date);
         }
         public IEnumerable<MarkEntry> GetByPupilSubjectMainCategory(int pupilId, int subjectId, int categoryId, FilterPeriodRange dateFilter=null){
             if (dateFilter!=null)return FindAll(m=> m.subject==subjectId && m.pupil_id==pupilId && m.kind==categoryId && m.subkind==0 && m.status==0).OrderBy(m=>m.Date).Where(e=>e.Date>=dateFilter.StartDate && e.Date<=dateFilter.EndDate);
             else return FindAll(m=> m.subject==subjectId && m.pupil_id==pupilId && m.kind==categoryId && m.subkind==0 && m.status==0).OrderBy(m=>m.Date);
         }
-        public IEnumerable<MarkEntry> Save(int categoryId){
+        public IEnumerable<MarkEntry> GetByMainCategory(int categoryId){
             return FindAll(m=> m.kind==categoryId && m.subkind==0).OrderBy(m=>m.Date);
         }
         public IEnumerable<MarkEntry> GetByPupilSubjectCategory(int pupilId, int subjectId, int categoryId, FilterPeriodRange dateFilter=null){
@@ -35,7 +35,7 @@ namespace App.Records{
         public MarkEntry FindSerialPupilSubjectMark(int pupilId, int serialEntryId, int subjectId){
             return FindFirst(m=> m.m_si==serialEntryId && m.pupil_id==pupilId && m.subject==subjectId);
         }
-        public IEnumerable<MarkEntry> CopyEntityToRow(int serialEntryId, int subjectId){
+        public IEnumerable<MarkEntry> GetBySerialEntryAndSubject(int serialEntryId, int subjectId){
             return FindAll(m=> m.m_si==serialEntryId && m.subject==subjectId);
         }
         protected override void CopyEntityToRow(MarkEntry s, MarkRow t){
@@ -101,16 +101,16 @@ namespace App.Records{
                 }
             }
         }
-        public void CopyEntityToRow(DateTime fromDate, DateTime toDate){
+        public void DeleteBetween(DateTime fromDate, DateTime toDate){
             Result.OpenedConnection.Table<MarkRow>().Delete(m=>m.date>=fromDate && m.date<=toDate);
         }
 
         // The names callers use for the methods above.
-        public IEnumerable<MarkEntry> GetMarksByCategory(int categoryId) => Save(categoryId);
+        public IEnumerable<MarkEntry> GetMarksByCategory(int categoryId) => GetByMainCategory(categoryId);
         public IEnumerable<MarkEntry> GetMarksByCategory(int pupilId, int subjectId, int categoryId, FilterPeriodRange dateFilter = null) => GetByPupilSubjectMainCategory(pupilId, subjectId, categoryId, dateFilter);
         public IEnumerable<MarkEntry> GetMarksBySubcategory(int pupilId, int subjectId, int categoryId, FilterPeriodRange dateFilter = null) => GetByPupilSubjectCategory(pupilId, subjectId, categoryId, dateFilter);
         public MarkEntry FetchById(int markId) => GetMarkById(markId);
         public int SendData(MarkEntry mark) => Save(mark);
-        public IEnumerable<MarkEntry> GetAll(int serialEntryId, int subjectId) => CopyEntityToRow(serialEntryId, subjectId);
+        public IEnumerable<MarkEntry> GetAll(int serialEntryId, int subjectId) => GetBySerialEntryAndSubject(serialEntryId, subjectId);
     }
 }

@@ -596,7 +596,7 @@ namespace App.Records
         /// <param name="schema">the schema</param>
         /// <param name="isPredefShema">indicates whether the current schema is a predefined one</param>
         /// <returns>list of available grades</returns>
-        public IEnumerable<MarkSchemaGrade> CopyEntityToRow(int schema, out bool isPredefShema)
+        public IEnumerable<MarkSchemaGrade> LoadGrades(int schema, out bool isPredefShema)
         {
             IEnumerable<MarkSchemaGrade> l = FindAll(dao => dao.markschema == schema).OrderBy(_i => _i.Id);
 
@@ -615,10 +615,10 @@ namespace App.Records
             return l;
         }
 
-        public IEnumerable<MarkSchemaGrade> Delete2222222222222222222(int schema)
+        public IEnumerable<MarkSchemaGrade> GetGrades(int schema)
         {
             bool isPR;
-            return CopyEntityToRow(schema, out isPR);
+            return LoadGrades(schema, out isPR);
         }
 
         /// <summary>
@@ -626,9 +626,9 @@ namespace App.Records
         /// </summary>
         /// <param name="schema">the schema to get grading schema</param>
         /// <returns>list of available grades</returns>
-        public IEnumerable<MarkSchemaGrade> Save(int schema)
+        public IEnumerable<MarkSchemaGrade> GetAvailableGrades(int schema)
         {
-            return Delete2222222222222222222(schema).Where(schema1 => schema1.Markname != StringTable.GetString34());
+            return GetGrades(schema).Where(schema1 => schema1.Markname != StringTable.GetString34());
         }
 
         /// <summary>
@@ -637,7 +637,7 @@ namespace App.Records
         /// <param name="schemaId">the grading schema</param>
         /// <param name="quantifier">the numerical grade</param>
         /// <returns>the textual grade</returns>
-        public string CopyEntityToRow(int schemaId, double quantifier)
+        public string GetMarkName(int schemaId, double quantifier)
         {
             try
             {
@@ -645,7 +645,7 @@ namespace App.Records
                 {
                     return quantifier.ToString(CultureInfo.CurrentCulture);
                 }
-                var marks = DataCommands.A(Save(schemaId).OrderBy(s => s.Markvalue), s => (double)s.Markvalue).ToList();
+                var marks = DataCommands.A(GetAvailableGrades(schemaId).OrderBy(s => s.Markvalue), s => (double)s.Markvalue).ToList();
                 if (marks.Count == 0)
                 {
                     return quantifier.ToString(StringTable.aiT());
@@ -710,12 +710,10 @@ namespace App.Records
         public static string NotAvailableMarkName => nV;
 
         // The names callers use for the methods above.
-        public string A(int schemaId, double value) => CopyEntityToRow(schemaId, value);
-        public string GetMarkLetter(int schemaId, double value) => CopyEntityToRow(schemaId, value);
-        public string CalculateMark(int schemaId, double value) => CopyEntityToRow(schemaId, value);
-        public IEnumerable<MarkSchemaGrade> Get(int schema) => Delete2222222222222222222(schema);
-        public IEnumerable<MarkSchemaGrade> GetCurrentMarkschemaEntries(int schema) => Save(schema);
-        public IEnumerable<MarkSchemaGrade> readMarkschemaMarks(int schema) => Save(schema);
-        public int a(MarkSchemaGrade entry) => Save(entry);
+        public string GetMarkLetter(int schemaId, double value) => GetMarkName(schemaId, value);
+        public string CalculateMark(int schemaId, double value) => GetMarkName(schemaId, value);
+        public IEnumerable<MarkSchemaGrade> Get(int schema) => GetGrades(schema);
+        public IEnumerable<MarkSchemaGrade> GetCurrentMarkschemaEntries(int schema) => GetAvailableGrades(schema);
+        public IEnumerable<MarkSchemaGrade> readMarkschemaMarks(int schema) => GetAvailableGrades(schema);
     }
 }

@@ -16,7 +16,7 @@ namespace App.Records
         {
         }
 
-        public Pupil Delete2222222222222222222(int pupilID)
+        public Pupil FindById(int pupilID)
         {
             return this.FindFirst(x => x._id == pupilID);
         }
@@ -44,7 +44,7 @@ namespace App.Records
             return result;
         }
 
-        public IEnumerable<Pupil> Save(int classId)
+        public IEnumerable<Pupil> GetByClass(int classId)
         {
             return this.FindAll(x => x._class == classId);
         }
@@ -164,12 +164,10 @@ namespace App.Records
         }
 
         // The names callers use for the methods above.
-        public Pupil A(int pupilId) => Delete2222222222222222222(pupilId);
-        public Pupil GetPupil(int pupilId) => Delete2222222222222222222(pupilId);
-        public Pupil GetById(int pupilId) => Delete2222222222222222222(pupilId);
-        public Pupil GetItem(int pupilId) => Delete2222222222222222222(pupilId);
-        public Pupil FetchById(int pupilId) => Delete2222222222222222222(pupilId);
-        public IEnumerable<Pupil> B(int classId) => GetClassPupils(classId);
+        public Pupil GetPupil(int pupilId) => FindById(pupilId);
+        public Pupil GetById(int pupilId) => FindById(pupilId);
+        public Pupil GetItem(int pupilId) => FindById(pupilId);
+        public Pupil FetchById(int pupilId) => FindById(pupilId);
         public IEnumerable<Pupil> GetItems(int classId) => GetClassPupils(classId);
         public IEnumerable<Pupil> listPupilsInClass(int classId) => GetClassPupils(classId);
         public IEnumerable<Pupil> GetPupilsFromClass(int classId) => GetClassPupils(classId);
@@ -179,6 +177,6 @@ namespace App.Records
         public IEnumerable<Pupil> EnumerateAll() => GetAll();
         public int SaveChanges(Pupil pupil) => Save(pupil);
         public int SaveItem(Pupil pupil) => Save(pupil);
-        public int Delete(Pupil pupil) => Delete2222222222222222222(pupil);
+        public int Delete(Pupil pupil) => Remove(pupil);
     }
 }

@@ -10,10 +10,10 @@ namespace App.Records {
         public RecordRepository(AppSession session) : base(session) {
         }
 
-        public IEnumerable<UserAttachment> Delete2222222222222222222(int pupilId) {
+        public IEnumerable<UserAttachment> GetByPupil(int pupilId) {
             return FindAll(row => row.uat_t == (int) AttachmentOwnerType.Pupil && row.uat_a == pupilId);
         }
-        public IEnumerable<UserAttachment> Save(int schoolclassId) {
+        public IEnumerable<UserAttachment> GetByClass(int schoolclassId) {
             return FindAll(row => row.uat_t == (int) AttachmentOwnerType.SchoolClass && row.uat_a == schoolclassId);
         }
         public IEnumerable<UserAttachment> FindByEntryId(int entryId) {
@@ -54,16 +54,12 @@ namespace App.Records {
             };
         }
 
-        // The names callers use for the methods above: B for class entries, b for pupil entries.
-        public IEnumerable<UserAttachment> B(int entryId) => FindByEntryId(entryId);
+        // The names callers use for the methods above: FindByEntryId for class entries, FindByAltEntryId for pupil entries.
         public IEnumerable<UserAttachment> GetByEntryId(int entryId) => FindByEntryId(entryId);
-        public IEnumerable<UserAttachment> b(int entryId) => FindByAltEntryId(entryId);
         public IEnumerable<UserAttachment> GetEntryPlanAttachment(int entryId) => FindByAltEntryId(entryId);
-        public IEnumerable<UserAttachment> GetPupilAttachment(int pupilId) => Delete2222222222222222222(pupilId);
-        public IEnumerable<UserAttachment> GetAllAttachmentsByClassId(int schoolclassId) => Save(schoolclassId);
-        public int a(UserAttachment attachment) => Save(attachment);
+        public IEnumerable<UserAttachment> GetPupilAttachment(int pupilId) => GetByPupil(pupilId);
+        public IEnumerable<UserAttachment> GetAllAttachmentsByClassId(int schoolclassId) => GetByClass(schoolclassId);
         public int RecordNewAttachment(UserAttachment attachment) => Save(attachment);
-        public int A(UserAttachment attachment) => Delete2222222222222222222(attachment);
-        public int DeleteUserAttachment(UserAttachment attachment) => Delete2222222222222222222(attachment);
+        public int DeleteUserAttachment(UserAttachment attachment) => Remove(attachment);
     }
 }

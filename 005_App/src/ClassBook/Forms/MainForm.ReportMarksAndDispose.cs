@@ -20,18 +20,18 @@ namespace ClassBook.Forms
                 if (at != null)
                 {
                     rrs.CalculatedMark.MarkValue = at.Value;
-                    rrs.CalculatedMark.Name = editValue.ControllerManager.MarkschemaController.A(editValue.SelectedClass.MarkschemaId, at.Value);
+                    rrs.CalculatedMark.Name = editValue.ControllerManager.MarkschemaController.GetMarkName(editValue.SelectedClass.MarkschemaId, at.Value);
                 }
-                foreach (DatedItem fm in editValue.ControllerManager.FinalmarkController.A(pupil.Id, rrs.Id).OrderBy(m => m.Edate))
+                foreach (DatedItem fm in editValue.ControllerManager.FinalmarkController.GetByPupilAndSubject(pupil.Id, rrs.Id).OrderBy(m => m.Edate))
                 {
                     string markname = StringTable.GetString34();
                     double drawval = (double)fm.Cvalue;
                     if (fm.Mvalue > 0) { drawval = fm.Mvalue; }
-                    markname = editValue.ControllerManager.MarkschemaController.A(this.editValue.SelectedClass.MarkschemaId, drawval);
+                    markname = editValue.ControllerManager.MarkschemaController.GetMarkName(this.editValue.SelectedClass.MarkschemaId, drawval);
                     rrs.Finalmarks.Add(new Selriro.Reporting.ReportFinalmark(fm.Name, markname, fm.Cvalue, fm.Mvalue, fm.Sdate, fm.Edate, CommonExtensions.IntToColor(fm.Fm_bco)));
                 }
 
-                MarkCollection main = editValue.CachedData.A(pupil.Id, rrs.Id);
+                MarkCollection main = editValue.CachedData.GetMarkTree(pupil.Id, rrs.Id);
                 foreach (MarkCollection rkl in main.SubMarklists)
                 {
                     Color ccol = CommonExtensions.IntToColor(rkl.Category.CategoryColor);
@@ -42,7 +42,7 @@ namespace ClassBook.Forms
                         ReportMark rmm = new ReportMark(mark_inlist.Name, mark_inlist.Mark_value, mark_inlist.Date, mark_inlist.Weight, mark_inlist.Description, mark_inlist.Note);
                         if (mark_inlist.M_si > 0)
                         {
-                            SubjectInstance si = editValue.ControllerManager.SerialInputController.A(mark_inlist.M_si);
+                            SubjectInstance si = editValue.ControllerManager.SerialInputController.GetById(mark_inlist.M_si);
                             if (si != null)
                             {
                                 ReportSerialInput rsi = new ReportSerialInput(si.SubjectName, si.DayName, si.Note, si.Date);
@@ -52,8 +52,8 @@ namespace ClassBook.Forms
                         frmk.Marks.Add(rmm);
                     }
                     frmk.CalculatedMark.Weight = rkl.Weight;
-                    frmk.CalculatedMark.MarkValue = rkl.A();
-                    frmk.CalculatedMark.Name = editValue.ControllerManager.MarkschemaController.A(editValue.SelectedClass.MarkschemaId, frmk.CalculatedMark.MarkValue);
+                    frmk.CalculatedMark.MarkValue = rkl.Average();
+                    frmk.CalculatedMark.Name = editValue.ControllerManager.MarkschemaController.GetMarkName(editValue.SelectedClass.MarkschemaId, frmk.CalculatedMark.MarkValue);
 
                     foreach (MarkCollection gggg in rkl.SubMarklists)
                     {
@@ -64,7 +64,7 @@ namespace ClassBook.Forms
                             ReportMark rmmm = new ReportMark(rrr.Name, rrr.Mark_value, rrr.Date,rrr.Weight,rrr.Description,rrr.Note);
                             if (rrr.M_si > 0)
                             {
-                                SubjectInstance si = editValue.ControllerManager.SerialInputController.A(rrr.M_si);
+                                SubjectInstance si = editValue.ControllerManager.SerialInputController.GetById(rrr.M_si);
                                 if (si != null)
                                 {
                                     ReportSerialInput rsi = new ReportSerialInput(si.SubjectName, si.DayName, si.Note, si.Date);
@@ -77,8 +77,8 @@ namespace ClassBook.Forms
                         if (gggg.Count > 0)
                         {
                             rfss.CalculatedMark.Weight = gggg.Weight;
-                            rfss.CalculatedMark.MarkValue = gggg.A();
-                            rfss.CalculatedMark.Name = editValue.ControllerManager.MarkschemaController.A(editValue.SelectedClass.MarkschemaId, rfss.CalculatedMark.MarkValue);
+                            rfss.CalculatedMark.MarkValue = gggg.Average();
+                            rfss.CalculatedMark.Name = editValue.ControllerManager.MarkschemaController.GetMarkName(editValue.SelectedClass.MarkschemaId, rfss.CalculatedMark.MarkValue);
                         }
                         frmk.MarkSubcategories.Add(rfss);
 

@@ -59,7 +59,7 @@ namespace ClassBook.Forms
         {
             get
             {
-                return MainDataSource.CachedData.A(Pupil.Id, Subject.Id).B(Category.Id);
+                return MainDataSource.CachedData.GetMarkTree(Pupil.Id, Subject.Id).GetCategoryList(Category.Id);
             }
         }
         #region Overrides
@@ -85,7 +85,7 @@ namespace ClassBook.Forms
             get
             {
                 bool asThumbnail = false;
-                return MainDataSource.ControllerManager.PictureController.A(Pupil.Image, Pupil, out asThumbnail);
+                return MainDataSource.ControllerManager.PictureController.LoadImage(Pupil.Image, Pupil, out asThumbnail);
             }
         }
 
@@ -93,15 +93,15 @@ namespace ClassBook.Forms
         {
             get
             {
-                if (MarkList.a())
+                if (MarkList.HasCountingMarks())
                 {
                     ControllerHub controllerManager = MainDataSource.ControllerManager;
                     if (controllerManager.PreferenceController.A(PreferenceKeys.a, 1, -1) != 1)
                     {
                         // the user wants points
-                        return MarkList.A().ToString(controllerManager.PreferenceController.A(1));
+                        return MarkList.Average().ToString(controllerManager.PreferenceController.A(1));
                     }
-                    return controllerManager.MarkschemaController.A(MainDataSource.SelectedClass.MarkschemaId, MarkList.A());
+                    return controllerManager.MarkschemaController.GetMarkName(MainDataSource.SelectedClass.MarkschemaId, MarkList.Average());
                 }
                 else
                 {
@@ -146,7 +146,7 @@ namespace ClassBook.Forms
                 {
                     return CommonExtensions.IntToColor(Category.CategoryColor);
                 }
-                return CommonExtensions.IntToColor(MainDataSource.ControllerManager.CategoryController.A(Category.CategoryParent).CategoryColor);
+                return CommonExtensions.IntToColor(MainDataSource.ControllerManager.CategoryController.GetCategory(Category.CategoryParent).CategoryColor);
             }
 
             set
