@@ -69,7 +69,7 @@ namespace App.Classroom
                 // unmarked.
                 if (ChecklistPupil.Chkl_pup_as == 1)
                 {
-                    this.Pupils.A(Pupil, true);
+                    this.Pupils.SetValue(Pupil, true);
                 }
             }
         }

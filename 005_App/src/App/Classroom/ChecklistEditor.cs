@@ -89,11 +89,11 @@ namespace App.Classroom
                     foreach (f ChecklistPupil in lstCLPupil)
                     {
                         int Assigned = ChecklistPupil.Chkl_pup_as;
-                        // Pupils.A yields a bool here; mapping it to 1 or 0 lets it be compared
+                        // Pupils.IsChecked yields a bool here; mapping it to 1 or 0 lets it be compared
                         // directly with the stored integer Chkl_pup_as.
-                        int NewAssigned = EditObject.Pupils.A(ChecklistPupil.Chkl_pup_p) ? 1 : 0;
+                        int NewAssigned = EditObject.Pupils.IsChecked(ChecklistPupil.Chkl_pup_p) ? 1 : 0;
                         // Only rows whose value differs get a new Chkl_pup_lc and are passed to
-                        // ChecklistPupilController.a; unchanged rows keep their timestamp.
+                        // ChecklistPupilController.Save; unchanged rows keep their timestamp.
                         if (Assigned != NewAssigned)
                         {
                             blnChangedPupils = true;
@@ -150,7 +150,7 @@ namespace App.Classroom
                     clChecklist.Chkl_rem = EditObject.Description;
                     clChecklist.Title = EditObject.Name;
                     clChecklist.Chkl_chke = 0;
-                    clChecklist.Chkl_uchke = EditObject.Pupils.A().Count();
+                    clChecklist.Chkl_uchke = EditObject.Pupils.GetCheckedValues().Count();
                     clChecklist.Chkl_hchke = 0;
 
                     // The int returned here is used as every row's Chkl_pup_chkl, so the checklist
@@ -168,7 +168,7 @@ namespace App.Classroom
                         clChecklistPupil.Chkl_pup_r = StringTable.GetString34();
                         clChecklistPupil.Chkl_pup_lc = DateTime.Now;
                         clChecklistPupil.Chkl_pup_chks = 0;
-                        clChecklistPupil.Chkl_pup_as = EditObject.Pupils.A(Pupil) ? 1 : 0;
+                        clChecklistPupil.Chkl_pup_as = EditObject.Pupils.GetValue(Pupil) ? 1 : 0;
 
                         dataSource.ControllerManager.ChecklistPupilController.Save(clChecklistPupil);
                     }

@@ -89,24 +89,8 @@ namespace App.PupilMarks
             return pupil != null && checkedValues.TryGetValue(pupil.Id, out value) && value;
         }
 
-        public void A(Pupil pupil, bool isChecked)
-        {
-            SetValue(pupil, isChecked);
-        }
-
-        /// <summary>The checked pupils.</summary>
-        public List<Pupil> A()
-        {
-            return GetCheckedValues();
-        }
-
-        public bool A(Pupil pupil)
-        {
-            return GetValue(pupil);
-        }
-
         /// <summary>Whether the pupil with this id is checked.</summary>
-        public bool A(int pupilId)
+        public bool IsChecked(int pupilId)
         {
             bool value;
             return checkedValues.TryGetValue(pupilId, out value) && value;
