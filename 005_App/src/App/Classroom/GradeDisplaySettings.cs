@@ -28,31 +28,31 @@ namespace App.Classroom {
 
 			// Anzeige der Durchschnitte
 
-			int aAvgsAsName = hub.PreferenceController.A(PreferenceKeys.LowerA, profileId, -1);
+			int aAvgsAsName = hub.PreferenceController.GetIntPreference(PreferenceKeys.LowerA, profileId, -1);
 			// Only a stored 1 turns the option on. Any other number, such as -1, leaves it off.
 			settings.originalShowMarkAvgsAsName = settings.ShowMarkAvgsAsName = aAvgsAsName == 1;
 
 			// Anzeige der berechneten Endnoten
 
-			int aCalculatedAsName = hub.PreferenceController.A(PreferenceKeys.UpperB, profileId, -1);
+			int aCalculatedAsName = hub.PreferenceController.GetIntPreference(PreferenceKeys.UpperB, profileId, -1);
 			settings.originalShowMarkAsNameForCalculatedEndNotes = settings.ShowMarkAsNameForCalculatedEndNotes = aCalculatedAsName == 1;
 
 			// Anzeige der eingetragenen Endnoten
 
-			int aAsName = hub.PreferenceController.A(PreferenceKeys.LowerB, profileId, -1);
+			int aAsName = hub.PreferenceController.GetIntPreference(PreferenceKeys.LowerB, profileId, -1);
 			// This assigns the backing field directly, so no event is raised. A new instance has
 			// no subscribers yet anyway.
 			settings.originalShowMarkAsNameForEndNotes = settings.showMarksForEndNotes = aAsName == 1;
 
 			// Anzahl Nachkommastellen
 			
-			if (int.TryParse(hub.PreferenceController.A(PreferenceKeys.UpperA, profileId, StringTable.CachedString1746()), out int countOfDec)) {
+			if (int.TryParse(hub.PreferenceController.GetStringPreference(PreferenceKeys.UpperA, profileId, StringTable.CachedString1746()), out int countOfDec)) {
 				settings.originalCountOfDecimalPlaces = settings.CountOfDecimalPlaces = countOfDec;
 			}
 
 			// Rundungsmethode
 
-			Category aRoundMethod = hub.PreferenceController.A(profileId, Category.Value1);
+			Category aRoundMethod = hub.PreferenceController.GetRoundingMethod(profileId, Category.Value1);
 			settings.originalRoundingMethod = settings.RoundingMethod = aRoundMethod;
 			// The list is filled only here, on a fresh instance, so it holds each Category value
 			// exactly once, in enum order.
@@ -167,28 +167,28 @@ namespace App.Classroom {
 		{
 			// Durchschnitte
 			if (originalShowMarkAvgsAsName != ShowMarkAvgsAsName) {
-				hub.PreferenceController.a(PreferenceKeys.LowerA, showMarkAvgsAsName ? 1 : 0, profileId);
+				hub.PreferenceController.SetIntPreference(PreferenceKeys.LowerA, showMarkAvgsAsName ? 1 : 0, profileId);
 			}
 
 			// berechnete Endnoten
 			if (originalShowMarkAsNameForCalculatedEndNotes != ShowMarkAsNameForCalculatedEndNotes) {
-				hub.PreferenceController.a(PreferenceKeys.UpperB, showMarkAsNameForCalculatedEndNotes ? 1 : 0, profileId);
+				hub.PreferenceController.SetIntPreference(PreferenceKeys.UpperB, showMarkAsNameForCalculatedEndNotes ? 1 : 0, profileId);
 			}
 
 			// eingetragene Endnoten
 			if (originalShowMarkAsNameForEndNotes != ShowMarksForEndNotes) {
-				hub.PreferenceController.a(PreferenceKeys.LowerB, showMarksForEndNotes ? 1 : 0, profileId);
+				hub.PreferenceController.SetIntPreference(PreferenceKeys.LowerB, showMarksForEndNotes ? 1 : 0, profileId);
 			}
 
 			// CountOfDecimalPlaces
 			if (originalCountOfDecimalPlaces != CountOfDecimalPlaces) {
 				// The count is written as text, matching the text form that Load parses.
-				hub.PreferenceController.A(countOfDecimalPlaces.ToString(StringTable.CachedString1993()), profileId);
+				hub.PreferenceController.SetDecimalPlaces(countOfDecimalPlaces.ToString(StringTable.CachedString1993()), profileId);
 			}
 
 			// RoundingMethod
 			if (originalRoundingMethod != RoundingMethod) {
-				hub.PreferenceController.A(RoundingMethod, profileId);
+				hub.PreferenceController.SetRoundingMethod(RoundingMethod, profileId);
 			}
 		}
 

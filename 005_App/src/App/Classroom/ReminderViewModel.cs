@@ -44,7 +44,7 @@ namespace App.Classroom
             {
                 // Schülererinnerung
                 Pupil pupil = controllerManager.PupilController.FindById(reminder.Pupil_id);
-                reminderCaption = controllerManager.PreferenceController.A(pupil?.FirstName, pupil?.LastName);
+                reminderCaption = controllerManager.PreferenceController.FormatName(pupil?.FirstName, pupil?.LastName);
                 reminderImage = null;
 
                 if (pupil != null && !string.IsNullOrEmpty(pupil.Image))

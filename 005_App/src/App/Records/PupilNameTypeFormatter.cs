@@ -26,56 +26,56 @@ namespace App.Records
 
         #region stored values
 
-        public string A(PreferenceKeys key, int profile, string defaultValue)
+        public string GetStringPreference(PreferenceKeys key, int profile, string defaultValue)
         {
             return Read((int)key, profile) ?? defaultValue;
         }
 
-        public int A(PreferenceKeys key, int profile, int defaultValue)
+        public int GetIntPreference(PreferenceKeys key, int profile, int defaultValue)
         {
             return ReadInt((int)key, profile, defaultValue);
         }
 
-        public int GetInt(PreferenceKeys key, int profile, int defaultValue) => A(key, profile, defaultValue);
+        public int GetInt(PreferenceKeys key, int profile, int defaultValue) => GetIntPreference(key, profile, defaultValue);
 
-        public int GetIntValue(PreferenceKeys key, int profile, int defaultValue) => A(key, profile, defaultValue);
+        public int GetIntValue(PreferenceKeys key, int profile, int defaultValue) => GetIntPreference(key, profile, defaultValue);
 
-        public int GetIntegerPreferenceValue(PreferenceKeys key, int defaultValue) => A(key, DefaultProfile, defaultValue);
+        public int GetIntegerPreferenceValue(PreferenceKeys key, int defaultValue) => GetIntPreference(key, DefaultProfile, defaultValue);
 
-        public void a(PreferenceKeys key, int value, int profile)
+        public void SetIntPreference(PreferenceKeys key, int value, int profile)
         {
             Write((int)key, profile, value.ToString(CultureInfo.InvariantCulture));
         }
 
         /// <summary>Stores the number of decimal places (key UpperA) as text.</summary>
-        public void A(string decimalPlaces, int profile)
+        public void SetDecimalPlaces(string decimalPlaces, int profile)
         {
             Write((int)PreferenceKeys.UpperA, profile, decimalPlaces);
         }
 
-        public Category A(int profile, Category defaultValue)
+        public Category GetRoundingMethod(int profile, Category defaultValue)
         {
             return (Category)ReadInt(RoundingKey, profile, (int)defaultValue);
         }
 
-        /// <summary>The number format for averages, as A(profile).</summary>
-        public string Get(int profile) => A(profile);
+        /// <summary>The number format for averages, as GetAverageFormat(profile).</summary>
+        public string Get(int profile) => GetAverageFormat(profile);
 
-        public void A(Category roundingMethod, int profile)
+        public void SetRoundingMethod(Category roundingMethod, int profile)
         {
             Write(RoundingKey, profile, ((int)roundingMethod).ToString(CultureInfo.InvariantCulture));
         }
 
         /// <summary>The number format for averages: "F" and the stored number of decimal places.</summary>
-        public string A(int profile)
+        public string GetAverageFormat(int profile)
         {
             int decimals = int.TryParse(Read((int)PreferenceKeys.UpperA, profile), out int n) && n >= 0 ? n : DefaultDecimals;
             return "F" + decimals.ToString(CultureInfo.InvariantCulture);
         }
 
-        public string GetDoubleValue(int profile) => A(profile);
+        public string GetDoubleValue(int profile) => GetAverageFormat(profile);
 
-        public string GetAverageDecimalDigits() => A(DefaultProfile);
+        public string GetAverageDecimalDigits() => GetAverageFormat(DefaultProfile);
 
         public PupilNameType GetPupilNameType(int profile, PupilNameType defaultValue)
         {
@@ -109,7 +109,7 @@ namespace App.Records
         /// Value0 "First Last", Value1 "Last First", Value2 "Last, First", Value3 "First L.",
         /// Value4 first name only, Value5 last name only.
         /// </summary>
-        public string A(string firstName, string lastName)
+        public string FormatName(string firstName, string lastName)
         {
             if (nameType == null)
             {
@@ -139,21 +139,21 @@ namespace App.Records
             }
         }
 
-        public string FormatPupilName(string firstName, string lastName) => A(firstName, lastName);
+        public string FormatPupilName(string firstName, string lastName) => FormatName(firstName, lastName);
 
-        public string GetFirstnameLastname(string firstName, string lastName) => A(firstName, lastName);
+        public string GetFirstnameLastname(string firstName, string lastName) => FormatName(firstName, lastName);
 
-        public string GetPupilname(string firstName, string lastName) => A(firstName, lastName);
+        public string GetPupilname(string firstName, string lastName) => FormatName(firstName, lastName);
 
-        public string GetPupilName(string firstName, string lastName) => A(firstName, lastName);
+        public string GetPupilName(string firstName, string lastName) => FormatName(firstName, lastName);
 
-        public string GetDisplayName(string firstName, string lastName) => A(firstName, lastName);
+        public string GetDisplayName(string firstName, string lastName) => FormatName(firstName, lastName);
 
-        public string DisplayName(string firstName, string lastName) => A(firstName, lastName);
+        public string DisplayName(string firstName, string lastName) => FormatName(firstName, lastName);
 
-        public string GetPupilDisplayName(string firstName, string lastName) => A(firstName, lastName);
+        public string GetPupilDisplayName(string firstName, string lastName) => FormatName(firstName, lastName);
 
-        public string AcceptsCurrentPupilDisplayString(string firstName, string lastName) => A(firstName, lastName);
+        public string AcceptsCurrentPupilDisplayString(string firstName, string lastName) => FormatName(firstName, lastName);
 
         #endregion
 

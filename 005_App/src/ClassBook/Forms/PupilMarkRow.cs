@@ -68,7 +68,7 @@ namespace ClassBook.Forms
         {
             get
             {
-                return MainDataSource.ControllerManager.PreferenceController.A(Pupil.FirstName, Pupil.LastName) + StringTable.GetString150() + Pupil.Id;
+                return MainDataSource.ControllerManager.PreferenceController.FormatName(Pupil.FirstName, Pupil.LastName) + StringTable.GetString150() + Pupil.Id;
             }
         }
 
@@ -96,10 +96,10 @@ namespace ClassBook.Forms
                 if (MarkList.HasCountingMarks())
                 {
                     ControllerHub controllerManager = MainDataSource.ControllerManager;
-                    if (controllerManager.PreferenceController.A(PreferenceKeys.a, 1, -1) != 1)
+                    if (controllerManager.PreferenceController.GetIntPreference(PreferenceKeys.a, 1, -1) != 1)
                     {
                         // the user wants points
-                        return MarkList.Average().ToString(controllerManager.PreferenceController.A(1));
+                        return MarkList.Average().ToString(controllerManager.PreferenceController.GetAverageFormat(1));
                     }
                     return controllerManager.MarkschemaController.GetMarkName(MainDataSource.SelectedClass.MarkschemaId, MarkList.Average());
                 }
