@@ -114,8 +114,8 @@ namespace App.Classroom
                         // them with Chkl_pup_chks 1, give Chkl_chke 2 and Chkl_uchke 5 - 2 = 3.
                         if (blnChangedPupils)
                         {
-                            IEnumerable<f> PupilsAssigned = DataCommands.B(lstCLPupil, delegate (f w) { return w.Chkl_pup_as == 1; });
-                            IEnumerable<f> PupilsChecked = DataCommands.B(PupilsAssigned, delegate (f a) { return a.Chkl_pup_chks == 1; });
+                            IEnumerable<f> PupilsAssigned = DataCommands.Filter(lstCLPupil, delegate (f w) { return w.Chkl_pup_as == 1; });
+                            IEnumerable<f> PupilsChecked = DataCommands.Filter(PupilsAssigned, delegate (f a) { return a.Chkl_pup_chks == 1; });
 
                             checklist.Chkl_chke = PupilsChecked.Count();
                             checklist.Chkl_uchke = PupilsAssigned.Count() - PupilsChecked.Count();

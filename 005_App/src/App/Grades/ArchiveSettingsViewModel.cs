@@ -30,7 +30,7 @@ namespace App.Grades
             // When this check on the stored path passes, the path is replaced with the result of
             // EnsureArchiveFolder. The write goes straight to the settings object and raises no
             // event, since nothing can be subscribed yet.
-            if (DataCommands.A<char>(archiveSettings.ArchiveStoragePath))
+            if (DataCommands.IsNullOrEmpty<char>(archiveSettings.ArchiveStoragePath))
             {
                 archiveSettings.ArchiveStoragePath = ArchiveStorage.EnsureArchiveFolder(archiveSettings);
             }

@@ -1,7 +1,7 @@
 /*
- * Small sequence helpers the program calls by short names: emptiness test (A / IsNullOrEmpty),
- * apply an action to each item (A with an action), distinct by key (A with a key selector: the
- * mark scheme lookup indexes the result by the positions of the distinct values) and filter (B).
+ * Small sequence helpers: emptiness test (IsNullOrEmpty), apply an action to each item
+ * (ForEach), distinct by key (DistinctBy: the mark scheme lookup indexes the result by the
+ * positions of the distinct values) and filter (Filter).
  */
 namespace App.PupilMarks
 {
@@ -17,13 +17,8 @@ namespace App.PupilMarks
             return items == null || !items.Any();
         }
 
-        public static bool A<T>(IEnumerable<T> items)
-        {
-            return IsNullOrEmpty(items);
-        }
-
         /// <summary>Runs the action on every item; the items are copied first, so the action may change the source.</summary>
-        public static void A<T>(IEnumerable<T> items, Action<T> action)
+        public static void ForEach<T>(IEnumerable<T> items, Action<T> action)
         {
             if (items == null)
             {
@@ -36,7 +31,7 @@ namespace App.PupilMarks
         }
 
         /// <summary>The first item of each key, in order (distinct by key).</summary>
-        public static IEnumerable<T> A<T, TKey>(IEnumerable<T> items, Func<T, TKey> keySelector)
+        public static IEnumerable<T> DistinctBy<T, TKey>(IEnumerable<T> items, Func<T, TKey> keySelector)
         {
             if (items == null)
             {
@@ -52,7 +47,7 @@ namespace App.PupilMarks
             }
         }
 
-        public static IEnumerable<T> B<T>(IEnumerable<T> items, Func<T, bool> predicate)
+        public static IEnumerable<T> Filter<T>(IEnumerable<T> items, Func<T, bool> predicate)
         {
             return items == null ? Enumerable.Empty<T>() : items.Where(predicate);
         }

@@ -13,7 +13,7 @@ namespace App.Records {
         public ChecklistPupilRepository(AppSession db) : base(db) { }
 
         public void DeleteByChecklist(int checklistId) {
-            DataCommands.A<ChecklistPupil>(FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId), item => Remove(item));
+            DataCommands.ForEach<ChecklistPupil>(FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId), item => Remove(item));
         }
         public IEnumerable<ChecklistPupil> FindByChecklist(int checklistId) {
             return FindAll(chklpup => chklpup.chkl_pup_chkl == checklistId);

@@ -645,7 +645,7 @@ namespace App.Records
                 {
                     return quantifier.ToString(CultureInfo.CurrentCulture);
                 }
-                var marks = DataCommands.A(GetAvailableGrades(schemaId).OrderBy(s => s.Markvalue), s => (double)s.Markvalue).ToList();
+                var marks = DataCommands.DistinctBy(GetAvailableGrades(schemaId).OrderBy(s => s.Markvalue), s => (double)s.Markvalue).ToList();
                 if (marks.Count == 0)
                 {
                     return quantifier.ToString(StringTable.aiT());

@@ -15,7 +15,7 @@ namespace App.Records
 
         public void DeleteLink(int pupilId, int classId)
         {
-            DataCommands.A(this.FindAll(x => x.pu_cl_p == pupilId && x.pu_cl_c == classId), delegate (PupilClassLink item)
+            DataCommands.ForEach(this.FindAll(x => x.pu_cl_p == pupilId && x.pu_cl_c == classId), delegate (PupilClassLink item)
             {
                 this.Remove(item);
             });

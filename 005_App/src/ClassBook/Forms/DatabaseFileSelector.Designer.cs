@@ -47,7 +47,7 @@ namespace ClassBook.Forms {
 
         public void SaveDatabasePath()
         {
-            if (DataCommands.A(SelectedFileName))
+            if (DataCommands.IsNullOrEmpty(SelectedFileName))
                 return;
 
             
