@@ -31,12 +31,12 @@ namespace App.Grades
 			{
 				if (form.ShowDialog(owner) == DialogResult.OK)
 				{
-					hub.MarkschemaDescriptionController.A();
+					hub.MarkschemaDescriptionController.EnsureTable();
 					foreach (MarkSchema current in dataSource.MarkSchemas)
 					{
 						if (current.IsDirty || current.Id == -1)
 						{
-							hub.MarkschemaDescriptionController.a(current);
+							hub.MarkschemaDescriptionController.Save(current);
 						}
 						foreach (MarkSchemaGrade current2 in dataSource.MarkschemaDict[current.Id])
 						{

@@ -25,14 +25,9 @@ namespace App.Records
         }
 
         /// <summary>Makes sure the table exists before schemes are saved.</summary>
-        public void A()
+        public void EnsureTable()
         {
             Result.OpenedConnection.CreateTable<MarkSchemaRow>();
-        }
-
-        public int a(MarkSchema schema)
-        {
-            return Save(schema);
         }
 
         protected override void CopyEntityToRow(MarkSchema entity, MarkSchemaRow row)
