@@ -13,7 +13,7 @@ namespace App.Records
         {
         }
 
-        public bool A(PupilEntry entry)
+        public bool IsClassEntry(PupilEntry entry)
         {
             return entry.Pupil_id == -1;
         }
@@ -124,7 +124,6 @@ namespace App.Records
         }
 
         // The names callers use for the methods above.
-        public bool MatchesFilter(PupilEntry entry) => A(entry);
         public int Add(PupilEntry entry) => Save(entry);
         public IEnumerable<global::Entities.PupilEntry> GetEntries(int classId, int pupilId, FilterPeriodRange dateFilter = null) => GetByClassPupil(classId, pupilId, dateFilter);
         public IEnumerable<global::Entities.PupilEntry> GetEntriesBy(int classId, FilterPeriodRange dateFilter = null, SubjectHandle subjectFilter = null) => GetByClassFiltered(classId, dateFilter, subjectFilter);

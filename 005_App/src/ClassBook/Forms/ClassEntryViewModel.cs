@@ -185,12 +185,12 @@ namespace ClassBook.Forms
             try
             {
                 // Updates to existing entries are ignored. An insert reloads the whole list only
-                // if it belongs to the selected class and passes the controller's MatchesFilter.
+                // if it belongs to the selected class and passes the controller's IsClassEntry.
                 if (e.WasInserted)
                 {
                     if (e.Entity.E_cid == SelectedClassId)
                     {
-                        if (ControllerManager.EntryController.MatchesFilter(e.Entity))
+                        if (ControllerManager.EntryController.IsClassEntry(e.Entity))
                         {
                             RefreshDataSource();
                         }

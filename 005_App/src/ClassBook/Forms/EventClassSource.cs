@@ -121,8 +121,8 @@ namespace ClassBook.Forms
       try
       {
         // Updates to existing entries leave the list unchanged; only inserts for the selected
-        // class that pass EntryController.A are added.
-        if(e.WasInserted && e.Entity.E_cid == SelectedClassId && ControllerManager.EntryController.A(e.Entity))
+        // class that pass EntryController.IsClassEntry are added.
+        if(e.WasInserted && e.Entity.E_cid == SelectedClassId && ControllerManager.EntryController.IsClassEntry(e.Entity))
         {
           Classentries.Add(e.Entity);
         }
