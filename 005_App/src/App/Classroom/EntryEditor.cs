@@ -107,7 +107,7 @@ namespace App.Classroom {
 
                 foreach(var attachment in rows)
                 {
-                    attachment.a();
+                    attachment.Save();
                     _attachments.Add(attachment);
                 }
             }

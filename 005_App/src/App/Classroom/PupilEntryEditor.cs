@@ -86,7 +86,7 @@ namespace App.Classroom
             this._attachments.Clear();
             foreach (UserAttachment userAttachment in this.controllerManager.UserAttachmentController.FindByAltEntryId(entry.Id).OrderByDescending(_u => _u.Date).Where(_u => _u.AttachmentFileName == StringTable.GetString34()))
             {
-                userAttachment.a();
+                userAttachment.Save();
                 this._attachments.Add(userAttachment);
             }
         }

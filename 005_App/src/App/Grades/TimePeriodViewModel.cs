@@ -19,14 +19,14 @@ namespace App.Grades
         private BindingList<TimeperiodEntity> entrylist;
 
         /// <summary>
-        /// a() runs on each period before it joins the list, and GetAll()'s order is kept.
+        /// Save() runs on each period before it joins the list, and GetAll()'s order is kept.
         /// </summary>
         public TimePeriodViewModel(ControllerHub controllerHub)
         {
             entrylist = new BindingList<TimeperiodEntity>();
             foreach (TimeperiodEntity period in controllerHub.TimeperiodController.GetAll())
             {
-                period.a();
+                period.Save();
                 entrylist.Add(period);
             }
         }

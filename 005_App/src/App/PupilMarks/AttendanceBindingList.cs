@@ -25,7 +25,7 @@ namespace App.PupilMarks
             foreach (var categoryElement in categoryElements)
             {
                 if (!categoryElement.IsEditing)
-                    categoryElement.a();
+                    categoryElement.Save();
                 this.Add(categoryElement);
             }
         }

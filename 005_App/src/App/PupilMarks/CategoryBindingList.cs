@@ -14,7 +14,7 @@ namespace App.PupilMarks
             foreach (var payloadChangedEvent in payloadChangedEvents)
             {
                 if (!payloadChangedEvent.IsEditing)
-                    payloadChangedEvent.a();
+                    payloadChangedEvent.Save();
                 this.Add(payloadChangedEvent);
             }
         }

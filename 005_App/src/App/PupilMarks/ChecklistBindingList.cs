@@ -31,7 +31,7 @@ namespace App.PupilMarks
             foreach (var checklist in checklists)
             {
                 if (!checklist.IsEditing)
-                    checklist.a();
+                    checklist.Save();
                 this.Add(checklist);
             }
         }

@@ -37,7 +37,7 @@ namespace App.PupilMarks
             foreach (var course in courses)
             {
                 if (!course.IsEditing)
-                    course.a();
+                    course.Save();
                 this.Add(course);
             }
 

@@ -57,7 +57,7 @@ namespace App.Records
             }))
             {
                 Pupil pupil = this.CreateEntity(row);
-                pupil.a();
+                pupil.Save();
                 yield return pupil;
             }
         }

@@ -147,11 +147,9 @@ namespace ClassBook.Forms
             this.RaisePropertyChanged(new PropertyChangedEventArgs(propName));
         }
 
-        // Names callers use: a/Init/Initialize/UpdatePropertyValues/Wipe start an edit (Save),
+        // Names callers use: Init/Initialize/UpdatePropertyValues/Wipe start an edit (Save),
         // SaveDataToDatabase/ApplyChanges keep the changes (GetWarnings), C/DataHasChanged/
         // Update/Sync re-announce the dirty properties (Cancel).
-        public void a() { this.Save(); }
-
         public void Init() { this.Save(); }
 
         public void Initialize() { this.Save(); }
