@@ -71,11 +71,6 @@ namespace Entities
         }
 
         /// <summary>The names some callers use for Export.</summary>
-        public void A(T target, CloneOptions options = default)
-        {
-            Export(target, options);
-        }
-
         public void CopyTo(T target, CloneOptions options = default)
         {
             Export(target, options);

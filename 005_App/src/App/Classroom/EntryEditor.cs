@@ -34,7 +34,7 @@ namespace App.Classroom {
         }
         public void Save(PupilEntry entry) {
             var originalEntry = entry;
-            clonedEntry.A(entry, default(CloneOptions));
+            clonedEntry.Export(entry, default(CloneOptions));
 
             if (createReminder) {
                 var reminder = new PupilReminder

@@ -41,7 +41,7 @@ namespace App.Classroom
 
         public void SaveEntry(PupilEntry entry, bool createReminder = true)
         {
-            this.clonedEntry.A(entry, default(CloneOptions));
+            this.clonedEntry.Export(entry, default(CloneOptions));
             if (createReminder && this.createReminder)
             {
                 PupilReminder reminder = new PupilReminder() { Id = -1 };
