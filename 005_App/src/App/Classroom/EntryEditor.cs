@@ -84,7 +84,7 @@ namespace App.Classroom {
             clonedEntry = CommonExtensions.NewInitialized<PupilEntry>(entry);
 
             subjects.Clear();
-            subjects.AddRange(controllerManager.SubjectController.ccd(entry.E_cid));
+            subjects.AddRange(controllerManager.SubjectController.GetSubjectsByClass(entry.E_cid));
 
             classentryTypes.Clear();
             classentryTypes.AddRange(controllerManager.CategoryController.FindByKind(CategoryKind.ClassEntry));

@@ -44,7 +44,7 @@ namespace App.Classroom
 
             // The subject results are copied into a BindingList so that a bound list control can
             // take change notifications from it.
-            possibleSubjects = new BindingList<SubjectInfo>(controllerManager.SubjectController.ccd(classId).ToList());
+            possibleSubjects = new BindingList<SubjectInfo>(controllerManager.SubjectController.GetSubjectsByClass(classId).ToList());
 
             // This must come after controllerManager and classId are set, because the rebuild
             // reads both; no handler can be attached yet, so its notification reaches no one.

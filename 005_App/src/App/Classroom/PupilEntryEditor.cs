@@ -29,7 +29,7 @@ namespace App.Classroom
             this.controllerManager = ExamEditFormController;
             this.Pupil = ExamEditFormController.PupilController.FindById(pupilId);
             this.subjects.Clear();
-            this.subjects.AddRange(ExamEditFormController.SubjectController.ccd(subjectsKey));
+            this.subjects.AddRange(ExamEditFormController.SubjectController.GetSubjectsByClass(subjectsKey));
             SubjectInfo subject = new SubjectInfo();
             subject.Id = -1;
             subject.Subject = StringTable.CachedString515();

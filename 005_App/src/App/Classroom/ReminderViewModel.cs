@@ -55,7 +55,7 @@ namespace App.Classroom
 
             clonedReminder = CommonExtensions.NewInitialized<PupilReminder>(reminder);
             subjects.Clear();
-            subjects.AddRange(controllerManager.SubjectController.ccd(reminder.Class_id));
+            subjects.AddRange(controllerManager.SubjectController.GetSubjectsByClass(reminder.Class_id));
             SubjectInfo subject = new SubjectInfo
             {
                 Id = -1,

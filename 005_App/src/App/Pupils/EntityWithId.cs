@@ -144,7 +144,6 @@ namespace Flags
         public IEnumerable<SubjectInfo> GetSubjectsFromClass(int classId) => GetSubjectsByClass(classId);
         public IEnumerable<SubjectInfo> GetSubjectsBySchoolClassId(int classId) => GetSubjectsByClass(classId);
         public IEnumerable<SubjectInfo> SubjectDataFor(int classId) => GetSubjectsByClass(classId);
-        public IEnumerable<SubjectInfo> ccd(int classId) => GetSubjectsByClass(classId);
         public IEnumerable<SubjectInfo> GetAllSubjectItems() => GetAllSubjects();
         public int RecordSubject(SubjectInfo subject) => Save(subject);
         public int DeleteSubject(SubjectInfo subject) => Remove(subject);

@@ -136,7 +136,7 @@ namespace ClassBook.Forms {
         /// </summary>
         private void refreshDataSource() {
             Reminders = new ReminderCollection(mainDataSource.ControllerManager.ReminderController.FindByClassFiltered(selectedClassId, DateFilter, SubjectFilter), MainDataSource.ControllerManager);
-            IEnumerable<SubjectInfo> subjects = mainDataSource.ControllerManager.SubjectController.ccd(selectedClassId);
+            IEnumerable<SubjectInfo> subjects = mainDataSource.ControllerManager.SubjectController.GetSubjectsByClass(selectedClassId);
             subjectNames = new Dictionary<int, string>();
             // Key -1 holds the "all" entry, kept apart from the real subject ids, and
             // Dictionary.Add throws if a subject id repeats.
