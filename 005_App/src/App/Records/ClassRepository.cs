@@ -17,29 +17,29 @@ namespace App.Records
 {
     public class ClassRepository : Flags.EntityRepository<SchoolClass, ControllerHub.ClassRecord>
     {
-        public ClassRepository(AppSession aa) : base(aa)
+        public ClassRepository(AppSession session) : base(session)
         {
         }
 
-        public SchoolClass FindById(int aa)
+        public SchoolClass FindById(int id)
         {
             // Yields the first class whose stored _id equals the given id.
-            return FindFirst(ab => ab._id == aa);
+            return FindFirst(row => row._id == id);
         }
 
-        public int Remove(SchoolClass aa)
+        public int Remove(SchoolClass schoolClass)
         {
             // ToList reads the whole pupil list before any pupil is changed. Each pupil then gets
-            // ClassId -1 and is passed to PupilController.a, all before the class row itself is
+            // ClassId -1 and is passed to PupilController.Save, all before the class row itself is
             // deleted.
-            foreach (Pupil ac in Result.ControllerManager.PupilController.GetByClass(aa.Id).ToList())
+            foreach (Pupil pupil in Result.ControllerManager.PupilController.GetByClass(schoolClass.Id).ToList())
             {
-                ac.ClassId = -1;
-                Result.ControllerManager.PupilController.Save(ac);
+                pupil.ClassId = -1;
+                Result.ControllerManager.PupilController.Save(pupil);
             }
-            foreach (SubjectInfo subject in Result.ControllerManager.SubjectController.GetSubjectsByClass(aa.Id).ToList())
+            foreach (SubjectInfo subject in Result.ControllerManager.SubjectController.GetSubjectsByClass(schoolClass.Id).ToList())
                 Result.ControllerManager.SubjectController.DeleteSubject(subject);
-            return base.Remove(aa);
+            return base.Remove(schoolClass);
         }
 
         /// <summary>
@@ -48,10 +48,10 @@ namespace App.Records
         /// </summary>
         public new IEnumerable<SchoolClass> GetAll()
         {
-            SQLiteCommand ab = Result.OpenedConnection.CreateCommand(StringTable.TextEntry4244());
+            SQLiteCommand command = Result.OpenedConnection.CreateCommand(StringTable.TextEntry4244());
             // The query is deferred, so rows are read only while the caller enumerates, and the
             // connection must stay open until then.
-            foreach (ControllerHub.ClassRecord row in ab.ExecuteDeferredQuery<ControllerHub.ClassRecord>())
+            foreach (ControllerHub.ClassRecord row in command.ExecuteDeferredQuery<ControllerHub.ClassRecord>())
             {
                 yield return CreateEntity(row);
             }
@@ -65,64 +65,64 @@ namespace App.Records
             }
         }
 
-        protected override void CopyEntityToRow(SchoolClass aa, ControllerHub.ClassRecord ab)
+        protected override void CopyEntityToRow(SchoolClass schoolClass, ControllerHub.ClassRecord row)
         {
-            ab._id = aa.Id;
-            ab.sortfield = aa.SortField;
-            ab.name = aa.Name;
-            ab.year = aa.Year;
-            ab.room = aa.Room;
-            ab.value = aa.Value;
-            ab.status = aa.Status;
-            ab.classteacher_id = aa.ClassTeacherId;
-            ab.markschema_id = aa.MarkschemaId;
-            ab.sorting = aa.Sorting;
-            ab.classtype = aa.ClassType;
-            ab.class_lsp = aa._Class_lsp;
-            ab.class_six = aa.SortIndex;
-            ab.class_tid = aa._Class_tid;
-            ab.class_tid2 = aa._Class_tid2;
+            row._id = schoolClass.Id;
+            row.sortfield = schoolClass.SortField;
+            row.name = schoolClass.Name;
+            row.year = schoolClass.Year;
+            row.room = schoolClass.Room;
+            row.value = schoolClass.Value;
+            row.status = schoolClass.Status;
+            row.classteacher_id = schoolClass.ClassTeacherId;
+            row.markschema_id = schoolClass.MarkschemaId;
+            row.sorting = schoolClass.Sorting;
+            row.classtype = schoolClass.ClassType;
+            row.class_lsp = schoolClass._Class_lsp;
+            row.class_six = schoolClass.SortIndex;
+            row.class_tid = schoolClass._Class_tid;
+            row.class_tid2 = schoolClass._Class_tid2;
             // ToArgb stores alpha along with the red, green and blue channels.
-            ab.class_bc = aa.BackgroundColor.ToArgb();
-            ab.class_tid3 = aa._Class_tid3;
-            ab.class_tp = aa._Class_tp;
-            ab.class_s = aa._Class_S;
-            ab.cl_tc = aa.TotalCount;
-            ab.cl_gn = aa.GroupName;
-            ab.cl_gp = aa.GroupPosition;
-            ab.cl_gid = aa.GroupId;
+            row.class_bc = schoolClass.BackgroundColor.ToArgb();
+            row.class_tid3 = schoolClass._Class_tid3;
+            row.class_tp = schoolClass._Class_tp;
+            row.class_s = schoolClass._Class_S;
+            row.cl_tc = schoolClass.TotalCount;
+            row.cl_gn = schoolClass.GroupName;
+            row.cl_gp = schoolClass.GroupPosition;
+            row.cl_gid = schoolClass.GroupId;
         }
 
-        protected override SchoolClass CreateEntity(ControllerHub.ClassRecord aa)
+        protected override SchoolClass CreateEntity(ControllerHub.ClassRecord row)
         {
             // The colour is rebuilt from red, green and blue only, so the alpha is dropped and the
             // result is always opaque. For example, 0x80FF8000 becomes red 255, green 128, blue 0
             // with alpha 255.
             return new SchoolClass
             {
-                Id = aa._id,
-                SortField = aa.sortfield,
-                Name = aa.name,
-                Year = aa.year,
-                Room = aa.room,
-                Value = aa.value,
-                Status = aa.status,
-                ClassTeacherId = aa.classteacher_id,
-                MarkschemaId = aa.markschema_id,
-                Sorting = aa.sorting,
-                ClassType = aa.classtype,
-                _Class_lsp = aa.class_lsp,
-                SortIndex = aa.class_six,
-                _Class_tid = aa.class_tid,
-                _Class_tid2 = aa.class_tid2,
-                BackgroundColor = Color.FromArgb(aa.class_bc >> 16 & 0xFF, (aa.class_bc >> 8) & 0xFF, (aa.class_bc) & 0xFF),
-                _Class_tid3 = aa.class_tid3,
-                _Class_tp = aa.class_tp,
-                _Class_S = aa.class_s,
-                TotalCount = aa.cl_tc,
-                GroupName = aa.cl_gn,
-                GroupPosition = aa.cl_gp,
-                GroupId = aa.cl_gid
+                Id = row._id,
+                SortField = row.sortfield,
+                Name = row.name,
+                Year = row.year,
+                Room = row.room,
+                Value = row.value,
+                Status = row.status,
+                ClassTeacherId = row.classteacher_id,
+                MarkschemaId = row.markschema_id,
+                Sorting = row.sorting,
+                ClassType = row.classtype,
+                _Class_lsp = row.class_lsp,
+                SortIndex = row.class_six,
+                _Class_tid = row.class_tid,
+                _Class_tid2 = row.class_tid2,
+                BackgroundColor = Color.FromArgb(row.class_bc >> 16 & 0xFF, (row.class_bc >> 8) & 0xFF, (row.class_bc) & 0xFF),
+                _Class_tid3 = row.class_tid3,
+                _Class_tp = row.class_tp,
+                _Class_S = row.class_s,
+                TotalCount = row.cl_tc,
+                GroupName = row.cl_gn,
+                GroupPosition = row.cl_gp,
+                GroupId = row.cl_gid
             };
         }
 

@@ -8,31 +8,31 @@ namespace App.Records
     /// </summary>
     public partial class ControllerHub
     {
-        public ControllerHub(AppSession aa)
+        public ControllerHub(AppSession session)
         {
-            PupilController = new PupilMapper(aa);
-            PupilSchoolclassController = new PupilClassMapper(aa);
-            SubjectController = new SubjectMapper(aa);
-            CategoryController = new CategoryService(aa);
-            SubjectCategoryController = new OptionMapper(aa);
-            MarkschemaController = new MarkSchemaMapper(aa);
-            MarkController = new MarkRepository(aa);
-            FinalmarkController = new GradeRepository(aa);
-            ClassController = new ClassRepository(aa);
-            PersonController = new PersonMapper(aa);
-            UserAttachmentController = new RecordRepository(aa);
-            PictureController = new ImageHelper(aa.Paths, aa.CryptoProvider);
-            ReminderController = new AppointmentRepository(aa);
-            SerialInputController = new ScheduleItemRepository(aa);
-            EntryController = new AssignmentRepository(aa);
-            ChecklistController = new ChecklistService(aa);
-            SeatingplanController = new SeatingPlanRepository(aa);
-            SeatingplanSeatController = new SeatingPlanSeatRepository(aa);
-            TimeperiodController = new TimePeriodRepository(aa);
-            PreferenceController = new PupilNameTypeFormatter(aa);
-            MarkschemaDescriptionController = new MarkschemaDescriptionController(aa);
-            FormulaController = new FormulaController(aa);
-            ChecklistPupilController = new ChecklistPupilRepository(aa);
+            PupilController = new PupilMapper(session);
+            PupilSchoolclassController = new PupilClassMapper(session);
+            SubjectController = new SubjectMapper(session);
+            CategoryController = new CategoryService(session);
+            SubjectCategoryController = new OptionMapper(session);
+            MarkschemaController = new MarkSchemaMapper(session);
+            MarkController = new MarkRepository(session);
+            FinalmarkController = new GradeRepository(session);
+            ClassController = new ClassRepository(session);
+            PersonController = new PersonMapper(session);
+            UserAttachmentController = new RecordRepository(session);
+            PictureController = new ImageHelper(session.Paths, session.CryptoProvider);
+            ReminderController = new AppointmentRepository(session);
+            SerialInputController = new ScheduleItemRepository(session);
+            EntryController = new AssignmentRepository(session);
+            ChecklistController = new ChecklistService(session);
+            SeatingplanController = new SeatingPlanRepository(session);
+            SeatingplanSeatController = new SeatingPlanSeatRepository(session);
+            TimeperiodController = new TimePeriodRepository(session);
+            PreferenceController = new PupilNameTypeFormatter(session);
+            MarkschemaDescriptionController = new MarkschemaDescriptionController(session);
+            FormulaController = new FormulaController(session);
+            ChecklistPupilController = new ChecklistPupilRepository(session);
         }
 
         public MarkschemaDescriptionController MarkschemaDescriptionController { get; }

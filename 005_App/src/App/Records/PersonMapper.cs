@@ -7,59 +7,59 @@ namespace App.Records {
     
     public class PersonMapper : EntityRepository<Contact, PersonRow> {
         
-        public PersonMapper(AppSession aa) : 
-                base(aa) {
+        public PersonMapper(AppSession session) : 
+                base(session) {
         }
         
-        public Contact GetById(int aa) {
-            return this.FindFirst(person => person._id == aa);
+        public Contact GetById(int id) {
+            return this.FindFirst(person => person._id == id);
         }
         
-        protected override void CopyEntityToRow(Contact aa, PersonRow ab) {
-            ab._id = aa.Id;
-            ab.lastname = CryptoEngine.DecryptText(aa.Lastname);
-            ab.firstname = CryptoEngine.DecryptText(aa.Firstname);
-            ab.birthday = aa.Birthday;
-            ab.email = CryptoEngine.DecryptText(aa.Email);
-            ab.phone = CryptoEngine.DecryptText(aa.Phone);
-            ab.street = CryptoEngine.DecryptText(aa.Street);
-            ab.streetnumber = CryptoEngine.DecryptText(aa.Streetnumber);
-            ab.state = CryptoEngine.DecryptText(aa.State);
-            ab.zip = CryptoEngine.DecryptText(aa.Zip);
-            ab.city = CryptoEngine.DecryptText(aa.City);
-            ab.country = CryptoEngine.DecryptText(aa.Country);
-            ab.status = aa.Status;
-            ab.pn_px = CryptoEngine.DecryptText(aa.Pn_px);
-            ab.pn_ph2 = CryptoEngine.DecryptText(aa.Pn_ph2);
-            ab.pn_ph3 = CryptoEngine.DecryptText(aa.Pn_ph3);
-            ab.pn_lc = aa.Pn_lc;
-            ab.pn_ri = aa.Pn_ri;
-            ab.pn_e = ((int)(CryptoEngine.GetKind()));
+        protected override void CopyEntityToRow(Contact person, PersonRow row) {
+            row._id = person.Id;
+            row.lastname = CryptoEngine.DecryptText(person.Lastname);
+            row.firstname = CryptoEngine.DecryptText(person.Firstname);
+            row.birthday = person.Birthday;
+            row.email = CryptoEngine.DecryptText(person.Email);
+            row.phone = CryptoEngine.DecryptText(person.Phone);
+            row.street = CryptoEngine.DecryptText(person.Street);
+            row.streetnumber = CryptoEngine.DecryptText(person.Streetnumber);
+            row.state = CryptoEngine.DecryptText(person.State);
+            row.zip = CryptoEngine.DecryptText(person.Zip);
+            row.city = CryptoEngine.DecryptText(person.City);
+            row.country = CryptoEngine.DecryptText(person.Country);
+            row.status = person.Status;
+            row.pn_px = CryptoEngine.DecryptText(person.Pn_px);
+            row.pn_ph2 = CryptoEngine.DecryptText(person.Pn_ph2);
+            row.pn_ph3 = CryptoEngine.DecryptText(person.Pn_ph3);
+            row.pn_lc = person.Pn_lc;
+            row.pn_ri = person.Pn_ri;
+            row.pn_e = ((int)(CryptoEngine.GetKind()));
         }
         
-        protected override Contact CreateEntity(PersonRow aa) {
-            EncryptionKind ab = ((EncryptionKind)(aa.pn_e));
-            IEncryptionService ac = Result.CryptoProvider.OpenStore(BlockCipherMode.Cbc, ab, null);
+        protected override Contact CreateEntity(PersonRow row) {
+            EncryptionKind encryptionKind = ((EncryptionKind)(row.pn_e));
+            IEncryptionService encryptionService = Result.CryptoProvider.OpenStore(BlockCipherMode.Cbc, encryptionKind, null);
             return new Contact {
-                    Id = aa._id, 
-                    Lastname = ac.EncryptText(aa.lastname), 
-                    Firstname = ac.EncryptText(aa.firstname), 
-                    Birthday = aa.birthday, 
-                    Email = ac.EncryptText(aa.email), 
-                    Phone = ac.EncryptText(aa.phone), 
-                    Street = ac.EncryptText(aa.street), 
-                    Streetnumber = ac.EncryptText(aa.streetnumber), 
-                    State = ac.EncryptText(aa.state), 
-                    Zip = ac.EncryptText(aa.zip), 
-                    City = ac.EncryptText(aa.city), 
-                    Country = ac.EncryptText(aa.country), 
-                    Status = aa.status, 
-                    Pn_px = ac.EncryptText(aa.pn_px), 
-                    Pn_ph2 = ac.EncryptText(aa.pn_ph2), 
-                    Pn_ph3 = ac.EncryptText(aa.pn_ph3), 
-                    Pn_lc = aa.pn_lc, 
-                    Pn_ri = aa.pn_ri, 
-                    EncryptionMode = ab};
+                    Id = row._id, 
+                    Lastname = encryptionService.EncryptText(row.lastname), 
+                    Firstname = encryptionService.EncryptText(row.firstname), 
+                    Birthday = row.birthday, 
+                    Email = encryptionService.EncryptText(row.email), 
+                    Phone = encryptionService.EncryptText(row.phone), 
+                    Street = encryptionService.EncryptText(row.street), 
+                    Streetnumber = encryptionService.EncryptText(row.streetnumber), 
+                    State = encryptionService.EncryptText(row.state), 
+                    Zip = encryptionService.EncryptText(row.zip), 
+                    City = encryptionService.EncryptText(row.city), 
+                    Country = encryptionService.EncryptText(row.country), 
+                    Status = row.status, 
+                    Pn_px = encryptionService.EncryptText(row.pn_px), 
+                    Pn_ph2 = encryptionService.EncryptText(row.pn_ph2), 
+                    Pn_ph3 = encryptionService.EncryptText(row.pn_ph3), 
+                    Pn_lc = row.pn_lc, 
+                    Pn_ri = row.pn_ri, 
+                    EncryptionMode = encryptionKind};
         }
 
         // The names callers use for the base methods.
