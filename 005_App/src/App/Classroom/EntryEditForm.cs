@@ -133,12 +133,12 @@ namespace App.Classroom
       {
         Bitmap bitmap = new Bitmap(16, 16);
         Graphics graphics = Graphics.FromImage((Image) bitmap);
-        int categoryColor1 = classEntryType.CategoryColor & 255;
-        int num1 = classEntryType.CategoryColor >> 8 & 255;
-        int categoryColor2 = classEntryType.CategoryColor >> 16 & 255;
-        Brush aj = (Brush) new SolidBrush(Color.FromArgb((int) byte.MaxValue, categoryColor2, num1, categoryColor1));
-        graphics.FillRectangle(aj, 0, 0, 16, 16);
-        aj.Dispose();
+        int blue = classEntryType.CategoryColor & 255;
+        int green = classEntryType.CategoryColor >> 8 & 255;
+        int red = classEntryType.CategoryColor >> 16 & 255;
+        Brush brush = (Brush) new SolidBrush(Color.FromArgb((int) byte.MaxValue, red, green, blue));
+        graphics.FillRectangle(brush, 0, 0, 16, 16);
+        brush.Dispose();
         graphics.Dispose();
         this.imageCollection.AddImage((Image) bitmap);
         this.cboCategory.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(classEntryType.Name, (object) classEntryType.Id, num));

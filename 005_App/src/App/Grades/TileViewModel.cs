@@ -11,12 +11,12 @@ namespace App.Grades
 {
     public class TileViewModel<T> : INotifyPropertyChanged
     {        
-        public TileViewModel(T aa, bool ab, bool ac, string ad)
+        public TileViewModel(T baseObject, bool isSelected, bool isEnabled, string info)
         {
-            BaseObject = aa;
-            IsSelected = ab;
-            IsEnabled = ac;
-            Info = ad;
+            BaseObject = baseObject;
+            IsSelected = isSelected;
+            IsEnabled = isEnabled;
+            Info = info;
             switch (BaseObject)
             {
                 case mmjBase _:
@@ -67,9 +67,9 @@ namespace App.Grades
             IssueList = new List<b>();
         }
         
-        public void AddIssue(b aa)
+        public void AddIssue(b issue)
         {
-            IssueList.Add(aa);
+            IssueList.Add(issue);
         }
 
         public List<b> IssueList

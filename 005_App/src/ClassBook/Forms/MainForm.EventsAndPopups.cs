@@ -20,9 +20,9 @@ namespace ClassBook.Forms
     {
         #region Protected API
 
-        protected override void OnLoad(EventArgs t)
+        protected override void OnLoad(EventArgs e)
         {
-            base.OnLoad(t);
+            base.OnLoad(e);
             try
             {
                 this.workspaceManager.CaptureWorkspace(originalWorkspaceName, true);
@@ -33,9 +33,9 @@ namespace ClassBook.Forms
                     this.workspaceManager.ApplyWorkspace(this.workspaceName);
                 }
             }
-            catch (Exception aa)
+            catch (Exception ex)
             {
-                SelriroApplication.ReportError(aa, this);
+                SelriroApplication.ReportError(ex, this);
             }
         }
 
@@ -92,14 +92,14 @@ namespace ClassBook.Forms
         {
             if ((e.Item.Tag as SchoolClass) is SchoolClass cl)
             {
-                if ((e.ItemInfo as DevExpress.XtraBars.Ribbon.ViewInfo.GalleryItemViewInfo) is DevExpress.XtraBars.Ribbon.ViewInfo.GalleryItemViewInfo aa)
+                if ((e.ItemInfo as DevExpress.XtraBars.Ribbon.ViewInfo.GalleryItemViewInfo) is DevExpress.XtraBars.Ribbon.ViewInfo.GalleryItemViewInfo itemInfo)
                 {
-                    Rectangle bb = aa.Bounds;
-                    bb.Inflate(new Size(-4, -4));
+                    Rectangle bounds = itemInfo.Bounds;
+                    bounds.Inflate(new Size(-4, -4));
                     e.Cache.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-                    Brush cc = e.Cache.GetSolidBrush(cl.BackgroundColor);
-                    e.Cache.FillRectangle(cc, bb);
-                    drawNumericInfos(13, 14, 15, 16, new Rectangle(bb.X, bb.Y + 2, bb.Width, bb.Height - 2), e.Cache, e.Item.AppearanceCaption.Normal.Font, this.ribbonButtonTextFormat);
+                    Brush brush = e.Cache.GetSolidBrush(cl.BackgroundColor);
+                    e.Cache.FillRectangle(brush, bounds);
+                    drawNumericInfos(13, 14, 15, 16, new Rectangle(bounds.X, bounds.Y + 2, bounds.Width, bounds.Height - 2), e.Cache, e.Item.AppearanceCaption.Normal.Font, this.ribbonButtonTextFormat);
                     e.Handled = true;
                     return;
                 }
@@ -152,9 +152,9 @@ namespace ClassBook.Forms
                 ClassDialogs.ShowNew(this.editValue.ControllerManager, this);
                 Cursor.Current = Cursors.Default;
             }
-            catch (Exception aa)
+            catch (Exception ex)
             {
-                SelriroApplication.ReportError(aa, this);
+                SelriroApplication.ReportError(ex, this);
             }
         }
 
@@ -162,16 +162,16 @@ namespace ClassBook.Forms
         {
             if ((e.Item.Tag as SchoolClass) is SchoolClass cl)
             {
-                if ((e.ItemInfo as DevExpress.XtraBars.Ribbon.ViewInfo.GalleryItemViewInfo) is DevExpress.XtraBars.Ribbon.ViewInfo.GalleryItemViewInfo aa)
+                if ((e.ItemInfo as DevExpress.XtraBars.Ribbon.ViewInfo.GalleryItemViewInfo) is DevExpress.XtraBars.Ribbon.ViewInfo.GalleryItemViewInfo itemInfo)
                 {
-                    Rectangle ab = aa.Bounds;
-                    ab.Inflate(new Size(-4, -4));
+                    Rectangle bounds = itemInfo.Bounds;
+                    bounds.Inflate(new Size(-4, -4));
                     e.Cache.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-                    Font bb = new Font(e.Item.AppearanceCaption.Normal.Font, FontStyle.Bold);
-                    Brush cc = e.Cache.GetSolidBrush(Color.DarkGray);
-                    e.Cache.DrawString(e.Item.Caption, bb, Brushes.Black, ab, this.ribbonButtonTextFormat);
-                    bb.Dispose();
-                    e.Cache.DrawString(cl.Room, e.Item.AppearanceCaption.Normal.Font, cc, e.Bounds, this.ribbonButtonTextFormat);
+                    Font boldFont = new Font(e.Item.AppearanceCaption.Normal.Font, FontStyle.Bold);
+                    Brush brush = e.Cache.GetSolidBrush(Color.DarkGray);
+                    e.Cache.DrawString(e.Item.Caption, boldFont, Brushes.Black, bounds, this.ribbonButtonTextFormat);
+                    boldFont.Dispose();
+                    e.Cache.DrawString(cl.Room, e.Item.AppearanceCaption.Normal.Font, brush, e.Bounds, this.ribbonButtonTextFormat);
                     e.Handled = true;
                     return;
                 }
@@ -195,9 +195,9 @@ namespace ClassBook.Forms
                 ClassDialogs.ShowEdit(this.editValue.ControllerManager, this.editValue.SelectedClass, this);
                 Cursor.Current = Cursors.Default;
             }
-            catch (Exception aa)
+            catch (Exception ex)
             {
-                SelriroApplication.ReportError(aa, this);
+                SelriroApplication.ReportError(ex, this);
             }
         }
 
