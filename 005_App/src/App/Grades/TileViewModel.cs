@@ -61,18 +61,18 @@ namespace App.Grades
 
     public class IssueCollection
     {
-        private List<b> issueList;
+        private List<IssueEntry> issueList;
         public IssueCollection()
         {
-            IssueList = new List<b>();
+            IssueList = new List<IssueEntry>();
         }
         
-        public void AddIssue(b issue)
+        public void AddIssue(IssueEntry issue)
         {
             IssueList.Add(issue);
         }
 
-        public List<b> IssueList
+        public List<IssueEntry> IssueList
         {
             get
             {
