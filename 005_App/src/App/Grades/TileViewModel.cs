@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using Strings = Localization.StringTable;
-using mmjBase = Entities.Category;
-using mmjSport = Entities.DatedItem;
-using mmjSchoolclass = App.PupilMarks.MarkCalculator;
+using Category = Entities.Category;
+using DatedItem = Entities.DatedItem;
+using MarkCalculator = App.PupilMarks.MarkCalculator;
 
 namespace App.Grades
 {
@@ -19,15 +19,15 @@ namespace App.Grades
             Info = info;
             switch (BaseObject)
             {
-                case mmjBase _:
-                    Name = (BaseObject as mmjBase).IsRoot()? Strings.SK() + (BaseObject as mmjBase).Name: Strings.tV() + (BaseObject as mmjBase).Name;
-                    TileColor = Color.FromArgb((BaseObject as mmjBase).CategoryColor);
+                case Category _:
+                    Name = (BaseObject as Category).IsRoot()? Strings.SK() + (BaseObject as Category).Name: Strings.tV() + (BaseObject as Category).Name;
+                    TileColor = Color.FromArgb((BaseObject as Category).CategoryColor);
                     break;
-                case mmjSport _:
-                    Name = (BaseObject as mmjSport).Name != string.Empty ? (BaseObject as mmjSport).Name : (BaseObject as mmjSport).Edate.ToShortDateString();
-                    TileColor = Color.FromArgb((BaseObject as mmjSport).Fm_bco);
+                case DatedItem _:
+                    Name = (BaseObject as DatedItem).Name != string.Empty ? (BaseObject as DatedItem).Name : (BaseObject as DatedItem).Edate.ToShortDateString();
+                    TileColor = Color.FromArgb((BaseObject as DatedItem).Fm_bco);
                     break;
-                case mmjSchoolclass _: Name = (BaseObject as mmjSchoolclass).Name; TileColor = Color.Transparent; break;
+                case MarkCalculator _: Name = (BaseObject as MarkCalculator).Name; TileColor = Color.Transparent; break;
                 default: Name = Strings.tv(); TileColor = Color.Red; break;
             }
         }
