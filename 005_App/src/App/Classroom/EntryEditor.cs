@@ -34,7 +34,7 @@ namespace App.Classroom {
         }
         public void Save(PupilEntry entry) {
             var originalEntry = entry;
-            clonedEntry.A(entry, default(CloneOptions));
+            clonedEntry.Export(entry, default(CloneOptions));
 
             if (createReminder) {
                 var reminder = new PupilReminder
@@ -84,7 +84,7 @@ namespace App.Classroom {
             clonedEntry = CommonExtensions.NewInitialized<PupilEntry>(entry);
 
             subjects.Clear();
-            subjects.AddRange(controllerManager.SubjectController.ccd(entry.E_cid));
+            subjects.AddRange(controllerManager.SubjectController.GetSubjectsByClass(entry.E_cid));
 
             classentryTypes.Clear();
             classentryTypes.AddRange(controllerManager.CategoryController.FindByKind(CategoryKind.ClassEntry));
@@ -107,7 +107,7 @@ namespace App.Classroom {
 
                 foreach(var attachment in rows)
                 {
-                    attachment.a();
+                    attachment.Save();
                     _attachments.Add(attachment);
                 }
             }

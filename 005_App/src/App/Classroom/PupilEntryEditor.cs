@@ -29,7 +29,7 @@ namespace App.Classroom
             this.controllerManager = ExamEditFormController;
             this.Pupil = ExamEditFormController.PupilController.FindById(pupilId);
             this.subjects.Clear();
-            this.subjects.AddRange(ExamEditFormController.SubjectController.ccd(subjectsKey));
+            this.subjects.AddRange(ExamEditFormController.SubjectController.GetSubjectsByClass(subjectsKey));
             SubjectInfo subject = new SubjectInfo();
             subject.Id = -1;
             subject.Subject = StringTable.CachedString515();
@@ -41,7 +41,7 @@ namespace App.Classroom
 
         public void SaveEntry(PupilEntry entry, bool createReminder = true)
         {
-            this.clonedEntry.A(entry, default(CloneOptions));
+            this.clonedEntry.Export(entry, default(CloneOptions));
             if (createReminder && this.createReminder)
             {
                 PupilReminder reminder = new PupilReminder() { Id = -1 };
@@ -86,7 +86,7 @@ namespace App.Classroom
             this._attachments.Clear();
             foreach (UserAttachment userAttachment in this.controllerManager.UserAttachmentController.FindByAltEntryId(entry.Id).OrderByDescending(_u => _u.Date).Where(_u => _u.AttachmentFileName == StringTable.GetString34()))
             {
-                userAttachment.a();
+                userAttachment.Save();
                 this._attachments.Add(userAttachment);
             }
         }
