@@ -117,7 +117,7 @@ namespace App.Classroom
     private EntryEditForm(EntryEditor dataSource)
     {
       this.InitializeComponent();
-      CommonExtensions.DisableAllCustomization((Control) this);
+      CommonExtensions.DisableAllCustomization(this);
       this.m_Editvalue = dataSource;
       this.Text = StringTable.GetString1802();
       this.layoutControlItemHeader.Text = dataSource.FormCaption;
@@ -132,39 +132,39 @@ namespace App.Classroom
       foreach (Category classEntryType in dataSource.ClassentryTypes)
       {
         Bitmap bitmap = new Bitmap(16, 16);
-        Graphics graphics = Graphics.FromImage((Image) bitmap);
+        Graphics graphics = Graphics.FromImage(bitmap);
         int blue = classEntryType.CategoryColor & 255;
         int green = classEntryType.CategoryColor >> 8 & 255;
         int red = classEntryType.CategoryColor >> 16 & 255;
-        Brush brush = (Brush) new SolidBrush(Color.FromArgb((int) byte.MaxValue, red, green, blue));
+        Brush brush = new SolidBrush(Color.FromArgb(byte.MaxValue, red, green, blue));
         graphics.FillRectangle(brush, 0, 0, 16, 16);
         brush.Dispose();
         graphics.Dispose();
-        this.imageCollection.AddImage((Image) bitmap);
-        this.cboCategory.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(classEntryType.Name, (object) classEntryType.Id, num));
+        this.imageCollection.AddImage(bitmap);
+        this.cboCategory.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(classEntryType.Name, classEntryType.Id, num));
         ++num;
       }
-      this.cboSubject.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(StringTable.CachedString515(), (object) -1, -1));
+      this.cboSubject.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(StringTable.CachedString515(), -1, -1));
       foreach (SubjectInfo subject in dataSource.Subjects)
-        this.cboSubject.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(subject.Subject, (object) subject.Id, -1));
-      this.cboSeries.Properties.DataSource = (object) dataSource.SerialInputs;
+        this.cboSubject.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(subject.Subject, subject.Id, -1));
+      this.cboSeries.Properties.DataSource = dataSource.SerialInputs;
       this.cboSeries.Properties.ValueMember = StringTable.GetString1453();
       this.cboSeries.Properties.DisplayMember = StringTable.GetString1114();
       this.uatUsercontrol.Uats = dataSource.Attachments;
       BindingSource bindingSource = new BindingSource();
-      bindingSource.DataSource = (object) dataSource;
+      bindingSource.DataSource = dataSource;
       this.layoutItemTargetDate.Enabled = false;
-      this.txtTitle.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString219(), true));
-      this.txtDate.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString210(), true));
-      this.txtTargetDate.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString1803(), true));
-      this.txtToDate.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString1804(), true));
-      this.txtDescription.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString260(), true));
-      this.cboSubject.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString1630(), true));
-      this.cboSeries.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString1805(), true));
-      this.cboCategory.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString1806(), true));
-      this.txtValue.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString1807(), true));
-      this.chkExcused.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString137(), true));
-      this.chkCreateReminder.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString1808(), true));
+      this.txtTitle.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString219(), true));
+      this.txtDate.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString210(), true));
+      this.txtTargetDate.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString1803(), true));
+      this.txtToDate.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString1804(), true));
+      this.txtDescription.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString260(), true));
+      this.cboSubject.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString1630(), true));
+      this.cboSeries.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString1805(), true));
+      this.cboCategory.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString1806(), true));
+      this.txtValue.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString1807(), true));
+      this.chkExcused.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString137(), true));
+      this.chkCreateReminder.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString1808(), true));
     }
 
     private void chkCreateReminder_CheckedChanged(object sender, EventArgs e)
