@@ -106,7 +106,7 @@ namespace SeatingPlans
         if (selectedSchoolClassSeatingList == null)
           return;
         foreach (ClassPlacement plan in selectedSchoolClassSeatingList)
-          repositoryItemSeatingplansCombo.Items.Add((object) new ImageComboBoxItem(plan.Name, (object) plan));
+          repositoryItemSeatingplansCombo.Items.Add((object) new ImageComboBoxItem(plan.Name, plan));
       }
     }
 
@@ -122,7 +122,7 @@ namespace SeatingPlans
           return;
         repositoryItemSubjectCombo.Items.Clear();
         foreach (SubjectInfo subject in selectedSubjectList)
-          repositoryItemSubjectCombo.Items.Add((object) new ImageComboBoxItem(subject.Subject, (object) subject));
+          repositoryItemSubjectCombo.Items.Add((object) new ImageComboBoxItem(subject.Subject, subject));
       }
     }
 
@@ -211,7 +211,7 @@ namespace SeatingPlans
           return;
         cboCategory.Properties.Items.Clear();
         foreach (MarkCategory markCategory in selectedMarkCategoryItemList)
-          cboCategory.Properties.Items.Add((object) new ImageComboBoxItem(StringTable.GetString34(), (object) markCategory));
+          cboCategory.Properties.Items.Add((object) new ImageComboBoxItem(StringTable.GetString34(), markCategory));
       }
     }
 
@@ -228,7 +228,7 @@ namespace SeatingPlans
       if (m_SelectedSeatingplan == null)
         return;
       SolidBrush solidBrush = new SolidBrush(Color.FromArgb(m_SelectedSeatingplan.Backcolor));
-      e.Graphics.FillRectangle((Brush) solidBrush, e.ContentBounds);
+      e.Graphics.FillRectangle(solidBrush, e.ContentBounds);
       solidBrush.Dispose();
     }
 
@@ -334,8 +334,8 @@ namespace SeatingPlans
         int num1 = tag.Maincategory.CategoryColor & 0xFF;
         int num2 = tag.Maincategory.CategoryColor >> 8 & 0xFF;
         int num3 = tag.Maincategory.CategoryColor >> 16 & 0xFF;
-        SolidBrush brush = new SolidBrush(Color.FromArgb((int) byte.MaxValue, num3, num2, num1));
-        e.Cache.Graphics.FillRectangle((Brush) brush, (float) e.Bounds.Left, (float) e.Bounds.Top, 20f * m_DPIScale, 40f * m_DPIScale);
+        SolidBrush brush = new SolidBrush(Color.FromArgb(byte.MaxValue, num3, num2, num1));
+        e.Cache.Graphics.FillRectangle(brush, (float) e.Bounds.Left, (float) e.Bounds.Top, 20f * m_DPIScale, 40f * m_DPIScale);
         brush.Dispose();
         e.Cache.Graphics.DrawRectangle(Pens.White, (float) e.Bounds.Left, (float) e.Bounds.Top, 20f * m_DPIScale, 40f * m_DPIScale);
         Rectangle bounds = e.Bounds;
@@ -349,15 +349,15 @@ namespace SeatingPlans
         Rectangle layoutRectangle = new Rectangle(x, y, width, height);
         using (Font textFont = new Font(StringTable.GetString101(), 14f, FontStyle.Bold))
         using (SolidBrush textBrush = new SolidBrush(m_SkinTextColor))
-          e.Cache.Graphics.DrawString(tag.Maincategory.Name, textFont, (Brush) textBrush, (RectangleF) layoutRectangle);
+          e.Cache.Graphics.DrawString(tag.Maincategory.Name, textFont, textBrush, (RectangleF) layoutRectangle);
       }
       else
       {
         int num4 = tag.Maincategory.CategoryColor & 0xFF;
         int num5 = tag.Maincategory.CategoryColor >> 8 & 0xFF;
         int num6 = tag.Maincategory.CategoryColor >> 16 & 0xFF;
-        SolidBrush brush1 = new SolidBrush(Color.FromArgb((int) byte.MaxValue, num6, num5, num4));
-        e.Cache.Graphics.FillRectangle((Brush) brush1, (float) e.Bounds.Left, (float) e.Bounds.Top, 20f * m_DPIScale, 40f * m_DPIScale);
+        SolidBrush brush1 = new SolidBrush(Color.FromArgb(byte.MaxValue, num6, num5, num4));
+        e.Cache.Graphics.FillRectangle(brush1, (float) e.Bounds.Left, (float) e.Bounds.Top, 20f * m_DPIScale, 40f * m_DPIScale);
         brush1.Dispose();
         e.Cache.Graphics.DrawRectangle(Pens.White, (float) e.Bounds.Left, (float) e.Bounds.Top, 20f * m_DPIScale, 40f * m_DPIScale);
         Rectangle bounds = e.Bounds;
@@ -371,12 +371,12 @@ namespace SeatingPlans
         Rectangle layoutRectangle1 = new Rectangle(x1, y1, width1, height1);
         using (Font textFont = new Font(StringTable.GetString101(), 8f, FontStyle.Italic))
         using (SolidBrush textBrush = new SolidBrush(m_SkinTextColor))
-          e.Cache.Graphics.DrawString(tag.Maincategory.Name, textFont, (Brush) textBrush, (RectangleF) layoutRectangle1);
+          e.Cache.Graphics.DrawString(tag.Maincategory.Name, textFont, textBrush, (RectangleF) layoutRectangle1);
         int num7 = tag.Subcategory.CategoryColor & 0xFF;
         int num8 = tag.Subcategory.CategoryColor >> 8 & 0xFF;
         int num9 = tag.Subcategory.CategoryColor >> 16 & 0xFF;
-        SolidBrush brush2 = new SolidBrush(Color.FromArgb((int) byte.MaxValue, num9, num8, num7));
-        e.Cache.Graphics.FillRectangle((Brush) brush2, (float) (e.Bounds.Left + (int) (10.0 * m_DPIScale)), (float) (e.Bounds.Top + (int) (10.0 * m_DPIScale)), 10f * m_DPIScale, 30f * m_DPIScale);
+        SolidBrush brush2 = new SolidBrush(Color.FromArgb(byte.MaxValue, num9, num8, num7));
+        e.Cache.Graphics.FillRectangle(brush2, (float) (e.Bounds.Left + (int) (10.0 * m_DPIScale)), (float) (e.Bounds.Top + (int) (10.0 * m_DPIScale)), 10f * m_DPIScale, 30f * m_DPIScale);
         brush2.Dispose();
         e.Cache.Graphics.DrawRectangle(Pens.White, (float) (e.Bounds.Left + (int) (10.0 * m_DPIScale)), (float) (e.Bounds.Top + (int) (10.0 * m_DPIScale)), 10f * m_DPIScale, 30f * m_DPIScale);
         bounds = e.Bounds;
@@ -390,7 +390,7 @@ namespace SeatingPlans
         Rectangle layoutRectangle2 = new Rectangle(x2, y2, width2, height2);
         using (Font textFont = new Font(StringTable.GetString101(), 14f, FontStyle.Regular))
         using (SolidBrush textBrush = new SolidBrush(m_SkinTextColor))
-          e.Cache.Graphics.DrawString(tag.Subcategory.Name, textFont, (Brush) textBrush, (RectangleF) layoutRectangle2);
+          e.Cache.Graphics.DrawString(tag.Subcategory.Name, textFont, textBrush, (RectangleF) layoutRectangle2);
       }
       e.Handled = true;
     }
@@ -407,7 +407,7 @@ namespace SeatingPlans
         int num1 = editValue.Maincategory.CategoryColor & 0xFF;
         int num2 = editValue.Maincategory.CategoryColor >> 8 & 0xFF;
         int num3 = editValue.Maincategory.CategoryColor >> 16 & 0xFF;
-        SolidBrush solidBrush = new SolidBrush(Color.FromArgb((int) byte.MaxValue, num3, num2, num1));
+        SolidBrush solidBrush = new SolidBrush(Color.FromArgb(byte.MaxValue, num3, num2, num1));
         Graphics graphics1 = e.Graphics;
         SolidBrush solidBrush1 = solidBrush;
         clipRectangle = e.ClipRectangle;
@@ -417,7 +417,7 @@ namespace SeatingPlans
         double num6 = 12.0 * m_DPIScale;
         clipRectangle = e.ClipRectangle;
         double num7 = (double) clipRectangle.Height - 8.0 * m_DPIScale;
-        graphics1.FillRectangle((Brush) solidBrush1, (float) num4, (float) num5, (float) num6, (float) num7);
+        graphics1.FillRectangle(solidBrush1, (float) num4, (float) num5, (float) num6, (float) num7);
         solidBrush.Dispose();
         Graphics graphics2 = e.Graphics;
         Pen white = Pens.White;
@@ -440,14 +440,14 @@ namespace SeatingPlans
         Rectangle layoutRectangle = new Rectangle((int) num12, (int) num13, (int) num14, (int) num15);
         using (Font textFont = new Font(StringTable.GetString101(), 14f, FontStyle.Bold))
         using (SolidBrush textBrush = new SolidBrush(m_SkinTextColor))
-          e.Graphics.DrawString(editValue.Maincategory.Name, textFont, (Brush) textBrush, (RectangleF) layoutRectangle);
+          e.Graphics.DrawString(editValue.Maincategory.Name, textFont, textBrush, (RectangleF) layoutRectangle);
       }
       else
       {
         int num16 = editValue.Maincategory.CategoryColor & 0xFF;
         int num17 = editValue.Maincategory.CategoryColor >> 8 & 0xFF;
         int num18 = editValue.Maincategory.CategoryColor >> 16 & 0xFF;
-        SolidBrush solidBrush2 = new SolidBrush(Color.FromArgb((int) byte.MaxValue, num18, num17, num16));
+        SolidBrush solidBrush2 = new SolidBrush(Color.FromArgb(byte.MaxValue, num18, num17, num16));
         Graphics graphics3 = e.Graphics;
         SolidBrush solidBrush3 = solidBrush2;
         clipRectangle = e.ClipRectangle;
@@ -457,7 +457,7 @@ namespace SeatingPlans
         double num21 = 12.0 * m_DPIScale;
         clipRectangle = e.ClipRectangle;
         double num22 = (double) clipRectangle.Height - 8.0 * m_DPIScale;
-        graphics3.FillRectangle((Brush) solidBrush3, (float) num19, (float) num20, (float) num21, (float) num22);
+        graphics3.FillRectangle(solidBrush3, (float) num19, (float) num20, (float) num21, (float) num22);
         solidBrush2.Dispose();
         Graphics graphics4 = e.Graphics;
         Pen white = Pens.White;
@@ -480,11 +480,11 @@ namespace SeatingPlans
         Rectangle layoutRectangle1 = new Rectangle((int) num27, (int) num28, (int) num29, (int) num30);
         using (Font textFont = new Font(StringTable.GetString101(), 8f, FontStyle.Italic))
         using (SolidBrush textBrush = new SolidBrush(m_SkinTextColor))
-          e.Graphics.DrawString(editValue.Maincategory.Name, textFont, (Brush) textBrush, (RectangleF) layoutRectangle1);
+          e.Graphics.DrawString(editValue.Maincategory.Name, textFont, textBrush, (RectangleF) layoutRectangle1);
         int num31 = editValue.Subcategory.CategoryColor & 0xFF;
         int num32 = editValue.Subcategory.CategoryColor >> 8 & 0xFF;
         int num33 = editValue.Subcategory.CategoryColor >> 16 & 0xFF;
-        SolidBrush solidBrush4 = new SolidBrush(Color.FromArgb((int) byte.MaxValue, num33, num32, num31));
+        SolidBrush solidBrush4 = new SolidBrush(Color.FromArgb(byte.MaxValue, num33, num32, num31));
         Graphics graphics5 = e.Graphics;
         SolidBrush solidBrush5 = solidBrush4;
         clipRectangle = e.ClipRectangle;
@@ -494,7 +494,7 @@ namespace SeatingPlans
         double num36 = 6.0 * m_DPIScale;
         clipRectangle = e.ClipRectangle;
         double num37 = (double) clipRectangle.Height - 14.0 * m_DPIScale;
-        graphics5.FillRectangle((Brush) solidBrush5, (float) num34, (float) num35, (float) num36, (float) num37);
+        graphics5.FillRectangle(solidBrush5, (float) num34, (float) num35, (float) num36, (float) num37);
         solidBrush4.Dispose();
         Graphics graphics6 = e.Graphics;
         Pen white1 = Pens.White;
@@ -517,14 +517,14 @@ namespace SeatingPlans
         Rectangle layoutRectangle2 = new Rectangle((int) num42, (int) num43, (int) num44, (int) num45);
         using (Font textFont = new Font(StringTable.GetString101(), 14f, FontStyle.Regular))
         using (SolidBrush textBrush = new SolidBrush(m_SkinTextColor))
-          e.Graphics.DrawString(editValue.Subcategory.Name, textFont, (Brush) textBrush, (RectangleF) layoutRectangle2);
+          e.Graphics.DrawString(editValue.Subcategory.Name, textFont, textBrush, (RectangleF) layoutRectangle2);
       }
     }
 
     private void onSelectedPupilChanged()
     {
       if (Events[_selectedPupilChangedEventKey] is EventHandler eventHandler)
-        eventHandler((object) this, EventArgs.Empty);
+        eventHandler(this, EventArgs.Empty);
       refreshData();
     }
 
