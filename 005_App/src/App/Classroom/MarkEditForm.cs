@@ -15,7 +15,7 @@ namespace App.Classroom {
 
         public MarkEditForm(bool makeSubjectWriteable = true, bool readOnly = true) {
             InitializeComponent();
-            CommonExtensions.DisableAllCustomization((Control)this);
+            CommonExtensions.DisableAllCustomization(this);
 
             markComboBoxEdit.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(StringTable.GetString1743(), 1f));
             markComboBoxEdit.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(StringTable.GetString1744(), 1.3f));

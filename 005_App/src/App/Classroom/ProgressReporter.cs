@@ -66,7 +66,7 @@ namespace App.Classroom
             PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if (propertyChanged == null)
                 return;
-            propertyChanged((object)this, new PropertyChangedEventArgs(propertyName));
+            propertyChanged(this, new PropertyChangedEventArgs(propertyName));
         }
 
         /// <summary>
@@ -75,6 +75,6 @@ namespace App.Classroom
         /// </summary>
         private void handleProgreschanged(object sender, string e) => this.context.Send(
             (SendOrPostCallback)(_s =>
-                this.ProgressText = (string)_s), (object)e);
+                this.ProgressText = (string)_s), e);
     }
 }

@@ -309,7 +309,7 @@ namespace App.Grades
 			foreach (var rect in rectangles)
 				Cv2.Rectangle(img, rect, color, 2);
 
-			pictureEdit1.Image = (Image)img.ToBitmap();
+			pictureEdit1.Image = img.ToBitmap();
 		}
 
 		private void detectFaces(int size, string picturefilename)
