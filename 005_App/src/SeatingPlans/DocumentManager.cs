@@ -311,7 +311,7 @@ namespace SeatingPlans
 						MainForm resultDocument = new MainForm()
 						{
 							EditValue = q,
-							MdiParent = (Form)selriroMainFormInterface
+							MdiParent = selriroMainFormInterface
 						};
 						resultDocument.Show();
 						return resultDocument;
@@ -354,7 +354,7 @@ namespace SeatingPlans
 					MainForm resultDocument = new MainForm()
 					{
 						EditValue = AppContext.Create(selriroMainFormInterface, dbSettings.DatabaseFileName, StringTable.GetString34(), true),
-						MdiParent = (Form)selriroMainFormInterface
+						MdiParent = selriroMainFormInterface
 					};
 					resultDocument.Show();
 					return resultDocument;
@@ -385,7 +385,7 @@ namespace SeatingPlans
 					MainForm resultDocument = new MainForm
 					{
 						EditValue = AppContext.Create(selriroMainFormInterface, openDialog.FileName, StringTable.GetString34(), false),
-						MdiParent = (Form)selriroMainFormInterface
+						MdiParent = selriroMainFormInterface
 					};
 					resultDocument.Show();
 					return resultDocument;
@@ -766,7 +766,7 @@ namespace SeatingPlans
 						MainForm resultDocument = new MainForm()
 						{
 							EditValue = editValue,
-							MdiParent = (Form)selriroMainForm
+							MdiParent = selriroMainForm
 						};
 						resultDocument.Show();
 					}

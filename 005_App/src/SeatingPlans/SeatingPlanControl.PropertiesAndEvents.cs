@@ -217,8 +217,8 @@ namespace SeatingPlans
 
     public event EventHandler SelectedPupilChanged
     {
-      add => Events.AddHandler(_selectedPupilChangedEventKey, (Delegate) value);
-      remove => Events.RemoveHandler(_selectedPupilChangedEventKey, (Delegate) value);
+      add => Events.AddHandler(_selectedPupilChangedEventKey, value);
+      remove => Events.RemoveHandler(_selectedPupilChangedEventKey, value);
     }
 
     private void diagram_CustomDrawBackground(
