@@ -117,7 +117,7 @@ namespace App.Classroom
     private EntryEditForm(EntryEditor dataSource)
     {
       this.InitializeComponent();
-      CommonExtensions.DisableAllCustomization((Control) this);
+      CommonExtensions.DisableAllCustomization(this);
       this.m_Editvalue = dataSource;
       this.Text = StringTable.GetString1802();
       this.layoutControlItemHeader.Text = dataSource.FormCaption;
@@ -132,39 +132,39 @@ namespace App.Classroom
       foreach (Category classEntryType in dataSource.ClassentryTypes)
       {
         Bitmap bitmap = new Bitmap(16, 16);
-        Graphics graphics = Graphics.FromImage((Image) bitmap);
+        Graphics graphics = Graphics.FromImage(bitmap);
         int blue = classEntryType.CategoryColor & 255;
         int green = classEntryType.CategoryColor >> 8 & 255;
         int red = classEntryType.CategoryColor >> 16 & 255;
-        Brush brush = (Brush) new SolidBrush(Color.FromArgb((int) byte.MaxValue, red, green, blue));
+        Brush brush = new SolidBrush(Color.FromArgb(byte.MaxValue, red, green, blue));
         graphics.FillRectangle(brush, 0, 0, 16, 16);
         brush.Dispose();
         graphics.Dispose();
-        this.imageCollection.AddImage((Image) bitmap);
-        this.cboCategory.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(classEntryType.Name, (object) classEntryType.Id, num));
+        this.imageCollection.AddImage(bitmap);
+        this.cboCategory.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(classEntryType.Name, classEntryType.Id, num));
         ++num;
       }
-      this.cboSubject.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(StringTable.CachedString515(), (object) -1, -1));
+      this.cboSubject.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(StringTable.CachedString515(), -1, -1));
       foreach (SubjectInfo subject in dataSource.Subjects)
-        this.cboSubject.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(subject.Subject, (object) subject.Id, -1));
-      this.cboSeries.Properties.DataSource = (object) dataSource.SerialInputs;
+        this.cboSubject.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(subject.Subject, subject.Id, -1));
+      this.cboSeries.Properties.DataSource = dataSource.SerialInputs;
       this.cboSeries.Properties.ValueMember = StringTable.GetString1453();
       this.cboSeries.Properties.DisplayMember = StringTable.GetString1114();
       this.uatUsercontrol.Uats = dataSource.Attachments;
       BindingSource bindingSource = new BindingSource();
-      bindingSource.DataSource = (object) dataSource;
+      bindingSource.DataSource = dataSource;
       this.layoutItemTargetDate.Enabled = false;
-      this.txtTitle.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString219(), true));
-      this.txtDate.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString210(), true));
-      this.txtTargetDate.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString1803(), true));
-      this.txtToDate.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString1804(), true));
-      this.txtDescription.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString260(), true));
-      this.cboSubject.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString1630(), true));
-      this.cboSeries.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString1805(), true));
-      this.cboCategory.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString1806(), true));
-      this.txtValue.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString1807(), true));
-      this.chkExcused.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString137(), true));
-      this.chkCreateReminder.DataBindings.Add(new Binding(StringTable.GetString0(), (object) bindingSource, StringTable.GetString1808(), true));
+      this.txtTitle.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString219(), true));
+      this.txtDate.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString210(), true));
+      this.txtTargetDate.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString1803(), true));
+      this.txtToDate.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString1804(), true));
+      this.txtDescription.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString260(), true));
+      this.cboSubject.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString1630(), true));
+      this.cboSeries.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString1805(), true));
+      this.cboCategory.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString1806(), true));
+      this.txtValue.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString1807(), true));
+      this.chkExcused.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString137(), true));
+      this.chkCreateReminder.DataBindings.Add(new Binding(StringTable.GetString0(), bindingSource, StringTable.GetString1808(), true));
     }
 
     private void chkCreateReminder_CheckedChanged(object sender, EventArgs e)
@@ -375,21 +375,21 @@ namespace App.Classroom
       this.categoryColumn.Name = StringTable.GetString1148();
       this.categoryColumn.Visible = true;
       this.categoryColumn.VisibleIndex = 5;
-      this.layoutControl1.Controls.Add((Control) this.cmdCancel);
-      this.layoutControl1.Controls.Add((Control) this.cmd_Ok);
-      this.layoutControl1.Controls.Add((Control) this.labelControl1);
-      this.layoutControl1.Controls.Add((Control) this.uatUsercontrol);
-      this.layoutControl1.Controls.Add((Control) this.txtTargetDate);
-      this.layoutControl1.Controls.Add((Control) this.txtValue);
-      this.layoutControl1.Controls.Add((Control) this.txtToDate);
-      this.layoutControl1.Controls.Add((Control) this.txtDate);
-      this.layoutControl1.Controls.Add((Control) this.cboSubject);
-      this.layoutControl1.Controls.Add((Control) this.cboCategory);
-      this.layoutControl1.Controls.Add((Control) this.txtTitle);
-      this.layoutControl1.Controls.Add((Control) this.chkExcused);
-      this.layoutControl1.Controls.Add((Control) this.chkCreateReminder);
-      this.layoutControl1.Controls.Add((Control) this.txtDescription);
-      this.layoutControl1.Controls.Add((Control) this.cboSeries);
+      this.layoutControl1.Controls.Add(this.cmdCancel);
+      this.layoutControl1.Controls.Add(this.cmd_Ok);
+      this.layoutControl1.Controls.Add(this.labelControl1);
+      this.layoutControl1.Controls.Add(this.uatUsercontrol);
+      this.layoutControl1.Controls.Add(this.txtTargetDate);
+      this.layoutControl1.Controls.Add(this.txtValue);
+      this.layoutControl1.Controls.Add(this.txtToDate);
+      this.layoutControl1.Controls.Add(this.txtDate);
+      this.layoutControl1.Controls.Add(this.cboSubject);
+      this.layoutControl1.Controls.Add(this.cboCategory);
+      this.layoutControl1.Controls.Add(this.txtTitle);
+      this.layoutControl1.Controls.Add(this.chkExcused);
+      this.layoutControl1.Controls.Add(this.chkCreateReminder);
+      this.layoutControl1.Controls.Add(this.txtDescription);
+      this.layoutControl1.Controls.Add(this.cboSeries);
       this.layoutControl1.Dock = DockStyle.Fill;
       this.layoutControl1.Location = new Point(0, 0);
       this.layoutControl1.Name = StringTable.GetString256();
@@ -431,7 +431,7 @@ namespace App.Classroom
       this.uatUsercontrol.Size = new Size(350, 414);
       this.uatUsercontrol.TabIndex = 15;
       this.uatUsercontrol.Uats = (List<UserAttachment>) null;
-      this.txtTargetDate.EditValue = (object) null;
+      this.txtTargetDate.EditValue = null;
       this.txtTargetDate.EnterMoveNextControl = true;
       this.txtTargetDate.Location = new Point(202, 261);
       this.txtTargetDate.Name = StringTable.GetString1632();
@@ -446,7 +446,7 @@ namespace App.Classroom
       this.txtTargetDate.Size = new Size(144, 20);
       this.txtTargetDate.StyleController = (DevExpress.XtraEditors.IStyleController) this.layoutControl1;
       this.txtTargetDate.TabIndex = 10;
-      this.txtValue.EditValue = (object) 0.0f;
+      this.txtValue.EditValue = 0.0f;
       this.txtValue.EnterMoveNextControl = true;
       this.txtValue.Location = new Point(379, 202);
       this.txtValue.Name = StringTable.GetString1810();
@@ -455,7 +455,7 @@ namespace App.Classroom
       this.txtValue.Size = new Size(56, 20);
       this.txtValue.StyleController = (DevExpress.XtraEditors.IStyleController) this.layoutControl1;
       this.txtValue.TabIndex = 9;
-      this.txtToDate.EditValue = (object) null;
+      this.txtToDate.EditValue = null;
       this.txtToDate.EnterMoveNextControl = true;
       this.txtToDate.Location = new Point(289, 172);
       this.txtToDate.Name = StringTable.GetString1811();
@@ -470,7 +470,7 @@ namespace App.Classroom
       this.txtToDate.Size = new Size(146, 20);
       this.txtToDate.StyleController = (DevExpress.XtraEditors.IStyleController) this.layoutControl1;
       this.txtToDate.TabIndex = 8;
-      this.txtDate.EditValue = (object) null;
+      this.txtDate.EditValue = null;
       this.txtDate.EnterMoveNextControl = true;
       this.txtDate.Location = new Point(92, 172);
       this.txtDate.Name = StringTable.GetString1524();
@@ -505,7 +505,7 @@ namespace App.Classroom
       {
         new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
       });
-      this.cboCategory.Properties.SmallImages = (object) this.imageCollection;
+      this.cboCategory.Properties.SmallImages = this.imageCollection;
       this.cboCategory.Size = new Size(343, 20);
       this.cboCategory.StyleController = (DevExpress.XtraEditors.IStyleController) this.layoutControl1;
       this.cboCategory.TabIndex = 5;
@@ -694,7 +694,7 @@ namespace App.Classroom
       this.layoutControlGroup2.Size = new Size(364, 418);
       this.layoutControlGroup2.Text = StringTable.GetString1817();
       this.layoutControlGroup2.TextVisible = false;
-      this.layoutControlItem11.Control = (Control) this.uatUsercontrol;
+      this.layoutControlItem11.Control = this.uatUsercontrol;
       this.layoutControlItem11.Location = new Point(10, 0);
       this.layoutControlItem11.Name = StringTable.GetString1582();
       this.layoutControlItem11.Size = new Size(354, 418);
@@ -708,20 +708,20 @@ namespace App.Classroom
       this.emptySpaceItem4.Size = new Size(10, 418);
       this.emptySpaceItem4.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
       this.emptySpaceItem4.TextSize = new Size(0, 0);
-      this.layoutControlItem7.Control = (Control) this.cboSeries;
+      this.layoutControlItem7.Control = this.cboSeries;
       this.layoutControlItem7.Location = new Point(0, 190);
       this.layoutControlItem7.Name = StringTable.GetString1580();
       this.layoutControlItem7.Size = new Size(338, 24);
       this.layoutControlItem7.Text = StringTable.GetString1110();
       this.layoutControlItem7.TextSize = new Size(68, 13);
-      this.layoutControlItemErledigt.Control = (Control) this.chkExcused;
+      this.layoutControlItemErledigt.Control = this.chkExcused;
       this.layoutControlItemErledigt.Location = new Point(0, 214);
       this.layoutControlItemErledigt.Name = StringTable.GetString1819();
       this.layoutControlItemErledigt.Size = new Size(427, 24);
       this.layoutControlItemErledigt.Text = StringTable.GetString933();
       this.layoutControlItemErledigt.TextSize = new Size(0, 0);
       this.layoutControlItemErledigt.TextVisible = false;
-      this.layoutControlItem10.Control = (Control) this.chkCreateReminder;
+      this.layoutControlItem10.Control = this.chkCreateReminder;
       this.layoutControlItem10.ControlAlignment = ContentAlignment.MiddleLeft;
       this.layoutControlItem10.Location = new Point(0, 249);
       this.layoutControlItem10.Name = StringTable.GetString1581();
@@ -729,7 +729,7 @@ namespace App.Classroom
       this.layoutControlItem10.Text = StringTable.GetString1814();
       this.layoutControlItem10.TextSize = new Size(0, 0);
       this.layoutControlItem10.TextVisible = false;
-      this.layoutControlItem8.Control = (Control) this.txtDescription;
+      this.layoutControlItem8.Control = this.txtDescription;
       this.layoutControlItem8.Location = new Point(0, 284);
       this.layoutControlItem8.MaxSize = new Size(427, 0);
       this.layoutControlItem8.MinSize = new Size(427, 40);
@@ -742,7 +742,7 @@ namespace App.Classroom
       this.layoutControlItemHeader.AppearanceItemCaption.FontSizeDelta = 4;
       this.layoutControlItemHeader.AppearanceItemCaption.FontStyleDelta = FontStyle.Bold;
       this.layoutControlItemHeader.AppearanceItemCaption.Options.UseFont = true;
-      this.layoutControlItemHeader.Control = (Control) this.labelControl1;
+      this.layoutControlItemHeader.Control = this.labelControl1;
       this.layoutControlItemHeader.ImageOptions.SvgImage = SvgImageResources.main_classentry;
       this.layoutControlItemHeader.Location = new Point(0, 0);
       this.layoutControlItemHeader.MaxSize = new Size(0, 67);
@@ -760,7 +760,7 @@ namespace App.Classroom
       this.simpleSeparator2.Size = new Size(792, 21);
       this.simpleSeparator2.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
       this.simpleSeparator2.Spacing = new DevExpress.XtraLayout.Utils.Padding(0, 0, 10, 10);
-      this.layoutItemTargetDate.Control = (Control) this.txtTargetDate;
+      this.layoutItemTargetDate.Control = this.txtTargetDate;
       this.layoutItemTargetDate.Location = new Point(135, 249);
       this.layoutItemTargetDate.Name = StringTable.GetString1637();
       this.layoutItemTargetDate.Size = new Size(203, 24);
@@ -768,13 +768,13 @@ namespace App.Classroom
       this.layoutItemTargetDate.TextAlignMode = DevExpress.XtraLayout.TextAlignModeItem.AutoSize;
       this.layoutItemTargetDate.TextSize = new Size(50, 13);
       this.layoutItemTargetDate.TextToControlDistance = 5;
-      this.layoutControlItem4.Control = (Control) this.txtDate;
+      this.layoutControlItem4.Control = this.txtDate;
       this.layoutControlItem4.Location = new Point(0, 160);
       this.layoutControlItem4.Name = StringTable.GetString347();
       this.layoutControlItem4.Size = new Size(225, 30);
       this.layoutControlItem4.Text = StringTable.GetString209();
       this.layoutControlItem4.TextSize = new Size(68, 13);
-      this.layoutControlItemToDate.Control = (Control) this.txtToDate;
+      this.layoutControlItemToDate.Control = this.txtToDate;
       this.layoutControlItemToDate.ImageOptions.Alignment = ContentAlignment.TopLeft;
       this.layoutControlItemToDate.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.False;
       this.layoutControlItemToDate.Location = new Point(225, 160);
@@ -786,7 +786,7 @@ namespace App.Classroom
       this.layoutControlItemToDate.TextAlignMode = DevExpress.XtraLayout.TextAlignModeItem.AutoSize;
       this.layoutControlItemToDate.TextSize = new Size(47, 13);
       this.layoutControlItemToDate.TextToControlDistance = 5;
-      this.layoutControlItemValue.Control = (Control) this.txtValue;
+      this.layoutControlItemValue.Control = this.txtValue;
       this.layoutControlItemValue.Location = new Point(338, 190);
       this.layoutControlItemValue.Name = StringTable.GetString1824();
       this.layoutControlItemValue.Size = new Size(89, 24);
@@ -815,14 +815,14 @@ namespace App.Classroom
       this.emptySpaceItem3.Name = StringTable.GetString1669();
       this.emptySpaceItem3.Size = new Size(89, 24);
       this.emptySpaceItem3.TextSize = new Size(0, 0);
-      this.layoutControlItem2.Control = (Control) this.cboCategory;
+      this.layoutControlItem2.Control = this.cboCategory;
       this.layoutControlItem2.Location = new Point(0, 112);
       this.layoutControlItem2.Name = StringTable.GetString343();
       this.layoutControlItem2.OptionsTableLayoutItem.RowIndex = 1;
       this.layoutControlItem2.Size = new Size(427, 24);
       this.layoutControlItem2.Text = StringTable.GetString270();
       this.layoutControlItem2.TextSize = new Size(68, 13);
-      this.layoutControlItem3.Control = (Control) this.cboSubject;
+      this.layoutControlItem3.Control = this.cboSubject;
       this.layoutControlItem3.Location = new Point(0, 136);
       this.layoutControlItem3.Name = StringTable.GetString344();
       this.layoutControlItem3.Size = new Size(427, 24);
@@ -832,7 +832,7 @@ namespace App.Classroom
       this.simpleSeparator1.Location = new Point(0, 248);
       this.simpleSeparator1.Name = StringTable.GetString1636();
       this.simpleSeparator1.Size = new Size(427, 1);
-      this.layoutControlItem1.Control = (Control) this.txtTitle;
+      this.layoutControlItem1.Control = this.txtTitle;
       this.layoutControlItem1.Location = new Point(0, 88);
       this.layoutControlItem1.Name = StringTable.GetString92();
       this.layoutControlItem1.Size = new Size(427, 24);
@@ -842,13 +842,13 @@ namespace App.Classroom
       this.simpleSeparator3.Location = new Point(427, 88);
       this.simpleSeparator3.Name = StringTable.GetString1826();
       this.simpleSeparator3.Size = new Size(1, 418);
-      this.layoutControlItem12.Control = (Control) this.cmd_Ok;
+      this.layoutControlItem12.Control = this.cmd_Ok;
       this.layoutControlItem12.Location = new Point(584, 506);
       this.layoutControlItem12.Name = StringTable.GetString1607();
       this.layoutControlItem12.Size = new Size(104, 26);
       this.layoutControlItem12.TextSize = new Size(0, 0);
       this.layoutControlItem12.TextVisible = false;
-      this.layoutControlItem13.Control = (Control) this.cmdCancel;
+      this.layoutControlItem13.Control = this.cmdCancel;
       this.layoutControlItem13.Location = new Point(688, 506);
       this.layoutControlItem13.Name = StringTable.GetString1686();
       this.layoutControlItem13.Size = new Size(104, 26);
@@ -859,12 +859,12 @@ namespace App.Classroom
       this.emptySpaceItem5.Name = StringTable.GetString1827();
       this.emptySpaceItem5.Size = new Size(584, 26);
       this.emptySpaceItem5.TextSize = new Size(0, 0);
-      this.AcceptButton = (IButtonControl) this.cmd_Ok;
+      this.AcceptButton = this.cmd_Ok;
       this.AutoScaleDimensions = new SizeF(96f, 96f);
       this.AutoScaleMode = AutoScaleMode.Dpi;
-      this.CancelButton = (IButtonControl) this.cmdCancel;
+      this.CancelButton = this.cmdCancel;
       this.ClientSize = new Size(812, 552);
-      this.Controls.Add((Control) this.layoutControl1);
+      this.Controls.Add(this.layoutControl1);
       this.IconOptions.ShowIcon = false;
       this.MinimizeBox = false;
       this.Name = StringTable.GetString1828();
