@@ -138,35 +138,7 @@ namespace Tests.App
         }
 
         [Fact]
-        public void CategoryWeightsDialog_WritesTheEditedClassSubjectWeightWhenClosed()
-        {
-            using (var db = new AppDatabase())
-            {
-                var (c, subject, _) = classWithSubject(db);
-                Category tests = mainCategory(db, "tests");
-                db.Hub.SubjectCategoryController.Save(new SubjectCategory { Id = -1, Option2 = c.Id, Option1 = subject.Id, CategoryValue = tests.Id, Type = -2 });
-
-                // EditCategoryGroupWeights.ShowEditor is modal: a timer types the weight into the grid and closes it.
-                var timer = new System.Windows.Forms.Timer { Interval = 200 };
-                timer.Tick += (s, e) =>
-                {
-                    timer.Stop();
-                    var form = System.Windows.Forms.Application.OpenForms.OfType<EditCategoryGroupWeights>().Single();
-                    var list = all(form).OfType<System.Windows.Forms.ListBox>().Single();
-                    list.SelectedItem = list.Items.Cast<Category>().Single(k => k.Id == tests.Id);
-                    var grid = all(form).OfType<System.Windows.Forms.DataGridView>().Single();
-                    ((System.ComponentModel.BindingList<SubjectGradeView>)grid.DataSource).Single().Weight = 3;
-                    form.Close();
-                };
-                timer.Start();
-                EditCategoryGroupWeights.ShowEditor(db.Hub, null);
-
-                Assert.Equal(3f, db.Hub.SubjectCategoryController.FindOption(c.Id, subject.Id, tests.Id).Type);
-            }
-        }
-
-        [Fact]
-        public void CategoryWeightsDialog_TickingAnAlreadyUsedWeightedSubject_KeepsItsWeight()
+        public void CategoryWeightsDialog_KeepsAUsedSubjectsWeightWhenTicked_AndWritesTheEditedWeightWhenClosed()
         {
             using (var db = new AppDatabase())
             {
@@ -174,7 +146,9 @@ namespace Tests.App
                 Category tests = mainCategory(db, "tests");
                 db.Hub.SubjectCategoryController.Save(new SubjectCategory { Id = -1, Option2 = c.Id, Option1 = subject.Id, CategoryValue = tests.Id, Type = 3 });
 
-                // The grid's "used" check box writes IsActive = true back although the row is already used.
+                // EditCategoryGroupWeights.ShowEditor is modal: a timer ticks the already used row's
+                // "used" check box (which writes IsActive = true back), types a new weight and closes it.
+                float weightAfterTick = -1;
                 var timer = new System.Windows.Forms.Timer { Interval = 200 };
                 timer.Tick += (s, e) =>
                 {
@@ -183,13 +157,17 @@ namespace Tests.App
                     var list = all(form).OfType<System.Windows.Forms.ListBox>().Single();
                     list.SelectedItem = list.Items.Cast<Category>().Single(k => k.Id == tests.Id);
                     var grid = all(form).OfType<System.Windows.Forms.DataGridView>().Single();
-                    ((System.ComponentModel.BindingList<SubjectGradeView>)grid.DataSource).Single().IsActive = true;
+                    SubjectGradeView row = ((System.ComponentModel.BindingList<SubjectGradeView>)grid.DataSource).Single();
+                    row.IsActive = true;
+                    weightAfterTick = row.Weight;
+                    row.Weight = 5;
                     form.Close();
                 };
                 timer.Start();
                 EditCategoryGroupWeights.ShowEditor(db.Hub, null);
 
-                Assert.Equal(3f, db.Hub.SubjectCategoryController.FindOption(c.Id, subject.Id, tests.Id).Type);
+                Assert.Equal(3f, weightAfterTick);
+                Assert.Equal(5f, db.Hub.SubjectCategoryController.FindOption(c.Id, subject.Id, tests.Id).Type);
             }
         }
 

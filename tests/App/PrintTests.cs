@@ -27,6 +27,8 @@ namespace Tests.App
                 var kind = new Category { Id = -1, Name = "Klassenarbeit", ShortText = "KA", Type = 3, OnFirstIndex = 1 };
                 db.Hub.CategoryController.Save(kind);
                 db.Hub.EntryController.Save(new PupilEntry { Id = -1, E_cid = cls.Id, Pupil_id = -1, Subject_id = math.Id, Title = "Bruchrechnung", Date = DateTime.Today, Description = "", Type = kind.Id });
+                // An entry with no kind goes under its subject too.
+                db.Hub.EntryController.Save(new PupilEntry { Id = -1, E_cid = cls.Id, Pupil_id = -1, Subject_id = math.Id, Title = "Wandertag", Date = DateTime.Today, Description = "", Type = 0 });
                 var model = db.Context.ClassEntriesWidgetControlDataSource;
                 model.SelectedClassId = cls.Id;
 
@@ -37,31 +39,10 @@ namespace Tests.App
 
                 Assert.True(PrintPreview.Shows(pages, "Name: Mathe", Control.DefaultFont));
                 Assert.True(PrintPreview.Shows(pages, "Title: Bruchrechnung", Control.DefaultFont));
+                Assert.True(PrintPreview.Shows(pages, "Title: Wandertag", Control.DefaultFont));
             }
         }
 
-        [Fact]
-        public void ClassEntriesReportListsAnEntryOfNoKind()
-        {
-            using (var db = new AppDatabase())
-            {
-                var cls = new SchoolClass { Id = -1, Name = "5a", Room = "R1", Year = "2026" };
-                db.Hub.ClassController.Save(cls);
-                var math = new SubjectInfo { Id = -1, Schoolclass = cls.Id, Subject = "Mathe" };
-                db.Hub.SubjectController.Save(math);
-                db.Hub.EntryController.Save(new PupilEntry { Id = -1, E_cid = cls.Id, Pupil_id = -1, Subject_id = math.Id, Title = "Wandertag", Date = DateTime.Today, Description = "", Type = 0 });
-                var model = db.Context.ClassEntriesWidgetControlDataSource;
-                model.SelectedClassId = cls.Id;
-
-                // The print button's report data (createReportData, as in ReportTests): an entry with no kind goes under its subject.
-                var widget = (SeatingPlans.ClassEntriesWidget)FormatterServices.GetUninitializedObject(typeof(SeatingPlans.ClassEntriesWidget));
-                typeof(SeatingPlans.ClassEntriesWidget).GetField("editValue", Private).SetValue(widget, model);
-                var report = (Selriro.Reporting.ClassEntryMainReportDatasource)typeof(SeatingPlans.ClassEntriesWidget).GetMethod("createReportData", Private).Invoke(widget, null);
-
-                Assert.Equal("Wandertag", report.Course.Subjects.Single(s => s.Name == "Mathe").ClassEntryCategories.Single().ClassEntries.Single().Title);
-            }
-        }
-    
         [Fact]
         public void SinglePupilReportButtonPreviewsThePupilsReport()
         {

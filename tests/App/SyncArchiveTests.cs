@@ -99,16 +99,7 @@ namespace Tests.App {
         }
 
         [Fact]
-        public void DownloadFromAHandheldWithoutDatabase_Fails() {
-            using (var handheld = new HandheldServer())
-            using (var manager = new HandyDatabaseManager()) {
-                var download = manager.DownloadDatabase(handheld.Address, Path.Combine(dir, "none.db3"), CancellationToken.None, false);
-                Assert.ThrowsAny<Exception>(() => download.Wait());
-            }
-        }
-
-        [Fact]
-        public void DownloadFromAHandheldWithoutDatabase_ReportsTheError() {
+        public void DownloadFromAHandheldWithoutDatabase_FailsAndReportsTheError() {
             var reports = new Reports();
             using (var handheld = new HandheldServer())
             using (var manager = new HandyDatabaseManager()) {

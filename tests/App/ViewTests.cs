@@ -100,15 +100,16 @@ namespace Tests.App
         }
 
         [Fact]
-        public void ChecklistsWidgetShowsTheClassesChecklistsAndACopy()
+        public void ChecklistsWidgetShowsTheClassesChecklistsAndACopyAnnouncedWithItsOwnId()
         {
             using (var db = new AppDatabase())
             {
                 var cls = new SchoolClass { Id = -1, Name = "6b" };
                 db.Hub.ClassController.Save(cls);
+                Checklist list = null;
                 foreach (string title in new[] { "Elternbrief", "Ausflug" })
                 {
-                    Checklist list = db.Hub.CreateEntity<Checklist>();
+                    list = db.Hub.CreateEntity<Checklist>();
                     list.Title = title; list.Level = cls.Id; list.DueDate = DateTime.Today.AddDays(3); list.Chkl_uchke = 4;
                     db.Hub.ChecklistController.Save(list);
                 }
@@ -120,32 +121,13 @@ namespace Tests.App
                 Assert.Equal("Ausflug", Cell(widget, view, 1, "titleColumn"));
                 Assert.Equal("4", Cell(widget, view, 1, "openColumn"));
 
+                // The seating plan keeps the checklist object the controller announces as inserted (SeatingPlanControl.handleChecklistUpserted).
+                Checklist announced = null;
+                db.Hub.ChecklistController.EntityUpserted += (s, e) => { if (e.WasInserted) announced = e.Entity; };
                 view.FocusedRowHandle = 1;
                 Field<DevExpress.XtraBars.BarButtonItem>(widget, "barButtonItemCopy").PerformClick(null);
                 Assert.Equal(3, view.RowCount);
                 Assert.Equal("Ausflug", Cell(widget, view, 2, "titleColumn"));
-            }
-        }
-
-        [Fact]
-        public void ChecklistCopyIsAnnouncedWithItsOwnId()
-        {
-            using (var db = new AppDatabase())
-            {
-                var cls = new SchoolClass { Id = -1, Name = "6b" };
-                db.Hub.ClassController.Save(cls);
-                Checklist list = db.Hub.CreateEntity<Checklist>();
-                list.Title = "Ausflug"; list.Level = cls.Id; list.DueDate = DateTime.Today.AddDays(3); list.Chkl_uchke = 4;
-                db.Hub.ChecklistController.Save(list);
-                db.Context.SelectedClass = cls;
-                var widget = new ChecklistsWidget { EditValue = db.Context.ChecklistsWidgetControlDataSource };
-                ColumnView view = ViewOf(widget, "gridControl");
-
-                // The seating plan keeps the checklist object the controller announces as inserted (SeatingPlanControl.handleChecklistUpserted).
-                Checklist announced = null;
-                db.Hub.ChecklistController.EntityUpserted += (s, e) => { if (e.WasInserted) announced = e.Entity; };
-                view.FocusedRowHandle = 0;
-                Field<DevExpress.XtraBars.BarButtonItem>(widget, "barButtonItemCopy").PerformClick(null);
                 Assert.NotEqual(list.Id, announced.Id);
                 Assert.Contains(db.Hub.ChecklistController.GetByClass(cls.Id), c => c.Id == announced.Id && c.Title == "Ausflug");
             }
