@@ -14,7 +14,7 @@ namespace DevExpress.XtraTreeMap {
 		#region Properties
 		[System.ComponentModel.DescriptionAttribute("Specifies the visibility of sunburst item labels.")]
 		[System.ComponentModel.CategoryAttribute("Appearance")]
-		[System.ComponentModel.DefaultValueAttribute(false)]
+		[System.ComponentModel.DefaultValueAttribute(true)]
 		public bool Visible {
 			get { return visible; }
 			set {
@@ -26,7 +26,7 @@ namespace DevExpress.XtraTreeMap {
 		}
 		[System.ComponentModel.DescriptionAttribute("Indicates whether the adaptive layout is enabled for sunburst item labels.")]
 		[System.ComponentModel.CategoryAttribute("Appearance")]
-		[System.ComponentModel.DefaultValueAttribute(true)]
+		[System.ComponentModel.DefaultValueAttribute(false)]
 		public bool AutoLayout {
 			get { return autoLayout; }
 			set {

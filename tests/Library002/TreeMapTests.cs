@@ -347,5 +347,20 @@ namespace Tests.Library002 {
                 Assert.Equal(pixel(plain), pixel(sunburst));
             }
         }
+
+        [Fact]
+        public void ChangedSunburstLabelOptionsAreSavedAndResetToTheirStartValues() {
+            using(SunburstControl sunburst = new SunburstControl()) {
+                var properties = System.ComponentModel.TypeDescriptor.GetProperties(sunburst.Label);
+                sunburst.Label.Visible = false;
+                sunburst.Label.AutoLayout = true;
+                Assert.True(properties["Visible"].ShouldSerializeValue(sunburst.Label));
+                Assert.True(properties["AutoLayout"].ShouldSerializeValue(sunburst.Label));
+                properties["Visible"].ResetValue(sunburst.Label);
+                properties["AutoLayout"].ResetValue(sunburst.Label);
+                Assert.True(sunburst.Label.Visible);
+                Assert.False(sunburst.Label.AutoLayout);
+            }
+        }
     }
 }
