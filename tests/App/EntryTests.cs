@@ -236,6 +236,28 @@ namespace Tests.App
         }
 
         [Fact]
+        public void RemindersWidget_ListsANewReminderOnlyForTheSelectedClassAndSubjectFilter()
+        {
+            using (var db = new AppDatabase())
+            {
+                SchoolClass a = newClass(db, "5a", "Mathe", "Kunst");
+                SchoolClass b = newClass(db, "6a", "Mathe");
+                SubjectInfo math = db.Hub.SubjectController.GetByClass(a.Id).Single(s => s.Subject == "Mathe");
+                SubjectInfo art = db.Hub.SubjectController.GetByClass(a.Id).Single(s => s.Subject == "Kunst");
+                db.Context.SelectedClass = a;
+                db.Context.SetSubjectFilter(math.Id);
+
+                // As ReminderEditor.AddReminder after OK, for another class, another subject, then a listed one.
+                foreach (var (cls, subject, title) in new[] { (b.Id, math.Id, "b"), (a.Id, art.Id, "kunst"), (a.Id, math.Id, "mathe") })
+                {
+                    db.Hub.ReminderController.Save(new PupilReminder { Id = -1, Class_id = cls, Subject = subject, Pupil_id = -1, Title = title, Date = DateTime.Now, Targetdate = DateTime.Today });
+                }
+
+                Assert.Equal("mathe", db.Context.RemindersWidgetControlDataSource.Reminders.Single().Title);
+            }
+        }
+
+        [Fact]
         public void SeriesEntry_CopyWithMarks_LeavesTheSourceAndItsMarks_AndDeleteTakesTheMarksAlong()
         {
             using (var db = new AppDatabase())

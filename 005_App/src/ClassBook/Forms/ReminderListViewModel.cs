@@ -2,8 +2,8 @@
  * Holds the reminder list shown for one class and keeps it in step with the filters and with the
  * reminder controller. Setting the class, the date filter or the subject filter rebuilds both the
  * reminder collection and the subject-name lookup from the controllers. Reminder controller
- * events, subscribed in the constructor, then add newly inserted reminders to the current
- * collection and drop removed ones from it without a full reload.
+ * events, subscribed in the constructor, then add newly inserted reminders that pass the class and
+ * filters to the current collection and drop removed ones from it without a full reload.
  */
 using System;
 using System.Collections.Generic;
@@ -170,9 +170,9 @@ namespace ClassBook.Forms {
 
         private void handleReminderUpserted(object sender, TrackedEntry<PupilReminder> e) {
             try {
-                // Only insertions are added, so an upsert of an existing reminder leaves the
-                // collection as it is.
-                if (e.WasInserted) {
+                // Only insertions that the list's class, date and subject filter load are added, so
+                // an upsert of an existing reminder leaves the collection as it is.
+                if (e.WasInserted && mainDataSource.ControllerManager.ReminderController.FindByClassFiltered(selectedClassId, DateFilter, SubjectFilter).Any(r => r.Id == e.Entity.Id)) {
                     reminders.Add(e.Entity);
                 }
             } catch (Exception ex) {
