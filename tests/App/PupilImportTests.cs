@@ -91,6 +91,32 @@ namespace Tests.App
             finally { File.Delete(file); }
         }
 
+        // ImportPupils is modal: a timer adds a row as the grid leaves cleared cells (null) and confirms.
+        // Saving a pupil runs blank hidden SQL (see ClassPupilTests), so the run ends at the pupil's
+        // save: the row is read that far, beside a stored pupil that has no first name.
+        [Fact]
+        public void Import_BlankFirstNameAndGender_AreReadAsEmpty_UpToThePupilsSave()
+        {
+            using (var db = new AppDatabase())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                db.Context.DatabaseResult.OpenedConnection.Insert(new global::App.Pupils.PupilMapping { lastname = "Home" });
+                var row = new global::App.Grades.PersonRecord { Nachname = " Berg ", Vorname = null, Geschlecht = null };
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    var form = System.Windows.Forms.Application.OpenForms.OfType<global::App.Grades.ImportPupilForm>().Single();
+                    form.Data.Add(row);
+                    form.DialogResult = System.Windows.Forms.DialogResult.OK;
+                };
+                timer.Start();
+                Exception error = Record.Exception(() => global::App.Grades.ImportPupilForm.ImportPupils(1, db.Context, null));
+
+                Assert.IsType<SQLite.SQLiteException>(error);
+                Assert.Equal(("Berg", ""), (row.Nachname, row.Vorname));
+            }
+        }
+
         /// <summary>
         /// PupilCsvImporter's column names are blank hidden strings (several equal), and under mono
         /// LoadRecords cannot run (it calls WPF's MessageBox; PresentationFramework is not in mono).

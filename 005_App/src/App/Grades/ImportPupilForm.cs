@@ -40,7 +40,7 @@ namespace App.Grades
 			var existingPupilLoginNames = new Dictionary<int, string>();
 
 			foreach (var pupil in existingPupils) {
-				existingPupilLoginNames.Add(pupil.Id, pupil.LastName.ToLower ()+"_"+pupil.FirstName.ToLower ());
+				existingPupilLoginNames.Add(pupil.Id, (pupil.LastName ?? "").ToLower ()+"_"+(pupil.FirstName ?? "").ToLower ());
 			}
 			using (ImportPupilForm form = new ImportPupilForm(existingPupils, dataSource))
 			{
@@ -52,8 +52,8 @@ namespace App.Grades
 						Stopwatch watch = new Stopwatch();
 						watch.Start();
 
-						rowData.Vorname = rowData.Vorname.Trim();
-						rowData.Nachname = rowData.Nachname.Trim();
+						rowData.Vorname = (rowData.Vorname ?? "").Trim();
+						rowData.Nachname = (rowData.Nachname ?? "").Trim();
 
 						string currentnamestring = rowData.Nachname.ToLower() + "_" + rowData.Vorname.ToLower();
 						bool savePupil = true;
@@ -84,7 +84,7 @@ namespace App.Grades
 							pupil.LastName = rowData.Nachname;
 							pupil.NullableBirthday = rowData.Geburtstag;
 
-							var selectedgender = rowData.Geschlecht.ToLower();
+							var selectedgender = (rowData.Geschlecht ?? "").ToLower();
 							if (selectedgender == "m")
 							{
 								pupil.Gender = 0;
