@@ -117,6 +117,8 @@ namespace App.PupilMarks {
         }
 
         private void initializeDataBindings() {
+            schoolClassNameTextEdit.DataBindings.Add(nameof(schoolClassNameTextEdit.EditValue), bindingSource, nameof(SchoolClass.Name));
+            yearTextEdit.DataBindings.Add(nameof(yearTextEdit.EditValue), bindingSource, nameof(SchoolClass.Year));
             pupilMasterDataGridControl.DataBindings.Add(StringTable.GetString0(), bindingSource, nameof(SchoolClass.Pupils));
             pupilMasterDataGridControl.DataBindings.Add(nameof(pupilMasterDataGridControl.MasterDataGridControl), bindingSource, nameof(SchoolClass.MasterDataGridControl));
             pupilMasterDataGridControl.DataBindings.Add(nameof(pupilMasterDataGridControl.MasterDataSource), bindingSource, nameof(SchoolClass.MasterDataSource));
