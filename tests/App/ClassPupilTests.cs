@@ -34,6 +34,7 @@ namespace Tests.App
                 vm.Load(schoolClass);
                 vm.Name = "7b";
                 vm.ClassTeacher.Lastname = "Meier";
+                vm.Teacher.Lastname = "Schulz";
                 // A subject picked in SubjectSelectionForm (ClassDialogs adds it to Subjects).
                 var marks = new Entities.Category { Id = -1, Name = "Klassenarbeiten", Type = 1, Option1 = 1 };
                 db.Hub.CategoryController.Save(marks);
@@ -44,6 +45,7 @@ namespace Tests.App
                 Assert.Equal("7b", db.Hub.ClassController.GetById(schoolClass.Id).Name);
                 Contact teacher = db.Hub.PersonController.GetSchoolClassPersonById(schoolClass.ClassTeacherId);
                 Assert.Equal("Meier", teacher.Lastname);
+                Assert.Equal("Schulz", db.Hub.PersonController.GetSchoolClassPersonById(schoolClass._Class_tid).Lastname);
                 SubjectInfo art = db.Hub.SubjectController.GetSubjectsByClass(schoolClass.Id).Single();
                 Assert.Equal("Kunst", art.Subject);
                 Assert.NotNull(db.Hub.SubjectCategoryController.FindOption(schoolClass.Id, art.Id, marks.Id));
