@@ -72,6 +72,28 @@ namespace Tests.App
         }
 
         [Fact]
+        public void ClassEdit_SavesTheEditedTeachers()
+        {
+            using (var db = new AppDatabase())
+            {
+                SchoolClass c = newClass(db.Hub, "5a");
+                var vm = new ClassViewModel(db.Hub);
+                vm.Load(c);
+                vm.ClassTeacher.Lastname = "Meier";
+                vm.Teacher.Lastname = "Schulz";
+                vm.Save(c);
+
+                vm.Load(c);
+                vm.ClassTeacher.Email = "meier@schule.de";
+                vm.Teacher.Email = "schulz@schule.de";
+                vm.Save(c);
+
+                Assert.Equal("meier@schule.de", db.Hub.PersonController.GetSchoolClassPersonById(c.ClassTeacherId).Email);
+                Assert.Equal("schulz@schule.de", db.Hub.PersonController.GetSchoolClassPersonById(c._Class_tid).Email);
+            }
+        }
+
+        [Fact]
         public void ClassDelete_RemovesTheClassItsSubjectsAndSubjectCategories_AndTheWeightsModelStillOpens()
         {
             using (var db = new AppDatabase())

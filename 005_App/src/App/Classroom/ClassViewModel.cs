@@ -42,6 +42,10 @@ namespace App.Classroom
 
                 schoolclass.ClassTeacherId = controllerManager.PersonController.RecordNewSchoolClassPerson(newPerson);
             }
+            else if (schoolclass.ClassTeacherId > 0)
+            {
+                controllerManager.PersonController.SaveChanges(_classTeacher);
+            }
 
             if (schoolclass._Class_tid <= 0 && !_teacher.IsClean())
             {
@@ -51,6 +55,10 @@ namespace App.Classroom
                 newPerson.CopyPropertiesFrom(_teacher);
 
                 schoolclass._Class_tid = controllerManager.PersonController.RecordNewSchoolClassPerson(newPerson);
+            }
+            else if (schoolclass._Class_tid > 0)
+            {
+                controllerManager.PersonController.SaveChanges(_teacher);
             }
 
             controllerManager.ClassController.RecordSchoolClass(schoolclass);
