@@ -55,7 +55,7 @@ namespace DevExpress.DashboardCommon {
 				ShowTitle = imageExportOptions.ShowTitle;
 				ScaleFactor = imageExportOptions.ScaleFactor;
 				Resolution = imageExportOptions.Resolution;
-				FontInfo = imageExportOptions.FontInfo;
+				FontInfo.Assign(imageExportOptions.FontInfo);
 				ExportFilters = imageExportOptions.ExportFilters;
 				ExportParameters = imageExportOptions.ExportParameters;
 				IncludeHiddenParameters = imageExportOptions.IncludeHiddenParameters;

@@ -227,7 +227,7 @@ namespace DevExpress.DashboardCommon {
 
         public void Assign(DashboardPdfExportOptions pdfExportOptions) {
             if(pdfExportOptions != null) {
-                this.FontInfo = pdfExportOptions.FontInfo;
+                this.FontInfo.Assign(pdfExportOptions.FontInfo);
                 this.ShowTitle = pdfExportOptions.ShowTitle;
                 this.DashboardStatePosition = pdfExportOptions.DashboardStatePosition;
                 this.PaperKind = pdfExportOptions.PaperKind;

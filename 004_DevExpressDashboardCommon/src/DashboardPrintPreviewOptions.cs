@@ -321,7 +321,7 @@ namespace DevExpress.DashboardCommon {
 
         public void Assign(DashboardPrintPreviewOptions printPreviewOptions) {
             if(printPreviewOptions != null) {
-                FontInfo = printPreviewOptions.FontInfo;
+                FontInfo.Assign(printPreviewOptions.FontInfo);
                 ShowTitle = printPreviewOptions.ShowTitle;
                 DashboardStatePosition = printPreviewOptions.DashboardStatePosition;
                 PaperKind = printPreviewOptions.PaperKind;

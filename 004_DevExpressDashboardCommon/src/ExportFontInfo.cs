@@ -49,6 +49,11 @@ namespace DevExpress.DashboardCommon {
         public override string ToString() {
             return OptionsHelper.GetObjectText(this);
         }
+        internal void Assign(ExportFontInfo fontInfo) {
+            Name = fontInfo.Name;
+            GdiCharSet = fontInfo.GdiCharSet;
+            UseCustomFontInfo = fontInfo.UseCustomFontInfo;
+        }
         internal DashboardFontInfo GetDashboardFontInfo() {
             return useCustomFontInfo? new DashboardFontInfo { Name = fontName, GdiCharSet = gdiCharSet } : new DashboardFontInfo();
         }

@@ -45,6 +45,17 @@ namespace Tests.Library004 {
         }
 
         [Fact]
+        public void AssignedExportOptionsKeepTheirOwnFontSettings() {
+            var print = new DashboardPrintPreviewOptions(); var printCopy = new DashboardPrintPreviewOptions();
+            var pdf = new DashboardPdfExportOptions(); var pdfCopy = new DashboardPdfExportOptions();
+            var image = new DashboardImageExportOptions(); var imageCopy = new DashboardImageExportOptions();
+            print.FontInfo.Name = pdf.FontInfo.Name = image.FontInfo.Name = "Tahoma";
+            printCopy.Assign(print); pdfCopy.Assign(pdf); imageCopy.Assign(image);
+            printCopy.FontInfo.Name = pdfCopy.FontInfo.Name = imageCopy.FontInfo.Name = "Arial";
+            Assert.Equal(new[] { "Tahoma", "Tahoma", "Tahoma" }, new[] { print.FontInfo.Name, pdf.FontInfo.Name, image.FontInfo.Name });
+        }
+
+        [Fact]
         public void CalculationsBuildWindowExpressionsAndCaptions() {
             CriteriaOperator sales = new OperandProperty("Sales");
             IWindowCalculation moving = new MovingCalculation { PreviousValuesCount = 3, SummaryType = SummaryType.Max };
