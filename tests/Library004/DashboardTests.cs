@@ -55,6 +55,31 @@ namespace Tests.Library004 {
             Assert.Equal(new[] { "Tahoma", "Tahoma", "Tahoma" }, new[] { print.FontInfo.Name, pdf.FontInfo.Name, image.FontInfo.Name });
         }
 
+        class FakeItemData : IDataSourceModelsProvider, IDataSessionProvider, IDataSession {
+            public bool HolderDisposed; public bool? DisposedWhenQueried;
+            public IDataSourceMetadata GetDataSourceMetadata(string dataSourceName, string dataMember) { return null; }
+            public IHolder<DataSourceModel> GetDataSourceModel(string dataSourceName, string dataMember, DevExpress.DataProcessing.IDataFlowStorage storage) {
+                return new DataSourceModelHolder(DataSourceModel.Create(null, dataMember, storage), () => HolderDisposed = true);
+            }
+            public DisposableContainer<IDataSession> GetDataSession(string itemName, DataSourceModel dsModel) {
+                DisposedWhenQueried = HolderDisposed;
+                return new DisposableContainer<IDataSession>(this);
+            }
+            public DataQueryResult GetData(DevExpress.DataProcessing.SliceDataQuery query, System.Threading.CancellationToken token) { return DataQueryResult.CreateEmpty(); }
+            public IDataSet GetUnderlyingData(DevExpress.DataProcessing.UnderlyingDataQuery<DevExpress.DataProcessing.SliceDataQuery> query, System.Threading.CancellationToken token) { return null; }
+            public IEnumerable<DevExpress.Data.IParameter> GetParameters() { return new DevExpress.Data.IParameter[0]; }
+            public IEnumerable<DevExpress.Data.IParameter> GetActualParameters() { return new DevExpress.Data.IParameter[0]; }
+        }
+
+        [Fact]
+        public void FakeDataColoringQueriesTheItemBeforeReleasingItsDataSourceModel() {
+            FakeItemData data = new FakeItemData();
+            IColoringValuesProvider provider = new DashboardFakeDataColoringValuesProvider(new[] { new TreemapDashboardItem { IsGloballyColored = true } }, data, data, data);
+            provider.GetColoringValues(new ColorRepositoryKey());
+            Assert.Equal(false, data.DisposedWhenQueried);
+            Assert.True(data.HolderDisposed);
+        }
+
         [Fact]
         public void CalculationsBuildWindowExpressionsAndCaptions() {
             CriteriaOperator sales = new OperandProperty("Sales");

@@ -28,13 +28,13 @@ namespace DevExpress.DashboardCommon.Native {
                 IColoringValuesProvider provider;
                 IList<object[]> values;
                 // The model is looked up using the item's FakeDataSource. The holder is disposed
-                // as soon as the per-item provider has been built around its model.
+                // once the per-item provider has read the values from its model.
                 using (IHolder<DataSourceModel> modelHolder = DataSourceModelsProvider.GetDataSourceModel(item.DataSourceName, item.DataMember, item.FakeDataSource)) {
                     provider = new DashboardItemColoringValuesProvider(item, DataSessionProvider, metadata, modelHolder.Value);
+                    // A null key makes the per-item provider return values for the item's own coloring
+                    // dimensions.
+                    values = provider.GetColoringValues(null);
                 }
-                // A null key makes the per-item provider return values for the item's own coloring
-                // dimensions.
-                values = provider.GetColoringValues(null);
                 foreach (object[] value in values)
                     result.Add(value);
             }
