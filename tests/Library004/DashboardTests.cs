@@ -81,6 +81,16 @@ namespace Tests.Library004 {
         }
 
         [Fact]
+        public void OlapFieldTreeConvertsFromItsDataSourceRoot() {
+            PickManager pickManager = new PickManager();
+            DataNode root = new OlapDataMemberNode(pickManager, null, DataNodeType.OlapDataSource) { DisplayName = "Cube" };
+            root.ChildNodes.Add(new OlapDataField(pickManager, "[Measures].[Sales]", DataNodeType.OlapMeasure) { OlapFieldType = DataFieldType.Decimal });
+            var model = DevExpress.DashboardCommon.Native.DashboardRestfulService.DataFieldModel.Create(root);
+            Assert.Equal("Cube", model.DisplayName);
+            Assert.Equal(DataFieldType.Decimal, model.ChildNodes.Single().FieldType);
+        }
+
+        [Fact]
         public void CalculationsBuildWindowExpressionsAndCaptions() {
             CriteriaOperator sales = new OperandProperty("Sales");
             IWindowCalculation moving = new MovingCalculation { PreviousValuesCount = 3, SummaryType = SummaryType.Max };

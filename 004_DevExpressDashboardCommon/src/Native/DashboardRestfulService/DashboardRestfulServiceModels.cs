@@ -39,12 +39,11 @@ namespace DevExpress.DashboardCommon.Native.DashboardRestfulService {
     public class DataFieldModel {
         /// <summary>
         /// The casts require each node's runtime class to match its NodeType; a mismatch throws
-        /// InvalidCastException. An OlapDataSource node is converted like a measure, dimension or
-        /// KPI field.
+        /// InvalidCastException. An OlapDataSource node, the root of an OLAP field tree, is not an
+        /// OLAP field and is converted like any other data source node.
         /// </summary>
         public static DataFieldModel Create(DataNode dataNode) {
             switch(dataNode.NodeType) {
-                case DataNodeType.OlapDataSource:
                 case DataNodeType.OlapMeasure:
                 case DataNodeType.OlapDimension:
                 case DataNodeType.OlapKpi:
@@ -56,6 +55,7 @@ namespace DevExpress.DashboardCommon.Native.DashboardRestfulService {
                 case DataNodeType.OlapKpiFolder:
                 case DataNodeType.OlapFolder:
                     return new OlapFolderModel((OlapDataMemberNode)dataNode);
+                case DataNodeType.OlapDataSource:
                 default:
                     return new DataFieldModel(dataNode);
             }
