@@ -815,9 +815,8 @@ namespace DevExpress.XtraGantt {
         }
 
         private void PredecessorsValueChanged(GanttControlNode node, object val) {
-            var sourceCollection = val as System.Collections.IEnumerable;
-            if (sourceCollection != null && UpdateDependencies(node.Id, sourceCollection))
-                SetNodeServiceValue(node, ChartMappings.PredecessorsFieldName, val);
+            SetNodeValue(node, ChartMappings.PredecessorsFieldName, val);
+            UpdateDependencies(node.Id, CalcPredecessors(node.Id));
         }
 
         void ProgressValueChanged(GanttControlNode node, object value) {

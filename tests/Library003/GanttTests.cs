@@ -143,6 +143,8 @@ namespace Tests.Library003 {
             public List<GanttControlTask> AllTasks => Enumerable.Range(0, Tasks.Count).Select(i => Tasks[i]).ToList();
             public int DependencyCount => Dependencies.Count;
             public string Strategy => SchedulingStrategy.GetType().Name;
+            public string Links => string.Join(" ", Dependencies.Select(d => d.Start.Id + ">" + d.End.Id).OrderBy(l => l));
+            public void Edit(int id, string column, object val) => SetNodeValue(Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().First(n => n.Id == id), column, val, true);
         }
 
         static readonly DateTime Tuesday = new DateTime(2025, 7, 1, 8, 0, 0);
@@ -173,6 +175,25 @@ namespace Tests.Library003 {
             })) {
                 Assert.Equal(3, gantt.AllTasks.Count);
                 Assert.Equal(1, gantt.DependencyCount);
+            }
+        }
+
+        [Fact]
+        public void CellEditsAndSourceChangesReachTheDataAndTheDependencies() {
+            var jobs = new List<TextLinked> {
+                new TextLinked { ID = 1, StartDate = Tuesday, FinishDate = Tuesday.AddHours(9) },
+                new TextLinked { ID = 2, StartDate = Tuesday, FinishDate = Tuesday.AddHours(9), Predecessors = "1" },
+                new TextLinked { ID = 3, StartDate = Tuesday, FinishDate = Tuesday.AddHours(9) },
+            };
+            using(var gantt = new Gantt(jobs)) {
+                gantt.Edit(1, "Predecessors", "1, 3");
+                Assert.Equal("1, 3", jobs[1].Predecessors);
+                Assert.Equal("0>1 2>1", gantt.Links);
+            }
+            var planned = new List<Planned> { new Planned { ID = 1 }, new Planned { ID = 2, Predecessors = { 1 } }, new Planned { ID = 3 } };
+            using(var gantt = new Gantt(planned)) {
+                gantt.Edit(1, "Predecessors", new List<int> { 3 });
+                Assert.Equal("2>1", gantt.Links);
             }
         }
 
