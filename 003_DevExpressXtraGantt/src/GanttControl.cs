@@ -717,7 +717,7 @@ namespace DevExpress.XtraGantt {
                 return true;
             }
             if(name == ChartMappings.PredecessorsFieldName)
-                if(UpdateDependencies(id, GetPredecessors(id) as System.Collections.IEnumerable))
+                if(UpdateDependencies(id, CalcPredecessors(id)))
                     return true;
             return false;
         }

@@ -145,6 +145,7 @@ namespace Tests.Library003 {
             public string Strategy => SchedulingStrategy.GetType().Name;
             public string Links => string.Join(" ", Dependencies.Select(d => d.Start.Id + ">" + d.End.Id).OrderBy(l => l));
             public void Edit(int id, string column, object val) => SetNodeValue(Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().First(n => n.Id == id), column, val, true);
+            public void SourceChanged(int id, Type type, string name) => OnSourceItemChanged(id, System.ComponentModel.TypeDescriptor.GetProperties(type)[name]);
         }
 
         static readonly DateTime Tuesday = new DateTime(2025, 7, 1, 8, 0, 0);
@@ -189,6 +190,9 @@ namespace Tests.Library003 {
                 gantt.Edit(1, "Predecessors", "1, 3");
                 Assert.Equal("1, 3", jobs[1].Predecessors);
                 Assert.Equal("0>1 2>1", gantt.Links);
+                jobs[1].Predecessors = "3";
+                gantt.SourceChanged(1, typeof(TextLinked), "Predecessors");
+                Assert.Equal("2>1", gantt.Links);
             }
             var planned = new List<Planned> { new Planned { ID = 1 }, new Planned { ID = 2, Predecessors = { 1 } }, new Planned { ID = 3 } };
             using(var gantt = new Gantt(planned)) {
