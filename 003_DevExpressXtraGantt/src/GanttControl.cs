@@ -778,6 +778,9 @@ namespace DevExpress.XtraGantt {
             var name = Data.GetColumnNameByColumnID(columnId);
             var ganttNode = node as GanttControlNode;
             if(ganttNode == null) return;
+            if(Array.IndexOf(new[] { ChartMappings.StartDateFieldName, ChartMappings.DurationFieldName, ChartMappings.FinishDateFieldName, ChartMappings.PredecessorsFieldName, ChartMappings.ProgressFieldName,
+                ChartMappings.TextFieldName, ChartMappings.BaselineStartDateFieldName, ChartMappings.BaselineDurationFieldName, ChartMappings.BaselineFinishDateFieldName }, name) < 0)
+                base.SetNodeValue(node, columnId, val, initEdit);
             BeginLockListChanged();
                 SetNodeServiceValue(ganttNode, name, val);
             CancelLockListChanged();

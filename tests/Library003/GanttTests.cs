@@ -165,7 +165,7 @@ namespace Tests.Library003 {
             }
         }
 
-        public class TextLinked { public int ID { get; set; } public DateTime StartDate { get; set; } public DateTime FinishDate { get; set; } public string Predecessors { get; set; } }
+        public class TextLinked { public int ID { get; set; } public DateTime StartDate { get; set; } public DateTime FinishDate { get; set; } public string Predecessors { get; set; } public string Note { get; set; } }
 
         [Fact]
         public void PredecessorTextSkipsSelfLinksAndUnknownKeys() {
@@ -193,6 +193,8 @@ namespace Tests.Library003 {
                 jobs[1].Predecessors = "3";
                 gantt.SourceChanged(1, typeof(TextLinked), "Predecessors");
                 Assert.Equal("2>1", gantt.Links);
+                gantt.Edit(2, "Note", "late");
+                Assert.Equal("late", jobs[2].Note);
             }
             var planned = new List<Planned> { new Planned { ID = 1 }, new Planned { ID = 2, Predecessors = { 1 } }, new Planned { ID = 3 } };
             using(var gantt = new Gantt(planned)) {
