@@ -727,15 +727,16 @@ namespace DevExpress.XtraGantt {
                 if(sourceCollection is string && string.IsNullOrEmpty((string)sourceCollection))
                         return false;
                 List<int> markToRemove = new List<int>(10);
-                GanttControlNode end;
+                GanttControlNode end = null;
                 for (int i = 0; i < Dependencies.Count; i++) {
                     var dep = Dependencies[i];
                     if (dep.End.Id == id)
                         markToRemove.Add(i);
                 }
-                if (markToRemove.Count == 0)
+                if (markToRemove.Count == 0 && !NodeById.TryGetValue(id, out end))
                     return true;
-                end = Dependencies[markToRemove[0]].End;
+                if (markToRemove.Count > 0)
+                    end = Dependencies[markToRemove[0]].End;
                 foreach (object item in sourceCollection) {
                     int indexOfSimilbilDependency = markToRemove.FindIndex(
                         delegate (int dependency) { return Data.GetValue(Dependencies[dependency].Start.Id, TreeListMappings.KeyFieldName) == item; });
