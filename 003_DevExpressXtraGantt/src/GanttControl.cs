@@ -742,7 +742,7 @@ namespace DevExpress.XtraGantt {
                         delegate (int dependency) { return Data.GetValue(Dependencies[dependency].Start.Id, TreeListMappings.KeyFieldName) == item; });
                     if (indexOfSimilbilDependency < 0) {
                         var start = FindNodeByKeyID(item) as GanttControlNode;
-                        if (start != null)
+                        if (start != null && start != end)
                             Dependencies.Add(new GanttControlDependency(start, end));
                     } else {
                         markToRemove.RemoveAt(indexOfSimilbilDependency);

@@ -195,7 +195,7 @@ namespace Tests.Library003 {
                 Assert.Equal("2>1", gantt.Links);
                 gantt.Edit(2, "Note", "late");
                 Assert.Equal("late", jobs[2].Note);
-                gantt.Edit(2, "Predecessors", "1");
+                gantt.Edit(2, "Predecessors", "1; 3");
                 Assert.Equal("0>2 2>1", gantt.Links);
             }
             var planned = new List<Planned> { new Planned { ID = 1 }, new Planned { ID = 2, Predecessors = { 1 } }, new Planned { ID = 3 } };
