@@ -717,7 +717,7 @@ namespace DevExpress.XtraGantt {
                 return true;
             }
             if(name == ChartMappings.PredecessorsFieldName)
-                if(UpdateDependencies(id, GetPredecessors(id) as System.Collections.IEnumerable))
+                if(UpdateDependencies(id, CalcPredecessors(id)))
                     return true;
             return false;
         }
@@ -727,21 +727,22 @@ namespace DevExpress.XtraGantt {
                 if(sourceCollection is string && string.IsNullOrEmpty((string)sourceCollection))
                         return false;
                 List<int> markToRemove = new List<int>(10);
-                GanttControlNode end;
+                GanttControlNode end = null;
                 for (int i = 0; i < Dependencies.Count; i++) {
                     var dep = Dependencies[i];
                     if (dep.End.Id == id)
                         markToRemove.Add(i);
                 }
-                if (markToRemove.Count == 0)
+                if (markToRemove.Count == 0 && !NodeById.TryGetValue(id, out end))
                     return true;
-                end = Dependencies[markToRemove[0]].End;
+                if (markToRemove.Count > 0)
+                    end = Dependencies[markToRemove[0]].End;
                 foreach (object item in sourceCollection) {
                     int indexOfSimilbilDependency = markToRemove.FindIndex(
                         delegate (int dependency) { return Data.GetValue(Dependencies[dependency].Start.Id, TreeListMappings.KeyFieldName) == item; });
                     if (indexOfSimilbilDependency < 0) {
                         var start = FindNodeByKeyID(item) as GanttControlNode;
-                        if (start != null)
+                        if (start != null && start != end)
                             Dependencies.Add(new GanttControlDependency(start, end));
                     } else {
                         markToRemove.RemoveAt(indexOfSimilbilDependency);
@@ -778,6 +779,9 @@ namespace DevExpress.XtraGantt {
             var name = Data.GetColumnNameByColumnID(columnId);
             var ganttNode = node as GanttControlNode;
             if(ganttNode == null) return;
+            if(Array.IndexOf(new[] { ChartMappings.StartDateFieldName, ChartMappings.DurationFieldName, ChartMappings.FinishDateFieldName, ChartMappings.PredecessorsFieldName, ChartMappings.ProgressFieldName,
+                ChartMappings.TextFieldName, ChartMappings.BaselineStartDateFieldName, ChartMappings.BaselineDurationFieldName, ChartMappings.BaselineFinishDateFieldName }, name) < 0)
+                base.SetNodeValue(node, columnId, val, initEdit);
             BeginLockListChanged();
                 SetNodeServiceValue(ganttNode, name, val);
             CancelLockListChanged();
@@ -815,9 +819,8 @@ namespace DevExpress.XtraGantt {
         }
 
         private void PredecessorsValueChanged(GanttControlNode node, object val) {
-            var sourceCollection = val as System.Collections.IEnumerable;
-            if (sourceCollection != null && UpdateDependencies(node.Id, sourceCollection))
-                SetNodeServiceValue(node, ChartMappings.PredecessorsFieldName, val);
+            SetNodeValue(node, ChartMappings.PredecessorsFieldName, val);
+            UpdateDependencies(node.Id, CalcPredecessors(node.Id));
         }
 
         void ProgressValueChanged(GanttControlNode node, object value) {
